@@ -1,0 +1,10 @@
+using UnityEngine;
+using GameKit;
+
+/// <summary>
+/// Holds no members or behaviour.
+/// </summary>
+public class HttpDebug : MonoBehaviour {
+
+	
+}
