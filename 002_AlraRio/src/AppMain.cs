@@ -113,7 +113,10 @@ public class AppMain
             try
             {
                 byte[] portalData = NativeUtils.ReadStreamAssetFile(fileName);
-                ParsePortalConfig(portalData);
+                if (portalData != null)
+                {
+                    ParsePortalConfig(portalData);
+                }
 
                 string persistDockPortal = AssetManager.persistDir + fileName;
                 if (File.Exists(persistDockPortal))
@@ -252,13 +255,13 @@ public class AppMain
         if (uiroot != null)
         {
             _UIRoot = uiroot.GetComponent<UIRoot>();
+
+            _UICamera = uiroot.transform.FindChild("Camera").GetComponent<Camera>();
+
+            _UICamera.cullingMask = (1 << 25) | (1 << 26);
+            _UICamera.clearFlags = CameraClearFlags.SolidColor;
+            _UICamera.backgroundColor = new Color(0.0f, 0.0f, 0.0f);
         }
-
-        _UICamera = uiroot.transform.FindChild("Camera").GetComponent<Camera>();
-
-        _UICamera.cullingMask = (1 << 25) | (1 << 26);
-        _UICamera.clearFlags = CameraClearFlags.SolidColor;
-        _UICamera.backgroundColor = new Color(0.0f, 0.0f, 0.0f);
 
         AssetManager.Initialize();
 
@@ -412,7 +415,7 @@ public class AppMain
 			Dictionary<string, object> json = MiniJSON.Json.Deserialize(configString) as Dictionary<string, object>;
 			foreach (KeyValuePair<string, object> pair in json)
 			{
-				config.Add(pair.Key, pair.Value.ToString());
+				config.Add(pair.Key, pair.Value != null ? pair.Value.ToString() : string.Empty);
 			}
 
 			OnConfigLoaded(config);
@@ -543,6 +546,9 @@ public class AppMain
     }
 
     public bool IsLowerVersion(string server) {
+        if (server == null) {
+            return false;
+        }
         string[] server_array = server.Split(new char[]{'.'});
 
         int server_array_length = server_array.Length;
@@ -685,7 +691,7 @@ public class AppMain
 
     private void UpdateIOS(bool forceupdate, string noticeTitle, string noticeContent,string iosUrl) {
         Debug.Log("=========UpdateIOS======");
-        Action hide = forceupdate ? null : StartPreLoad;
+        Action hide = forceupdate ? null : (Action)StartPreLoad;
         BasicTipWindowType type = forceupdate ? BasicTipWindowType.OnlyOk : BasicTipWindowType.Ok_Cancel;
         string okLabel = BootStringTable.Get("UpdateOkLabel");
         string cancelLabel = BootStringTable.Get("UpdateEnterLabel");
@@ -703,7 +709,7 @@ public class AppMain
     private void UpdateChannelApk(bool forceupdate, string noticeTitle, string noticeContent, string channelUrl)
     {
         Debug.Log("=========UpdateChannelApk======");
-        Action hide = forceupdate ? null : StartPreLoad;
+        Action hide = forceupdate ? null : (Action)StartPreLoad;
         BasicTipWindowType type = forceupdate ? BasicTipWindowType.OnlyOk : BasicTipWindowType.Ok_Cancel;
         string okLabel = BootStringTable.Get("UpdateOkLabel");
         string cancelLabel = BootStringTable.Get("UpdateEnterLabel");
@@ -726,7 +732,7 @@ public class AppMain
     private void UpdateDefaultApk(bool forceupdate, string noticeTitle, string noticeContent, string defaultUrl)
     {
         Debug.Log("=========UpdateDefaultApk======");
-        Action hide = forceupdate ? null : StartPreLoad;
+        Action hide = forceupdate ? null : (Action)StartPreLoad;
         UpdateWindowType type = forceupdate ? UpdateWindowType.forceYYB : UpdateWindowType.allUpdateYYB;
         string okLabel = BootStringTable.Get("UpdateOkLabel");
         string yybLabel = BootStringTable.Get("UpdateYYBLabel");

@@ -135,7 +135,7 @@ public class AssetCache
                 _CurrentQuality = GetCurrentSetQuality();
                 // The previous session's value is read before the current one overwrites it, so
                 // LastSelectedQuality holds the quality used in the last launch.
-                _LastSelectedQuality = (AssetQuality)PlayerPrefs.GetInt("AssetQuality_LastSelected", (int)AssetQuality.AQ_DEFAULT_NORMAL);
+                _LastSelectedQuality = (AssetQuality)PlayerPrefs.GetInt("AssetQuality_LastSelected", (int)AssetQuality.AQ_Normal);
                 PlayerPrefs.SetInt("AssetQuality_LastSelected", (int)_CurrentQuality);
                 PlayerPrefs.Save();
             }
@@ -150,7 +150,7 @@ public class AssetCache
 
     public static AssetQuality GetCurrentSetQuality()
     {
-        return (AssetQuality)PlayerPrefs.GetInt("AssetQuality_Current", (int)AssetQuality.AQ_DEFAULT_NORMAL);
+        return (AssetQuality)PlayerPrefs.GetInt("AssetQuality_Current", (int)AssetQuality.AQ_Normal);
     }
 
     public static AssetQuality LastSelectedQuality
@@ -550,7 +550,7 @@ public class AssetCache
         {
             assetInfo.ver = md5;
             assetInfo.crc = crc;
-            assetInfo.loc = (int)AssetLocation.AL_NONE;
+            assetInfo.loc = (int)AssetLocation.Server;
             // The length is set to a fixed 20 MB, 20*1024*1024 = 20971520 bytes, since the real
             // size of the index bundle is not known before it is fetched.
             assetInfo.len = (uint)(20*1024*1024);
@@ -606,7 +606,7 @@ public class AssetCache
         }
         else
         {
-            if (assetInfo.loc == (int)AssetLocation.AL_STREAM_ASSETS)
+            if (assetInfo.loc == (int)AssetLocation.StreamingAssets)
             {
                 string location = string.Format("unity/{0}.unity3d", assetName);
                 var data = NativeUtils.ReadStreamAssetFile(location);

@@ -236,7 +236,7 @@ public sealed class AssetManager
 			_TmpResourceNames.Clear();
         }
 
-        if (level >= GCLevel.UnloadMemory)
+        if (level >= GCLevel.Medium)
         {
             UIDrawCall.CompactInactive();
             ArrayPool.FlushObjectPool();
@@ -246,8 +246,8 @@ public sealed class AssetManager
 			LuaInterface.LuaDLL.lua_gc(AppMain.LuaServer.luaState.L, LuaInterface.LuaGCOptions.LUA_GCCOLLECT, 0);
 
 			System.GC.Collect();
-            // Each UnloadMemory run counts toward the penalty. The 11th such run also calls
-            // UnloadUnusedAssets even below ForceUnload.
+            // Each run at Medium or above counts toward the penalty. The 11th such run also calls
+            // UnloadUnusedAssets even below Heavy.
             _GC_HeavyWorkPenaltyCount++;
         }
         else
@@ -256,7 +256,7 @@ public sealed class AssetManager
         }
 
         //强制卸载
-        if(level >= GCLevel.ForceUnload || _GC_HeavyWorkPenaltyCount > 10)
+        if(level >= GCLevel.Heavy || _GC_HeavyWorkPenaltyCount > 10)
         {
             _GC_HeavyWorkPenaltyCount = 0;
             _UnloadAssetAsyncOperation = Resources.UnloadUnusedAssets();

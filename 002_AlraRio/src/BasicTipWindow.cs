@@ -1,15 +1,6 @@
 using UnityEngine;
 using System;
 
-public enum BasicTipWindowType
-{
-    Ok,
-    Ok_Cancel,
-    Retry_Ignore,
-    Relogin_QuitApp,
-    Retry_QuitApp,
-}
-
 /// <summary>
 /// Modal tip window; most state is static, so only the latest window is tracked by handle.
 /// </summary>
@@ -87,7 +78,7 @@ public class BasicTipWindow : MonoBehaviour
     /// <summary>
     /// Callback-style dialog, always shown even if others are open.
     /// </summary>
-    public static BasicTipWindow ShowDialog(BasicTipWindowType windowType, string wwwError, string title, string okLabel, string cancelLabel, Action okAction, Action cancelAction)
+    public static BasicTipWindow ShowDialog(BasicTipWindowType windowType, string wwwError, string title, string okLabel = null, string cancelLabel = null, Action okAction = null, Action cancelAction = null)
     {
         BasicTipWindow window = CreateWindow();
         window.InitializeDialog(windowType, wwwError, title, okLabel, cancelLabel, okAction, cancelAction, false);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using SLua;
+using GameKit;
 
 /// <summary>
 /// Scroll view that hosts its items under a UIWrapContent cloned from WrapContentPrefab, so the

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using SLua;
+using GameKit;
 
 /// <summary>
 /// 通常作为- 一级标题ScrollVIew

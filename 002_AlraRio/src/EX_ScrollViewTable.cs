@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using SLua;
+using GameKit;
 
 /// <summary>
 /// 适用于滑动区域大小改变

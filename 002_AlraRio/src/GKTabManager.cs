@@ -47,10 +47,10 @@ public class GKTabManager : MonoBehaviour {
 			// Every content object needs a SwipeEventListener. Swiping left goes to the previous
 			// tab and swiping right goes to the next.
 			swipe.AddHorizontalEvent(
-				left:()=>{
+				onSwipeLeft:()=>{
 					Prev();
 				},
-				right:()=>{
+				onSwipeRight:()=>{
 					Next();
 				});	
 		}

@@ -3,6 +3,7 @@ using SLua;
 using System.IO;
 using System.Runtime.InteropServices;
 using UnityEngine;
+using AppsFlyerSDK;
 
 [CustomLuaClass]
 public class NativeUtilsWrap

@@ -239,7 +239,7 @@ public class PreloadManager : MonoBehaviour
     {
         if (ReloadStreamingAssets)
         {
-            LuaType.StringList streamList = AssetManager.GetNeedDownloadStreamAssets();
+            AlraRio.LuaType.StringList streamList = AssetManager.GetNeedDownloadStreamAssets();
             InitDownloadTask(streamList);
         }
         else
@@ -248,7 +248,7 @@ public class PreloadManager : MonoBehaviour
         }
     }
 
-    void InitDownloadTask(LuaType.StringList streamList)
+    void InitDownloadTask(AlraRio.LuaType.StringList streamList)
     {
         var map = GetPreloadMap();
         if ((object)streamList != null)

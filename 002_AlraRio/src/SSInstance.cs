@@ -26,7 +26,7 @@ public class SSInstance
     bool _RequestSetAnimation;
     string _PendingAnimationName;
     int _PendingAnimationLoopCount = 1;
-    Library_SpriteStudio.FunctionCallBackPlayEnd _PendingAnimationEndCallback;
+    Library_SpriteStudio.FunctionCallBackPlayEndParts _PendingAnimationEndCallback;
 
     public Script_SpriteStudio_DrawManagerView _DrawManagerView;
     public float RateTime;
@@ -113,7 +113,7 @@ public class SSInstance
         }
     }
 
-    public void PlayAnimation(string strResName, int loopCount, Library_SpriteStudio.FunctionCallBackPlayEnd endCallBack, string labelStart, string labelEnd)
+    public void PlayAnimation(string strResName, int loopCount, Library_SpriteStudio.FunctionCallBackPlayEndParts endCallBack, string labelStart, string labelEnd)
     {
         // Ends any earlier request first so its callback fires before the new one is installed.
         ClearLastPlayAnimationRequest();

@@ -508,7 +508,7 @@ public class SSUIWidget : UIWidget
 	{
 		if (_SSInstance != null)
 		{
-			Library_SpriteStudio.FunctionCallBackPlayEnd playEnd = null;
+			Library_SpriteStudio.FunctionCallBackPlayEndParts playEnd = null;
 			if (callback != null)
 			{
 				playEnd = delegate(GameObject go)
@@ -535,7 +535,7 @@ public class SSUIWidget : UIWidget
 			{
 				int animIndex = string.IsNullOrEmpty(animName) ? 0 : _PartsRoot.AnimationGetIndexNo(animName);
 				_PartsRoot.AnimationPlay(animIndex, 1, -1,
-										 RateTime, Script_SpriteStudio_PartsRoot.PlayStyle.NO_CHANGE, string.Empty, int.MinValue, string.Empty, MaxDepth);
+										 RateTime, Script_SpriteStudio_PartsRoot.PlayStyle.NO_CHANGE, string.Empty, int.MinValue, string.Empty, int.MaxValue);
 
 				if (callback != null)
 				{
@@ -642,7 +642,7 @@ public class SSUIWidget : UIWidget
 				// Loop count 0 means loop; the play end callback is cleared afterwards, so looping
 				// never reports an end.
 				_PartsRoot.AnimationPlay(animIndex, 0, -1,
-												 RateTime, Script_SpriteStudio_PartsRoot.PlayStyle.NO_CHANGE, labelStart, int.MinValue, labelEnd, MaxDepth);
+												 RateTime, Script_SpriteStudio_PartsRoot.PlayStyle.NO_CHANGE, labelStart, int.MinValue, labelEnd, int.MaxValue);
 
 				// set to null
 				_PartsRoot.FunctionPlayEnd = null;
@@ -720,7 +720,7 @@ public class SSUIWidget : UIWidget
 		if (_PartsRoot != null)
 		{
 			// Cleared before invoking so a callback that starts a new play is not cleared.
-			Library_SpriteStudio.FunctionCallBackPlayEnd c = _PartsRoot.FunctionPlayEnd;
+			Library_SpriteStudio.FunctionCallBackPlayEndParts c = _PartsRoot.FunctionPlayEnd;
 			if (c != null)
 			{
 				_PartsRoot.FunctionPlayEnd = null;

@@ -89,7 +89,7 @@ public class TouchEffect : MonoBehaviour {
         // ones.
         ss.PlayOnce(string.Empty, (bool isT) => {
             _SSQueue.Enqueue(ss);
-        });
+        }, string.Empty, string.Empty);
 
         _particleSystem.enableEmission = true;
         _particleSystem.transform.localPosition = localPos;
@@ -116,7 +116,7 @@ public class TouchEffect : MonoBehaviour {
             ss = ssGo.AddComponent<SSUIWidget>();
             ss.sRenderIdOffset = (1 << 16) - 1;
 
-            ss.SetSS(_AssetRef);
+            ss.SetSS(_AssetRef, string.Empty);
         }
 
         return ss;

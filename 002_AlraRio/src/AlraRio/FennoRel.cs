@@ -55,6 +55,20 @@ namespace AlraRio
         [DllImport(DLLName,CallingConvention = FennoRel.DefaultConvention)]
         private static extern unsafe bool AssetBundle_Decrypt(byte* data, Int32 len, HandleRef output);
 
+        /// <summary>
+        /// The plain bundle bytes, or null when the native library does not recognise the data.
+        /// </summary>
+        public static unsafe byte[] DecryptAssetBundle(byte[] data)
+        {
+            using (HeMsgData output = new HeMsgData())
+            {
+                fixed (byte* p = data)
+                {
+                    return AssetBundle_Decrypt(p, data == null ? 0 : data.Length, output.Ptr) ? output.Data : null;
+                }
+            }
+        }
+
         private static LogDelegate s_WrapperLog = null;
         public static LogDelegate LogCallBack
         {

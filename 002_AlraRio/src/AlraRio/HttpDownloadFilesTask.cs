@@ -263,7 +263,7 @@ namespace AlraRio
                         ++m_DownloadFileCount;
                         // 存储AssetInfo
                         AssetInfo assetInfo = session.Value.AssetInfo;
-                        assetInfo.loc = (int)AssetLocation.AL_Persist;
+                        assetInfo.loc = (int)AssetLocation.FileCached;
                         AssetCache.SetAssetInfo(session.Value.AssetName, assetInfo);
                         if (FinishedItemEvent != null)
                         {

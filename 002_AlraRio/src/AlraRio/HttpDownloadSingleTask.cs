@@ -73,7 +73,7 @@ namespace AlraRio
             {
                 // 存储AssetInfo
                 AssetInfo assetInfo = m_InnerTask.AssetInfo;
-                assetInfo.loc = (int)AssetLocation.AL_Persist;
+                assetInfo.loc = (int)AssetLocation.FileCached;
                 // Unlike the batch task, the stored len is the byte count actually received, not
                 // the declared size.
                 assetInfo.len = m_InnerTask.DownloadSize;

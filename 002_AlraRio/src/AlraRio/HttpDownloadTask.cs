@@ -42,8 +42,9 @@ namespace AlraRio
             assetName = AssetCache.ResetAssetPath(assetName);
             m_assetName = assetName;
             m_AssetInfo = assetInfo;
-            // UI bundles are always fetched at high quality; other assets use the current quality.
-            int quality = AssetCache.IsUIBundle(assetName) ? (int)AssetQuality.AQ_HIGH : (int)AssetCache.CurrentQuality;
+            // UI bundles are fetched as AQ_UI, as AssetManager asks for them; other assets use the
+            // current quality.
+            int quality = AssetCache.IsUIBundle(assetName) ? (int)AssetQuality.AQ_UI : (int)AssetCache.CurrentQuality;
             // The URL is server, name, ".", ver, quality, ".", suffix. For example, "ui/main" with
             // ver "abc" and quality 2 gives "<server>ui/main.abc2.unity3d".
             m_URL = string.Format("{0}{1}.{2}{3}.{4}", AssetManager.resServerUrl, assetName, assetInfo.ver, quality, suffix);

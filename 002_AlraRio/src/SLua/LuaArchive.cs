@@ -68,7 +68,7 @@ namespace SLua
         /// Thin pass-through; the caller must have already pushed the error function at
         /// errorFuncStackPos.
         /// </summary>
-        public int RunFile(IntPtr luaState, string key, int paramCount, int errorFuncStackPos, bool needImportFromArchive)
+        public int RunFile(IntPtr luaState, string key, int paramCount, int errorFuncStackPos, bool needImportFromArchive = true)
         {
             return LuaArchive_RunFile(this.archive, luaState, key, paramCount, errorFuncStackPos, needImportFromArchive);
         }

@@ -415,7 +415,7 @@ namespace SpriteStudioNew
 				
 				int index = string.IsNullOrEmpty(animName) ? 0 : _Root.IndexGetAnimation(animName);
 				_Root.AnimationPlay(index, 1, -1, RateTime, Script_SpriteStudio_Root.PlayStyle.NO_CHANGE, 
-				                    string.Empty, int.MinValue, string.Empty, MaxDepth);
+				                    string.Empty, int.MinValue, string.Empty, int.MaxValue);
 				if (callback != null)
 				{
 					_Root.FunctionPlayEnd = (root, x) =>
@@ -526,7 +526,7 @@ namespace SpriteStudioNew
 				ClearAnimationCallback();
 				int index = string.IsNullOrEmpty(animName) ? 0 : _Root.IndexGetAnimation(animName);
 				_Root.AnimationPlay(index, 0, -1, RateTime, Script_SpriteStudio_Root.PlayStyle.NO_CHANGE, 
-					labelStart, int.MinValue, labelEnd, MaxDepth);
+					labelStart, int.MinValue, labelEnd, int.MaxValue);
 				_Root.FunctionPlayEnd = null;
 			}
 		}

@@ -1,0 +1,117 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Caches the effect components under its object (itself included, inactive ones too), each
+/// list gathered on first use, so the particle and animation helpers in Util do not search the
+/// hierarchy on every call. Reset forgets the lists after the hierarchy changed. Materials handed
+/// to AddMaterialToDestroy (per-renderer copies) are destroyed with the collector.
+/// </summary>
+public class ComponentCollector : MonoBehaviour
+{
+    private SpriteRenderer[] _SpriteRenderers;
+    private ParticleSystem[] _ParticleSystems;
+    private Animator[] _Animators;
+    private TrailRenderer[] _TrailRenders;
+    private AudioSource[] _AudioSources;
+    private readonly List<Material> _MaterialsToDestroy = new List<Material>();
+
+    public SpriteRenderer[] spriteRenderers
+    {
+        get
+        {
+            if (_SpriteRenderers == null)
+            {
+                _SpriteRenderers = GetComponentsInChildren<SpriteRenderer>(true);
+            }
+            return _SpriteRenderers;
+        }
+    }
+
+    public ParticleSystem[] particleSystems
+    {
+        get
+        {
+            if (_ParticleSystems == null)
+            {
+                _ParticleSystems = GetComponentsInChildren<ParticleSystem>(true);
+            }
+            return _ParticleSystems;
+        }
+    }
+
+    public Animator[] animators
+    {
+        get
+        {
+            if (_Animators == null)
+            {
+                _Animators = GetComponentsInChildren<Animator>(true);
+            }
+            return _Animators;
+        }
+    }
+
+    /// <summary>
+    /// The cached array itself: a caller may replace entries (Util.PlayParticleSystems swaps in
+    /// copies of the trails) and later calls see them.
+    /// </summary>
+    public TrailRenderer[] trailRenders
+    {
+        get
+        {
+            if (_TrailRenders == null)
+            {
+                _TrailRenders = GetComponentsInChildren<TrailRenderer>(true);
+            }
+            return _TrailRenders;
+        }
+    }
+
+    public AudioSource[] audioSources
+    {
+        get
+        {
+            if (_AudioSources == null)
+            {
+                _AudioSources = GetComponentsInChildren<AudioSource>(true);
+            }
+            return _AudioSources;
+        }
+    }
+
+    /// <summary>
+    /// The lists are gathered again on next use; the materials to destroy are kept.
+    /// </summary>
+    public void Reset()
+    {
+        _SpriteRenderers = null;
+        _ParticleSystems = null;
+        _Animators = null;
+        _TrailRenders = null;
+        _AudioSources = null;
+    }
+
+    /// <summary>
+    /// Each material is kept once however often it is added.
+    /// </summary>
+    public void AddMaterialToDestroy(Material material)
+    {
+        if (material != null && !_MaterialsToDestroy.Contains(material))
+        {
+            _MaterialsToDestroy.Add(material);
+        }
+    }
+
+    void OnDestroy()
+    {
+        foreach (var material in _MaterialsToDestroy)
+        {
+            if (material != null)
+            {
+                Destroy(material);
+            }
+        }
+        _MaterialsToDestroy.Clear();
+    }
+}

@@ -1,0 +1,43 @@
+using UnityEngine;
+
+namespace GameKit
+{
+    /// <summary>
+    /// Tweens the alpha of the NGUI widget or panel on the object. Without one the value reads 0
+    /// and writes are dropped.
+    /// </summary>
+    [CustomLuaClass]
+    public class TweenA : TweenVec1
+    {
+        private UIRect rect;
+
+        public static TweenA Add(GameObject g, float duration, float to)
+        {
+            return Add<TweenA>(g, duration, to);
+        }
+
+        public override float value
+        {
+            get
+            {
+                var r = GetRect();
+                return r == null ? 0f : r.alpha;
+            }
+            set
+            {
+                var r = GetRect();
+                if (r != null)
+                    r.alpha = value;
+            }
+        }
+
+        private UIRect GetRect()
+        {
+            if (rect == null)
+            {
+                rect = GetComponent<UIRect>();
+            }
+            return rect;
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using UnityEngine;
+
+namespace GameKit
+{
+    /// <summary>
+    /// Tweens the value of the progress bar or slider on the object; each step fires its onChange
+    /// like any other change of the value.
+    /// </summary>
+    [CustomLuaClass]
+    public class TweenFillSlider : TweenVec1
+    {
+        private UIProgressBar bar;
+
+        public static TweenFillSlider Add(GameObject g, float duration, float to)
+        {
+            return Add<TweenFillSlider>(g, duration, to);
+        }
+
+        public override float value
+        {
+            get
+            {
+                var b = GetBar();
+                return b == null ? 0f : b.value;
+            }
+            set
+            {
+                var b = GetBar();
+                if (b != null)
+                    b.value = value;
+            }
+        }
+
+        private UIProgressBar GetBar()
+        {
+            if (bar == null)
+            {
+                bar = GetComponent<UIProgressBar>();
+            }
+            return bar;
+        }
+    }
+}

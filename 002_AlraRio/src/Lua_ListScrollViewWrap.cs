@@ -1,0 +1,126 @@
+using System;
+using SLua;
+using LuaInterface;
+public class Lua_ListScrollViewWrap : LuaObject
+{
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static public int constructor(IntPtr l)
+	{
+		try
+		{
+			var ret=new ListScrollViewWrap();
+			pushValue(l,ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static public int AddOnChangeScrollPosition_s(IntPtr l)
+	{
+		try
+		{
+			System.Int32 a1;
+			checkType(l,1,out a1);
+			System.Int32 a2;
+			checkType(l,2,out a2);
+			SLua.LuaFunction a3;
+			checkType(l,3,out a3);
+			ListScrollViewWrap.AddOnChangeScrollPosition(a1,a2,a3);
+			return 0;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static public int ClearOnChangeScrollPosition_s(IntPtr l)
+	{
+		try
+		{
+			System.Int32 a1;
+			checkType(l,1,out a1);
+			System.Int32 a2;
+			checkType(l,2,out a2);
+			ListScrollViewWrap.ClearOnChangeScrollPosition(a1,a2);
+			return 0;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static public int GetControlView_s(IntPtr l)
+	{
+		try
+		{
+			System.Int32 a1;
+			checkType(l,1,out a1);
+			System.Int32 a2;
+			checkType(l,2,out a2);
+			var ret=ListScrollViewWrap.GetControlView(a1,a2);
+			pushValue(l,ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static public int Initialize_s(IntPtr l)
+	{
+		try
+		{
+			int argc=LuaDLL.lua_gettop(l);
+			if(matchType(l,argc,1,typeof(System.Int32),typeof(System.Int32),typeof(SLua.LuaTable),typeof(System.Int32)))
+			{
+				System.Int32 a1;
+				checkType(l,1,out a1);
+				System.Int32 a2;
+				checkType(l,2,out a2);
+				SLua.LuaTable a3;
+				checkType(l,3,out a3);
+				System.Int32 a4;
+				checkType(l,4,out a4);
+				ListScrollViewWrap.Initialize(a1,a2,a3,a4);
+				return 0;
+			}
+			else if(matchType(l,argc,1,typeof(System.Int32),typeof(System.Int32),typeof(SLua.LuaTable)))
+			{
+				System.Int32 a1;
+				checkType(l,1,out a1);
+				System.Int32 a2;
+				checkType(l,2,out a2);
+				SLua.LuaTable a3;
+				checkType(l,3,out a3);
+				ListScrollViewWrap.Initialize(a1,a2,a3);
+				return 0;
+			}
+			LuaDLL.luaL_error(l,"No matched override function to call");
+			return 0;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+	public static void reg(IntPtr l)
+	{
+		getTypeTable(l,"ListScrollViewWrap");
+		addMember(l,AddOnChangeScrollPosition_s);
+		addMember(l,ClearOnChangeScrollPosition_s);
+		addMember(l,GetControlView_s);
+		addMember(l,Initialize_s);
+		createTypeMetatable(l,constructor, typeof(ListScrollViewWrap));
+	}
+}

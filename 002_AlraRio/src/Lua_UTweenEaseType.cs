@@ -1,0 +1,39 @@
+public class Lua_UTweenEaseType : SLua.LuaObject
+{
+	static public void reg(System.IntPtr l)
+	{
+		SLua.LuaObject.getEnumTable(l,"UTweenEaseType");
+		SLua.LuaObject.addMember(l,(int)UTweenEaseType.LinearNone,"LinearNone");
+		SLua.LuaObject.addMember(l,(int)UTweenEaseType.QuadraticIn,"QuadraticIn");
+		SLua.LuaObject.addMember(l,(int)UTweenEaseType.QuadraticOut,"QuadraticOut");
+		SLua.LuaObject.addMember(l,(int)UTweenEaseType.QuadraticInOut,"QuadraticInOut");
+		SLua.LuaObject.addMember(l,(int)UTweenEaseType.CubicIn,"CubicIn");
+		SLua.LuaObject.addMember(l,(int)UTweenEaseType.CubicOut,"CubicOut");
+		SLua.LuaObject.addMember(l,(int)UTweenEaseType.CubicInOut,"CubicInOut");
+		SLua.LuaObject.addMember(l,(int)UTweenEaseType.QuarticIn,"QuarticIn");
+		SLua.LuaObject.addMember(l,(int)UTweenEaseType.QuarticOut,"QuarticOut");
+		SLua.LuaObject.addMember(l,(int)UTweenEaseType.QuarticInOut,"QuarticInOut");
+		SLua.LuaObject.addMember(l,(int)UTweenEaseType.QuinticIn,"QuinticIn");
+		SLua.LuaObject.addMember(l,(int)UTweenEaseType.QuinticOut,"QuinticOut");
+		SLua.LuaObject.addMember(l,(int)UTweenEaseType.QuinticInOut,"QuinticInOut");
+		SLua.LuaObject.addMember(l,(int)UTweenEaseType.SinusoidalIn,"SinusoidalIn");
+		SLua.LuaObject.addMember(l,(int)UTweenEaseType.SinusoidalOut,"SinusoidalOut");
+		SLua.LuaObject.addMember(l,(int)UTweenEaseType.SinusoidalInOut,"SinusoidalInOut");
+		SLua.LuaObject.addMember(l,(int)UTweenEaseType.ExponentialIn,"ExponentialIn");
+		SLua.LuaObject.addMember(l,(int)UTweenEaseType.ExponentialOut,"ExponentialOut");
+		SLua.LuaObject.addMember(l,(int)UTweenEaseType.ExponentialInOut,"ExponentialInOut");
+		SLua.LuaObject.addMember(l,(int)UTweenEaseType.CircularIn,"CircularIn");
+		SLua.LuaObject.addMember(l,(int)UTweenEaseType.CircularOut,"CircularOut");
+		SLua.LuaObject.addMember(l,(int)UTweenEaseType.CircularInOut,"CircularInOut");
+		SLua.LuaObject.addMember(l,(int)UTweenEaseType.ElasticIn,"ElasticIn");
+		SLua.LuaObject.addMember(l,(int)UTweenEaseType.ElasticOut,"ElasticOut");
+		SLua.LuaObject.addMember(l,(int)UTweenEaseType.ElasticInOut,"ElasticInOut");
+		SLua.LuaObject.addMember(l,(int)UTweenEaseType.BackIn,"BackIn");
+		SLua.LuaObject.addMember(l,(int)UTweenEaseType.BackOut,"BackOut");
+		SLua.LuaObject.addMember(l,(int)UTweenEaseType.BackInOut,"BackInOut");
+		SLua.LuaObject.addMember(l,(int)UTweenEaseType.BounceIn,"BounceIn");
+		SLua.LuaObject.addMember(l,(int)UTweenEaseType.BounceOut,"BounceOut");
+		SLua.LuaObject.addMember(l,(int)UTweenEaseType.BounceInOut,"BounceInOut");
+		LuaInterface.LuaDLL.lua_pop(l,1);
+	}
+}

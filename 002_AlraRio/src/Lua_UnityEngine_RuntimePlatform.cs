@@ -1,0 +1,38 @@
+public class Lua_UnityEngine_RuntimePlatform : SLua.LuaObject
+{
+	static public void reg(System.IntPtr l)
+	{
+		SLua.LuaObject.getEnumTable(l,"UnityEngine.RuntimePlatform");
+		SLua.LuaObject.addMember(l,(int)UnityEngine.RuntimePlatform.OSXEditor,"OSXEditor");
+		SLua.LuaObject.addMember(l,(int)UnityEngine.RuntimePlatform.OSXPlayer,"OSXPlayer");
+		SLua.LuaObject.addMember(l,(int)UnityEngine.RuntimePlatform.WindowsPlayer,"WindowsPlayer");
+		SLua.LuaObject.addMember(l,(int)UnityEngine.RuntimePlatform.OSXWebPlayer,"OSXWebPlayer");
+		SLua.LuaObject.addMember(l,(int)UnityEngine.RuntimePlatform.OSXDashboardPlayer,"OSXDashboardPlayer");
+		SLua.LuaObject.addMember(l,(int)UnityEngine.RuntimePlatform.WindowsWebPlayer,"WindowsWebPlayer");
+		SLua.LuaObject.addMember(l,(int)UnityEngine.RuntimePlatform.WindowsEditor,"WindowsEditor");
+		SLua.LuaObject.addMember(l,(int)UnityEngine.RuntimePlatform.IPhonePlayer,"IPhonePlayer");
+		SLua.LuaObject.addMember(l,(int)UnityEngine.RuntimePlatform.PS3,"PS3");
+		SLua.LuaObject.addMember(l,(int)UnityEngine.RuntimePlatform.XBOX360,"XBOX360");
+		SLua.LuaObject.addMember(l,(int)UnityEngine.RuntimePlatform.Android,"Android");
+		SLua.LuaObject.addMember(l,(int)UnityEngine.RuntimePlatform.NaCl,"NaCl");
+		SLua.LuaObject.addMember(l,(int)UnityEngine.RuntimePlatform.LinuxPlayer,"LinuxPlayer");
+		SLua.LuaObject.addMember(l,(int)UnityEngine.RuntimePlatform.FlashPlayer,"FlashPlayer");
+		SLua.LuaObject.addMember(l,(int)UnityEngine.RuntimePlatform.LinuxEditor,"LinuxEditor");
+		SLua.LuaObject.addMember(l,(int)UnityEngine.RuntimePlatform.WebGLPlayer,"WebGLPlayer");
+		SLua.LuaObject.addMember(l,(int)UnityEngine.RuntimePlatform.WSAPlayerX86,"WSAPlayerX86");
+		SLua.LuaObject.addMember(l,(int)UnityEngine.RuntimePlatform.WSAPlayerX64,"WSAPlayerX64");
+		SLua.LuaObject.addMember(l,(int)UnityEngine.RuntimePlatform.WSAPlayerARM,"WSAPlayerARM");
+		SLua.LuaObject.addMember(l,(int)UnityEngine.RuntimePlatform.WP8Player,"WP8Player");
+		SLua.LuaObject.addMember(l,(int)UnityEngine.RuntimePlatform.BlackBerryPlayer,"BlackBerryPlayer");
+		SLua.LuaObject.addMember(l,(int)UnityEngine.RuntimePlatform.TizenPlayer,"TizenPlayer");
+		SLua.LuaObject.addMember(l,(int)UnityEngine.RuntimePlatform.PSP2,"PSP2");
+		SLua.LuaObject.addMember(l,(int)UnityEngine.RuntimePlatform.PS4,"PS4");
+		SLua.LuaObject.addMember(l,(int)UnityEngine.RuntimePlatform.PSM,"PSM");
+		SLua.LuaObject.addMember(l,(int)UnityEngine.RuntimePlatform.XboxOne,"XboxOne");
+		SLua.LuaObject.addMember(l,(int)UnityEngine.RuntimePlatform.SamsungTVPlayer,"SamsungTVPlayer");
+		SLua.LuaObject.addMember(l,(int)UnityEngine.RuntimePlatform.WiiU,"WiiU");
+		SLua.LuaObject.addMember(l,(int)UnityEngine.RuntimePlatform.tvOS,"tvOS");
+		SLua.LuaObject.addMember(l,(int)UnityEngine.RuntimePlatform.Switch,"Switch");
+		LuaInterface.LuaDLL.lua_pop(l,1);
+	}
+}

@@ -1,0 +1,41 @@
+public class Lua_iTween_EaseType : SLua.LuaObject
+{
+	static public void reg(System.IntPtr l)
+	{
+		SLua.LuaObject.getEnumTable(l,"iTween.EaseType");
+		SLua.LuaObject.addMember(l,(int)iTween.EaseType.easeInQuad,"easeInQuad");
+		SLua.LuaObject.addMember(l,(int)iTween.EaseType.easeOutQuad,"easeOutQuad");
+		SLua.LuaObject.addMember(l,(int)iTween.EaseType.easeInOutQuad,"easeInOutQuad");
+		SLua.LuaObject.addMember(l,(int)iTween.EaseType.easeInCubic,"easeInCubic");
+		SLua.LuaObject.addMember(l,(int)iTween.EaseType.easeOutCubic,"easeOutCubic");
+		SLua.LuaObject.addMember(l,(int)iTween.EaseType.easeInOutCubic,"easeInOutCubic");
+		SLua.LuaObject.addMember(l,(int)iTween.EaseType.easeInQuart,"easeInQuart");
+		SLua.LuaObject.addMember(l,(int)iTween.EaseType.easeOutQuart,"easeOutQuart");
+		SLua.LuaObject.addMember(l,(int)iTween.EaseType.easeInOutQuart,"easeInOutQuart");
+		SLua.LuaObject.addMember(l,(int)iTween.EaseType.easeInQuint,"easeInQuint");
+		SLua.LuaObject.addMember(l,(int)iTween.EaseType.easeOutQuint,"easeOutQuint");
+		SLua.LuaObject.addMember(l,(int)iTween.EaseType.easeInOutQuint,"easeInOutQuint");
+		SLua.LuaObject.addMember(l,(int)iTween.EaseType.easeInSine,"easeInSine");
+		SLua.LuaObject.addMember(l,(int)iTween.EaseType.easeOutSine,"easeOutSine");
+		SLua.LuaObject.addMember(l,(int)iTween.EaseType.easeInOutSine,"easeInOutSine");
+		SLua.LuaObject.addMember(l,(int)iTween.EaseType.easeInExpo,"easeInExpo");
+		SLua.LuaObject.addMember(l,(int)iTween.EaseType.easeOutExpo,"easeOutExpo");
+		SLua.LuaObject.addMember(l,(int)iTween.EaseType.easeInOutExpo,"easeInOutExpo");
+		SLua.LuaObject.addMember(l,(int)iTween.EaseType.easeInCirc,"easeInCirc");
+		SLua.LuaObject.addMember(l,(int)iTween.EaseType.easeOutCirc,"easeOutCirc");
+		SLua.LuaObject.addMember(l,(int)iTween.EaseType.easeInOutCirc,"easeInOutCirc");
+		SLua.LuaObject.addMember(l,(int)iTween.EaseType.linear,"linear");
+		SLua.LuaObject.addMember(l,(int)iTween.EaseType.spring,"spring");
+		SLua.LuaObject.addMember(l,(int)iTween.EaseType.easeInBounce,"easeInBounce");
+		SLua.LuaObject.addMember(l,(int)iTween.EaseType.easeOutBounce,"easeOutBounce");
+		SLua.LuaObject.addMember(l,(int)iTween.EaseType.easeInOutBounce,"easeInOutBounce");
+		SLua.LuaObject.addMember(l,(int)iTween.EaseType.easeInBack,"easeInBack");
+		SLua.LuaObject.addMember(l,(int)iTween.EaseType.easeOutBack,"easeOutBack");
+		SLua.LuaObject.addMember(l,(int)iTween.EaseType.easeInOutBack,"easeInOutBack");
+		SLua.LuaObject.addMember(l,(int)iTween.EaseType.easeInElastic,"easeInElastic");
+		SLua.LuaObject.addMember(l,(int)iTween.EaseType.easeOutElastic,"easeOutElastic");
+		SLua.LuaObject.addMember(l,(int)iTween.EaseType.easeInOutElastic,"easeInOutElastic");
+		SLua.LuaObject.addMember(l,(int)iTween.EaseType.punch,"punch");
+		LuaInterface.LuaDLL.lua_pop(l,1);
+	}
+}

@@ -1,0 +1,7 @@
+// Stand-in for the namespace ArielSimpleJSON, which Util imports and uses nothing from.
+namespace ArielSimpleJSON
+{
+    internal static class ArielSimpleJSONNamespace
+    {
+    }
+}

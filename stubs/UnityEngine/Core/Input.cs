@@ -1,0 +1,256 @@
+// Stand-in for UnityEngine (Input, Touch): input state that the start (or a test) sets between frames.
+//
+// Setters (ours, not Unity's), taking effect at the next EngineHost.RunFrame:
+//   Input.SetKey(KeyCode key, bool down)              press / release a key (mouse buttons are KeyCode.Mouse0..6)
+//   Input.PressKey(KeyCode key)                       down and up within the next frame (GetKeyDown and GetKeyUp true)
+//   Input.SetMouseButton(int button, bool down)       mouse button 0..6
+//   Input.SetMouse(Vector3 position, bool button0)    mouse position and the left button
+//   Input.SetMousePosition(Vector3 position)
+//   Input.SetTouch(int fingerId, Vector2 position, TouchPhase phase)   one finger; after the frame that reports it,
+//                                                     Began/Moved become Stationary, Ended/Canceled are removed
+//   Input.ClearTouches()
+//   Input.SetInputString(string text)                 inputString for the next frame only
+//   Input.SetAxis(string axisName, float value)       GetAxis/GetAxisRaw answer
+// Edge states (GetKeyDown/Up, GetMouseButtonDown/Up) hold for exactly one frame.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public struct Touch
+    {
+        public int fingerId { get; set; }
+        public Vector2 position { get; set; }
+        public Vector2 rawPosition { get; set; }
+        public Vector2 deltaPosition { get; set; }
+        public float deltaTime { get; set; }
+        public int tapCount { get; set; }
+        public TouchPhase phase { get; set; }
+        public float pressure { get; set; }
+        public float maximumPossiblePressure { get; set; }
+        public TouchType type { get; set; }
+        public float radius { get; set; }
+        public float radiusVariance { get; set; }
+        public float altitudeAngle { get; set; }
+        public float azimuthAngle { get; set; }
+    }
+
+    public sealed class Input
+    {
+        static readonly object s_Lock = new object();
+        static readonly List<KeyValuePair<KeyCode, bool>> s_Events = new List<KeyValuePair<KeyCode, bool>>();
+        static readonly HashSet<KeyCode> s_Held = new HashSet<KeyCode>();
+        static readonly HashSet<KeyCode> s_Down = new HashSet<KeyCode>();
+        static readonly HashSet<KeyCode> s_Up = new HashSet<KeyCode>();
+        static readonly Dictionary<string, float> s_Axes = new Dictionary<string, float>();
+        static readonly SortedDictionary<int, Touch> s_PendingTouches = new SortedDictionary<int, Touch>();
+        static readonly Dictionary<int, Vector2> s_LastTouchPos = new Dictionary<int, Vector2>();
+        static Touch[] s_Touches = new Touch[0];
+        static Vector3 s_PendingMouse, s_Mouse;
+        static string s_PendingString = "", s_InputString = "";
+
+        // ---- Setters (the start, tests) ----
+
+        public static void SetKey(KeyCode key, bool down)
+        {
+            lock (s_Lock) s_Events.Add(new KeyValuePair<KeyCode, bool>(key, down));
+        }
+
+        public static void PressKey(KeyCode key)
+        {
+            SetKey(key, true);
+            SetKey(key, false);
+        }
+
+        public static void SetMouseButton(int button, bool down) { SetKey(KeyCode.Mouse0 + button, down); }
+
+        public static void SetMousePosition(Vector3 position)
+        {
+            lock (s_Lock) s_PendingMouse = position;
+        }
+
+        public static void SetMouse(Vector3 position, bool button0)
+        {
+            SetMousePosition(position);
+            bool held;
+            lock (s_Lock) held = PendingHeld(KeyCode.Mouse0);
+            if (held != button0) SetKey(KeyCode.Mouse0, button0);
+        }
+
+        static bool PendingHeld(KeyCode k)
+        {
+            bool held = s_Held.Contains(k);
+            foreach (KeyValuePair<KeyCode, bool> e in s_Events)
+                if (e.Key == k) held = e.Value;
+            return held;
+        }
+
+        public static void SetTouch(int fingerId, Vector2 position, TouchPhase phase)
+        {
+            lock (s_Lock)
+            {
+                Touch t = new Touch();
+                t.fingerId = fingerId;
+                t.position = position;
+                t.rawPosition = position;
+                t.phase = phase;
+                t.pressure = phase == TouchPhase.Ended || phase == TouchPhase.Canceled ? 0f : 1f;
+                t.maximumPossiblePressure = 1f;
+                t.tapCount = 1;
+                t.type = TouchType.Direct;
+                s_PendingTouches[fingerId] = t;
+            }
+        }
+
+        public static void ClearTouches()
+        {
+            lock (s_Lock)
+            {
+                s_PendingTouches.Clear();
+                s_LastTouchPos.Clear();
+            }
+        }
+
+        public static void SetInputString(string text)
+        {
+            lock (s_Lock) s_PendingString = (s_PendingString ?? "") + (text ?? "");
+        }
+
+        public static void SetAxis(string axisName, float value)
+        {
+            lock (s_Lock) s_Axes[axisName] = value;
+        }
+
+        // ---- Frame ----
+
+        internal static void BeginFrame()
+        {
+            lock (s_Lock)
+            {
+                s_Down.Clear();
+                s_Up.Clear();
+                foreach (KeyValuePair<KeyCode, bool> e in s_Events)
+                {
+                    if (e.Value && !s_Held.Contains(e.Key)) { s_Held.Add(e.Key); s_Down.Add(e.Key); }
+                    else if (!e.Value && s_Held.Contains(e.Key)) { s_Held.Remove(e.Key); s_Up.Add(e.Key); }
+                }
+                s_Events.Clear();
+                s_Mouse = s_PendingMouse;
+                s_InputString = s_PendingString ?? "";
+                s_PendingString = "";
+
+                List<Touch> now = new List<Touch>();
+                foreach (int id in new List<int>(s_PendingTouches.Keys))
+                {
+                    Touch t = s_PendingTouches[id];
+                    Vector2 last;
+                    t.deltaPosition = s_LastTouchPos.TryGetValue(id, out last) && t.phase != TouchPhase.Began ? t.position - last : Vector2.zero;
+                    t.deltaTime = Time.unscaledDeltaTime;
+                    now.Add(t);
+                    s_LastTouchPos[id] = t.position;
+                    if (t.phase == TouchPhase.Ended || t.phase == TouchPhase.Canceled)
+                    {
+                        s_PendingTouches.Remove(id);
+                        s_LastTouchPos.Remove(id);
+                    }
+                    else
+                    {
+                        t.phase = TouchPhase.Stationary;
+                        s_PendingTouches[id] = t;
+                    }
+                }
+                s_Touches = now.ToArray();
+            }
+        }
+
+        internal static void ResetState()
+        {
+            lock (s_Lock)
+            {
+                s_Events.Clear();
+                s_Held.Clear();
+                s_Down.Clear();
+                s_Up.Clear();
+                s_Axes.Clear();
+                s_PendingTouches.Clear();
+                s_LastTouchPos.Clear();
+                s_Touches = new Touch[0];
+                s_PendingMouse = s_Mouse = Vector3.zero;
+                s_PendingString = s_InputString = "";
+            }
+        }
+
+        // ---- Unity's API ----
+
+        public static bool GetKey(KeyCode key) { lock (s_Lock) return s_Held.Contains(key); }
+        public static bool GetKeyDown(KeyCode key) { lock (s_Lock) return s_Down.Contains(key); }
+        public static bool GetKeyUp(KeyCode key) { lock (s_Lock) return s_Up.Contains(key); }
+        public static bool GetKey(string name) { return GetKey(KeyFromName(name)); }
+        public static bool GetKeyDown(string name) { return GetKeyDown(KeyFromName(name)); }
+        public static bool GetKeyUp(string name) { return GetKeyUp(KeyFromName(name)); }
+
+        static KeyCode KeyFromName(string name)
+        {
+            if (string.IsNullOrEmpty(name)) return KeyCode.None;
+            string n = name.Replace(" ", "");
+            if (n.Length == 1 && char.IsDigit(n[0])) n = "Alpha" + n;
+            if (n == "enter") n = "Return";
+            try { return (KeyCode)Enum.Parse(typeof(KeyCode), n, true); }
+            catch (ArgumentException) { throw new ArgumentException("Input Key named: " + name + " is unknown"); }
+        }
+
+        public static bool GetMouseButton(int button) { return GetKey(KeyCode.Mouse0 + button); }
+        public static bool GetMouseButtonDown(int button) { return GetKeyDown(KeyCode.Mouse0 + button); }
+        public static bool GetMouseButtonUp(int button) { return GetKeyUp(KeyCode.Mouse0 + button); }
+
+        public static bool GetButton(string buttonName) { return GetAxisRaw(buttonName) != 0f; }
+        public static bool GetButtonDown(string buttonName) { return false; }
+        public static bool GetButtonUp(string buttonName) { return false; }
+
+        public static float GetAxis(string axisName) { return GetAxisRaw(axisName); }
+
+        public static float GetAxisRaw(string axisName)
+        {
+            float v;
+            lock (s_Lock) return s_Axes.TryGetValue(axisName, out v) ? v : 0f;
+        }
+
+        public static void ResetInputAxes()
+        {
+            lock (s_Lock)
+            {
+                s_Axes.Clear();
+                s_Held.Clear();
+            }
+        }
+
+        public static Vector3 mousePosition { get { lock (s_Lock) return s_Mouse; } }
+        public static Vector2 mouseScrollDelta { get { return new Vector2(0f, GetAxisRaw("Mouse ScrollWheel")); } }
+        public static bool mousePresent { get { return true; } }
+        public static bool anyKey { get { lock (s_Lock) return s_Held.Count > 0; } }
+        public static bool anyKeyDown { get { lock (s_Lock) return s_Down.Count > 0; } }
+        public static string inputString { get { lock (s_Lock) return s_InputString; } }
+
+        public static int touchCount { get { lock (s_Lock) return s_Touches.Length; } }
+        public static Touch[] touches { get { lock (s_Lock) return (Touch[])s_Touches.Clone(); } }
+        public static Touch GetTouch(int index)
+        {
+            lock (s_Lock)
+            {
+                if (index < 0 || index >= s_Touches.Length) throw new ArgumentException("Index out of bounds.");
+                return s_Touches[index];
+            }
+        }
+
+        public static bool multiTouchEnabled { get; set; }
+        public static bool simulateMouseWithTouches { get; set; }
+        public static bool touchSupported { get { return false; } }
+        public static bool touchPressureSupported { get { return false; } }
+        public static bool backButtonLeavesApp { get; set; }
+
+        public static IMECompositionMode imeCompositionMode { get; set; }
+        public static string compositionString { get { return ""; } }
+        public static bool imeIsSelected { get { return false; } }
+        public static Vector2 compositionCursorPos { get; set; }
+    }
+}

@@ -1,0 +1,595 @@
+// Stand-in for UnityEngine ParticleSystem, Animator and Animation: play state kept as data, time following the frame loop.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    /// <summary>Advances the playing media components once per frame (before Update).</summary>
+    internal static class MediaClock
+    {
+        internal interface ITicker
+        {
+            void Tick(float deltaTime);
+        }
+
+        private static readonly List<ITicker> _Tickers = new List<ITicker>();
+        private static bool _Hooked;
+
+        public static void Register(ITicker ticker)
+        {
+            if (!_Hooked)
+            {
+                _Hooked = true;
+                EngineHost.OnBeforeUpdate += TickAll;
+                EngineHost.OnReset += Clear;
+            }
+            if (!_Tickers.Contains(ticker))
+            {
+                _Tickers.Add(ticker);
+            }
+        }
+
+        private static void TickAll()
+        {
+            float dt = Time.deltaTime;
+            ITicker[] tickers = _Tickers.ToArray();
+            foreach (ITicker t in tickers)
+            {
+                var obj = t as Object;
+                if (obj == null)
+                {
+                    _Tickers.Remove(t);
+                    continue;
+                }
+                t.Tick(dt);
+            }
+        }
+
+        public static void Clear()
+        {
+            _Tickers.Clear();
+        }
+    }
+
+    public enum ParticleSystemStopBehavior { StopEmittingAndClear = 0, StopEmitting = 1 }
+
+    /// <summary>
+    /// Play/Pause/Stop state and time as data. A non-looping system stops playing once its duration
+    /// and start lifetime have passed.
+    /// </summary>
+    public class ParticleSystem : Component, MediaClock.ITicker
+    {
+        private bool _Playing;
+        private bool _Paused;
+        private float _Time;
+        private int _ParticleCount;
+
+        public float duration { get; set; } = 5f;
+        public bool loop { get; set; } = true;
+        public float startDelay { get; set; }
+        public float startLifetime { get; set; } = 5f;
+        public float startSpeed { get; set; } = 5f;
+        public float startSize { get; set; } = 1f;
+        public Color startColor { get; set; } = Color.white;
+        public float startRotation { get; set; }
+        public float gravityModifier { get; set; }
+        public float playbackSpeed { get; set; } = 1f;
+        public bool playOnAwake { get; set; } = true;
+        public int maxParticles { get; set; } = 1000;
+        public float emissionRate { get; set; } = 10f;
+        public bool enableEmission { get; set; } = true;
+        public uint randomSeed { get; set; }
+
+        public bool isPlaying { get { return _Playing && !_Paused; } }
+        public bool isPaused { get { return _Paused; } }
+        public bool isStopped { get { return !_Playing && !_Paused; } }
+        public bool isEmitting { get { return isPlaying && enableEmission; } }
+        public int particleCount { get { return _ParticleCount; } }
+
+        public float time
+        {
+            get { return _Time; }
+            set { _Time = value; }
+        }
+
+        public MainModule main { get { return new MainModule(this); } }
+        public EmissionModule emission { get { return new EmissionModule(this); } }
+
+        private void Start()
+        {
+            if (playOnAwake && !_Playing)
+            {
+                Play(false);
+            }
+        }
+
+        private IEnumerable<ParticleSystem> Systems(bool withChildren)
+        {
+            return withChildren ? GetComponentsInChildren<ParticleSystem>(true) : new[] { this };
+        }
+
+        public void Play() { Play(true); }
+
+        public void Play(bool withChildren)
+        {
+            foreach (ParticleSystem ps in Systems(withChildren))
+            {
+                if (!ps._Paused)
+                {
+                    ps._Time = 0f;
+                }
+                ps._Playing = true;
+                ps._Paused = false;
+                MediaClock.Register(ps);
+            }
+        }
+
+        public void Pause() { Pause(true); }
+
+        public void Pause(bool withChildren)
+        {
+            foreach (ParticleSystem ps in Systems(withChildren))
+            {
+                if (ps._Playing)
+                {
+                    ps._Paused = true;
+                }
+            }
+        }
+
+        public void Stop() { Stop(true); }
+
+        public void Stop(bool withChildren)
+        {
+            Stop(withChildren, ParticleSystemStopBehavior.StopEmitting);
+        }
+
+        public void Stop(bool withChildren, ParticleSystemStopBehavior stopBehavior)
+        {
+            foreach (ParticleSystem ps in Systems(withChildren))
+            {
+                ps._Playing = false;
+                ps._Paused = false;
+                if (stopBehavior == ParticleSystemStopBehavior.StopEmittingAndClear)
+                {
+                    ps._ParticleCount = 0;
+                }
+            }
+        }
+
+        public void Clear() { Clear(true); }
+
+        public void Clear(bool withChildren)
+        {
+            foreach (ParticleSystem ps in Systems(withChildren))
+            {
+                ps._ParticleCount = 0;
+            }
+        }
+
+        public bool IsAlive() { return IsAlive(true); }
+
+        public bool IsAlive(bool withChildren)
+        {
+            foreach (ParticleSystem ps in Systems(withChildren))
+            {
+                if (ps._Playing || ps._ParticleCount > 0)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        public void Emit(int count)
+        {
+            _ParticleCount = Math.Min(maxParticles, _ParticleCount + Math.Max(0, count));
+            MediaClock.Register(this);
+        }
+
+        public void Simulate(float t)
+        {
+            Simulate(t, true, true);
+        }
+
+        public void Simulate(float t, bool withChildren, bool restart)
+        {
+            foreach (ParticleSystem ps in Systems(withChildren))
+            {
+                if (restart)
+                {
+                    ps._Time = 0f;
+                }
+                ps._Playing = true;
+                ps._Paused = true;
+                ps._Paused = false;
+                ((MediaClock.ITicker)ps).Tick(t / Math.Max(ps.playbackSpeed, 1e-6f));
+                ps._Paused = true;
+            }
+        }
+
+        internal override void OnAfterClone()
+        {
+            _Playing = false;
+            _Paused = false;
+            _Time = 0f;
+            _ParticleCount = 0;
+        }
+
+        void MediaClock.ITicker.Tick(float deltaTime)
+        {
+            if (_Paused)
+            {
+                return;
+            }
+            float dt = deltaTime * playbackSpeed;
+            if (_Playing)
+            {
+                _Time += dt;
+                float active = _Time - startDelay;
+                if (active > 0f && enableEmission)
+                {
+                    int alive = (int)(emissionRate * Math.Min(active, startLifetime));
+                    _ParticleCount = Math.Min(maxParticles, Math.Max(_ParticleCount, alive));
+                }
+                if (loop && duration > 0f && _Time >= startDelay + duration)
+                {
+                    _Time -= duration;
+                }
+                else if (!loop && _Time >= startDelay + duration)
+                {
+                    _Time = startDelay + duration;
+                    _Playing = false;
+                }
+            }
+            else if (_ParticleCount > 0)
+            {
+                _ParticleCount = Math.Max(0, _ParticleCount - (int)Math.Ceiling(_ParticleCount * dt / Math.Max(startLifetime, 1e-3f)));
+            }
+        }
+
+        public struct MainModule
+        {
+            private readonly ParticleSystem _System;
+
+            internal MainModule(ParticleSystem system) { _System = system; }
+
+            public float duration { get { return _System.duration; } set { _System.duration = value; } }
+            public bool loop { get { return _System.loop; } set { _System.loop = value; } }
+            public float startDelay { get { return _System.startDelay; } set { _System.startDelay = value; } }
+            public float startLifetime { get { return _System.startLifetime; } set { _System.startLifetime = value; } }
+            public float startSpeed { get { return _System.startSpeed; } set { _System.startSpeed = value; } }
+            public float startSize { get { return _System.startSize; } set { _System.startSize = value; } }
+            public Color startColor { get { return _System.startColor; } set { _System.startColor = value; } }
+            public float simulationSpeed { get { return _System.playbackSpeed; } set { _System.playbackSpeed = value; } }
+            public bool playOnAwake { get { return _System.playOnAwake; } set { _System.playOnAwake = value; } }
+            public int maxParticles { get { return _System.maxParticles; } set { _System.maxParticles = value; } }
+        }
+
+        public struct EmissionModule
+        {
+            private readonly ParticleSystem _System;
+
+            internal EmissionModule(ParticleSystem system) { _System = system; }
+
+            public bool enabled { get { return _System.enableEmission; } set { _System.enableEmission = value; } }
+            public float rate { get { return _System.emissionRate; } set { _System.emissionRate = value; } }
+            public float rateOverTime { get { return _System.emissionRate; } set { _System.emissionRate = value; } }
+        }
+    }
+
+    public enum WrapMode { Once = 1, Loop = 2, PingPong = 4, Default = 0, ClampForever = 8, Clamp = 1 }
+
+    public class AnimationClip : Object
+    {
+        public float length { get; set; } = 1f;
+        public float frameRate { get; set; } = 60f;
+        public WrapMode wrapMode { get; set; }
+        public bool legacy { get; set; }
+    }
+
+    public class RuntimeAnimatorController : Object
+    {
+        public AnimationClip[] animationClips { get; set; } = new AnimationClip[0];
+    }
+
+    public class AnimatorOverrideController : RuntimeAnimatorController
+    {
+        private readonly Dictionary<string, AnimationClip> _Overrides = new Dictionary<string, AnimationClip>();
+
+        public RuntimeAnimatorController runtimeAnimatorController { get; set; }
+
+        public AnimationClip this[string name]
+        {
+            get { AnimationClip c; return _Overrides.TryGetValue(name, out c) ? c : null; }
+            set { _Overrides[name] = value; }
+        }
+
+        public AnimationClip this[AnimationClip clip]
+        {
+            get { return clip != null ? this[clip.name] : null; }
+            set { if (clip != null) { this[clip.name] = value; } }
+        }
+    }
+
+    public struct AnimatorStateInfo
+    {
+        internal string StateName;
+        internal float Time;
+        internal float Length;
+        internal bool Looping;
+
+        public int fullPathHash { get { return Animator.StringToHash("Base Layer." + StateName); } }
+        public int shortNameHash { get { return Animator.StringToHash(StateName ?? ""); } }
+        public int nameHash { get { return fullPathHash; } }
+        public float normalizedTime { get { return Length > 0f ? Time / Length : 0f; } }
+        public float length { get { return Length; } }
+        public bool loop { get { return Looping; } }
+
+        public bool IsName(string name)
+        {
+            return StateName != null && (name == StateName || name == "Base Layer." + StateName);
+        }
+    }
+
+    /// <summary>
+    /// Keeps the state Play chose per layer, the parameters set on it and the state time advancing with
+    /// frames at <see cref="speed"/>. Triggers are remembered until reset (no state machine is evaluated).
+    /// </summary>
+    public class Animator : Behaviour, MediaClock.ITicker
+    {
+        private readonly Dictionary<int, AnimatorStateInfo> _States = new Dictionary<int, AnimatorStateInfo>();
+        private readonly Dictionary<string, object> _Parameters = new Dictionary<string, object>();
+
+        public float speed { get; set; } = 1f;
+        public RuntimeAnimatorController runtimeAnimatorController { get; set; }
+        public bool applyRootMotion { get; set; }
+        public AnimatorCullingMode cullingMode { get; set; }
+        public AnimatorUpdateMode updateMode { get; set; }
+
+        public static int StringToHash(string name)
+        {
+            unchecked
+            {
+                int h = (int)2166136261;
+                foreach (char c in name ?? "")
+                {
+                    h = (h ^ c) * 16777619;
+                }
+                return h;
+            }
+        }
+
+        public void Play(string stateName) { Play(stateName, -1, float.NegativeInfinity); }
+        public void Play(string stateName, int layer) { Play(stateName, layer, float.NegativeInfinity); }
+
+        public void Play(string stateName, int layer, float normalizedTime)
+        {
+            int l = Math.Max(0, layer);
+            float length = 1f;
+            bool looping = false;
+            if (runtimeAnimatorController != null)
+            {
+                foreach (AnimationClip clip in runtimeAnimatorController.animationClips)
+                {
+                    if (clip != null && clip.name == stateName)
+                    {
+                        length = clip.length;
+                        looping = clip.wrapMode == WrapMode.Loop || clip.wrapMode == WrapMode.PingPong;
+                    }
+                }
+            }
+            AnimatorStateInfo info = new AnimatorStateInfo { StateName = stateName, Length = length, Looping = looping };
+            info.Time = float.IsNegativeInfinity(normalizedTime) ? 0f : normalizedTime * length;
+            _States[l] = info;
+            MediaClock.Register(this);
+        }
+
+        public void CrossFade(string stateName, float transitionDuration) { Play(stateName); }
+        public void CrossFade(string stateName, float transitionDuration, int layer) { Play(stateName, layer); }
+
+        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
+        {
+            AnimatorStateInfo info;
+            return _States.TryGetValue(layerIndex, out info) ? info : new AnimatorStateInfo();
+        }
+
+        public void SetTrigger(string name) { _Parameters[name] = true; }
+        public void ResetTrigger(string name) { _Parameters[name] = false; }
+        public void SetBool(string name, bool value) { _Parameters[name] = value; }
+        public bool GetBool(string name) { object v; return _Parameters.TryGetValue(name, out v) && v is bool && (bool)v; }
+        public void SetFloat(string name, float value) { _Parameters[name] = value; }
+        public float GetFloat(string name) { object v; return _Parameters.TryGetValue(name, out v) && v is float ? (float)v : 0f; }
+        public void SetInteger(string name, int value) { _Parameters[name] = value; }
+        public int GetInteger(string name) { object v; return _Parameters.TryGetValue(name, out v) && v is int ? (int)v : 0; }
+
+        public void Rebind()
+        {
+            _States.Clear();
+        }
+
+        internal override void OnAfterClone()
+        {
+            _States.Clear();
+        }
+
+        void MediaClock.ITicker.Tick(float deltaTime)
+        {
+            if (!enabled || !gameObject.activeInHierarchy)
+            {
+                return;
+            }
+            var keys = new List<int>(_States.Keys);
+            foreach (int k in keys)
+            {
+                AnimatorStateInfo info = _States[k];
+                info.Time += deltaTime * speed;
+                _States[k] = info;
+            }
+        }
+    }
+
+    public enum AnimatorCullingMode { AlwaysAnimate = 0, CullUpdateTransforms = 1, CullCompletely = 2 }
+
+    public enum AnimatorUpdateMode { Normal = 0, AnimatePhysics = 1, UnscaledTime = 2 }
+
+    public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
+
+    public sealed class AnimationState
+    {
+        internal AnimationState(string name, AnimationClip clip)
+        {
+            this.name = name;
+            this.clip = clip;
+            length = clip != null ? clip.length : 1f;
+            speed = 1f;
+            weight = 1f;
+        }
+
+        public string name { get; set; }
+        public AnimationClip clip { get; private set; }
+        public float length { get; private set; }
+        public float time { get; set; }
+        public float speed { get; set; }
+        public float weight { get; set; }
+        public bool enabled { get; set; }
+        public WrapMode wrapMode { get; set; }
+
+        public float normalizedTime
+        {
+            get { return length > 0f ? time / length : 0f; }
+            set { time = value * length; }
+        }
+    }
+
+    /// <summary>Legacy clip player: Play by name, IsPlaying until a non-looping clip's length has passed.</summary>
+    public class Animation : Behaviour, MediaClock.ITicker, System.Collections.IEnumerable
+    {
+        private readonly List<AnimationState> _States = new List<AnimationState>();
+
+        public AnimationClip clip { get; set; }
+        public bool playAutomatically { get; set; } = true;
+        public WrapMode wrapMode { get; set; }
+        public bool animatePhysics { get; set; }
+
+        public AnimationState this[string name]
+        {
+            get { return _States.Find(s => s.name == name); }
+        }
+
+        public void AddClip(AnimationClip clip, string newName)
+        {
+            RemoveClip(newName);
+            _States.Add(new AnimationState(newName, clip) { wrapMode = clip != null ? clip.wrapMode : WrapMode.Default });
+        }
+
+        public void RemoveClip(string clipName)
+        {
+            _States.RemoveAll(s => s.name == clipName);
+        }
+
+        public int GetClipCount()
+        {
+            return _States.Count;
+        }
+
+        public bool Play() { return clip != null && Play(clip.name); }
+        public bool Play(PlayMode mode) { return Play(); }
+        public bool Play(string animation, PlayMode mode) { return Play(animation); }
+
+        public bool Play(string animation)
+        {
+            AnimationState state = this[animation];
+            if (state == null && clip != null && clip.name == animation)
+            {
+                AddClip(clip, animation);
+                state = this[animation];
+            }
+            if (state == null)
+            {
+                return false;
+            }
+            foreach (AnimationState s in _States)
+            {
+                s.enabled = false;
+            }
+            state.enabled = true;
+            state.time = 0f;
+            MediaClock.Register(this);
+            return true;
+        }
+
+        public void CrossFade(string animation) { Play(animation); }
+        public void CrossFade(string animation, float fadeLength) { Play(animation); }
+
+        public void Stop()
+        {
+            foreach (AnimationState s in _States)
+            {
+                s.enabled = false;
+                s.time = 0f;
+            }
+        }
+
+        public void Stop(string name)
+        {
+            AnimationState s = this[name];
+            if (s != null)
+            {
+                s.enabled = false;
+                s.time = 0f;
+            }
+        }
+
+        public bool isPlaying
+        {
+            get { return _States.Exists(s => s.enabled); }
+        }
+
+        public bool IsPlaying(string name)
+        {
+            AnimationState s = this[name];
+            return s != null && s.enabled;
+        }
+
+        public void Sample()
+        {
+        }
+
+        internal override void OnAfterClone()
+        {
+            for (int i = 0; i < _States.Count; i++)
+            {
+                AnimationState s = _States[i];
+                _States[i] = new AnimationState(s.name, s.clip) { wrapMode = s.wrapMode, speed = s.speed };
+            }
+        }
+
+        public System.Collections.IEnumerator GetEnumerator()
+        {
+            return _States.GetEnumerator();
+        }
+
+        void MediaClock.ITicker.Tick(float deltaTime)
+        {
+            if (!enabled || !gameObject.activeInHierarchy)
+            {
+                return;
+            }
+            foreach (AnimationState s in _States)
+            {
+                if (!s.enabled)
+                {
+                    continue;
+                }
+                s.time += deltaTime * s.speed;
+                WrapMode mode = s.wrapMode != WrapMode.Default ? s.wrapMode : wrapMode;
+                if (s.time >= s.length && (mode == WrapMode.Once || mode == WrapMode.Default))
+                {
+                    s.enabled = false;
+                    s.time = 0f;
+                }
+            }
+        }
+    }
+}

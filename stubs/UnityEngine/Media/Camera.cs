@@ -1,0 +1,466 @@
+// Stand-in for UnityEngine.Camera and WebCamTexture: projection maths, Render() sending OnRenderObject, no devices.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }
+
+    public enum DepthTextureMode { None = 0, Depth = 1, DepthNormals = 2 }
+
+    public enum RenderingPath { UsePlayerSettings = -1, VertexLit = 0, Forward = 1, DeferredLighting = 2, DeferredShading = 3 }
+
+    /// <summary>
+    /// Projection from the transform's position and rotation (scale ignored), orthographic or perspective,
+    /// into pixelRect. Render() clears the target texture and calls OnRenderObject on the enabled behaviours
+    /// of active objects whose layer is in cullingMask, with Camera.current set. Every enabled camera of the
+    /// scene renders once per frame after LateUpdate, in depth order.
+    /// </summary>
+    public class Camera : Behaviour
+    {
+        private static Camera _Current;
+        private static bool _Hooked;
+        private float _Aspect = -1f;
+        private Rect _Rect = new Rect(0f, 0f, 1f, 1f);
+
+        public Camera()
+        {
+            if (!_Hooked)
+            {
+                _Hooked = true;
+                EngineHost.OnAfterLateUpdate += RenderAllCameras;
+            }
+        }
+
+        public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
+        public Color backgroundColor { get; set; } = new Color(0.192f, 0.302f, 0.475f, 0f);
+        public int cullingMask { get; set; } = -1;
+        public int eventMask { get; set; } = -1;
+        public bool orthographic { get; set; }
+        public float orthographicSize { get; set; } = 5f;
+        public float nearClipPlane { get; set; } = 0.3f;
+        public float farClipPlane { get; set; } = 1000f;
+        public float fieldOfView { get; set; } = 60f;
+        public float depth { get; set; }
+        public RenderTexture targetTexture { get; set; }
+        public bool useOcclusionCulling { get; set; } = true;
+        public bool allowHDR { get; set; }
+        public bool hdr { get; set; }
+        public bool allowMSAA { get; set; } = true;
+        public DepthTextureMode depthTextureMode { get; set; }
+        public RenderingPath renderingPath { get; set; } = RenderingPath.UsePlayerSettings;
+        public TransparencySortMode transparencySortMode { get; set; }
+        public int targetDisplay { get; set; }
+
+        public static Camera current
+        {
+            get { return _Current != null ? _Current : null; }
+        }
+
+        /// <summary>The first enabled camera tagged "MainCamera" on an active scene object.</summary>
+        public static Camera main
+        {
+            get
+            {
+                foreach (Camera c in SceneCameras())
+                {
+                    if (c.CompareTag("MainCamera"))
+                    {
+                        return c;
+                    }
+                }
+                return null;
+            }
+        }
+
+        public static Camera[] allCameras
+        {
+            get { return SceneCameras().ToArray(); }
+        }
+
+        public static int allCamerasCount
+        {
+            get { return SceneCameras().Count; }
+        }
+
+        public static int GetAllCameras(Camera[] cameras)
+        {
+            List<Camera> all = SceneCameras();
+            int n = Math.Min(all.Count, cameras.Length);
+            for (int i = 0; i < n; i++)
+            {
+                cameras[i] = all[i];
+            }
+            return n;
+        }
+
+        private static List<Camera> SceneCameras()
+        {
+            var result = new List<Camera>();
+            foreach (Object o in ObjectRegistry.FindObjectsOfType(typeof(Camera), false))
+            {
+                var c = (Camera)o;
+                if (c.enabled)
+                {
+                    result.Add(c);
+                }
+            }
+            result.Sort((a, b) => a.depth.CompareTo(b.depth));
+            return result;
+        }
+
+        public Rect rect
+        {
+            get { return _Rect; }
+            set { _Rect = value; }
+        }
+
+        private float TargetWidth
+        {
+            get { return targetTexture != null ? targetTexture.width : Screen.width; }
+        }
+
+        private float TargetHeight
+        {
+            get { return targetTexture != null ? targetTexture.height : Screen.height; }
+        }
+
+        public Rect pixelRect
+        {
+            get
+            {
+                float w = TargetWidth, h = TargetHeight;
+                return new Rect(_Rect.x * w, _Rect.y * h, _Rect.width * w, _Rect.height * h);
+            }
+            set
+            {
+                float w = TargetWidth, h = TargetHeight;
+                _Rect = new Rect(w > 0 ? value.x / w : 0f, h > 0 ? value.y / h : 0f, w > 0 ? value.width / w : 0f, h > 0 ? value.height / h : 0f);
+            }
+        }
+
+        public int pixelWidth
+        {
+            get { return (int)pixelRect.width; }
+        }
+
+        public int pixelHeight
+        {
+            get { return (int)pixelRect.height; }
+        }
+
+        public float aspect
+        {
+            get
+            {
+                if (_Aspect > 0f)
+                {
+                    return _Aspect;
+                }
+                Rect r = pixelRect;
+                return r.height > 0f ? r.width / r.height : 1f;
+            }
+            set { _Aspect = value; }
+        }
+
+        public void ResetAspect()
+        {
+            _Aspect = -1f;
+        }
+
+        public Vector3 velocity
+        {
+            get { return Vector3.zero; }
+        }
+
+        public Matrix4x4 worldToCameraMatrix
+        {
+            get
+            {
+                Matrix4x4 view = Matrix4x4.TRS(transform.position, transform.rotation, Vector3.one).inverse;
+                return Matrix4x4.Scale(new Vector3(1f, 1f, -1f)) * view;
+            }
+        }
+
+        public Matrix4x4 cameraToWorldMatrix
+        {
+            get { return worldToCameraMatrix.inverse; }
+        }
+
+        public Matrix4x4 projectionMatrix
+        {
+            get
+            {
+                if (orthographic)
+                {
+                    float h = orthographicSize, w = h * aspect;
+                    return Matrix4x4.Ortho(-w, w, -h, h, nearClipPlane, farClipPlane);
+                }
+                return Matrix4x4.Perspective(fieldOfView, aspect, nearClipPlane, farClipPlane);
+            }
+            set { }
+        }
+
+        public void ResetProjectionMatrix()
+        {
+        }
+
+        // Camera space here: x right, y up, z forward (distance in front of the camera).
+        private Vector3 ToCameraSpace(Vector3 world)
+        {
+            return Quaternion.Inverse(transform.rotation) * (world - transform.position);
+        }
+
+        private Vector3 FromCameraSpace(Vector3 local)
+        {
+            return transform.position + transform.rotation * local;
+        }
+
+        // Normalised device x/y in [-1, 1] over the view, z kept as the distance.
+        private Vector3 CameraToNdc(Vector3 c)
+        {
+            if (orthographic)
+            {
+                float h = orthographicSize;
+                return new Vector3(c.x / (h * aspect), c.y / h, c.z);
+            }
+            float t = Mathf.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad);
+            float z = Math.Abs(c.z) > 1e-6f ? c.z : 1e-6f;
+            return new Vector3(c.x / (z * t * aspect), c.y / (z * t), c.z);
+        }
+
+        private Vector3 NdcToCamera(float nx, float ny, float z)
+        {
+            if (orthographic)
+            {
+                float h = orthographicSize;
+                return new Vector3(nx * h * aspect, ny * h, z);
+            }
+            float t = Mathf.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad);
+            return new Vector3(nx * z * t * aspect, ny * z * t, z);
+        }
+
+        public Vector3 WorldToViewportPoint(Vector3 position)
+        {
+            Vector3 n = CameraToNdc(ToCameraSpace(position));
+            return new Vector3((n.x + 1f) * 0.5f, (n.y + 1f) * 0.5f, n.z);
+        }
+
+        public Vector3 ViewportToWorldPoint(Vector3 position)
+        {
+            return FromCameraSpace(NdcToCamera(position.x * 2f - 1f, position.y * 2f - 1f, position.z));
+        }
+
+        public Vector3 WorldToScreenPoint(Vector3 position)
+        {
+            return ViewportToScreenPoint(WorldToViewportPoint(position));
+        }
+
+        public Vector3 ScreenToWorldPoint(Vector3 position)
+        {
+            return ViewportToWorldPoint(ScreenToViewportPoint(position));
+        }
+
+        public Vector3 ViewportToScreenPoint(Vector3 position)
+        {
+            Rect r = pixelRect;
+            return new Vector3(r.x + position.x * r.width, r.y + position.y * r.height, position.z);
+        }
+
+        public Vector3 ScreenToViewportPoint(Vector3 position)
+        {
+            Rect r = pixelRect;
+            return new Vector3(r.width != 0f ? (position.x - r.x) / r.width : 0f, r.height != 0f ? (position.y - r.y) / r.height : 0f, position.z);
+        }
+
+        public Ray ViewportPointToRay(Vector3 position)
+        {
+            Vector3 origin = ViewportToWorldPoint(new Vector3(position.x, position.y, nearClipPlane));
+            if (orthographic)
+            {
+                return new Ray(origin, transform.forward);
+            }
+            return new Ray(origin, origin - transform.position);
+        }
+
+        public Ray ScreenPointToRay(Vector3 position)
+        {
+            return ViewportPointToRay(ScreenToViewportPoint(position));
+        }
+
+        public void Render()
+        {
+            Camera previous = _Current;
+            _Current = this;
+            try
+            {
+                if (targetTexture != null && (clearFlags == CameraClearFlags.SolidColor || clearFlags == CameraClearFlags.Skybox))
+                {
+                    targetTexture.Clear(backgroundColor);
+                }
+                else if (targetTexture == null && RenderTexture.active == null)
+                {
+                    // Rendering to the screen: nothing to keep.
+                }
+                if (gameObject != null)
+                {
+                    SendToEnabled(gameObject, "OnPreRender");
+                }
+                foreach (GameObject go in ObjectRegistry.SceneObjects())
+                {
+                    if (go.activeInHierarchy && (cullingMask & (1 << go.layer)) != 0)
+                    {
+                        SendToEnabled(go, "OnRenderObject");
+                    }
+                }
+                if (gameObject != null)
+                {
+                    SendToEnabled(gameObject, "OnPostRender");
+                }
+            }
+            finally
+            {
+                _Current = previous;
+            }
+        }
+
+        public void RenderWithShader(Shader shader, string replacementTag)
+        {
+            Render();
+        }
+
+        public void SetReplacementShader(Shader shader, string replacementTag)
+        {
+        }
+
+        public void ResetReplacementShader()
+        {
+        }
+
+        public void CopyFrom(Camera other)
+        {
+            if (other == null)
+            {
+                return;
+            }
+            clearFlags = other.clearFlags;
+            backgroundColor = other.backgroundColor;
+            cullingMask = other.cullingMask;
+            orthographic = other.orthographic;
+            orthographicSize = other.orthographicSize;
+            nearClipPlane = other.nearClipPlane;
+            farClipPlane = other.farClipPlane;
+            fieldOfView = other.fieldOfView;
+            depth = other.depth;
+            _Rect = other._Rect;
+            _Aspect = other._Aspect;
+            targetTexture = other.targetTexture;
+            transform.position = other.transform.position;
+            transform.rotation = other.transform.rotation;
+        }
+
+        private static void SendToEnabled(GameObject go, string message)
+        {
+            foreach (Component c in go.GetComponents<MonoBehaviour>())
+            {
+                var mb = (MonoBehaviour)c;
+                if (!mb.enabled)
+                {
+                    continue;
+                }
+                MethodInfo m = Messages.Find(mb.GetType(), message, false);
+                if (m != null && m.GetParameters().Length == 0)
+                {
+                    EngineHost.Invoke(mb, m, null);
+                }
+            }
+        }
+
+        private static void RenderAllCameras()
+        {
+            foreach (Camera c in SceneCameras())
+            {
+                if (c != null && c.enabled && c.gameObject.activeInHierarchy)
+                {
+                    c.Render();
+                }
+            }
+        }
+    }
+
+    public enum TransparencySortMode { Default = 0, Perspective = 1, Orthographic = 2 }
+
+    public struct WebCamDevice
+    {
+        public string name { get; internal set; }
+        public bool isFrontFacing { get; internal set; }
+    }
+
+    /// <summary>No camera devices exist here: devices is empty and Play never starts.</summary>
+    public sealed class WebCamTexture : Texture
+    {
+        public WebCamTexture() : this("", 0, 0, 0)
+        {
+        }
+
+        public WebCamTexture(string deviceName) : this(deviceName, 0, 0, 0)
+        {
+        }
+
+        public WebCamTexture(int requestedWidth, int requestedHeight) : this("", requestedWidth, requestedHeight, 0)
+        {
+        }
+
+        public WebCamTexture(string deviceName, int requestedWidth, int requestedHeight) : this(deviceName, requestedWidth, requestedHeight, 0)
+        {
+        }
+
+        public WebCamTexture(string deviceName, int requestedWidth, int requestedHeight, int requestedFPS)
+        {
+            this.deviceName = deviceName;
+            this.requestedWidth = requestedWidth;
+            this.requestedHeight = requestedHeight;
+            this.requestedFPS = requestedFPS;
+            _Width = 16;
+            _Height = 16;
+        }
+
+        public static WebCamDevice[] devices
+        {
+            get { return new WebCamDevice[0]; }
+        }
+
+        public string deviceName { get; set; }
+        public int requestedWidth { get; set; }
+        public int requestedHeight { get; set; }
+        public float requestedFPS { get; set; }
+        public bool isPlaying { get { return false; } }
+        public bool didUpdateThisFrame { get { return false; } }
+        public int videoRotationAngle { get { return 0; } }
+        public bool videoVerticallyMirrored { get { return false; } }
+
+        public void Play()
+        {
+            Debug.LogError("Cannot start the web camera: no device");
+        }
+
+        public void Pause()
+        {
+        }
+
+        public void Stop()
+        {
+        }
+
+        public Color32[] GetPixels32()
+        {
+            return new Color32[_Width * _Height];
+        }
+
+        public Color[] GetPixels()
+        {
+            return new Color[_Width * _Height];
+        }
+    }
+}

@@ -1,0 +1,1058 @@
+// Stand-in for UnityEngine physics (Collider kinds, Rigidbody2D, Physics, Physics2D): bounds tests, a plain integrator, 2D contact messages.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public enum ForceMode { Force = 0, Impulse = 1, VelocityChange = 2, Acceleration = 5 }
+
+    public enum ForceMode2D { Force = 0, Impulse = 1 }
+
+    public enum RigidbodyType2D { Dynamic = 0, Kinematic = 1, Static = 2 }
+
+    [Flags]
+    public enum RigidbodyConstraints2D { None = 0, FreezePositionX = 1, FreezePositionY = 2, FreezePosition = 3, FreezeRotation = 4, FreezeAll = 7 }
+
+    public enum RigidbodyInterpolation2D { None = 0, Interpolate = 1, Extrapolate = 2 }
+
+    public enum RigidbodySleepMode2D { NeverSleep = 0, StartAwake = 1, StartAsleep = 2 }
+
+    public enum CollisionDetectionMode2D { None = 0, Discrete = 0, Continuous = 1 }
+
+    public enum QueryTriggerInteraction { UseGlobal = 0, Ignore = 1, Collide = 2 }
+
+    // ------------------------------------------------------------------ 3D colliders (bounds only)
+
+    public class Collider : Component
+    {
+        private bool _Enabled = true;
+
+        public bool enabled
+        {
+            get { return _Enabled; }
+            set { _Enabled = value; }
+        }
+
+        public bool isTrigger { get; set; }
+        public float contactOffset { get; set; } = 0.01f;
+
+        public Rigidbody attachedRigidbody
+        {
+            get { return GetComponentInParent<Rigidbody>(); }
+        }
+
+        protected virtual Bounds LocalBounds
+        {
+            get { return new Bounds(); }
+        }
+
+        /// <summary>World-space axis-aligned box around the collider's shape.</summary>
+        public Bounds bounds
+        {
+            get { return Renderer.WorldBounds(transform, LocalBounds); }
+        }
+
+        public Vector3 ClosestPointOnBounds(Vector3 position)
+        {
+            return bounds.ClosestPoint(position);
+        }
+
+        public bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
+        {
+            hitInfo = new RaycastHit();
+            float distance;
+            if (!PhysicsMath.RayBox(ray, bounds, out distance) || distance > maxDistance)
+            {
+                return false;
+            }
+            hitInfo = new RaycastHit(this, ray.GetPoint(distance), distance);
+            return true;
+        }
+    }
+
+    public class BoxCollider : Collider
+    {
+        public Vector3 center { get; set; }
+        public Vector3 size { get; set; } = Vector3.one;
+
+        protected override Bounds LocalBounds
+        {
+            get { return new Bounds(center, size); }
+        }
+    }
+
+    public class SphereCollider : Collider
+    {
+        public Vector3 center { get; set; }
+        public float radius { get; set; } = 0.5f;
+
+        protected override Bounds LocalBounds
+        {
+            get { return new Bounds(center, Vector3.one * (radius * 2f)); }
+        }
+    }
+
+    public class Rigidbody : Component
+    {
+        public Vector3 velocity { get; set; }
+        public Vector3 angularVelocity { get; set; }
+        public float mass { get; set; } = 1f;
+        public bool isKinematic { get; set; }
+        public bool useGravity { get; set; } = true;
+        public bool detectCollisions { get; set; } = true;
+    }
+
+    public struct RaycastHit
+    {
+        private Collider _Collider;
+
+        internal RaycastHit(Collider collider, Vector3 point, float distance)
+        {
+            _Collider = collider;
+            this.point = point;
+            this.distance = distance;
+            normal = Vector3.back;
+        }
+
+        public Vector3 point { get; set; }
+        public Vector3 normal { get; set; }
+        public float distance { get; set; }
+        public Collider collider { get { return _Collider; } }
+        public Transform transform { get { return _Collider != null ? _Collider.transform : null; } }
+        public Rigidbody rigidbody { get { return _Collider != null ? _Collider.attachedRigidbody : null; } }
+    }
+
+    /// <summary>Raycasts test the world-space bounds of enabled colliders on active objects.</summary>
+    public static class Physics
+    {
+        public const int IgnoreRaycastLayer = 4;
+        public const int DefaultRaycastLayers = -5;
+        public const int AllLayers = -1;
+
+        public static Vector3 gravity { get; set; } = new Vector3(0f, -9.81f, 0f);
+        public static bool queriesHitTriggers { get; set; } = true;
+        public static bool raycastsHitTriggers { get { return queriesHitTriggers; } set { queriesHitTriggers = value; } }
+
+        public static RaycastHit[] RaycastAll(Ray ray) { return RaycastAll(ray, float.PositiveInfinity, DefaultRaycastLayers); }
+        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance) { return RaycastAll(ray, maxDistance, DefaultRaycastLayers); }
+
+        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance, int layerMask)
+        {
+            return RaycastAll(ray, maxDistance, layerMask, QueryTriggerInteraction.UseGlobal);
+        }
+
+        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance, int layerMask, QueryTriggerInteraction queryTriggerInteraction)
+        {
+            var hits = new List<RaycastHit>();
+            foreach (Object o in ObjectRegistry.FindObjectsOfType(typeof(Collider), false))
+            {
+                var c = (Collider)o;
+                if (!c.enabled || (layerMask & (1 << c.gameObject.layer)) == 0)
+                {
+                    continue;
+                }
+                if (c.isTrigger && (queryTriggerInteraction == QueryTriggerInteraction.Ignore || (queryTriggerInteraction == QueryTriggerInteraction.UseGlobal && !queriesHitTriggers)))
+                {
+                    continue;
+                }
+                RaycastHit hit;
+                if (c.Raycast(ray, out hit, maxDistance))
+                {
+                    hits.Add(hit);
+                }
+            }
+            hits.Sort((a, b) => a.distance.CompareTo(b.distance));
+            return hits.ToArray();
+        }
+
+        public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float maxDistance, int layerMask)
+        {
+            return RaycastAll(new Ray(origin, direction), maxDistance, layerMask);
+        }
+
+        public static bool Raycast(Ray ray) { RaycastHit h; return Raycast(ray, out h, float.PositiveInfinity, DefaultRaycastLayers); }
+        public static bool Raycast(Ray ray, float maxDistance) { RaycastHit h; return Raycast(ray, out h, maxDistance, DefaultRaycastLayers); }
+        public static bool Raycast(Ray ray, float maxDistance, int layerMask) { RaycastHit h; return Raycast(ray, out h, maxDistance, layerMask); }
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo) { return Raycast(ray, out hitInfo, float.PositiveInfinity, DefaultRaycastLayers); }
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { return Raycast(ray, out hitInfo, maxDistance, DefaultRaycastLayers); }
+
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask)
+        {
+            RaycastHit[] hits = RaycastAll(ray, maxDistance, layerMask);
+            hitInfo = hits.Length > 0 ? hits[0] : new RaycastHit();
+            return hits.Length > 0;
+        }
+
+        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance, int layerMask)
+        {
+            return Raycast(new Ray(origin, direction), maxDistance, layerMask);
+        }
+
+        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask)
+        {
+            return Raycast(new Ray(origin, direction), out hitInfo, maxDistance, layerMask);
+        }
+
+        public static Collider[] OverlapSphere(Vector3 position, float radius) { return OverlapSphere(position, radius, AllLayers); }
+
+        public static Collider[] OverlapSphere(Vector3 position, float radius, int layerMask)
+        {
+            var result = new List<Collider>();
+            foreach (Object o in ObjectRegistry.FindObjectsOfType(typeof(Collider), false))
+            {
+                var c = (Collider)o;
+                if (c.enabled && (layerMask & (1 << c.gameObject.layer)) != 0 && c.bounds.SqrDistance(position) <= radius * radius)
+                {
+                    result.Add(c);
+                }
+            }
+            return result.ToArray();
+        }
+
+        public static void IgnoreLayerCollision(int layer1, int layer2) { IgnoreLayerCollision(layer1, layer2, true); }
+        public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore) { }
+        public static void IgnoreCollision(Collider collider1, Collider collider2) { }
+        public static void IgnoreCollision(Collider collider1, Collider collider2, bool ignore) { }
+    }
+
+    internal static class PhysicsMath
+    {
+        /// <summary>Slab test of a ray against a box; distance 0 when the origin is inside.</summary>
+        public static bool RayBox(Ray ray, Bounds box, out float distance)
+        {
+            distance = 0f;
+            float tMin = 0f, tMax = float.PositiveInfinity;
+            Vector3 o = ray.origin, d = ray.direction, min = box.min, max = box.max;
+            for (int axis = 0; axis < 3; axis++)
+            {
+                float oa = o[axis], da = d[axis];
+                if (Math.Abs(da) < 1e-9f)
+                {
+                    if (oa < min[axis] || oa > max[axis])
+                    {
+                        return false;
+                    }
+                    continue;
+                }
+                float t1 = (min[axis] - oa) / da, t2 = (max[axis] - oa) / da;
+                if (t1 > t2)
+                {
+                    float s = t1;
+                    t1 = t2;
+                    t2 = s;
+                }
+                tMin = Math.Max(tMin, t1);
+                tMax = Math.Min(tMax, t2);
+                if (tMin > tMax)
+                {
+                    return false;
+                }
+            }
+            distance = tMin;
+            return true;
+        }
+    }
+
+    // ------------------------------------------------------------------ 2D
+
+    public class PhysicsMaterial2D : Object
+    {
+        public float bounciness { get; set; }
+        public float friction { get; set; } = 0.4f;
+    }
+
+    /// <summary>
+    /// A 2D shape on its object: overlap tests use world-space shapes (boxes as their axis-aligned
+    /// bounds, circles scaled by the larger of the x/y scales).
+    /// </summary>
+    public class Collider2D : Behaviour
+    {
+        public Collider2D()
+        {
+            Physics2D.EnsureHooked();
+        }
+
+        public bool isTrigger { get; set; }
+        public Vector2 offset { get; set; }
+        public float density { get; set; } = 1f;
+        public bool usedByEffector { get; set; }
+        public PhysicsMaterial2D sharedMaterial { get; set; }
+
+        public Rigidbody2D attachedRigidbody
+        {
+            get { return GetComponentInParent<Rigidbody2D>(); }
+        }
+
+        public int shapeCount
+        {
+            get { return 1; }
+        }
+
+        internal virtual Bounds LocalBounds
+        {
+            get { return new Bounds(offset, Vector3.zero); }
+        }
+
+        public Bounds bounds
+        {
+            get { return Renderer.WorldBounds(transform, LocalBounds); }
+        }
+
+        internal virtual bool IsCircle
+        {
+            get { return false; }
+        }
+
+        internal Vector2 WorldCenter
+        {
+            get { return transform.TransformPoint(offset); }
+        }
+
+        internal virtual float WorldRadius
+        {
+            get { return 0f; }
+        }
+
+        public bool OverlapPoint(Vector2 point)
+        {
+            if (IsCircle)
+            {
+                return (point - WorldCenter).sqrMagnitude <= WorldRadius * WorldRadius;
+            }
+            Bounds b = bounds;
+            return point.x >= b.min.x && point.x <= b.max.x && point.y >= b.min.y && point.y <= b.max.y;
+        }
+
+        public bool IsTouching(Collider2D collider)
+        {
+            return collider != null && Physics2D.Overlaps(this, collider);
+        }
+
+        public bool IsTouchingLayers()
+        {
+            return IsTouchingLayers(Physics2D.AllLayers);
+        }
+
+        public bool IsTouchingLayers(int layerMask)
+        {
+            foreach (Collider2D other in Physics2D.LiveColliders())
+            {
+                if (other != this && (layerMask & (1 << other.gameObject.layer)) != 0 && Physics2D.Overlaps(this, other))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        public RaycastHit2D Raycast(Vector2 direction, float distance)
+        {
+            return Physics2D.RaycastFrom(this, WorldCenter, direction, distance, Physics2D.AllLayers);
+        }
+    }
+
+    public class BoxCollider2D : Collider2D
+    {
+        public Vector2 size { get; set; } = Vector2.one;
+        public float edgeRadius { get; set; }
+        public bool autoTiling { get; set; }
+
+        internal override Bounds LocalBounds
+        {
+            get { return new Bounds(offset, new Vector3(size.x + edgeRadius * 2f, size.y + edgeRadius * 2f, 0f)); }
+        }
+    }
+
+    public class CircleCollider2D : Collider2D
+    {
+        public float radius { get; set; } = 0.5f;
+
+        internal override Bounds LocalBounds
+        {
+            get { return new Bounds(offset, new Vector3(radius * 2f, radius * 2f, 0f)); }
+        }
+
+        internal override bool IsCircle
+        {
+            get { return true; }
+        }
+
+        internal override float WorldRadius
+        {
+            get
+            {
+                Vector3 s = transform.lossyScale;
+                return radius * Math.Max(Math.Abs(s.x), Math.Abs(s.y));
+            }
+        }
+    }
+
+    public struct ContactPoint2D
+    {
+        public Vector2 point { get; internal set; }
+        public Vector2 normal { get; internal set; }
+        public Collider2D collider { get; internal set; }
+        public Collider2D otherCollider { get; internal set; }
+        public float separation { get; internal set; }
+    }
+
+    /// <summary>What OnCollision*2D receives: collider is the other object's collider, otherCollider this one's.</summary>
+    public class Collision2D
+    {
+        internal Collision2D(Collider2D self, Collider2D other)
+        {
+            otherCollider = self;
+            collider = other;
+            Vector2 point = Physics2D.ContactPoint(self, other);
+            Vector2 normal = ((Vector2)self.WorldCenter - (Vector2)other.WorldCenter).normalized;
+            contacts = new[] { new ContactPoint2D { point = point, normal = normal, collider = other, otherCollider = self } };
+            Rigidbody2D a = self.attachedRigidbody, b = other.attachedRigidbody;
+            relativeVelocity = (b != null ? b.velocity : Vector2.zero) - (a != null ? a.velocity : Vector2.zero);
+        }
+
+        public Collider2D collider { get; private set; }
+        public Collider2D otherCollider { get; private set; }
+        public Rigidbody2D rigidbody { get { return collider != null ? collider.attachedRigidbody : null; } }
+        public Rigidbody2D otherRigidbody { get { return otherCollider != null ? otherCollider.attachedRigidbody : null; } }
+        public GameObject gameObject { get { return collider != null ? collider.gameObject : null; } }
+        public Transform transform { get { return collider != null ? collider.transform : null; } }
+        public ContactPoint2D[] contacts { get; private set; }
+        public Vector2 relativeVelocity { get; private set; }
+        public bool enabled { get { return true; } }
+    }
+
+    /// <summary>
+    /// A body integrated on each fixed step: Dynamic bodies take gravity·gravityScale, forces and drag;
+    /// Kinematic bodies move by their velocity; MovePosition/MoveRotation land on the next step.
+    /// </summary>
+    public class Rigidbody2D : Component
+    {
+        private Vector2 _Force;
+        private float _Torque;
+        private bool _HasMovePosition;
+        private Vector2 _MovePosition;
+        private bool _HasMoveRotation;
+        private float _MoveRotation;
+        private bool _Sleeping;
+        private float _Mass = 1f;
+
+        public Rigidbody2D()
+        {
+            Physics2D.EnsureHooked();
+        }
+
+        public Vector2 velocity { get; set; }
+        public float angularVelocity { get; set; }
+        public float gravityScale { get; set; } = 1f;
+        public float drag { get; set; }
+        public float angularDrag { get; set; } = 0.05f;
+        public RigidbodyType2D bodyType { get; set; }
+        public bool simulated { get; set; } = true;
+        public bool freezeRotation { get; set; }
+        public RigidbodyConstraints2D constraints { get; set; }
+        public RigidbodyInterpolation2D interpolation { get; set; }
+        public RigidbodySleepMode2D sleepMode { get; set; } = RigidbodySleepMode2D.StartAwake;
+        public CollisionDetectionMode2D collisionDetectionMode { get; set; }
+        public bool useFullKinematicContacts { get; set; }
+        public bool useAutoMass { get; set; }
+        public Vector2 centerOfMass { get; set; }
+        public PhysicsMaterial2D sharedMaterial { get; set; }
+
+        public float mass
+        {
+            get { return _Mass; }
+            set { _Mass = Math.Max(0.0001f, value); }
+        }
+
+        public float inertia
+        {
+            get { return _Mass * 0.1f; }
+            set { }
+        }
+
+        public bool isKinematic
+        {
+            get { return bodyType == RigidbodyType2D.Kinematic; }
+            set { bodyType = value ? RigidbodyType2D.Kinematic : RigidbodyType2D.Dynamic; }
+        }
+
+        public Vector2 position
+        {
+            get { return transform.position; }
+            set { transform.position = new Vector3(value.x, value.y, transform.position.z); }
+        }
+
+        public float rotation
+        {
+            get { return transform.eulerAngles.z; }
+            set { Vector3 e = transform.eulerAngles; transform.eulerAngles = new Vector3(e.x, e.y, value); }
+        }
+
+        public Vector2 worldCenterOfMass
+        {
+            get { return transform.TransformPoint(centerOfMass); }
+        }
+
+        public void AddForce(Vector2 force) { AddForce(force, ForceMode2D.Force); }
+
+        public void AddForce(Vector2 force, ForceMode2D mode)
+        {
+            if (bodyType != RigidbodyType2D.Dynamic)
+            {
+                return;
+            }
+            if (mode == ForceMode2D.Impulse)
+            {
+                velocity += force / _Mass;
+            }
+            else
+            {
+                _Force += force;
+            }
+            _Sleeping = false;
+        }
+
+        public void AddRelativeForce(Vector2 relativeForce) { AddRelativeForce(relativeForce, ForceMode2D.Force); }
+
+        public void AddRelativeForce(Vector2 relativeForce, ForceMode2D mode)
+        {
+            AddForce(transform.TransformDirection(relativeForce), mode);
+        }
+
+        public void AddForceAtPosition(Vector2 force, Vector2 position) { AddForceAtPosition(force, position, ForceMode2D.Force); }
+
+        public void AddForceAtPosition(Vector2 force, Vector2 position, ForceMode2D mode)
+        {
+            AddForce(force, mode);
+            Vector2 arm = position - worldCenterOfMass;
+            AddTorque(arm.x * force.y - arm.y * force.x, mode);
+        }
+
+        public void AddTorque(float torque) { AddTorque(torque, ForceMode2D.Force); }
+
+        public void AddTorque(float torque, ForceMode2D mode)
+        {
+            if (bodyType != RigidbodyType2D.Dynamic)
+            {
+                return;
+            }
+            // Torque in the engine's units turns into degrees per second.
+            if (mode == ForceMode2D.Impulse)
+            {
+                angularVelocity += torque / inertia * Mathf.Rad2Deg;
+            }
+            else
+            {
+                _Torque += torque;
+            }
+            _Sleeping = false;
+        }
+
+        internal override void OnAfterClone()
+        {
+            _Force = Vector2.zero;
+            _Torque = 0f;
+            _HasMovePosition = false;
+            _HasMoveRotation = false;
+        }
+
+        public void MovePosition(Vector2 position)
+        {
+            _HasMovePosition = true;
+            _MovePosition = position;
+        }
+
+        public void MoveRotation(float angle)
+        {
+            _HasMoveRotation = true;
+            _MoveRotation = angle;
+        }
+
+        public void Sleep() { _Sleeping = true; }
+        public void WakeUp() { _Sleeping = false; }
+        public bool IsSleeping() { return _Sleeping; }
+        public bool IsAwake() { return !_Sleeping; }
+
+        public Vector2 GetPoint(Vector2 point) { return transform.InverseTransformPoint(point); }
+        public Vector2 GetRelativePoint(Vector2 relativePoint) { return transform.TransformPoint(relativePoint); }
+        public Vector2 GetVector(Vector2 vector) { return transform.InverseTransformDirection(vector); }
+        public Vector2 GetRelativeVector(Vector2 relativeVector) { return transform.TransformDirection(relativeVector); }
+
+        public bool IsTouching(Collider2D collider)
+        {
+            foreach (Collider2D own in GetComponentsInChildren<Collider2D>())
+            {
+                if (own.IsTouching(collider))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        public bool OverlapPoint(Vector2 point)
+        {
+            foreach (Collider2D own in GetComponentsInChildren<Collider2D>())
+            {
+                if (own.enabled && own.OverlapPoint(point))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        internal void Step(float dt)
+        {
+            if (!simulated || bodyType == RigidbodyType2D.Static)
+            {
+                _Force = Vector2.zero;
+                _Torque = 0f;
+                return;
+            }
+            Vector2 v = velocity;
+            float w = angularVelocity;
+            if (bodyType == RigidbodyType2D.Dynamic && !_Sleeping)
+            {
+                v += (Physics2D.gravity * gravityScale + _Force / _Mass) * dt;
+                v *= 1f / (1f + drag * dt);
+                w += _Torque / inertia * Mathf.Rad2Deg * dt;
+                w *= 1f / (1f + angularDrag * dt);
+            }
+            if ((constraints & RigidbodyConstraints2D.FreezePositionX) != 0)
+            {
+                v.x = 0f;
+            }
+            if ((constraints & RigidbodyConstraints2D.FreezePositionY) != 0)
+            {
+                v.y = 0f;
+            }
+            if (freezeRotation || (constraints & RigidbodyConstraints2D.FreezeRotation) != 0)
+            {
+                w = 0f;
+            }
+            velocity = v;
+            angularVelocity = w;
+            _Force = Vector2.zero;
+            _Torque = 0f;
+
+            if (_HasMovePosition)
+            {
+                position = _MovePosition;
+                _HasMovePosition = false;
+            }
+            else if (!_Sleeping && v != Vector2.zero)
+            {
+                position += v * dt;
+            }
+            if (_HasMoveRotation)
+            {
+                rotation = _MoveRotation;
+                _HasMoveRotation = false;
+            }
+            else if (!_Sleeping && w != 0f)
+            {
+                rotation += w * dt;
+            }
+        }
+    }
+
+    public struct RaycastHit2D
+    {
+        private Collider2D _Collider;
+
+        internal RaycastHit2D(Collider2D collider, Vector2 point, Vector2 normal, float distance, float fraction)
+        {
+            _Collider = collider;
+            this.point = point;
+            this.normal = normal;
+            this.distance = distance;
+            this.fraction = fraction;
+            centroid = point;
+        }
+
+        public Vector2 point { get; set; }
+        public Vector2 normal { get; set; }
+        public Vector2 centroid { get; set; }
+        public float distance { get; set; }
+        public float fraction { get; set; }
+        public Collider2D collider { get { return _Collider; } }
+        public Rigidbody2D rigidbody { get { return _Collider != null ? _Collider.attachedRigidbody : null; } }
+        public Transform transform { get { return _Collider != null ? _Collider.transform : null; } }
+
+        public static implicit operator bool(RaycastHit2D hit)
+        {
+            return hit._Collider != null;
+        }
+    }
+
+    /// <summary>
+    /// Queries over the enabled 2D colliders of active scene objects, and the fixed-step pass: bodies are
+    /// integrated, then every overlapping pair of colliders on different objects gets
+    /// OnTriggerEnter2D/Stay2D/Exit2D (either one a trigger) or OnCollisionEnter2D/Stay2D/Exit2D, on both objects.
+    /// </summary>
+    public static class Physics2D
+    {
+        public const int IgnoreRaycastLayer = 4;
+        public const int DefaultRaycastLayers = -5;
+        public const int AllLayers = -1;
+
+        private static bool _Hooked;
+        private static readonly Dictionary<long, Contact> _Contacts = new Dictionary<long, Contact>();
+        private static readonly int[] _IgnoredLayers = new int[32];
+        private static readonly HashSet<long> _IgnoredPairs = new HashSet<long>();
+
+        private sealed class Contact
+        {
+            public Collider2D A;
+            public Collider2D B;
+            public bool Trigger;
+        }
+
+        public static Vector2 gravity { get; set; } = new Vector2(0f, -9.81f);
+        public static bool queriesHitTriggers { get; set; } = true;
+        public static bool queriesStartInColliders { get; set; } = true;
+        public static bool raycastsHitTriggers { get { return queriesHitTriggers; } set { queriesHitTriggers = value; } }
+        public static bool raycastsStartInColliders { get { return queriesStartInColliders; } set { queriesStartInColliders = value; } }
+        public static int velocityIterations { get; set; } = 8;
+        public static int positionIterations { get; set; } = 3;
+
+        internal static void EnsureHooked()
+        {
+            if (!_Hooked)
+            {
+                _Hooked = true;
+                EngineHost.OnFixedStep += FixedStep;
+                EngineHost.OnReset += ResetAll;
+            }
+        }
+
+        internal static List<Collider2D> LiveColliders()
+        {
+            EnsureHooked();
+            var result = new List<Collider2D>();
+            foreach (Object o in ObjectRegistry.FindObjectsOfType(typeof(Collider2D), false))
+            {
+                var c = (Collider2D)o;
+                if (c.enabled)
+                {
+                    result.Add(c);
+                }
+            }
+            return result;
+        }
+
+        public static void IgnoreLayerCollision(int layer1, int layer2) { IgnoreLayerCollision(layer1, layer2, true); }
+
+        public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore)
+        {
+            if (ignore)
+            {
+                _IgnoredLayers[layer1] |= 1 << layer2;
+                _IgnoredLayers[layer2] |= 1 << layer1;
+            }
+            else
+            {
+                _IgnoredLayers[layer1] &= ~(1 << layer2);
+                _IgnoredLayers[layer2] &= ~(1 << layer1);
+            }
+        }
+
+        public static bool GetIgnoreLayerCollision(int layer1, int layer2)
+        {
+            return (_IgnoredLayers[layer1] & (1 << layer2)) != 0;
+        }
+
+        public static void IgnoreCollision(Collider2D collider1, Collider2D collider2) { IgnoreCollision(collider1, collider2, true); }
+
+        public static void IgnoreCollision(Collider2D collider1, Collider2D collider2, bool ignore)
+        {
+            long key = PairKey(collider1, collider2);
+            if (ignore)
+            {
+                _IgnoredPairs.Add(key);
+            }
+            else
+            {
+                _IgnoredPairs.Remove(key);
+            }
+        }
+
+        public static bool GetIgnoreCollision(Collider2D collider1, Collider2D collider2)
+        {
+            return _IgnoredPairs.Contains(PairKey(collider1, collider2));
+        }
+
+        private static long PairKey(Collider2D a, Collider2D b)
+        {
+            int x = a.GetInstanceID(), y = b.GetInstanceID();
+            return x < y ? ((long)x << 32) | (uint)y : ((long)y << 32) | (uint)x;
+        }
+
+        internal static bool Overlaps(Collider2D a, Collider2D b)
+        {
+            if (a.IsCircle && b.IsCircle)
+            {
+                float r = a.WorldRadius + b.WorldRadius;
+                return ((Vector2)a.WorldCenter - (Vector2)b.WorldCenter).sqrMagnitude <= r * r;
+            }
+            if (a.IsCircle || b.IsCircle)
+            {
+                Collider2D circle = a.IsCircle ? a : b, box = a.IsCircle ? b : a;
+                Bounds bb = box.bounds;
+                Vector2 c = circle.WorldCenter;
+                var closest = new Vector2(Mathf.Clamp(c.x, bb.min.x, bb.max.x), Mathf.Clamp(c.y, bb.min.y, bb.max.y));
+                return (closest - c).sqrMagnitude <= circle.WorldRadius * circle.WorldRadius;
+            }
+            Bounds ab = a.bounds, bbx = b.bounds;
+            return ab.min.x <= bbx.max.x && ab.max.x >= bbx.min.x && ab.min.y <= bbx.max.y && ab.max.y >= bbx.min.y;
+        }
+
+        internal static Vector2 ContactPoint(Collider2D a, Collider2D b)
+        {
+            Bounds ab = a.bounds, bb = b.bounds;
+            float x0 = Math.Max(ab.min.x, bb.min.x), x1 = Math.Min(ab.max.x, bb.max.x);
+            float y0 = Math.Max(ab.min.y, bb.min.y), y1 = Math.Min(ab.max.y, bb.max.y);
+            return new Vector2((x0 + x1) * 0.5f, (y0 + y1) * 0.5f);
+        }
+
+        private static bool SameBody(Collider2D a, Collider2D b)
+        {
+            if (a.gameObject == b.gameObject)
+            {
+                return true;
+            }
+            Rigidbody2D ra = a.attachedRigidbody, rb = b.attachedRigidbody;
+            return ra != null && ra == rb;
+        }
+
+        private static void FixedStep()
+        {
+            float dt = Time.fixedDeltaTime;
+            foreach (Object o in ObjectRegistry.FindObjectsOfType(typeof(Rigidbody2D), false))
+            {
+                ((Rigidbody2D)o).Step(dt);
+            }
+
+            List<Collider2D> live = LiveColliders();
+            var current = new Dictionary<long, Contact>();
+            for (int i = 0; i < live.Count; i++)
+            {
+                for (int j = i + 1; j < live.Count; j++)
+                {
+                    Collider2D a = live[i], b = live[j];
+                    if (SameBody(a, b) || GetIgnoreLayerCollision(a.gameObject.layer, b.gameObject.layer) || _IgnoredPairs.Contains(PairKey(a, b)))
+                    {
+                        continue;
+                    }
+                    if (Overlaps(a, b))
+                    {
+                        current[PairKey(a, b)] = new Contact { A = a, B = b, Trigger = a.isTrigger || b.isTrigger };
+                    }
+                }
+            }
+
+            var previous = new Dictionary<long, Contact>(_Contacts);
+            _Contacts.Clear();
+            foreach (KeyValuePair<long, Contact> pair in current)
+            {
+                _Contacts[pair.Key] = pair.Value;
+                Contact before;
+                bool stay = previous.TryGetValue(pair.Key, out before) && before.Trigger == pair.Value.Trigger;
+                Deliver(pair.Value, stay ? "Stay" : "Enter");
+            }
+            foreach (KeyValuePair<long, Contact> pair in previous)
+            {
+                Contact now;
+                if (!current.TryGetValue(pair.Key, out now) || now.Trigger != pair.Value.Trigger)
+                {
+                    Deliver(pair.Value, "Exit");
+                }
+            }
+        }
+
+        private static void Deliver(Contact c, string phase)
+        {
+            if (c.A == null || c.B == null)
+            {
+                return;
+            }
+            if (c.Trigger)
+            {
+                Messages.Send(c.A.gameObject, "OnTrigger" + phase + "2D", c.B);
+                Messages.Send(c.B.gameObject, "OnTrigger" + phase + "2D", c.A);
+            }
+            else
+            {
+                Messages.Send(c.A.gameObject, "OnCollision" + phase + "2D", new Collision2D(c.A, c.B));
+                Messages.Send(c.B.gameObject, "OnCollision" + phase + "2D", new Collision2D(c.B, c.A));
+            }
+        }
+
+        internal static void ResetAll()
+        {
+            _Contacts.Clear();
+            _IgnoredPairs.Clear();
+            Array.Clear(_IgnoredLayers, 0, _IgnoredLayers.Length);
+        }
+
+        // ---- queries
+
+        private static bool Queryable(Collider2D c, int layerMask)
+        {
+            return (layerMask & (1 << c.gameObject.layer)) != 0 && (!c.isTrigger || queriesHitTriggers);
+        }
+
+        public static Collider2D OverlapPoint(Vector2 point) { return OverlapPoint(point, DefaultRaycastLayers); }
+
+        public static Collider2D OverlapPoint(Vector2 point, int layerMask)
+        {
+            Collider2D[] all = OverlapPointAll(point, layerMask);
+            return all.Length > 0 ? all[0] : null;
+        }
+
+        public static Collider2D[] OverlapPointAll(Vector2 point) { return OverlapPointAll(point, DefaultRaycastLayers); }
+
+        public static Collider2D[] OverlapPointAll(Vector2 point, int layerMask)
+        {
+            var result = new List<Collider2D>();
+            foreach (Collider2D c in LiveColliders())
+            {
+                if (Queryable(c, layerMask) && c.OverlapPoint(point))
+                {
+                    result.Add(c);
+                }
+            }
+            return result.ToArray();
+        }
+
+        public static Collider2D OverlapCircle(Vector2 point, float radius) { return OverlapCircle(point, radius, DefaultRaycastLayers); }
+
+        public static Collider2D OverlapCircle(Vector2 point, float radius, int layerMask)
+        {
+            Collider2D[] all = OverlapCircleAll(point, radius, layerMask);
+            return all.Length > 0 ? all[0] : null;
+        }
+
+        public static Collider2D[] OverlapCircleAll(Vector2 point, float radius) { return OverlapCircleAll(point, radius, DefaultRaycastLayers); }
+
+        public static Collider2D[] OverlapCircleAll(Vector2 point, float radius, int layerMask)
+        {
+            var result = new List<Collider2D>();
+            foreach (Collider2D c in LiveColliders())
+            {
+                if (!Queryable(c, layerMask))
+                {
+                    continue;
+                }
+                Bounds b = c.bounds;
+                var closest = new Vector2(Mathf.Clamp(point.x, b.min.x, b.max.x), Mathf.Clamp(point.y, b.min.y, b.max.y));
+                if ((closest - point).sqrMagnitude <= radius * radius)
+                {
+                    result.Add(c);
+                }
+            }
+            return result.ToArray();
+        }
+
+        public static Collider2D OverlapArea(Vector2 pointA, Vector2 pointB) { return OverlapArea(pointA, pointB, DefaultRaycastLayers); }
+
+        public static Collider2D OverlapArea(Vector2 pointA, Vector2 pointB, int layerMask)
+        {
+            var area = new Bounds();
+            area.SetMinMax(Vector2.Min(pointA, pointB), Vector2.Max(pointA, pointB));
+            foreach (Collider2D c in LiveColliders())
+            {
+                Bounds b = c.bounds;
+                if (Queryable(c, layerMask) && b.min.x <= area.max.x && b.max.x >= area.min.x && b.min.y <= area.max.y && b.max.y >= area.min.y)
+                {
+                    return c;
+                }
+            }
+            return null;
+        }
+
+        public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction) { return Raycast(origin, direction, float.PositiveInfinity, DefaultRaycastLayers); }
+        public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance) { return Raycast(origin, direction, distance, DefaultRaycastLayers); }
+
+        public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance, int layerMask)
+        {
+            RaycastHit2D[] all = RaycastAll(origin, direction, distance, layerMask);
+            return all.Length > 0 ? all[0] : new RaycastHit2D();
+        }
+
+        public static RaycastHit2D[] RaycastAll(Vector2 origin, Vector2 direction) { return RaycastAll(origin, direction, float.PositiveInfinity, DefaultRaycastLayers); }
+        public static RaycastHit2D[] RaycastAll(Vector2 origin, Vector2 direction, float distance) { return RaycastAll(origin, direction, distance, DefaultRaycastLayers); }
+
+        public static RaycastHit2D[] RaycastAll(Vector2 origin, Vector2 direction, float distance, int layerMask)
+        {
+            var hits = new List<RaycastHit2D>();
+            foreach (Collider2D c in LiveColliders())
+            {
+                if (!Queryable(c, layerMask))
+                {
+                    continue;
+                }
+                RaycastHit2D hit = RaycastFrom(c, origin, direction, distance, layerMask);
+                if (hit)
+                {
+                    hits.Add(hit);
+                }
+            }
+            hits.Sort((a, b) => a.distance.CompareTo(b.distance));
+            return hits.ToArray();
+        }
+
+        internal static RaycastHit2D RaycastFrom(Collider2D c, Vector2 origin, Vector2 direction, float distance, int layerMask)
+        {
+            Bounds b = c.bounds;
+            b.extents = new Vector3(b.extents.x, b.extents.y, 1f);
+            var ray = new Ray(new Vector3(origin.x, origin.y, b.center.z), new Vector3(direction.x, direction.y, 0f));
+            float d;
+            if (direction == Vector2.zero || !PhysicsMath.RayBox(ray, b, out d) || d > distance)
+            {
+                return new RaycastHit2D();
+            }
+            Vector2 point = origin + direction.normalized * d;
+            return new RaycastHit2D(c, point, -direction.normalized, d, float.IsInfinity(distance) ? 0f : d / distance);
+        }
+
+        /// <summary>The colliders a 3D ray crosses (where it meets each collider's z plane).</summary>
+        public static RaycastHit2D GetRayIntersection(Ray ray) { return GetRayIntersection(ray, float.PositiveInfinity, DefaultRaycastLayers); }
+        public static RaycastHit2D GetRayIntersection(Ray ray, float distance) { return GetRayIntersection(ray, distance, DefaultRaycastLayers); }
+
+        public static RaycastHit2D GetRayIntersection(Ray ray, float distance, int layerMask)
+        {
+            RaycastHit2D[] all = GetRayIntersectionAll(ray, distance, layerMask);
+            return all.Length > 0 ? all[0] : new RaycastHit2D();
+        }
+
+        public static RaycastHit2D[] GetRayIntersectionAll(Ray ray) { return GetRayIntersectionAll(ray, float.PositiveInfinity, DefaultRaycastLayers); }
+        public static RaycastHit2D[] GetRayIntersectionAll(Ray ray, float distance) { return GetRayIntersectionAll(ray, distance, DefaultRaycastLayers); }
+
+        public static RaycastHit2D[] GetRayIntersectionAll(Ray ray, float distance, int layerMask)
+        {
+            var hits = new List<RaycastHit2D>();
+            foreach (Collider2D c in LiveColliders())
+            {
+                if (!Queryable(c, layerMask))
+                {
+                    continue;
+                }
+                float z = c.transform.position.z;
+                float t = Math.Abs(ray.direction.z) > 1e-9f ? (z - ray.origin.z) / ray.direction.z : 0f;
+                if (t < 0f || t > distance)
+                {
+                    continue;
+                }
+                Vector3 p = ray.GetPoint(t);
+                if (c.OverlapPoint(p))
+                {
+                    hits.Add(new RaycastHit2D(c, p, -(Vector2)ray.direction, t, 0f));
+                }
+            }
+            hits.Sort((a, b) => a.distance.CompareTo(b.distance));
+            return hits.ToArray();
+        }
+    }
+}

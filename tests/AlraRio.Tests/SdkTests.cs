@@ -1,0 +1,150 @@
+using System;
+using SLua;
+using UnityEngine;
+using Xunit;
+
+namespace AlraRio.Tests
+{
+    /// <summary>
+    /// Job 26 (platform SDK bridge): the game's SdkPlatformManager and SdkPlatformBridge with a Lua
+    /// table on the other end, as AppMain.SetSdkLuaBridge wires it; and the TSS protected values.
+    /// </summary>
+    [Collection("Engine")]
+    public class SdkTests : IDisposable
+    {
+        // The Lua side counts every callback it gets and keeps the last failure's fields.
+        private const string LuaBridge = @"
+local bridge = { failures = 0, aborts = 0, successes = 0, logins = 0 }
+function bridge.OnPayFailure(errorCode, orderId, message)
+    bridge.failures = bridge.failures + 1
+    bridge.errorCode = errorCode
+    bridge.message = message
+end
+function bridge.OnPayAbort(orderId) bridge.aborts = bridge.aborts + 1 end
+function bridge.OnPaySuccess(orderId) bridge.successes = bridge.successes + 1 end
+function bridge.HeLogin() bridge.logins = bridge.logins + 1 end
+return bridge
+";
+
+        private readonly SdkPlatformManager _Manager;
+        private readonly LuaTable _Lua;
+
+        public SdkTests()
+        {
+            EngineHost.Reset();
+            _Manager = new GameObject("SdkPlatformManager").AddComponent<SdkPlatformManager>();
+            var bridge = new SdkPlatformBridge();
+            _Manager.CallInit(bridge);
+            _Lua = (LuaTable)new LuaState().doString(LuaBridge);
+            bridge.SetLuaClass(_Lua);
+        }
+
+        public void Dispose()
+        {
+            EngineHost.Reset();
+        }
+
+        private int Count(string key)
+        {
+            return Convert.ToInt32(_Lua[key]);
+        }
+
+        private void RunUntilPayAnswered()
+        {
+            EngineHost.RunUntil(() => Count("failures") + Count("aborts") + Count("successes") > 0, 30);
+            // A few frames more, so that a late second answer would be seen too.
+            EngineHost.RunFrames(5);
+        }
+
+        [Fact]
+        public void PayAnswersUnpaidToLua()
+        {
+            SdkPlatformManager.instance.CallPay("gem_60", 60, "{\"slot\":1}");
+            RunUntilPayAnswered();
+
+            Assert.Equal(0, Count("successes"));
+            Assert.Equal(1, Count("failures") + Count("aborts"));
+            if (Count("failures") == 1)
+            {
+                Assert.False(string.IsNullOrEmpty(_Lua["errorCode"] as string));
+                Assert.Contains("gem_60", _Lua["message"] as string);
+            }
+        }
+
+        [Fact]
+        public void PayNewAnswersUnpaidToLua()
+        {
+            SdkPlatformManager.instance.CallPayNew("7", "gem_300", 300, string.Empty);
+            RunUntilPayAnswered();
+
+            Assert.Equal(0, Count("successes"));
+            Assert.Equal(1, Count("failures") + Count("aborts"));
+        }
+
+        [Fact]
+        public void EachPayGetsItsOwnUnpaidAnswer()
+        {
+            SdkPlatformManager.instance.CallPay("gem_60", 60, string.Empty);
+            SdkPlatformManager.instance.CallPayNew("7", "gem_300", 300, string.Empty);
+            EngineHost.RunUntil(() => Count("failures") + Count("aborts") >= 2, 30);
+            EngineHost.RunFrames(5);
+
+            Assert.Equal(0, Count("successes"));
+            Assert.Equal(2, Count("failures") + Count("aborts"));
+        }
+
+        [Fact]
+        public void LoginRunsTheGamesOwnPath()
+        {
+            Assert.False(SdkPlatformManager.instance.isUseSdkLogin);
+
+            SdkPlatformManager.instance.CallLogin();
+
+            Assert.Equal(1, Count("logins"));
+        }
+
+        [Theory]
+        [InlineData(0)]
+        [InlineData(42)]
+        [InlineData(-7)]
+        [InlineData(int.MaxValue)]
+        [InlineData(int.MinValue)]
+        public void TssSdkIntKeepsTheValueSet(int value)
+        {
+            var protectedInt = new TssSdkInt();
+            protectedInt.SetValue(value ^ 0x5A5A);
+            protectedInt.SetValue(value);
+
+            Assert.Equal(value, protectedInt.GetValue());
+            Assert.Equal(value, protectedInt.GetValue());
+        }
+
+        [Theory]
+        [InlineData(0f)]
+        [InlineData(3.25f)]
+        [InlineData(-1e-20f)]
+        [InlineData(float.MaxValue)]
+        public void TssSdkFloatKeepsTheValueSet(float value)
+        {
+            var protectedFloat = new TssSdkFloat();
+            protectedFloat.SetValue(value + 1f);
+            protectedFloat.SetValue(value);
+
+            Assert.Equal(value, protectedFloat.GetValue());
+        }
+
+        [Fact]
+        public void TssSdkValuesFollowEveryWrite()
+        {
+            var protectedInt = new TssSdkInt();
+            var protectedFloat = new TssSdkFloat();
+            for (int i = 1; i <= 10; i++)
+            {
+                protectedInt.SetValue(i * 1000);
+                protectedFloat.SetValue(i / 4f);
+                Assert.Equal(i * 1000, protectedInt.GetValue());
+                Assert.Equal(i / 4f, protectedFloat.GetValue());
+            }
+        }
+    }
+}
