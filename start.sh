@@ -23,8 +23,8 @@ cd "$(dirname "$0")"
 
 for exe in "$player" "$server"; do
     if [ ! -f "$exe" ] || [ -n "$(find 002_AlraRio stubs \( -name '*.cs' -o -name '*.csproj' -o -name '*.c' -o -name '*.h' -o -name Makefile \) -newer "$exe" -not -path '*/obj/*' | head -n 1)" ]; then
-        dotnet build -nologo -v q 002_AlraRio/Player/Player.csproj
-        dotnet build -nologo -v q stubs/GameServer/GameServer.csproj
+        dotnet build -nologo -v q 002_AlraRio/Player/Player.csproj </dev/null
+        dotnet build -nologo -v q stubs/GameServer/GameServer.csproj </dev/null
         touch "$player" "$server"
         break
     fi
@@ -35,7 +35,7 @@ while (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; do
     port=$((port + 1))
 done
 mkdir -p "$run"
-mono "$server" --port "$port" "${server_args[@]}" >"$run/server.log" 2>&1 &
+mono "$server" --port "$port" "${server_args[@]}" </dev/null >"$run/server.log" 2>&1 &
 server_pid=$!
 trap 'kill "$server_pid" 2>/dev/null || true' EXIT
 for _ in $(seq 100); do

@@ -75,10 +75,9 @@ namespace AlraRio.Player
                 }
             }
             Console.Out.Flush();
-            // Finalizers run at exit must not write to the closing console; worker threads
-            // (downloads, sockets) must not keep the process alive.
+            // Finalizers run at exit must not write to the closing console. (Environment.Exit was
+            // seen to hang in Mono's shutdown with worker threads waiting on a monitor.)
             EngineHost.LogToConsole = false;
-            Environment.Exit(0);
             return 0;
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
@@ -30,13 +31,14 @@ namespace AlraRio.Tests
         {
             EngineHost.Reset();
             EngineHost.UseRealTime = true;
-            // AppMain reads portal.bytes once per process; each boot here has its own server port.
-            typeof(AppMain).GetField("_portalConfig", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            ForgetProcessState();
         }
 
         public void Dispose()
         {
+            Application.Quit();
             EngineHost.Reset();
+            ForgetProcessState();
             EngineHost.UseRealTime = false;
             if (_Server != null)
             {
@@ -100,6 +102,17 @@ namespace AlraRio.Tests
             Assert.True(RunFor(() => window == null && GameObject.Find(path) != null
                 && ServerLines().Count(l => l.StartsWith("GET /appInfo?")) == 2, 30), Log());
             Assert.Null(AppMain.LuaServer);
+        }
+
+        /// <summary>
+        /// The game boots once per process: AppMain reads portal.bytes once (each boot here has its
+        /// own server port) and AssetCache fills its table map once (other tests fill it too). The
+        /// asset manager's own maps stay, so one process gets through the preload only once.
+        /// </summary>
+        private static void ForgetProcessState()
+        {
+            typeof(AppMain).GetField("_portalConfig", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            ((IDictionary)typeof(AssetCache).GetField("_CachedAssetTable", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
         }
 
         private int StartServer(params string[] flags)
