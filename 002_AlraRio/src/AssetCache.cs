@@ -286,16 +286,14 @@ public class AssetCache
 		return _AssetTable.GetFileSize(assetName);
 	}
 
-	/// <summary>
-	/// This overload skips the UI check, so UI assets are looked up only in the table for the given
-	/// quality.
-	/// </summary>
 	public static uint GetFileSize(string assetName, AssetQuality quality)
 	{
 		assetName = ResetAssetPath(assetName);
 		AssetInfoTable table = GetAssetInfoTable(quality);
 		if (table == null)
 			return 0;
+		if (IsUIBundle(assetName))
+			return _UITable.GetFileSize(assetName);
 		return table.GetFileSize(assetName);
 	}
 

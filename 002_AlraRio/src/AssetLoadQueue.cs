@@ -259,20 +259,25 @@ public class AssetLoadQueue
             }
 		}, (AssetReference _assetRef, AssetLoadContext context) => 
 		{
-			_ReadyCount ++;
-			LoadAssetQueue();			
+			if (context.cmd == _StartCmdID)
+			{
+				_ReadyCount ++;
+				LoadAssetQueue();
+			}
 		}));
 	}
 
 	/// <summary>
-	/// Waits until every item is ready or the command id changes. The finish callback runs only in
-	/// the first case, but it is cleared in both.
+	/// Waits until every item is ready or the command id changes. A stale run leaves the loading
+	/// state and the finish callback to the run that replaced it.
 	/// </summary>
 	IEnumerator CoroutineLoad()
 	{
 		int curCmdID = _StartCmdID;
 		while(_LoadItems.Count > _ReadyCount && curCmdID == _StartCmdID)
 			yield return null;
+		if(curCmdID != _StartCmdID)
+			yield break;
 		_IsLoading = false;
 		if(_FinishCallBack != null)
 		{

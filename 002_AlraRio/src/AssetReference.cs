@@ -783,10 +783,10 @@ public class AssetReference
         var prefab = LoadFromAssetBundle(prefabName, AssetResourceType.GameObject) as GameObject;
         if (prefab != null)
         {
-            // A null name is stored under the empty-string key, yet GetPoolGameObject looks up the
-            // name derived from the path, so these pools are found only by an explicit empty key.
+            // A null name pools under the name derived from the path, where GetPoolGameObject looks.
             if (prefabName == null)
                 prefabName = string.Empty;
+            string poolKey = prefabName.Length == 0 ? Util.GetGameObjectNameFromPathName(_AssetPath) : prefabName;
             var partsRoot = prefab.GetComponent<Script_SpriteStudio_PartsRoot>();
             if (partsRoot != null)
             {
@@ -800,11 +800,11 @@ public class AssetReference
             }
             List<GameObject> subPool;
             // A prefab that already has a pool is not queued again.
-            if (_InstancePool.TryGetValue(prefabName, out subPool))
+            if (_InstancePool.TryGetValue(poolKey, out subPool))
                 return;
 
             subPool = new List<GameObject>();
-            _InstancePool[prefabName] = subPool;
+            _InstancePool[poolKey] = subPool;
             for (int i = 0; i < requestCount; ++i)
             {
                 var rq = new PrecacheRequest();

@@ -226,10 +226,9 @@ public class HttpDownloadWrap
 	static public void AddCancelEvent(LuaFunction func)
 	{
 		if (func == null) return;
-		// The sender is cast to HttpDownloadTask, so the cancel event must pass one.
 		_Task.CancelEvent += delegate(object sender)
 		{
-			func.call(((HttpDownloadTask)sender).AssetName);
+			func.call();
 		};
 	}
 }

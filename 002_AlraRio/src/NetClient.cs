@@ -68,9 +68,7 @@ public class NetClient
     }
     public string AccountURL{
         get{
-            // The id is fixed here, so the empty-id branch below never runs and the account
-            // endpoint ignores the stored UserId.
-            string userId = "12345";
+            string userId = PlayerPrefs.GetString("UserId");
             if(string.IsNullOrEmpty(userId))
             {
                 System.DateTime dt = System.DateTime.Now;
@@ -178,16 +176,14 @@ public class NetClient
         var json = Json4Lua.Serialize(l);
         var msgId = _Instance.SendMessage(json);
         LuaDLL.lua_pushinteger(l, msgId);
-        // Pushes the id but reports zero results, so Lua callers receive no return value from
-        // this.
-        return 0;
+        return 1;
     }
     public static int SendAccountMessage(System.IntPtr l)
     {
         var json = Json4Lua.Serialize(l);
         var msgId = _Instance.SendAccountMessage(json);
         LuaDLL.lua_pushinteger(l, msgId);
-        return 0;
+        return 1;
     }
     public static bool RetrySendMsg()
     {

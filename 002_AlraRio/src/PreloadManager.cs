@@ -277,10 +277,10 @@ public class PreloadManager : MonoBehaviour
         else
         {
             ulong fileSize = HttpDownloadWrap.TotalFileSize;
-            // Below 1 KB in total the download is skipped and startup goes on without asking.
+            // Below 1 KB in total the download runs without asking (it also releases the task).
             if (fileSize < 1024)
             {
-                OnComplete();
+                LoadRes();
                 return;
             }
             // For example, 5242880 bytes gives "5.00MB" and 524288 bytes gives "0.500MB".
@@ -353,8 +353,6 @@ public class PreloadManager : MonoBehaviour
         task.FinishedEvent += OnDownloadFinished;
         task.ProcessEvent += OnDownloadPregress;
         task.DownItemErrorEvent += OnDownloadErrored;
-        // This overrides the 5 sessions set on the wrapper in InitDownloadTask.
-        task.MaxLoadingSession = 1;
         TotalSizeStr = FormatSize(task.TotalFileSize);
         task.Run();
         ProgressBar.gameObject.SetActive(true);

@@ -79,14 +79,12 @@ public class UpdateWindow : MonoBehaviour
 
         switch (windowType)
         {
-            // The single-button layout reuses the third button at the centre with oneLabel, so a
-            // click there runs threelAction, not oneAction.
             case UpdateWindowType.One:
                 {
-                    SetButtonText(BtnThree, oneLabel, 0f);
-                    BtnOne.SetActive(false);
+                    SetButtonText(BtnOne, oneLabel, 0f);
+                    BtnOne.SetActive(true);
                     BtnTwo.SetActive(false);
-                    BtnThree.SetActive(true);
+                    BtnThree.SetActive(false);
                 }
                 break;
             case UpdateWindowType.Two:

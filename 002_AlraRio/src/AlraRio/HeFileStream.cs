@@ -20,8 +20,7 @@ namespace AlraRio
         }
 
         /// <summary>
-        /// Flush(true) remembers the stream's handle on first use. Close then marks that handle
-        /// invalid before the base close runs.
+        /// Flush(true) remembers the stream's handle on first use.
         /// </summary>
         public void Flush(bool flushToDisk)
         {
@@ -30,15 +29,6 @@ namespace AlraRio
             {
                 m_InnerHandle = this.SafeFileHandle;
             }
-        }
-
-        public override void Close()
-        {
-            if (m_InnerHandle != null)
-            {
-                m_InnerHandle.SetHandleAsInvalid();
-            }
-            base.Close();
         }
     }
 }

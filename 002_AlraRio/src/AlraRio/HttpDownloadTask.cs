@@ -309,7 +309,7 @@ class CusteredHeaderCollection : System.Net.WebHeaderCollection
 {
     public CusteredHeaderCollection(string commonClusterUrl)
     {
-        if (string.IsNullOrEmpty("commonClusterUrl"))
+        if (string.IsNullOrEmpty(commonClusterUrl))
             throw new ArgumentNullException("commonClusterUrl");
         ClusterUrl = commonClusterUrl;
     }

@@ -90,6 +90,7 @@ namespace Assets.Scripts.App.UI
         {
             if (gameObject != null)
             {
+                UICamera.DecRaycastForceEnableCount();
                 gameObject.SetActive(false);
                 UnityEngine.Object.Destroy(gameObject);
                 PrefabWindow = null;
