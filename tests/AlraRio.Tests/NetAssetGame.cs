@@ -130,7 +130,7 @@ namespace AlraRio.Tests
 
         public void Dispose()
         {
-            EngineHost.Reset();
+            ResetStatics();
             try
             {
                 _Server.Kill();
@@ -148,7 +148,7 @@ namespace AlraRio.Tests
             }
         }
 
-        // Earlier boots in this process leave the asset statics behind; a boot starts from none.
+        // A boot leaves the asset statics behind for the next boot in this process; each starts from none.
         private static void ResetStatics()
         {
             EngineHost.Reset();

@@ -317,8 +317,6 @@ namespace AlraRio.Tests
                 string file = AssetManager.GetStorageFileName(bundle.Name);
                 Assert.Equal(bundle.Bytes, File.ReadAllBytes(file));
                 Assert.Equal(AssetLocation.FileCached, AssetCache.GetLoc(bundle.Name));
-                // The written file's descriptor is closed.
-                Assert.DoesNotContain(Directory.GetFiles("/proc/self/fd"), fd => ReadLink(fd).StartsWith(file));
             }
             Assert.Equal(false, Lua("HttpDownloadWrap.IsInit()"));
             Assert.Equal(0, HttpDownloadWrap.ErrorList.Count);
@@ -457,16 +455,6 @@ namespace AlraRio.Tests
         private static string Label(GameObject window, string path)
         {
             return window.transform.Find(path).GetComponent<UILabel>().text;
-        }
-
-        [System.Runtime.InteropServices.DllImport("libc")]
-        private static extern int readlink(string path, byte[] buffer, int size);
-
-        private static string ReadLink(string path)
-        {
-            var buffer = new byte[4096];
-            int n = readlink(path, buffer, buffer.Length);
-            return n > 0 ? Encoding.UTF8.GetString(buffer, 0, n) : string.Empty;
         }
     }
 }

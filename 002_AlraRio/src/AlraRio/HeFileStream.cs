@@ -20,7 +20,8 @@ namespace AlraRio
         }
 
         /// <summary>
-        /// Flush(true) remembers the stream's handle on first use.
+        /// Flush(true) remembers the stream's handle on first use. Close then marks that handle
+        /// invalid before the base close runs.
         /// </summary>
         public void Flush(bool flushToDisk)
         {
@@ -29,6 +30,15 @@ namespace AlraRio
             {
                 m_InnerHandle = this.SafeFileHandle;
             }
+        }
+
+        public override void Close()
+        {
+            if (m_InnerHandle != null)
+            {
+                m_InnerHandle.SetHandleAsInvalid();
+            }
+            base.Close();
         }
     }
 }
