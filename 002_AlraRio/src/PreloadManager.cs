@@ -421,8 +421,7 @@ public class PreloadManager : MonoBehaviour
         ulong totalSize = HttpDownloadWrap.TotalFileSize;
         ulong downSize = HttpDownloadWrap.DownloadSize;
         float speed = HttpDownloadWrap.DownloadSpeed();
-        // If totalSize were 0 this would be NaN or infinity; InitDownloadTask lists only files of
-        // a known, non-zero size.
+        // If totalSize were 0 this would be NaN or infinity.
         float progress = ((float)downSize) * 1.0f / totalSize;
         SetProgress(progress);
         string text = string.Format("{0}/{1}   {2}KB/s", FormatSize(downSize), TotalSizeStr, speed);
