@@ -277,10 +277,10 @@ public class PreloadManager : MonoBehaviour
         else
         {
             ulong fileSize = HttpDownloadWrap.TotalFileSize;
-            // Below 1 KB in total the download is skipped and startup goes on without asking.
+            // Below 1 KB in total the download runs without asking (it also releases the task).
             if (fileSize < 1024)
             {
-                OnComplete();
+                LoadRes();
                 return;
             }
             // For example, 5242880 bytes gives "5.00MB" and 524288 bytes gives "0.500MB".
@@ -353,8 +353,6 @@ public class PreloadManager : MonoBehaviour
         task.FinishedEvent += OnDownloadFinished;
         task.ProcessEvent += OnDownloadPregress;
         task.DownItemErrorEvent += OnDownloadErrored;
-        // This overrides the 5 sessions set on the wrapper in InitDownloadTask.
-        task.MaxLoadingSession = 1;
         TotalSizeStr = FormatSize(task.TotalFileSize);
         task.Run();
         ProgressBar.gameObject.SetActive(true);
@@ -423,8 +421,7 @@ public class PreloadManager : MonoBehaviour
         ulong totalSize = HttpDownloadWrap.TotalFileSize;
         ulong downSize = HttpDownloadWrap.DownloadSize;
         float speed = HttpDownloadWrap.DownloadSpeed();
-        // If totalSize were 0 this would be NaN or infinity; InitDownloadTask only starts a
-        // download when the total is at least 1024 bytes.
+        // If totalSize were 0 this would be NaN or infinity.
         float progress = ((float)downSize) * 1.0f / totalSize;
         SetProgress(progress);
         string text = string.Format("{0}/{1}   {2}KB/s", FormatSize(downSize), TotalSizeStr, speed);
