@@ -25,6 +25,8 @@ public class EX_DragDropItem : UIDragDropItem {
 				}
 				else
 				{
+					if (mButton != null) mButton.isEnabled = true;
+					else if (mCollider != null) mCollider.enabled = true;
 					mTrans.parent = mParent;
 					// mParent is read back from the transform so the cached parent, grid and table
 					// all match where the item is now.

@@ -1,0 +1,275 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using SLua;
+using UnityEngine;
+using Xunit;
+
+namespace AlraRio.Tests
+{
+    /// <summary>
+    /// Jobs 15 (touch input to Lua) and 16 (lists and scroll views), driven as the game's scripts
+    /// drive them: Lua in the game's state (LuaScriptManager's LuaSvr) calls the registered wraps
+    /// with window and control handles, input comes through the engine's Input and NGUI's UICamera,
+    /// and the windows come from prefab JSON. UiListTests covers AddOnClick, UIReuseContent,
+    /// EX_ScrollViewNormal, GKUISwitch and the navigation group.
+    /// </summary>
+    [Collection("Engine")]
+    public class ListInputJobTests : IDisposable
+    {
+        private readonly string _Run = Path.Combine(Path.GetTempPath(), "alrario-lists-" + Guid.NewGuid().ToString("N"));
+        private readonly LuaState _Lua;
+        private readonly Camera _Camera;
+        private readonly GameObject _Root;
+
+        public ListInputJobTests()
+        {
+            EngineHost.Reset();
+            EngineHost.UseRealTime = false;
+            EngineHost.FixedFrameTime = 1f / 60f;
+            string resources = Path.Combine(_Run, "Resources");
+            Directory.CreateDirectory(Path.Combine(resources, "Lists"));
+            foreach (KeyValuePair<string, string> prefab in Prefabs)
+            {
+                File.WriteAllText(Path.Combine(resources, "Lists", prefab.Key + ".prefab"), prefab.Value);
+            }
+            EngineHost.Configure(Path.Combine(_Run, "Data"), Path.Combine(_Run, "StreamingAssets"), Path.Combine(_Run, "Persistent"), resources);
+
+            // 480 x 320 pixels on a 640-high UI root: two UI units per pixel, (0, 0) at the centre.
+            Screen.SetResolution(480, 320, false);
+            _Root = new GameObject("UI Root");
+            UIRoot root = _Root.AddComponent<UIRoot>();
+            root.manualWidth = 960;
+            root.manualHeight = 640;
+            GameObject cameraObject = new GameObject("Camera");
+            cameraObject.transform.parent = _Root.transform;
+            _Camera = cameraObject.AddComponent<Camera>();
+            _Camera.orthographic = true;
+            _Camera.orthographicSize = 1f;
+            _Camera.nearClipPlane = -10f;
+            _Camera.farClipPlane = 10f;
+            cameraObject.AddComponent<UICamera>();
+            EngineHost.RunFrame();
+
+            // The game's Lua state, as AppMain.InitLua makes it and the wraps find it.
+            var manager = new LuaScriptManager();
+            manager.Init();
+            _Lua = manager.LuaServer.luaState;
+            AppMain app = (AppMain)Activator.CreateInstance(typeof(AppMain), true);
+            typeof(AppMain).GetField("_LuaSvr", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(app, manager.LuaServer);
+            AppField.SetValue(null, app);
+            _Lua.doString(@"log = {}
+                function rec(name) return function(...)
+                    local a = { name } for _, v in ipairs({ ... }) do a[#a + 1] = tostring(v) end
+                    log[#log + 1] = table.concat(a, ' ') end end
+                function logged() local s = table.concat(log, ';') log = {} return s end");
+        }
+
+        private static readonly FieldInfo AppField = typeof(AppMain).GetField("_Intance", BindingFlags.NonPublic | BindingFlags.Static);
+
+        public void Dispose()
+        {
+            AppField.SetValue(null, null);
+            Input.ClearTouches();
+            Input.SetMouse(Vector3.zero, false);
+            EngineHost.Reset();
+            try
+            {
+                Directory.Delete(_Run, true);
+            }
+            catch (IOException)
+            {
+            }
+        }
+
+        // ---- Job 15: touch input to Lua ----
+
+        [Fact]
+        public void Job15_TouchEventsReachLuaHandlers()
+        {
+            GameObject window = Open("Touch", "w", "Pad", "Other");
+            Run(@"for _, kind in ipairs({ 'Press', 'Hover', 'Select', 'Drag', 'DragMove', 'DragMove2', 'DoubleClick', 'Enable', 'Disable' }) do
+                    UIControlWrap['AddOn' .. kind](w, Pad, rec(kind))
+                end
+                pressing = 0
+                UIControlWrap.AddOnPressing(w, Pad, function(x, y) pressing = pressing + 1 end)");
+
+            // The pad is at the centre, pixel (240, 160). Hover, press, drag 10 + 10 pixels, release.
+            Mouse(240, 160, false);
+            Mouse(240, 160, true);
+            Mouse(240, 160, true);
+            Mouse(250, 160, true);
+            Mouse(260, 160, true);
+            Mouse(260, 160, false);
+            Assert.Equal("Hover 240.0 160.0 true;Press 240.0 160.0 true;Select 240.0 160.0 true;"
+                + "Drag 250.0 160.0 10.0 0.0;DragMove 250.0 160.0 10.0 0.0;DragMove2 250.0 160.0 20.0 0.0;"
+                + "Drag 260.0 160.0 10.0 0.0;DragMove 260.0 160.0 20.0 0.0;DragMove2 260.0 160.0 20.0 0.0;"
+                + "Press 260.0 160.0 false", Logged());
+            Assert.Equal(4.0, Number("pressing"));
+
+            // Off the pad: hover ends; a tap elsewhere takes the selection.
+            Mouse(400, 160, false);
+            TapAt(400, 160);
+            Assert.Equal("Hover 400.0 160.0 false;Select 400.0 160.0 false", Logged());
+
+            // Two quick taps make a double click; hiding and showing the control is reported.
+            Mouse(240, 160, true);
+            Mouse(240, 160, false);
+            Mouse(240, 160, true);
+            Mouse(240, 160, false);
+            Assert.Contains("DoubleClick 240.0 160.0", Logged());
+            Run("UIControlWrap.SetActive(w, Pad, false) UIControlWrap.SetActive(w, Pad, true)");
+            Assert.Equal("Disable;Enable", Logged());
+
+            // Cleared handlers hear nothing more.
+            Run("UIControlWrap.ClearAllEvent(w, Pad)");
+            TapAt(240, 160);
+            Assert.Equal("", Logged());
+        }
+
+        [Fact]
+        public void Swipes_NeedFiftyPixelsAndVerticalOnesAStraightMove()
+        {
+            Open("Touch", "w", "Pad");
+            Run(@"UIControlWrap.AddOnSwipe(w, Pad, rec('Left'), rec('Right'))
+                UIControlWrap.AddOnSwipeVertical(w, Pad, rec('Up'), rec('Down'))");
+
+            Swipe(240, 160, 280, 160);
+            Assert.Equal("", Logged());
+            Swipe(240, 160, 300, 160);
+            Swipe(260, 160, 200, 150);
+            Assert.Equal("Right;Left", Logged());
+            Swipe(240, 130, 250, 200);
+            Swipe(240, 200, 240, 120);
+            Assert.Equal("Up;Down", Logged());
+            // Diagonal: a horizontal swipe, not a vertical one.
+            Swipe(240, 130, 300, 200);
+            Assert.Equal("Right", Logged());
+        }
+
+        [Fact]
+        public void Job15_LuaBehaviourGetsTouchesAndDecidesDrops()
+        {
+            GameObject window = Open("DragDrop", "w", "Slot", "Bag/Gem");
+            Transform gem = window.transform.Find("Bag/Gem");
+            Run(@"Slot_ = { accept = false }
+                function Slot_:SetGameObject(go) self.go = go end
+                function Slot_:SetBehaviour(b) self.behaviour = b end
+                function Slot_:OnPress(down) log[#log + 1] = 'OnPress ' .. tostring(down) end
+                function Slot_:OnClick() log[#log + 1] = 'OnClick' end
+                function Slot_:OnDragDropEnd(go, key) log[#log + 1] = 'Drop ' .. go.name .. ' ' .. key return self.accept end
+                UIControlWrap.BindLuaBehavour(w, Slot, Slot_, 'Slot')");
+            Assert.Equal("Slot", Eval("Slot_.go.name"));
+
+            // The slot is at pixel (90, 160), the gem in its bag at (240, 160).
+            TapAt(90, 160);
+            Assert.Equal("OnPress true;OnPress false;OnClick", Logged());
+
+            // Refused: the gem goes back into its bag's cell, and can be picked up again.
+            Swipe(240, 160, 90, 160);
+            Assert.Equal("Drop Gem gem", Logged());
+            EngineHost.RunFrames(2);
+            Assert.Same(window.transform.Find("Bag"), gem.parent);
+            Assert.Equal(0f, gem.localPosition.x, 3);
+            Run("Slot_.accept = true");
+            Swipe(240, 160, 90, 160);
+            Assert.Equal("Drop Gem gem", Logged());
+        }
+
+        // ---- helpers ----
+
+        /// <summary>
+        /// Instantiates a prefab under the UI root, registers it as a window, and gives Lua the
+        /// window handle (global windowGlobal) and a handle for each named child (global of the
+        /// child's last path part).
+        /// </summary>
+        private GameObject Open(string name, string windowGlobal, params string[] controls)
+        {
+            GameObject prefab = Resources.Load<GameObject>("Lists/" + name);
+            Assert.NotNull(prefab);
+            GameObject go = (GameObject)UnityEngine.Object.Instantiate(prefab);
+            go.transform.parent = _Root.transform;
+            go.transform.localPosition = Vector3.zero;
+            go.transform.localScale = Vector3.one;
+            GameWindow wnd = new GameWindow();
+            int handle = wnd.AddObject(go);
+            var windows = (Dictionary<int, GameWindow>)typeof(GameWindow)
+                .GetField("gameWindowsIndices", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            windows[handle] = wnd;
+            _Lua.doString(windowGlobal + " = " + handle);
+            foreach (string path in controls)
+            {
+                Transform t = go.transform.Find(path);
+                Assert.NotNull(t);
+                _Lua.doString(path.Substring(path.LastIndexOf('/') + 1) + " = " + wnd.AddObject(t.gameObject));
+            }
+            EngineHost.RunFrame();
+            return go;
+        }
+
+        private object Run(string code)
+        {
+            return _Lua.doString(code);
+        }
+
+        private double Number(string expression)
+        {
+            return Convert.ToDouble(_Lua.doString("return " + expression));
+        }
+
+        private string Eval(string expression)
+        {
+            object value = _Lua.doString("return " + expression);
+            return value == null ? null : value.ToString();
+        }
+
+        private string Logged()
+        {
+            return Eval("logged()");
+        }
+
+        private static void Mouse(float x, float y, bool down)
+        {
+            Input.SetMouse(new Vector3(x, y, 0f), down);
+            EngineHost.RunFrame();
+        }
+
+        private static void TapAt(float x, float y)
+        {
+            Mouse(x, y, true);
+            Mouse(x, y, false);
+            // Apart from the next tap by more than the double-click time.
+            EngineHost.RunFrames(30);
+        }
+
+        private static void Swipe(float x0, float y0, float x1, float y1)
+        {
+            Mouse(x0, y0, true);
+            Mouse((x0 + x1) / 2, (y0 + y1) / 2, true);
+            Mouse(x1, y1, true);
+            Mouse(x1, y1, false);
+            EngineHost.RunFrames(30);
+        }
+
+        private static string Widget(string name, float x, float y, int w, int h, string extra = "", string children = "")
+        {
+            return @"{ ""name"": """ + name + @""", ""position"": [" + x + ", " + y + @", 0], ""components"": [
+                { ""type"": ""UIWidget"", ""fields"": { ""width"": " + w + @", ""height"": " + h + @" } },
+                { ""type"": ""BoxCollider"", ""fields"": { ""size"": [" + w + ", " + h + @", 0] } }" + extra + @" ],
+                ""children"": [ " + children + " ] }";
+        }
+
+        private static string Window(string children)
+        {
+            return @"{ ""name"": ""Window"", ""components"": [ { ""type"": ""UIPanel"" } ], ""children"": [ " + children + " ] }";
+        }
+
+        private static readonly Dictionary<string, string> Prefabs = new Dictionary<string, string>
+        {
+            { "Touch", Window(Widget("Pad", 0, 0, 200, 200) + ", " + Widget("Other", 320, 0, 100, 100)) },
+            { "DragDrop", Window(Widget("Slot", -300, 0, 100, 100) + @", { ""name"": ""Bag"", ""components"": [ { ""type"": ""UIGrid"", ""fields"": { ""cellWidth"": 100 } } ],
+                ""children"": [ " + Widget("Gem", 0, 0, 100, 100, @", { ""type"": ""EX_DragDropItem"", ""fields"": { ""DataKey"": ""gem"" } }") + " ] }") },
+        };
+    }
+}
