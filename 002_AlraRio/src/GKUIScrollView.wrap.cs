@@ -71,23 +71,23 @@ public class GKUIScrollViewWrap
 	}
 	
 	/// <summary>
-	/// Returns 0, not -1, when the window, control or scroll view is missing, so Lua must test for
-	/// 0 here. The new item is registered with the window so Lua gets a handle to it.
+	/// Returns -1 when the window, control or scroll view is missing. The new item is registered
+	/// with the window so Lua gets a handle to it.
 	/// </summary>
 	public static int CreateScrollViewItem(int wndHandle, int ctrlHandle, int itemId)
 	{
 		GameWindow wnd = GameWindow.GetGameWindow(wndHandle);
 
 		if(null == wnd)
-			return 0;
+			return -1;
 
 		GameObject gameObject = GameWindow.GetObject(ctrlHandle);
 		if(null == gameObject)
-			return 0;
+			return -1;
 			
 		GameKit.GKUIScrollView scrollView = gameObject.GetComponent<GameKit.GKUIScrollView>();
 		if(null == scrollView)
-			return 0;
+			return -1;
 			
 		ScrollViewItem item = scrollView.CreateScrollViewItem(itemId);
 		return wnd.AddObject(item.gameObject);

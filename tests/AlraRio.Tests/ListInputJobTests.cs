@@ -177,6 +177,60 @@ namespace AlraRio.Tests
             Assert.Equal("Drop Gem gem", Logged());
         }
 
+        // ---- Job 16: lists and scroll views ----
+
+        [Fact]
+        public void Job16_EndlessListFillsViewsFromLuaAndReportsTheSelection()
+        {
+            Open("Endless", "w", "List");
+            Run(@"views = {}
+                for id = 1, 5 do
+                    views[id] = GKUIScrollViewWrap.CreateScrollViewItem(w, List, id)
+                    ScrollViewItemWrap.RegisterButtonEvent(w, views[id], 'Button', function(id)
+                        ScrollViewItemWrap.SwitchSelected(w, views[id]) end)
+                end
+                GKUIScrollViewWrap.Initialize(w, List, views, 10)
+                GKUIScrollViewEndlessWrap.SetMaxIndex(w, List, 19)
+                GKUIScrollViewEndlessWrap.SetInitializeItemCallback(w, List, rec('Init'))");
+
+            // Five views of 100 + 10 for twenty rows: each view is filled for its row.
+            EngineHost.RunFrame();
+            Assert.Equal("Init 0 0;Init 1 1;Init 2 2;Init 3 3;Init 4 4", Logged());
+
+            // Three rows on, the first two views wrap round to rows 5 and 6.
+            Run("GKUIScrollViewWrap.MoveRelativeScalar(w, List, -330, 0, 0)");
+            Assert.Equal("Init 0 5;Init 1 6", Logged());
+
+            // Taps on the buttons of the views now at rows 5 (id 1) and 3 (id 4) select them; Lua
+            // reads the ids back as a sequence of its own state.
+            TapAt(300, 160);
+            TapAt(190, 160);
+            Assert.Equal("1,4", Eval(@"(function() local ids = {}
+                for _, id in ipairs(GKUIScrollViewWrap.GetSelectedData(w, List)) do ids[#ids + 1] = id end
+                return table.concat(ids, ',') end)()"));
+        }
+
+        [Fact]
+        public void EndlessList_PagingCentresTheNeighbourAndTellsLua()
+        {
+            Open("Endless", "w", "List");
+            Run(@"views = {}
+                for id = 1, 5 do views[id] = GKUIScrollViewWrap.CreateScrollViewItem(w, List, id) end
+                GKUIScrollViewWrap.Initialize(w, List, views, 10)
+                GKUIScrollViewWrap.SetOnCenterCallback(w, List, rec('Center'))");
+            EngineHost.RunFrame();
+            Assert.Equal(Number("views[2]"), Number("GKUIScrollViewWrap.GetCurrentItem(w, List)"));
+
+            Run("GKUIScrollViewWrap.PagingNext(w, List)");
+            EngineHost.RunFrames(60);
+            Assert.Equal("Center 3", Logged());
+            Assert.Equal(Number("views[3]"), Number("GKUIScrollViewWrap.GetCurrentItem(w, List)"));
+            Assert.Equal(-220f, GameWindow.GetObject((int)Number("List")).transform.localPosition.x, 1);
+
+            // A list that is not there gives no item.
+            Assert.Equal(-1.0, Number("GKUIScrollViewWrap.CreateScrollViewItem(w, views[1], 6)"));
+        }
+
         // ---- helpers ----
 
         /// <summary>
@@ -265,8 +319,25 @@ namespace AlraRio.Tests
             return @"{ ""name"": ""Window"", ""components"": [ { ""type"": ""UIPanel"" } ], ""children"": [ " + children + " ] }";
         }
 
+        private static string ListWindow(string list, string movement, int w, int h, string exType, string exFields, string templates)
+        {
+            return Window(@"{ ""name"": """ + list + @""", ""components"": [
+                  { ""type"": ""UIPanel"", ""fields"": { ""clipping"": ""SoftClip"", ""baseClipRegion"": [0, 0, " + w + ", " + h + @"], ""depth"": 1 } },
+                  { ""type"": ""UIScrollView"", ""fields"": { ""movement"": """ + movement + @""" } },
+                  { ""type"": """ + exType + @""", ""fields"": { " + exFields + @" } },
+                  { ""type"": ""GameKit.GKUIScrollView"", ""fields"": { ""mScrollView"": """ + list + @":UIScrollView"", ""mEx_scrollView"": """ + list + ":" + exType + @""" } } ] },
+                { ""name"": ""Templates"", ""active"": false, ""children"": [ " + templates + " ] }");
+        }
+
+        private static readonly string Item = @"{ ""name"": ""Item"", ""components"": [
+                { ""type"": ""UIWidget"", ""fields"": { ""width"": 100, ""height"": 100 } }, { ""type"": ""ScrollViewItem"" } ],
+                ""children"": [ " + Widget("Button", 0, 0, 60, 60) + @", { ""name"": ""Name"", ""components"": [ { ""type"": ""UILabel"" } ] } ] }";
+
         private static readonly Dictionary<string, string> Prefabs = new Dictionary<string, string>
         {
+            { "Endless", ListWindow("List", "Horizontal", 300, 100, "EX_ScrollViewEndless",
+                @"""WrapContentPrefab"": ""Templates/Wrap:UIWrapContent"", ""mScrollViewItemPrefab"": ""Templates/Item""",
+                @"{ ""name"": ""Wrap"", ""components"": [ { ""type"": ""UIWrapContent"" } ] }, " + Item) },
             { "Touch", Window(Widget("Pad", 0, 0, 200, 200) + ", " + Widget("Other", 320, 0, 100, 100)) },
             { "DragDrop", Window(Widget("Slot", -300, 0, 100, 100) + @", { ""name"": ""Bag"", ""components"": [ { ""type"": ""UIGrid"", ""fields"": { ""cellWidth"": 100 } } ],
                 ""children"": [ " + Widget("Gem", 0, 0, 100, 100, @", { ""type"": ""EX_DragDropItem"", ""fields"": { ""DataKey"": ""gem"" } }") + " ] }") },

@@ -142,11 +142,10 @@ namespace GameKit
             }
 
             // 按照  ExHandlerTable的逻辑, 从一个lua table到另一个lua table 格式的转换. 
-            LuaTable table = new LuaTable(new SLua.LuaState()); // LuaTable默认的构造函数始终会抛出异常. unity的LuaState构造LuaTable
+            LuaTable table = new LuaTable(AppMain.LuaServer.luaState); // LuaTable默认的构造函数始终会抛出异常. unity的LuaState构造LuaTable
             for (int i = 0; i < dataIds.Count; i++)
             {
-                // Keys start at 0, so Lua's ipairs, which starts at 1, skips the first id.
-                table[i] = dataIds[i];
+                table[i + 1] = dataIds[i];
             }
 
             return table;
