@@ -83,8 +83,7 @@ public class ScrollViewItemWrap
     }
 
     /// <summary>
-    /// The content passed on is a key, not display text, yet it goes to the same SetText call as
-    /// the plain-text variant.
+    /// The content is a localization key, translated as UILabelWrap.SetTextKey does.
     /// </summary>
     public static void SetTextKeyN(int wndHandle, string ctrlName, string key, string contentKey)
     {
@@ -98,7 +97,7 @@ public class ScrollViewItemWrap
         {
             return;
         }
-        scrollViewItem.SetText(key, contentKey);
+        scrollViewItem.SetText(key, GameLocalizationWrap.Get(contentKey));
     }
 
     public static void SetTextN(int wndHandle, string ctrlName, string key, string content)

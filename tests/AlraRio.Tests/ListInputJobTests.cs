@@ -231,6 +231,23 @@ namespace AlraRio.Tests
             Assert.Equal(-1.0, Number("GKUIScrollViewWrap.CreateScrollViewItem(w, views[1], 6)"));
         }
 
+        [Fact]
+        public void ScrollViewItem_TextKeysAreTranslated()
+        {
+            Open("Endless", "w", "List");
+            Localization.Set("lists", new Dictionary<string, string> { { "greet", "Hello" } });
+            try
+            {
+                Run(@"item = GKUIScrollViewWrap.CreateScrollViewItem(w, List, 1)
+                    ScrollViewItemWrap.SetTextKey(w, item, 'Name', 'greet')");
+                Assert.Equal("Hello", GameWindow.GetObject((int)Number("item")).transform.Find("Name").GetComponent<UILabel>().text);
+            }
+            finally
+            {
+                Localization.language = null;
+            }
+        }
+
         // ---- helpers ----
 
         /// <summary>
