@@ -209,6 +209,7 @@ public class UIChatList : MonoBehaviour
                 {
                     Vector3 pos = t.localPosition;
                     pos.x += Mathf.RoundToInt(-distance / itemArea) * itemArea;
+                    distance = pos.x - pc.x;
 
                     // Rows keep their slot positions when old records are dropped, so the slot is
                     // turned back into a record index by subtracting the drop count. With itemSize
@@ -230,6 +231,7 @@ public class UIChatList : MonoBehaviour
                 {
                     Vector3 pos = t.localPosition;
                     pos.x -= Mathf.RoundToInt(distance / itemArea) * itemArea;
+                    distance = pos.x - pc.x;
 
                     int realIndex = Mathf.RoundToInt(pos.x / itemSize) - mDataOverCount;
                     if (realIndex >= 0 && realIndex < DataCount)

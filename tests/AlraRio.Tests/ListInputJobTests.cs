@@ -248,6 +248,29 @@ namespace AlraRio.Tests
             }
         }
 
+        [Fact]
+        public void ChatList_RowsWrapToTheNewestRecordsAndTheOldestAreDropped()
+        {
+            GameObject window = Open("Chat", "w", "Chat/Content");
+            Run(@"UIChatListWrap.OnInitializeItem(w, Content, function(h, time, user)
+                    log[#log + 1] = 'Row ' .. time .. ' ' .. user end)
+                UIChatListWrap.OnRemoveItemData(w, Content, rec('Removed'))
+                for i = 1, 10 do UIChatListWrap.AddRecord(w, Content, 1000 + i, i, true) end");
+            // Five pooled rows show the first five records; at eight the oldest go.
+            Assert.Equal("Row 1001 1;Row 1002 2;Row 1003 3;Row 1004 4;Row 1005 5;Removed 1001 1;Removed 1002 2", Logged());
+            Assert.Equal(8.0, Number("UIChatListWrap.GetDataCount(w, Content)"));
+
+            // To the newest end: the rows wrap round to records 6 to 10, all of them in view.
+            Run("UIChatListWrap.ResetBackPosition(w, Content, false)");
+            Assert.Equal("Row 1007 7;Row 1008 8;Row 1009 9;Row 1010 10", Logged());
+            for (int user = 7; user <= 10; user++)
+            {
+                Transform row = window.transform.Find("Chat/Content/item_" + user);
+                Assert.Equal(user * 100 - 100, row.localPosition.x, 3);
+                Assert.True(row.gameObject.activeSelf);
+            }
+        }
+
         // ---- helpers ----
 
         /// <summary>
@@ -355,6 +378,13 @@ namespace AlraRio.Tests
             { "Endless", ListWindow("List", "Horizontal", 300, 100, "EX_ScrollViewEndless",
                 @"""WrapContentPrefab"": ""Templates/Wrap:UIWrapContent"", ""mScrollViewItemPrefab"": ""Templates/Item""",
                 @"{ ""name"": ""Wrap"", ""components"": [ { ""type"": ""UIWrapContent"" } ] }, " + Item) },
+            { "Chat", Window(@"{ ""name"": ""Chat"", ""components"": [
+                  { ""type"": ""UIPanel"", ""fields"": { ""clipping"": ""SoftClip"", ""baseClipRegion"": [0, 0, 300, 100], ""depth"": 1 } },
+                  { ""type"": ""UIScrollView"", ""fields"": { ""movement"": ""Horizontal"" } } ],
+                ""children"": [ { ""name"": ""Content"", ""components"": [ { ""type"": ""UIChatList"", ""fields"": {
+                  ""cachedItemCount"": 5, ""maxDataCount"": 8, ""cullContent"": true, ""itemPrefab"": ""Templates/Row"" } } ] } ] },
+                { ""name"": ""Templates"", ""active"": false, ""children"": [ { ""name"": ""Row"", ""components"": [
+                  { ""type"": ""UIWidget"", ""fields"": { ""width"": 100, ""height"": 100 } } ] } ] }") },
             { "Touch", Window(Widget("Pad", 0, 0, 200, 200) + ", " + Widget("Other", 320, 0, 100, 100)) },
             { "DragDrop", Window(Widget("Slot", -300, 0, 100, 100) + @", { ""name"": ""Bag"", ""components"": [ { ""type"": ""UIGrid"", ""fields"": { ""cellWidth"": 100 } } ],
                 ""children"": [ " + Widget("Gem", 0, 0, 100, 100, @", { ""type"": ""EX_DragDropItem"", ""fields"": { ""DataKey"": ""gem"" } }") + " ] }") },
