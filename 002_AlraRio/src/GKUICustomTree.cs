@@ -33,8 +33,9 @@ public class GKUICustomTree : MonoBehaviour
 	
 	public void CheckMoveUpWhenUnCollapse(GKUICustomTreeNode node)
 	{
-		// This value is computed but never used.
+		// Only moves when most of the opened node would fall below the bottom of the viewport.
 		float viewPortHeight = node.PosInTree.y - node.SelfHeight - node.RealSize.y * 0.8f;
+		if (viewPortHeight >= _ViewPortEndPosInTreeY) return;
 
 		// Restriction is turned off so the spring can move past the content bounds and put the
 		// node at the top. It is turned back on when the spring finishes, then the view is clamped
@@ -114,14 +115,13 @@ public class GKUICustomTree : MonoBehaviour
 				_UIWidget = gameObject.AddComponent<UISprite>();
 			
 			Transform scrollPanelTran =  gameObject.transform.FindChild("GKUICustomTreeScrollPanel");
-			if(scrollPanelTran == null) scrollPanelTran = new GameObject("GKUICustomTreeScrollPanel").transform;
+			if(scrollPanelTran == null) scrollPanelTran = GameKit.GameObjectUtil.CreateGameObject(gameObject, "GKUICustomTreeScrollPanel").transform;
 			_ScrollViewPanel = ComponentUtil.GetComponent<UIPanel>(scrollPanelTran.gameObject);
 			_ScrollView = ComponentUtil.GetComponent<UIScrollView>(scrollPanelTran.gameObject);
 			
 			Transform rootNodeTran = scrollPanelTran.FindChild("GKUICustomTreeNodeRoot");
 			if(rootNodeTran == null) {
-				rootNodeTran = new GameObject("GKUICustomTreeNodeRoot").transform;
-				rootNodeTran.parent = scrollPanelTran;
+				rootNodeTran = GameKit.GameObjectUtil.CreateGameObject(scrollPanelTran.gameObject, "GKUICustomTreeNodeRoot").transform;
 			}
 			_RootNode = ComponentUtil.GetComponent<GKUICustomTreeNodeRoot>(rootNodeTran.gameObject);
 			_RootNode.Tree = this;

@@ -271,6 +271,39 @@ namespace AlraRio.Tests
             }
         }
 
+        [Fact]
+        public void CustomTree_OpeningANodeScrollsOnlyWhenItsChildrenWouldFallOutOfView()
+        {
+            GameObject window = Open("ScrollTree", "w", "Tree", "Templates/Node");
+            Transform panel = window.transform.Find("Tree/GKUICustomTreeScrollPanel");
+            Run(@"root = GKUICustomTreeWrap.GetRootNode(w, Tree)
+                nodes = {}
+                for i = 1, 6 do nodes[i] = GameWindowWrap.CloneWidget(w, Node, root) GameWindowWrap.CloneWidget(w, Node, nodes[i]) end
+                GKUICustomTreeWrap.RebuildTree(w, Tree)");
+
+            // Six closed nodes of 100 + 2 in a 500-high view. The second opens in view: no scroll.
+            Run("GKUICustomTreeNodeWrap.SetCollapsed(w, nodes[2], false, false)");
+            EngineHost.RunFrames(60);
+            Assert.Equal(0f, panel.localPosition.y, 1);
+            Assert.Equal(-306f, GameWindow.GetObject((int)Number("nodes[3]")).transform.localPosition.y, 1);
+
+            // The fifth would open below the view: the tree scrolls it up, as far as its end allows.
+            Run("GKUICustomTreeNodeWrap.SetCollapsed(w, nodes[5], false, false)");
+            EngineHost.RunFrames(120);
+            Assert.Equal(314f, panel.localPosition.y, 1);
+        }
+
+        [Fact]
+        public void CustomTree_WithoutAScrollPanelMakesOneInsideTheTree()
+        {
+            GameObject window = Open("Tree", "w", "Tree");
+            Transform tree = window.transform.Find("Tree");
+            Transform root = GameWindow.GetObject((int)Number("GKUICustomTreeWrap.GetRootNode(w, Tree)")).transform;
+            Assert.Same(tree, root.parent.parent);
+            Assert.Equal(tree.position, root.position);
+            Assert.Equal(tree.lossyScale, root.lossyScale);
+        }
+
         // ---- helpers ----
 
         /// <summary>
@@ -385,6 +418,16 @@ namespace AlraRio.Tests
                   ""cachedItemCount"": 5, ""maxDataCount"": 8, ""cullContent"": true, ""itemPrefab"": ""Templates/Row"" } } ] } ] },
                 { ""name"": ""Templates"", ""active"": false, ""children"": [ { ""name"": ""Row"", ""components"": [
                   { ""type"": ""UIWidget"", ""fields"": { ""width"": 100, ""height"": 100 } } ] } ] }") },
+            { "Tree", Window(@"{ ""name"": ""Tree"", ""position"": [0, 250, 0], ""components"": [ { ""type"": ""GKUICustomTree"" } ] }") },
+            { "ScrollTree", Window(@"{ ""name"": ""Tree"", ""position"": [0, 250, 0], ""components"": [
+                  { ""type"": ""UIWidget"", ""fields"": { ""width"": 300, ""height"": 500 } }, { ""type"": ""GKUICustomTree"" } ],
+                ""children"": [ { ""name"": ""GKUICustomTreeScrollPanel"", ""components"": [
+                  { ""type"": ""UIPanel"", ""fields"": { ""clipping"": ""SoftClip"", ""baseClipRegion"": [0, -250, 300, 500], ""depth"": 1 } },
+                  { ""type"": ""UIScrollView"", ""fields"": { ""movement"": ""Vertical"" } } ],
+                  ""children"": [ { ""name"": ""GKUICustomTreeNodeRoot"", ""components"": [ { ""type"": ""GKUICustomTreeNodeRoot"" } ] } ] } ] },
+                { ""name"": ""Templates"", ""active"": false, ""children"": [ { ""name"": ""Node"", ""components"": [
+                  { ""type"": ""UIWidget"", ""fields"": { ""width"": 300, ""height"": 100, ""pivot"": ""Top"" } },
+                  { ""type"": ""GKUICustomTreeNode"", ""fields"": { ""mHead"": ""Templates/Node:UIWidget"", ""mIndent"": 20, ""mCollapsed"": true } } ] } ] }") },
             { "Touch", Window(Widget("Pad", 0, 0, 200, 200) + ", " + Widget("Other", 320, 0, 100, 100)) },
             { "DragDrop", Window(Widget("Slot", -300, 0, 100, 100) + @", { ""name"": ""Bag"", ""components"": [ { ""type"": ""UIGrid"", ""fields"": { ""cellWidth"": 100 } } ],
                 ""children"": [ " + Widget("Gem", 0, 0, 100, 100, @", { ""type"": ""EX_DragDropItem"", ""fields"": { ""DataKey"": ""gem"" } }") + " ] }") },
