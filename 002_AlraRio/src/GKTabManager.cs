@@ -44,14 +44,14 @@ public class GKTabManager : MonoBehaviour {
 		foreach(var content in TabContentList)
 		{
 			var swipe = content.GetComponent<SwipeEventListener>();
-			// Every content object needs a SwipeEventListener. Swiping left goes to the previous
-			// tab and swiping right goes to the next.
+			// Every content object needs a SwipeEventListener. As with SimpleScrollDragListener,
+			// swiping left brings the next tab and swiping right the previous one.
 			swipe.AddHorizontalEvent(
 				onSwipeLeft:()=>{
-					Prev();
+					Next();
 				},
 				onSwipeRight:()=>{
-					Next();
+					Prev();
 				});	
 		}
 		// Only BtnNext is checked, so BtnPrev must be set whenever BtnNext is.

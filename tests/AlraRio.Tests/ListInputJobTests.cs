@@ -304,6 +304,43 @@ namespace AlraRio.Tests
             Assert.Equal(tree.lossyScale, root.lossyScale);
         }
 
+        [Fact]
+        public void Tabs_FollowTapsButtonsSwipesAndLua()
+        {
+            GameObject window = Open("Tabs", "w", "Tabs");
+            Transform tabs = window.transform.Find("Tabs");
+            Func<string> shown = () =>
+            {
+                string open = "";
+                for (int i = 1; i <= 3; i++)
+                {
+                    open += tabs.Find("Contents/C" + i).gameObject.activeSelf ? i.ToString() : "";
+                }
+                return open + (tabs.Find("Prev").gameObject.activeSelf ? "<" : "") + (tabs.Find("Next").gameObject.activeSelf ? ">" : "");
+            };
+            Assert.Equal("1>", shown());
+            Assert.Same(tabs.Find("Top"), tabs.Find("Top/T1").parent);
+
+            Run("GKTabManagerWrap.Select(w, Tabs, 2)");
+            Assert.Equal("3<", shown());
+            TapAt(240, 285);
+            Assert.Equal("2<>", shown());
+            Assert.NotNull(tabs.Find("Top/T2"));
+            Assert.NotNull(tabs.Find("Buttons/T3"));
+
+            // The arrow buttons' click delegates.
+            TapAt(440, 285);
+            Assert.Equal("3<", shown());
+            TapAt(40, 285);
+            Assert.Equal("2<>", shown());
+
+            // Swiping the content to the left brings the next tab, to the right the previous one.
+            Swipe(300, 135, 200, 135);
+            Assert.Equal("3<", shown());
+            Swipe(200, 135, 300, 135);
+            Assert.Equal("2<>", shown());
+        }
+
         // ---- helpers ----
 
         /// <summary>
@@ -406,6 +443,8 @@ namespace AlraRio.Tests
                 { ""type"": ""UIWidget"", ""fields"": { ""width"": 100, ""height"": 100 } }, { ""type"": ""ScrollViewItem"" } ],
                 ""children"": [ " + Widget("Button", 0, 0, 60, 60) + @", { ""name"": ""Name"", ""components"": [ { ""type"": ""UILabel"" } ] } ] }";
 
+        private const string Swipeable = @", { ""type"": ""SwipeEventListener"" }";
+
         private static readonly Dictionary<string, string> Prefabs = new Dictionary<string, string>
         {
             { "Endless", ListWindow("List", "Horizontal", 300, 100, "EX_ScrollViewEndless",
@@ -428,6 +467,17 @@ namespace AlraRio.Tests
                 { ""name"": ""Templates"", ""active"": false, ""children"": [ { ""name"": ""Node"", ""components"": [
                   { ""type"": ""UIWidget"", ""fields"": { ""width"": 300, ""height"": 100, ""pivot"": ""Top"" } },
                   { ""type"": ""GKUICustomTreeNode"", ""fields"": { ""mHead"": ""Templates/Node:UIWidget"", ""mIndent"": 20, ""mCollapsed"": true } } ] } ] }") },
+            { "Tabs", Window(@"{ ""name"": ""Tabs"", ""components"": [ { ""type"": ""GKTabManager"", ""fields"": {
+                  ""TabButtonList"": [ ""Tabs/Buttons/T1"", ""Tabs/Buttons/T2"", ""Tabs/Buttons/T3"" ],
+                  ""TabContentList"": [ ""Tabs/Contents/C1"", ""Tabs/Contents/C2"", ""Tabs/Contents/C3"" ],
+                  ""ButtonContainer"": ""Tabs/Buttons"", ""ContentContainer"": ""Tabs/Contents"", ""TopContainer"": ""Tabs/Top"",
+                  ""BtnNext"": ""Tabs/Next:UIButton"", ""BtnPrev"": ""Tabs/Prev:UIButton"" } } ],
+                ""children"": [ { ""name"": ""Top"", ""position"": [0, 250, 0] },
+                  { ""name"": ""Buttons"", ""position"": [0, 250, 0], ""children"": [ "
+                    + Widget("T1", -200, 0, 100, 50) + ", " + Widget("T2", 0, 0, 100, 50) + ", " + Widget("T3", 200, 0, 100, 50) + @" ] },
+                  { ""name"": ""Contents"", ""position"": [0, -50, 0], ""children"": [ "
+                    + Widget("C1", 0, 0, 600, 300, Swipeable) + ", " + Widget("C2", 0, 0, 600, 300, Swipeable) + ", " + Widget("C3", 0, 0, 600, 300, Swipeable) + @" ] }, "
+                  + Widget("Next", 400, 250, 100, 50, @", { ""type"": ""UIButton"" }") + ", " + Widget("Prev", -400, 250, 100, 50, @", { ""type"": ""UIButton"" }") + " ] }") },
             { "Touch", Window(Widget("Pad", 0, 0, 200, 200) + ", " + Widget("Other", 320, 0, 100, 100)) },
             { "DragDrop", Window(Widget("Slot", -300, 0, 100, 100) + @", { ""name"": ""Bag"", ""components"": [ { ""type"": ""UIGrid"", ""fields"": { ""cellWidth"": 100 } } ],
                 ""children"": [ " + Widget("Gem", 0, 0, 100, 100, @", { ""type"": ""EX_DragDropItem"", ""fields"": { ""DataKey"": ""gem"" } }") + " ] }") },
