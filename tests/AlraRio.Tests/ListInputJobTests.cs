@@ -149,7 +149,7 @@ namespace AlraRio.Tests
         }
 
         [Fact]
-        public void Job15_LuaBehaviourGetsTouchesAndDecidesDrops()
+        public void LuaBehaviour_GetsTouchesAndDecidesDrops()
         {
             GameObject window = Open("DragDrop", "w", "Slot", "Bag/Gem");
             Transform gem = window.transform.Find("Bag/Gem");
@@ -341,6 +341,128 @@ namespace AlraRio.Tests
             Assert.Equal("2<>", shown());
         }
 
+        [Fact]
+        public void SimpleScrollLists_LayOutFollowDragsAndReportToLua()
+        {
+            GameObject window = Open("Simple", "w", "Line", "Grid", "Center");
+            Run(@"function kids(parent, prefix, n) local t = {}
+                    for i = 1, n do t[i] = GameWindowWrap.GetControlChildByKey(w, parent, prefix .. i) end return t end
+                ListScrollViewWrap.AddOnChangeScrollPosition(w, Line, function(p) line = p.x .. ' ' .. p.y end)
+                ListScrollViewWrap.Initialize(w, Line, kids(Line, 'I', 5))
+                ListGridScrollViewWrap.AddOnChangeScrollPosition(w, Grid, function(p) grid = p.x .. ' ' .. p.y end)
+                ListGridScrollViewWrap.Initialize(w, Grid, kids(Grid, 'G', 9))
+                LimitedCenteringScrollViewWrap.Initialize(w, Center, kids(Center, 'L', 5))");
+            Func<string, Vector3> at = path => window.transform.Find(path).localPosition;
+
+            // Rows of 100 and 50 high, 10 apart, from the top of the 300-high view.
+            Assert.Equal(15f, at("Line/I2").y, 3);
+            Assert.Equal(-70f, at("Line/I3").y, 3);
+            // Cells of 100 in a 300-wide view: three to a row.
+            Assert.Equal(at("Grid/G1").x, at("Grid/G4").x, 3);
+            Assert.Equal(at("Grid/G1").y - 100f, at("Grid/G4").y, 3);
+
+            // Dragged up, both lists scroll to their ends (440 - 300 and 300 - 200) and tell Lua.
+            Swipe(90, 120, 90, 160);
+            Swipe(240, 130, 240, 170);
+            EngineHost.RunFrames(30);
+            Assert.Equal("0.0 140.0", Eval("line"));
+            Assert.Equal("0.0 100.0", Eval("grid"));
+
+            // The centring list pages one item, and a short drag comes to rest on the nearest one.
+            Run("LimitedCenteringScrollViewWrap.PagingNext(w, Center)");
+            EngineHost.RunFrames(60);
+            Assert.Equal(1.0, Number("LimitedCenteringScrollViewWrap.CurrentCenterItemIndex(w, Center)"));
+            Swipe(400, 160, 370, 160);
+            EngineHost.RunFrames(60);
+            Assert.Equal(2.0, Number("LimitedCenteringScrollViewWrap.CurrentCenterItemIndex(w, Center)"));
+            Assert.Equal(window.transform.Find("Center").position.x, window.transform.Find("Center/L3").position.x, 3);
+        }
+
+        [Fact]
+        public void TableList_StacksRowsScrollsWithDragEventsAndClosesGaps()
+        {
+            GameObject window = Open("Table", "w", "List");
+            Run(@"rows = {} for id = 1, 6 do rows[id] = GKUIScrollViewWrap.CreateScrollViewItem(w, List, id) end
+                GKUIScrollViewWrap.Initialize(w, List, rows, 10)
+                UIScrollViewWrap.AddOnDragStarted(w, List, rec('Started'))
+                UIScrollViewWrap.AddOnDragFinished(w, List, rec('Finished'))
+                UIScrollViewWrap.AddOnStoppedMoving(w, List, rec('Stopped'))");
+            Func<int, Transform> row = id => GameWindow.GetObject((int)Number("rows[" + id + "]")).transform;
+            Transform list = window.transform.Find("List");
+            float top = list.localPosition.y;
+            Assert.Equal(row(2).localPosition.y - 120f, row(3).localPosition.y, 3);
+
+            // Dragged up by 30 pixels (60 units) and let go: it goes on a little, then stops.
+            Swipe(240, 150, 240, 180);
+            EngineHost.RunFrames(120);
+            Assert.Equal("Started;Finished;Stopped", Logged());
+            Assert.True(list.localPosition.y > top + 60f);
+
+            // A removed row leaves no gap.
+            float second = row(2).localPosition.y;
+            Run("GKUIScrollViewWrap.RemoveItem(w, List, 2)");
+            EngineHost.RunFrame();
+            Assert.Equal(second, row(3).localPosition.y, 3);
+            Assert.Null(GameWindow.GetObject((int)Number("rows[2]")));
+        }
+
+        [Fact]
+        public void ReadyMadeList_PagesAndSnapsADraggedListToTheNearestItem()
+        {
+            GameObject window = Open("Ready", "w", "List", "List/Grid/P1");
+            Run("GKUIScrollViewWrap.SetOnCenterCallback(w, List, rec('Center'))");
+            Run("GKUIScrollViewWrap.PagingNext(w, List)");
+            EngineHost.RunFrames(60);
+            Assert.Equal("Center 2", Logged());
+            Assert.Equal(-150f, window.transform.Find("List").localPosition.x, 0);
+
+            // Dragged back right by 60 pixels and let go, it comes to rest on the first item.
+            Swipe(240, 160, 300, 160);
+            EngineHost.RunFrames(60);
+            Assert.Contains("Center 1", Logged());
+            Assert.Equal(Number("P1"), Number("GKUIScrollViewWrap.GetCurrentItem(w, List)"));
+            Assert.Equal(0f, window.transform.Find("List").localPosition.x, 0);
+        }
+
+        [Fact]
+        public void SchoolScrollView_LuaWidensTheScrollRangeUntilRecalculated()
+        {
+            GameObject window = Open("School", "w", "School");
+            Transform school = window.transform.Find("School");
+            const string far = "UIScrollViewWrap.MoveRelative(w, School, UnityEngine.Vector3(-300, 0, 0)) UIScrollViewWrap.RestrictWithinBounds(w, School, true)";
+
+            // A 600-wide map in a 300-wide view scrolls 150 each way.
+            Run(far);
+            Assert.Equal(-150f, school.localPosition.x, 1);
+            Run("SchoolScrollViewWrap.SetBoundsWidth(w, School, -200, 700) " + far);
+            Assert.Equal(-450f, school.localPosition.x, 1);
+            Run("SchoolScrollViewWrap.ReCalculateBuounds(w, School) UIScrollViewWrap.RestrictWithinBounds(w, School, true)");
+            Assert.Equal(-150f, school.localPosition.x, 1);
+        }
+
+        [Fact]
+        public void Movie_EndsOnTimeOrOnATapWhenAllowedAndStopsQuietly()
+        {
+            GameObject window = Open("Movie", "w", "Movie");
+            GameObject screen = window.transform.Find("Movie/Screen").gameObject;
+
+            Run("GKUIMovieWrap.Play(w, Movie, false, rec('Done'))");
+            Assert.True(screen.activeSelf);
+            TapAt(240, 160);
+            Assert.Equal("", Logged());
+            EngineHost.RunFrames(90);
+            Assert.Equal("Done", Logged());
+            Assert.False(screen.activeSelf);
+
+            Run("GKUIMovieWrap.Play(w, Movie, true, rec('Done'))");
+            TapAt(240, 160);
+            Assert.Equal("Done", Logged());
+            Run("GKUIMovieWrap.Play(w, Movie, true, rec('Done')) GKUIMovieWrap.Stop(w, Movie)");
+            EngineHost.RunFrames(150);
+            Assert.Equal("", Logged());
+            Assert.False(screen.activeSelf);
+        }
+
         // ---- helpers ----
 
         /// <summary>
@@ -443,6 +565,25 @@ namespace AlraRio.Tests
                 { ""type"": ""UIWidget"", ""fields"": { ""width"": 100, ""height"": 100 } }, { ""type"": ""ScrollViewItem"" } ],
                 ""children"": [ " + Widget("Button", 0, 0, 60, 60) + @", { ""name"": ""Name"", ""components"": [ { ""type"": ""UILabel"" } ] } ] }";
 
+        private static string SimpleList(string name, int x, int w, int h, string view, string item, int count, int iw, int ih)
+        {
+            var items = new List<string>();
+            for (int i = 1; i <= count; i++)
+            {
+                items.Add(@"{ ""name"": """ + item + i + @""", ""components"": [ { ""type"": ""UIWidget"", ""fields"": { ""width"": " + iw + @", ""height"": " + (name == "Line" ? ih / (2 - i % 2) : ih) + " } } ] }");
+            }
+            return @"{ ""name"": """ + name + @""", ""position"": [" + x + @", 0, 0], ""components"": [
+                { ""type"": ""UIPanel"", ""fields"": { ""clipping"": ""SoftClip"", ""baseClipRegion"": [0, 0, " + w + ", " + h + @"], ""depth"": 1 } },
+                { ""type"": ""BoxCollider"", ""fields"": { ""size"": [" + w + ", " + h + @", 0] } },
+                { ""type"": " + view + @" }, { ""type"": ""SimpleScrollDragListener"" } ],
+                ""children"": [ " + string.Join(", ", items) + " ] }";
+        }
+
+        private static string ReadyItem(int id)
+        {
+            return @", { ""type"": ""ScrollViewItem"", ""fields"": { ""mItemId"": " + id + @" } }, { ""type"": ""UIDragScrollView"" }";
+        }
+
         private const string Swipeable = @", { ""type"": ""SwipeEventListener"" }";
 
         private static readonly Dictionary<string, string> Prefabs = new Dictionary<string, string>
@@ -478,6 +619,26 @@ namespace AlraRio.Tests
                   { ""name"": ""Contents"", ""position"": [0, -50, 0], ""children"": [ "
                     + Widget("C1", 0, 0, 600, 300, Swipeable) + ", " + Widget("C2", 0, 0, 600, 300, Swipeable) + ", " + Widget("C3", 0, 0, 600, 300, Swipeable) + @" ] }, "
                   + Widget("Next", 400, 250, 100, 50, @", { ""type"": ""UIButton"" }") + ", " + Widget("Prev", -400, 250, 100, 50, @", { ""type"": ""UIButton"" }") + " ] }") },
+            { "Simple", Window(SimpleList("Line", -300, 200, 300, @"""ListScrollView"", ""fields"": { ""arrangeType"": ""WithEqualSpaces"", ""itemsSpacing"": 10 }", "I", 5, 200, 100)
+                + ", " + SimpleList("Grid", 0, 300, 200, @"""ListGridScrollView""", "G", 9, 100, 100)
+                + ", " + SimpleList("Center", 300, 300, 100, @"""LimitedCenteringScrollView""", "L", 5, 100, 100)) },
+            { "Table", ListWindow("List", "Vertical", 200, 300, "EX_ScrollViewTable",
+                @"""TablePrefab"": ""Templates/Table:UITable"", ""mScrollViewItemPrefab"": ""Templates/Row""",
+                @"{ ""name"": ""Table"", ""components"": [ { ""type"": ""UITable"" } ] }, " + Widget("Row", 0, 0, 200, 100,
+                    @", { ""type"": ""ScrollViewItem"" }, { ""type"": ""UIDragScrollView"" }")) },
+            { "Movie", Window(Widget("Movie", 0, 0, 200, 200, @", { ""type"": ""GKUIMovie"", ""fields"": { ""MovieScreen"": ""Movie/Screen"", ""Duration"": 2 } }",
+                @"{ ""name"": ""Screen"", ""active"": false }")) },
+            { "Ready", Window(@"{ ""name"": ""List"", ""components"": [
+                  { ""type"": ""UIPanel"", ""fields"": { ""clipping"": ""SoftClip"", ""baseClipRegion"": [0, 0, 100, 100], ""depth"": 1 } },
+                  { ""type"": ""UIScrollView"", ""fields"": { ""movement"": ""Horizontal"" } },
+                  { ""type"": ""EX_ScrollViewReadyMade"", ""fields"": { ""mGrid"": ""List/Grid:UIGrid"", ""IsPaging"": true } },
+                  { ""type"": ""GameKit.GKUIScrollView"", ""fields"": { ""mScrollView"": ""List:UIScrollView"", ""mEx_scrollView"": ""List:EX_ScrollViewReadyMade"" } } ],
+                ""children"": [ { ""name"": ""Grid"", ""components"": [ { ""type"": ""UIGrid"", ""fields"": { ""cellWidth"": 150 } } ], ""children"": [ "
+                  + Widget("P1", 0, 0, 100, 100, ReadyItem(1)) + ", " + Widget("P2", 150, 0, 100, 100, ReadyItem(2)) + ", " + Widget("P3", 300, 0, 100, 100, ReadyItem(3)) + " ] } ] }") },
+            { "School", Window(@"{ ""name"": ""School"", ""components"": [
+                  { ""type"": ""UIPanel"", ""fields"": { ""clipping"": ""SoftClip"", ""baseClipRegion"": [0, 0, 300, 100], ""depth"": 1 } },
+                  { ""type"": ""SchoolScrollView"", ""fields"": { ""movement"": ""Horizontal"" } } ],
+                ""children"": [ " + Widget("Map", 0, 0, 600, 100) + " ] }") },
             { "Touch", Window(Widget("Pad", 0, 0, 200, 200) + ", " + Widget("Other", 320, 0, 100, 100)) },
             { "DragDrop", Window(Widget("Slot", -300, 0, 100, 100) + @", { ""name"": ""Bag"", ""components"": [ { ""type"": ""UIGrid"", ""fields"": { ""cellWidth"": 100 } } ],
                 ""children"": [ " + Widget("Gem", 0, 0, 100, 100, @", { ""type"": ""EX_DragDropItem"", ""fields"": { ""DataKey"": ""gem"" } }") + " ] }") },
