@@ -88,7 +88,7 @@ namespace AlraRio.Tests
         [Fact]
         public void Job15_TouchEventsReachLuaHandlers()
         {
-            GameObject window = Open("Touch", "w", "Pad", "Other");
+            Open("Touch", "Pad");
             Run(@"for _, kind in ipairs({ 'Press', 'Hover', 'Select', 'Drag', 'DragMove', 'DragMove2', 'DoubleClick', 'Enable', 'Disable' }) do
                     UIControlWrap['AddOn' .. kind](w, Pad, rec(kind))
                 end
@@ -131,7 +131,7 @@ namespace AlraRio.Tests
         [Fact]
         public void Swipes_NeedFiftyPixelsAndVerticalOnesAStraightMove()
         {
-            Open("Touch", "w", "Pad");
+            Open("Touch", "Pad");
             Run(@"UIControlWrap.AddOnSwipe(w, Pad, rec('Left'), rec('Right'))
                 UIControlWrap.AddOnSwipeVertical(w, Pad, rec('Up'), rec('Down'))");
 
@@ -151,7 +151,7 @@ namespace AlraRio.Tests
         [Fact]
         public void LuaBehaviour_GetsTouchesAndDecidesDrops()
         {
-            GameObject window = Open("DragDrop", "w", "Slot", "Bag/Gem");
+            GameObject window = Open("DragDrop", "Slot", "Bag/Gem");
             Transform gem = window.transform.Find("Bag/Gem");
             Run(@"Slot_ = { accept = false }
                 function Slot_:SetGameObject(go) self.go = go end
@@ -182,7 +182,7 @@ namespace AlraRio.Tests
         [Fact]
         public void Job16_EndlessListFillsViewsFromLuaAndReportsTheSelection()
         {
-            Open("Endless", "w", "List");
+            Open("Endless", "List");
             Run(@"views = {}
                 for id = 1, 5 do
                     views[id] = GKUIScrollViewWrap.CreateScrollViewItem(w, List, id)
@@ -213,7 +213,7 @@ namespace AlraRio.Tests
         [Fact]
         public void EndlessList_PagingCentresTheNeighbourAndTellsLua()
         {
-            Open("Endless", "w", "List");
+            Open("Endless", "List");
             Run(@"views = {}
                 for id = 1, 5 do views[id] = GKUIScrollViewWrap.CreateScrollViewItem(w, List, id) end
                 GKUIScrollViewWrap.Initialize(w, List, views, 10)
@@ -234,7 +234,7 @@ namespace AlraRio.Tests
         [Fact]
         public void ScrollViewItem_TextKeysAreTranslated()
         {
-            Open("Endless", "w", "List");
+            Open("Endless", "List");
             Localization.Set("lists", new Dictionary<string, string> { { "greet", "Hello" } });
             try
             {
@@ -251,7 +251,7 @@ namespace AlraRio.Tests
         [Fact]
         public void ChatList_RowsWrapToTheNewestRecordsAndTheOldestAreDropped()
         {
-            GameObject window = Open("Chat", "w", "Chat/Content");
+            GameObject window = Open("Chat", "Chat/Content");
             Run(@"UIChatListWrap.OnInitializeItem(w, Content, function(h, time, user)
                     log[#log + 1] = 'Row ' .. time .. ' ' .. user end)
                 UIChatListWrap.OnRemoveItemData(w, Content, rec('Removed'))
@@ -274,7 +274,7 @@ namespace AlraRio.Tests
         [Fact]
         public void CustomTree_OpeningANodeScrollsOnlyWhenItsChildrenWouldFallOutOfView()
         {
-            GameObject window = Open("ScrollTree", "w", "Tree", "Templates/Node");
+            GameObject window = Open("ScrollTree", "Tree", "Templates/Node");
             Transform panel = window.transform.Find("Tree/GKUICustomTreeScrollPanel");
             Run(@"root = GKUICustomTreeWrap.GetRootNode(w, Tree)
                 nodes = {}
@@ -296,7 +296,7 @@ namespace AlraRio.Tests
         [Fact]
         public void CustomTree_WithoutAScrollPanelMakesOneInsideTheTree()
         {
-            GameObject window = Open("Tree", "w", "Tree");
+            GameObject window = Open("Tree", "Tree");
             Transform tree = window.transform.Find("Tree");
             Transform root = GameWindow.GetObject((int)Number("GKUICustomTreeWrap.GetRootNode(w, Tree)")).transform;
             Assert.Same(tree, root.parent.parent);
@@ -307,7 +307,7 @@ namespace AlraRio.Tests
         [Fact]
         public void Tabs_FollowTapsButtonsSwipesAndLua()
         {
-            GameObject window = Open("Tabs", "w", "Tabs");
+            GameObject window = Open("Tabs", "Tabs");
             Transform tabs = window.transform.Find("Tabs");
             Func<string> shown = () =>
             {
@@ -344,7 +344,7 @@ namespace AlraRio.Tests
         [Fact]
         public void SimpleScrollLists_LayOutFollowDragsAndReportToLua()
         {
-            GameObject window = Open("Simple", "w", "Line", "Grid", "Center");
+            GameObject window = Open("Simple", "Line", "Grid", "Center");
             Run(@"function kids(parent, prefix, n) local t = {}
                     for i = 1, n do t[i] = GameWindowWrap.GetControlChildByKey(w, parent, prefix .. i) end return t end
                 ListScrollViewWrap.AddOnChangeScrollPosition(w, Line, function(p) line = p.x .. ' ' .. p.y end)
@@ -381,7 +381,7 @@ namespace AlraRio.Tests
         [Fact]
         public void TableList_StacksRowsScrollsWithDragEventsAndClosesGaps()
         {
-            GameObject window = Open("Table", "w", "List");
+            GameObject window = Open("Table", "List");
             Run(@"rows = {} for id = 1, 6 do rows[id] = GKUIScrollViewWrap.CreateScrollViewItem(w, List, id) end
                 GKUIScrollViewWrap.Initialize(w, List, rows, 10)
                 UIScrollViewWrap.AddOnDragStarted(w, List, rec('Started'))
@@ -409,7 +409,7 @@ namespace AlraRio.Tests
         [Fact]
         public void ReadyMadeList_PagesAndSnapsADraggedListToTheNearestItem()
         {
-            GameObject window = Open("Ready", "w", "List", "List/Grid/P1");
+            GameObject window = Open("Ready", "List", "List/Grid/P1");
             Run("GKUIScrollViewWrap.SetOnCenterCallback(w, List, rec('Center'))");
             Run("GKUIScrollViewWrap.PagingNext(w, List)");
             EngineHost.RunFrames(60);
@@ -427,7 +427,7 @@ namespace AlraRio.Tests
         [Fact]
         public void SchoolScrollView_LuaWidensTheScrollRangeUntilRecalculated()
         {
-            GameObject window = Open("School", "w", "School");
+            GameObject window = Open("School", "School");
             Transform school = window.transform.Find("School");
             const string far = "UIScrollViewWrap.MoveRelative(w, School, UnityEngine.Vector3(-300, 0, 0)) UIScrollViewWrap.RestrictWithinBounds(w, School, true)";
 
@@ -443,7 +443,7 @@ namespace AlraRio.Tests
         [Fact]
         public void Movie_EndsOnTimeOrOnATapWhenAllowedAndStopsQuietly()
         {
-            GameObject window = Open("Movie", "w", "Movie");
+            GameObject window = Open("Movie", "Movie");
             GameObject screen = window.transform.Find("Movie/Screen").gameObject;
 
             Run("GKUIMovieWrap.Play(w, Movie, false, rec('Done'))");
@@ -467,10 +467,10 @@ namespace AlraRio.Tests
 
         /// <summary>
         /// Instantiates a prefab under the UI root, registers it as a window, and gives Lua the
-        /// window handle (global windowGlobal) and a handle for each named child (global of the
-        /// child's last path part).
+        /// window handle (global w) and a handle for each named child (global of the child's last
+        /// path part).
         /// </summary>
-        private GameObject Open(string name, string windowGlobal, params string[] controls)
+        private GameObject Open(string name, params string[] controls)
         {
             GameObject prefab = Resources.Load<GameObject>("Lists/" + name);
             Assert.NotNull(prefab);
@@ -483,7 +483,7 @@ namespace AlraRio.Tests
             var windows = (Dictionary<int, GameWindow>)typeof(GameWindow)
                 .GetField("gameWindowsIndices", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             windows[handle] = wnd;
-            _Lua.doString(windowGlobal + " = " + handle);
+            _Lua.doString("w = " + handle);
             foreach (string path in controls)
             {
                 Transform t = go.transform.Find(path);
