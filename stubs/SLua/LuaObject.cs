@@ -800,6 +800,9 @@ return index, newindex";
 
         public static void pushValue(IntPtr l, object o) { pushVar(l, o); }
 
+        // Without it an engine object would take the bool overload (its implicit conversion); a destroyed one pushes nil.
+        public static void pushValue(IntPtr l, UnityEngine.Object o) { pushVar(l, o == null ? null : o); }
+
         public static void pushEnum(IntPtr l, int e) { LuaDLL.lua_pushinteger(l, (long)e); }
 
         /// <summary>

@@ -151,7 +151,7 @@ namespace AlraRio.Tests
         [Fact]
         public void LuaBehaviour_GetsTouchesAndDecidesDrops()
         {
-            GameObject window = Open("DragDrop", "Slot", "Bag/Gem");
+            GameObject window = Open("DragDrop", "Slot", "Ok");
             Transform gem = window.transform.Find("Bag/Gem");
             Run(@"Slot_ = { accept = false }
                 function Slot_:SetGameObject(go) self.go = go end
@@ -165,6 +165,12 @@ namespace AlraRio.Tests
             // The slot is at pixel (90, 160), the gem in its bag at (240, 160).
             TapAt(90, 160);
             Assert.Equal("OnPress true;OnPress false;OnClick", Logged());
+
+            // A button's click delegate may call the Lua class too.
+            Run(@"local button = GameWindowWrap.GetControlGameObject(Ok):GetComponent('UIButton')
+                EventDelegate.Add(button.onClick, EventDelegate(Slot_.behaviour, 'OnClick'))");
+            TapAt(390, 160);
+            Assert.Equal("OnClick", Logged());
 
             // Refused: the gem goes back into its bag's cell, and can be picked up again.
             Swipe(240, 160, 90, 160);
@@ -640,7 +646,7 @@ namespace AlraRio.Tests
                   { ""type"": ""SchoolScrollView"", ""fields"": { ""movement"": ""Horizontal"" } } ],
                 ""children"": [ " + Widget("Map", 0, 0, 600, 100) + " ] }") },
             { "Touch", Window(Widget("Pad", 0, 0, 200, 200) + ", " + Widget("Other", 320, 0, 100, 100)) },
-            { "DragDrop", Window(Widget("Slot", -300, 0, 100, 100) + @", { ""name"": ""Bag"", ""components"": [ { ""type"": ""UIGrid"", ""fields"": { ""cellWidth"": 100 } } ],
+            { "DragDrop", Window(Widget("Slot", -300, 0, 100, 100) + ", " + Widget("Ok", 300, 0, 100, 100, @", { ""type"": ""UIButton"" }") + @", { ""name"": ""Bag"", ""components"": [ { ""type"": ""UIGrid"", ""fields"": { ""cellWidth"": 100 } } ],
                 ""children"": [ " + Widget("Gem", 0, 0, 100, 100, @", { ""type"": ""EX_DragDropItem"", ""fields"": { ""DataKey"": ""gem"" } }") + " ] }") },
         };
     }
