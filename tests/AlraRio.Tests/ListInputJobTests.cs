@@ -1,0 +1,653 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using SLua;
+using UnityEngine;
+using Xunit;
+
+namespace AlraRio.Tests
+{
+    /// <summary>
+    /// Jobs 15 (touch input to Lua) and 16 (lists and scroll views), driven as the game's scripts
+    /// drive them: Lua in the game's state (LuaScriptManager's LuaSvr) calls the registered wraps
+    /// with window and control handles, input comes through the engine's Input and NGUI's UICamera,
+    /// and the windows come from prefab JSON. UiListTests covers AddOnClick, UIReuseContent,
+    /// EX_ScrollViewNormal, GKUISwitch and the navigation group.
+    /// </summary>
+    [Collection("Engine")]
+    public class ListInputJobTests : IDisposable
+    {
+        private readonly string _Run = Path.Combine(Path.GetTempPath(), "alrario-lists-" + Guid.NewGuid().ToString("N"));
+        private readonly LuaState _Lua;
+        private readonly Camera _Camera;
+        private readonly GameObject _Root;
+
+        public ListInputJobTests()
+        {
+            EngineHost.Reset();
+            EngineHost.UseRealTime = false;
+            EngineHost.FixedFrameTime = 1f / 60f;
+            string resources = Path.Combine(_Run, "Resources");
+            Directory.CreateDirectory(Path.Combine(resources, "Lists"));
+            foreach (KeyValuePair<string, string> prefab in Prefabs)
+            {
+                File.WriteAllText(Path.Combine(resources, "Lists", prefab.Key + ".prefab"), prefab.Value);
+            }
+            EngineHost.Configure(Path.Combine(_Run, "Data"), Path.Combine(_Run, "StreamingAssets"), Path.Combine(_Run, "Persistent"), resources);
+
+            // 480 x 320 pixels on a 640-high UI root: two UI units per pixel, (0, 0) at the centre.
+            Screen.SetResolution(480, 320, false);
+            _Root = new GameObject("UI Root");
+            UIRoot root = _Root.AddComponent<UIRoot>();
+            root.manualWidth = 960;
+            root.manualHeight = 640;
+            GameObject cameraObject = new GameObject("Camera");
+            cameraObject.transform.parent = _Root.transform;
+            _Camera = cameraObject.AddComponent<Camera>();
+            _Camera.orthographic = true;
+            _Camera.orthographicSize = 1f;
+            _Camera.nearClipPlane = -10f;
+            _Camera.farClipPlane = 10f;
+            cameraObject.AddComponent<UICamera>();
+            EngineHost.RunFrame();
+
+            // The game's Lua state, as AppMain.InitLua makes it and the wraps find it.
+            var manager = new LuaScriptManager();
+            manager.Init();
+            _Lua = manager.LuaServer.luaState;
+            AppMain app = (AppMain)Activator.CreateInstance(typeof(AppMain), true);
+            typeof(AppMain).GetField("_LuaSvr", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(app, manager.LuaServer);
+            AppField.SetValue(null, app);
+            _Lua.doString(@"log = {}
+                function rec(name) return function(...)
+                    local a = { name } for _, v in ipairs({ ... }) do a[#a + 1] = tostring(v) end
+                    log[#log + 1] = table.concat(a, ' ') end end
+                function logged() local s = table.concat(log, ';') log = {} return s end");
+        }
+
+        private static readonly FieldInfo AppField = typeof(AppMain).GetField("_Intance", BindingFlags.NonPublic | BindingFlags.Static);
+
+        public void Dispose()
+        {
+            AppField.SetValue(null, null);
+            Input.ClearTouches();
+            Input.SetMouse(Vector3.zero, false);
+            EngineHost.Reset();
+            try
+            {
+                Directory.Delete(_Run, true);
+            }
+            catch (IOException)
+            {
+            }
+        }
+
+        // ---- Job 15: touch input to Lua ----
+
+        [Fact]
+        public void Job15_TouchEventsReachLuaHandlers()
+        {
+            Open("Touch", "Pad");
+            Run(@"for _, kind in ipairs({ 'Press', 'Hover', 'Select', 'Drag', 'DragMove', 'DragMove2', 'DoubleClick', 'Enable', 'Disable' }) do
+                    UIControlWrap['AddOn' .. kind](w, Pad, rec(kind))
+                end
+                pressing = 0
+                UIControlWrap.AddOnPressing(w, Pad, function(x, y) pressing = pressing + 1 end)");
+
+            // The pad is at the centre, pixel (240, 160). Hover, press, drag 10 + 10 pixels, release.
+            Mouse(240, 160, false);
+            Mouse(240, 160, true);
+            Mouse(240, 160, true);
+            Mouse(250, 160, true);
+            Mouse(260, 160, true);
+            Mouse(260, 160, false);
+            Assert.Equal("Hover 240.0 160.0 true;Press 240.0 160.0 true;Select 240.0 160.0 true;"
+                + "Drag 250.0 160.0 10.0 0.0;DragMove 250.0 160.0 10.0 0.0;DragMove2 250.0 160.0 20.0 0.0;"
+                + "Drag 260.0 160.0 10.0 0.0;DragMove 260.0 160.0 20.0 0.0;DragMove2 260.0 160.0 20.0 0.0;"
+                + "Press 260.0 160.0 false", Logged());
+            Assert.Equal(4.0, Number("pressing"));
+
+            // Off the pad: hover ends; a tap elsewhere takes the selection.
+            Mouse(400, 160, false);
+            TapAt(400, 160);
+            Assert.Equal("Hover 400.0 160.0 false;Select 400.0 160.0 false", Logged());
+
+            // Two quick taps make a double click; hiding and showing the control is reported.
+            Mouse(240, 160, true);
+            Mouse(240, 160, false);
+            Mouse(240, 160, true);
+            Mouse(240, 160, false);
+            Assert.Contains("DoubleClick 240.0 160.0", Logged());
+            Run("UIControlWrap.SetActive(w, Pad, false) UIControlWrap.SetActive(w, Pad, true)");
+            Assert.Equal("Disable;Enable", Logged());
+
+            // Cleared handlers hear nothing more.
+            Run("UIControlWrap.ClearAllEvent(w, Pad)");
+            TapAt(240, 160);
+            Assert.Equal("", Logged());
+        }
+
+        [Fact]
+        public void Swipes_NeedFiftyPixelsAndVerticalOnesAStraightMove()
+        {
+            Open("Touch", "Pad");
+            Run(@"UIControlWrap.AddOnSwipe(w, Pad, rec('Left'), rec('Right'))
+                UIControlWrap.AddOnSwipeVertical(w, Pad, rec('Up'), rec('Down'))");
+
+            Swipe(240, 160, 280, 160);
+            Assert.Equal("", Logged());
+            Swipe(240, 160, 300, 160);
+            Swipe(260, 160, 200, 150);
+            Assert.Equal("Right;Left", Logged());
+            Swipe(240, 130, 250, 200);
+            Swipe(240, 200, 240, 120);
+            Assert.Equal("Up;Down", Logged());
+            // Diagonal: a horizontal swipe, not a vertical one.
+            Swipe(240, 130, 300, 200);
+            Assert.Equal("Right", Logged());
+        }
+
+        [Fact]
+        public void LuaBehaviour_GetsTouchesAndDecidesDrops()
+        {
+            GameObject window = Open("DragDrop", "Slot", "Ok");
+            Transform gem = window.transform.Find("Bag/Gem");
+            Run(@"Slot_ = { accept = false }
+                function Slot_:SetGameObject(go) self.go = go end
+                function Slot_:SetBehaviour(b) self.behaviour = b end
+                function Slot_:OnPress(down) log[#log + 1] = 'OnPress ' .. tostring(down) end
+                function Slot_:OnClick() log[#log + 1] = 'OnClick' end
+                function Slot_:OnDragDropEnd(go, key) log[#log + 1] = 'Drop ' .. go.name .. ' ' .. key return self.accept end
+                UIControlWrap.BindLuaBehavour(w, Slot, Slot_, 'Slot')");
+            Assert.Equal("Slot", Eval("Slot_.go.name"));
+
+            // The slot is at pixel (90, 160), the gem in its bag at (240, 160).
+            TapAt(90, 160);
+            Assert.Equal("OnPress true;OnPress false;OnClick", Logged());
+
+            // A button's click delegate may call the Lua class too.
+            Run(@"local button = GameWindowWrap.GetControlGameObject(Ok):GetComponent('UIButton')
+                EventDelegate.Add(button.onClick, EventDelegate(Slot_.behaviour, 'OnClick'))");
+            TapAt(390, 160);
+            Assert.Equal("OnClick", Logged());
+
+            // Refused: the gem goes back into its bag's cell, and can be picked up again.
+            Swipe(240, 160, 90, 160);
+            Assert.Equal("Drop Gem gem", Logged());
+            EngineHost.RunFrames(2);
+            Assert.Same(window.transform.Find("Bag"), gem.parent);
+            Assert.Equal(0f, gem.localPosition.x, 3);
+            Run("Slot_.accept = true");
+            Swipe(240, 160, 90, 160);
+            Assert.Equal("Drop Gem gem", Logged());
+        }
+
+        // ---- Job 16: lists and scroll views ----
+
+        [Fact]
+        public void Job16_EndlessListFillsViewsFromLuaAndReportsTheSelection()
+        {
+            Open("Endless", "List");
+            Run(@"views = {}
+                for id = 1, 5 do
+                    views[id] = GKUIScrollViewWrap.CreateScrollViewItem(w, List, id)
+                    ScrollViewItemWrap.RegisterButtonEvent(w, views[id], 'Button', function(id)
+                        ScrollViewItemWrap.SwitchSelected(w, views[id]) end)
+                end
+                GKUIScrollViewWrap.Initialize(w, List, views, 10)
+                GKUIScrollViewEndlessWrap.SetMaxIndex(w, List, 19)
+                GKUIScrollViewEndlessWrap.SetInitializeItemCallback(w, List, rec('Init'))");
+
+            // Five views of 100 + 10 for twenty rows: each view is filled for its row.
+            EngineHost.RunFrame();
+            Assert.Equal("Init 0 0;Init 1 1;Init 2 2;Init 3 3;Init 4 4", Logged());
+
+            // Three rows on, the first two views wrap round to rows 5 and 6.
+            Run("GKUIScrollViewWrap.MoveRelativeScalar(w, List, -330, 0, 0)");
+            Assert.Equal("Init 0 5;Init 1 6", Logged());
+
+            // Taps on the buttons of the views now at rows 5 (id 1) and 3 (id 4) select them; Lua
+            // reads the ids back as a sequence of its own state.
+            TapAt(300, 160);
+            TapAt(190, 160);
+            Assert.Equal("1,4", Eval(@"(function() local ids = {}
+                for _, id in ipairs(GKUIScrollViewWrap.GetSelectedData(w, List)) do ids[#ids + 1] = id end
+                return table.concat(ids, ',') end)()"));
+        }
+
+        [Fact]
+        public void EndlessList_PagingCentresTheNeighbourAndTellsLua()
+        {
+            Open("Endless", "List");
+            Run(@"views = {}
+                for id = 1, 5 do views[id] = GKUIScrollViewWrap.CreateScrollViewItem(w, List, id) end
+                GKUIScrollViewWrap.Initialize(w, List, views, 10)
+                GKUIScrollViewWrap.SetOnCenterCallback(w, List, rec('Center'))");
+            EngineHost.RunFrame();
+            Assert.Equal(Number("views[2]"), Number("GKUIScrollViewWrap.GetCurrentItem(w, List)"));
+
+            Run("GKUIScrollViewWrap.PagingNext(w, List)");
+            EngineHost.RunFrames(60);
+            Assert.Equal("Center 3", Logged());
+            Assert.Equal(Number("views[3]"), Number("GKUIScrollViewWrap.GetCurrentItem(w, List)"));
+            Assert.Equal(-220f, GameWindow.GetObject((int)Number("List")).transform.localPosition.x, 1);
+
+            // A list that is not there gives no item.
+            Assert.Equal(-1.0, Number("GKUIScrollViewWrap.CreateScrollViewItem(w, views[1], 6)"));
+        }
+
+        [Fact]
+        public void ScrollViewItem_TextKeysAreTranslated()
+        {
+            Open("Endless", "List");
+            Localization.Set("lists", new Dictionary<string, string> { { "greet", "Hello" } });
+            try
+            {
+                Run(@"item = GKUIScrollViewWrap.CreateScrollViewItem(w, List, 1)
+                    ScrollViewItemWrap.SetTextKey(w, item, 'Name', 'greet')");
+                Assert.Equal("Hello", GameWindow.GetObject((int)Number("item")).transform.Find("Name").GetComponent<UILabel>().text);
+            }
+            finally
+            {
+                Localization.language = null;
+            }
+        }
+
+        [Fact]
+        public void ChatList_RowsWrapToTheNewestRecordsAndTheOldestAreDropped()
+        {
+            GameObject window = Open("Chat", "Chat/Content");
+            Run(@"UIChatListWrap.OnInitializeItem(w, Content, function(h, time, user)
+                    log[#log + 1] = 'Row ' .. time .. ' ' .. user end)
+                UIChatListWrap.OnRemoveItemData(w, Content, rec('Removed'))
+                for i = 1, 10 do UIChatListWrap.AddRecord(w, Content, 1000 + i, i, true) end");
+            // Five pooled rows show the first five records; at eight the oldest go.
+            Assert.Equal("Row 1001 1;Row 1002 2;Row 1003 3;Row 1004 4;Row 1005 5;Removed 1001 1;Removed 1002 2", Logged());
+            Assert.Equal(8.0, Number("UIChatListWrap.GetDataCount(w, Content)"));
+
+            // To the newest end: the rows wrap round to records 6 to 10, all of them in view.
+            Run("UIChatListWrap.ResetBackPosition(w, Content, false)");
+            Assert.Equal("Row 1007 7;Row 1008 8;Row 1009 9;Row 1010 10", Logged());
+            for (int user = 7; user <= 10; user++)
+            {
+                Transform row = window.transform.Find("Chat/Content/item_" + user);
+                Assert.Equal(user * 100 - 100, row.localPosition.x, 3);
+                Assert.True(row.gameObject.activeSelf);
+            }
+        }
+
+        [Fact]
+        public void CustomTree_OpeningANodeScrollsOnlyWhenItsChildrenWouldFallOutOfView()
+        {
+            GameObject window = Open("ScrollTree", "Tree", "Templates/Node");
+            Transform panel = window.transform.Find("Tree/GKUICustomTreeScrollPanel");
+            Run(@"root = GKUICustomTreeWrap.GetRootNode(w, Tree)
+                nodes = {}
+                for i = 1, 6 do nodes[i] = GameWindowWrap.CloneWidget(w, Node, root) GameWindowWrap.CloneWidget(w, Node, nodes[i]) end
+                GKUICustomTreeWrap.RebuildTree(w, Tree)");
+
+            // Six closed nodes of 100 + 2 in a 500-high view. The second opens in view: no scroll.
+            Run("GKUICustomTreeNodeWrap.SetCollapsed(w, nodes[2], false, false)");
+            EngineHost.RunFrames(60);
+            Assert.Equal(0f, panel.localPosition.y, 1);
+            Assert.Equal(-306f, GameWindow.GetObject((int)Number("nodes[3]")).transform.localPosition.y, 1);
+
+            // The fifth would open below the view: the tree scrolls it up, as far as its end allows.
+            Run("GKUICustomTreeNodeWrap.SetCollapsed(w, nodes[5], false, false)");
+            EngineHost.RunFrames(120);
+            Assert.Equal(314f, panel.localPosition.y, 1);
+        }
+
+        [Fact]
+        public void CustomTree_WithoutAScrollPanelMakesOneInsideTheTree()
+        {
+            GameObject window = Open("Tree", "Tree");
+            Transform tree = window.transform.Find("Tree");
+            Transform root = GameWindow.GetObject((int)Number("GKUICustomTreeWrap.GetRootNode(w, Tree)")).transform;
+            Assert.Same(tree, root.parent.parent);
+            Assert.Equal(tree.position, root.position);
+            Assert.Equal(tree.lossyScale, root.lossyScale);
+        }
+
+        [Fact]
+        public void Tabs_FollowTapsButtonsSwipesAndLua()
+        {
+            GameObject window = Open("Tabs", "Tabs");
+            Transform tabs = window.transform.Find("Tabs");
+            Func<string> shown = () =>
+            {
+                string open = "";
+                for (int i = 1; i <= 3; i++)
+                {
+                    open += tabs.Find("Contents/C" + i).gameObject.activeSelf ? i.ToString() : "";
+                }
+                return open + (tabs.Find("Prev").gameObject.activeSelf ? "<" : "") + (tabs.Find("Next").gameObject.activeSelf ? ">" : "");
+            };
+            Assert.Equal("1>", shown());
+            Assert.Same(tabs.Find("Top"), tabs.Find("Top/T1").parent);
+
+            Run("GKTabManagerWrap.Select(w, Tabs, 2)");
+            Assert.Equal("3<", shown());
+            TapAt(240, 285);
+            Assert.Equal("2<>", shown());
+            Assert.NotNull(tabs.Find("Top/T2"));
+            Assert.NotNull(tabs.Find("Buttons/T3"));
+
+            // The arrow buttons' click delegates.
+            TapAt(440, 285);
+            Assert.Equal("3<", shown());
+            TapAt(40, 285);
+            Assert.Equal("2<>", shown());
+
+            // Swiping the content to the left brings the next tab, to the right the previous one.
+            Swipe(300, 135, 200, 135);
+            Assert.Equal("3<", shown());
+            Swipe(200, 135, 300, 135);
+            Assert.Equal("2<>", shown());
+        }
+
+        [Fact]
+        public void SimpleScrollLists_LayOutFollowDragsAndReportToLua()
+        {
+            GameObject window = Open("Simple", "Line", "Grid", "Center");
+            Run(@"function kids(parent, prefix, n) local t = {}
+                    for i = 1, n do t[i] = GameWindowWrap.GetControlChildByKey(w, parent, prefix .. i) end return t end
+                ListScrollViewWrap.AddOnChangeScrollPosition(w, Line, function(p) line = p.x .. ' ' .. p.y end)
+                ListScrollViewWrap.Initialize(w, Line, kids(Line, 'I', 5))
+                ListGridScrollViewWrap.AddOnChangeScrollPosition(w, Grid, function(p) grid = p.x .. ' ' .. p.y end)
+                ListGridScrollViewWrap.Initialize(w, Grid, kids(Grid, 'G', 9))
+                LimitedCenteringScrollViewWrap.Initialize(w, Center, kids(Center, 'L', 5))");
+            Func<string, Vector3> at = path => window.transform.Find(path).localPosition;
+
+            // Rows of 100 and 50 high, 10 apart, from the top of the 300-high view.
+            Assert.Equal(15f, at("Line/I2").y, 3);
+            Assert.Equal(-70f, at("Line/I3").y, 3);
+            // Cells of 100 in a 300-wide view: three to a row.
+            Assert.Equal(at("Grid/G1").x, at("Grid/G4").x, 3);
+            Assert.Equal(at("Grid/G1").y - 100f, at("Grid/G4").y, 3);
+
+            // Dragged up, both lists scroll to their ends (440 - 300 and 300 - 200) and tell Lua.
+            Swipe(90, 120, 90, 160);
+            Swipe(240, 130, 240, 170);
+            EngineHost.RunFrames(30);
+            Assert.Equal("0.0 140.0", Eval("line"));
+            Assert.Equal("0.0 100.0", Eval("grid"));
+
+            // The centring list pages one item, and a short drag comes to rest on the nearest one.
+            Run("LimitedCenteringScrollViewWrap.PagingNext(w, Center)");
+            EngineHost.RunFrames(60);
+            Assert.Equal(1.0, Number("LimitedCenteringScrollViewWrap.CurrentCenterItemIndex(w, Center)"));
+            Swipe(400, 160, 370, 160);
+            EngineHost.RunFrames(60);
+            Assert.Equal(2.0, Number("LimitedCenteringScrollViewWrap.CurrentCenterItemIndex(w, Center)"));
+            Assert.Equal(window.transform.Find("Center").position.x, window.transform.Find("Center/L3").position.x, 3);
+        }
+
+        [Fact]
+        public void TableList_StacksRowsScrollsWithDragEventsAndClosesGaps()
+        {
+            GameObject window = Open("Table", "List");
+            Run(@"rows = {} for id = 1, 6 do rows[id] = GKUIScrollViewWrap.CreateScrollViewItem(w, List, id) end
+                GKUIScrollViewWrap.Initialize(w, List, rows, 10)
+                UIScrollViewWrap.AddOnDragStarted(w, List, rec('Started'))
+                UIScrollViewWrap.AddOnDragFinished(w, List, rec('Finished'))
+                UIScrollViewWrap.AddOnStoppedMoving(w, List, rec('Stopped'))");
+            Func<int, Transform> row = id => GameWindow.GetObject((int)Number("rows[" + id + "]")).transform;
+            Transform list = window.transform.Find("List");
+            float top = list.localPosition.y;
+            Assert.Equal(row(2).localPosition.y - 120f, row(3).localPosition.y, 3);
+
+            // Dragged up by 30 pixels (60 units) and let go: it goes on a little, then stops.
+            Swipe(240, 150, 240, 180);
+            EngineHost.RunFrames(120);
+            Assert.Equal("Started;Finished;Stopped", Logged());
+            Assert.True(list.localPosition.y > top + 60f);
+
+            // A removed row leaves no gap.
+            float second = row(2).localPosition.y;
+            Run("GKUIScrollViewWrap.RemoveItem(w, List, 2)");
+            EngineHost.RunFrame();
+            Assert.Equal(second, row(3).localPosition.y, 3);
+            Assert.Null(GameWindow.GetObject((int)Number("rows[2]")));
+        }
+
+        [Fact]
+        public void ReadyMadeList_PagesAndSnapsADraggedListToTheNearestItem()
+        {
+            GameObject window = Open("Ready", "List", "List/Grid/P1");
+            Run("GKUIScrollViewWrap.SetOnCenterCallback(w, List, rec('Center'))");
+            Run("GKUIScrollViewWrap.PagingNext(w, List)");
+            EngineHost.RunFrames(60);
+            Assert.Equal("Center 2", Logged());
+            Assert.Equal(-150f, window.transform.Find("List").localPosition.x, 0);
+
+            // Dragged back right by 60 pixels and let go, it comes to rest on the first item.
+            Swipe(240, 160, 300, 160);
+            EngineHost.RunFrames(60);
+            Assert.Contains("Center 1", Logged());
+            Assert.Equal(Number("P1"), Number("GKUIScrollViewWrap.GetCurrentItem(w, List)"));
+            Assert.Equal(0f, window.transform.Find("List").localPosition.x, 0);
+        }
+
+        [Fact]
+        public void SchoolScrollView_LuaWidensTheScrollRangeUntilRecalculated()
+        {
+            GameObject window = Open("School", "School");
+            Transform school = window.transform.Find("School");
+            const string far = "UIScrollViewWrap.MoveRelative(w, School, UnityEngine.Vector3(-300, 0, 0)) UIScrollViewWrap.RestrictWithinBounds(w, School, true)";
+
+            // A 600-wide map in a 300-wide view scrolls 150 each way.
+            Run(far);
+            Assert.Equal(-150f, school.localPosition.x, 1);
+            Run("SchoolScrollViewWrap.SetBoundsWidth(w, School, -200, 700) " + far);
+            Assert.Equal(-450f, school.localPosition.x, 1);
+            Run("SchoolScrollViewWrap.ReCalculateBuounds(w, School) UIScrollViewWrap.RestrictWithinBounds(w, School, true)");
+            Assert.Equal(-150f, school.localPosition.x, 1);
+        }
+
+        [Fact]
+        public void Movie_EndsOnTimeOrOnATapWhenAllowedAndStopsQuietly()
+        {
+            GameObject window = Open("Movie", "Movie");
+            GameObject screen = window.transform.Find("Movie/Screen").gameObject;
+
+            Run("GKUIMovieWrap.Play(w, Movie, false, rec('Done'))");
+            Assert.True(screen.activeSelf);
+            TapAt(240, 160);
+            Assert.Equal("", Logged());
+            EngineHost.RunFrames(90);
+            Assert.Equal("Done", Logged());
+            Assert.False(screen.activeSelf);
+
+            Run("GKUIMovieWrap.Play(w, Movie, true, rec('Done'))");
+            TapAt(240, 160);
+            Assert.Equal("Done", Logged());
+            Run("GKUIMovieWrap.Play(w, Movie, true, rec('Done')) GKUIMovieWrap.Stop(w, Movie)");
+            EngineHost.RunFrames(150);
+            Assert.Equal("", Logged());
+            Assert.False(screen.activeSelf);
+        }
+
+        // ---- helpers ----
+
+        /// <summary>
+        /// Instantiates a prefab under the UI root, registers it as a window, and gives Lua the
+        /// window handle (global w) and a handle for each named child (global of the child's last
+        /// path part).
+        /// </summary>
+        private GameObject Open(string name, params string[] controls)
+        {
+            GameObject prefab = Resources.Load<GameObject>("Lists/" + name);
+            Assert.NotNull(prefab);
+            GameObject go = (GameObject)UnityEngine.Object.Instantiate(prefab);
+            go.transform.parent = _Root.transform;
+            go.transform.localPosition = Vector3.zero;
+            go.transform.localScale = Vector3.one;
+            GameWindow wnd = new GameWindow();
+            int handle = wnd.AddObject(go);
+            var windows = (Dictionary<int, GameWindow>)typeof(GameWindow)
+                .GetField("gameWindowsIndices", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            windows[handle] = wnd;
+            _Lua.doString("w = " + handle);
+            foreach (string path in controls)
+            {
+                Transform t = go.transform.Find(path);
+                Assert.NotNull(t);
+                _Lua.doString(path.Substring(path.LastIndexOf('/') + 1) + " = " + wnd.AddObject(t.gameObject));
+            }
+            EngineHost.RunFrame();
+            return go;
+        }
+
+        private object Run(string code)
+        {
+            return _Lua.doString(code);
+        }
+
+        private double Number(string expression)
+        {
+            return Convert.ToDouble(_Lua.doString("return " + expression));
+        }
+
+        private string Eval(string expression)
+        {
+            object value = _Lua.doString("return " + expression);
+            return value == null ? null : value.ToString();
+        }
+
+        private string Logged()
+        {
+            return Eval("logged()");
+        }
+
+        private static void Mouse(float x, float y, bool down)
+        {
+            Input.SetMouse(new Vector3(x, y, 0f), down);
+            EngineHost.RunFrame();
+        }
+
+        private static void TapAt(float x, float y)
+        {
+            Mouse(x, y, true);
+            Mouse(x, y, false);
+            // Apart from the next tap by more than the double-click time.
+            EngineHost.RunFrames(30);
+        }
+
+        private static void Swipe(float x0, float y0, float x1, float y1)
+        {
+            Mouse(x0, y0, true);
+            Mouse((x0 + x1) / 2, (y0 + y1) / 2, true);
+            Mouse(x1, y1, true);
+            Mouse(x1, y1, false);
+            EngineHost.RunFrames(30);
+        }
+
+        private static string Widget(string name, float x, float y, int w, int h, string extra = "", string children = "")
+        {
+            return @"{ ""name"": """ + name + @""", ""position"": [" + x + ", " + y + @", 0], ""components"": [
+                { ""type"": ""UIWidget"", ""fields"": { ""width"": " + w + @", ""height"": " + h + @" } },
+                { ""type"": ""BoxCollider"", ""fields"": { ""size"": [" + w + ", " + h + @", 0] } }" + extra + @" ],
+                ""children"": [ " + children + " ] }";
+        }
+
+        private static string Window(string children)
+        {
+            return @"{ ""name"": ""Window"", ""components"": [ { ""type"": ""UIPanel"" } ], ""children"": [ " + children + " ] }";
+        }
+
+        private static string ListWindow(string list, string movement, int w, int h, string exType, string exFields, string templates)
+        {
+            return Window(@"{ ""name"": """ + list + @""", ""components"": [
+                  { ""type"": ""UIPanel"", ""fields"": { ""clipping"": ""SoftClip"", ""baseClipRegion"": [0, 0, " + w + ", " + h + @"], ""depth"": 1 } },
+                  { ""type"": ""UIScrollView"", ""fields"": { ""movement"": """ + movement + @""" } },
+                  { ""type"": """ + exType + @""", ""fields"": { " + exFields + @" } },
+                  { ""type"": ""GameKit.GKUIScrollView"", ""fields"": { ""mScrollView"": """ + list + @":UIScrollView"", ""mEx_scrollView"": """ + list + ":" + exType + @""" } } ] },
+                { ""name"": ""Templates"", ""active"": false, ""children"": [ " + templates + " ] }");
+        }
+
+        private static readonly string Item = @"{ ""name"": ""Item"", ""components"": [
+                { ""type"": ""UIWidget"", ""fields"": { ""width"": 100, ""height"": 100 } }, { ""type"": ""ScrollViewItem"" } ],
+                ""children"": [ " + Widget("Button", 0, 0, 60, 60) + @", { ""name"": ""Name"", ""components"": [ { ""type"": ""UILabel"" } ] } ] }";
+
+        private static string SimpleList(string name, int x, int w, int h, string view, string item, int count, int iw, int ih)
+        {
+            var items = new List<string>();
+            for (int i = 1; i <= count; i++)
+            {
+                items.Add(@"{ ""name"": """ + item + i + @""", ""components"": [ { ""type"": ""UIWidget"", ""fields"": { ""width"": " + iw + @", ""height"": " + (name == "Line" ? ih / (2 - i % 2) : ih) + " } } ] }");
+            }
+            return @"{ ""name"": """ + name + @""", ""position"": [" + x + @", 0, 0], ""components"": [
+                { ""type"": ""UIPanel"", ""fields"": { ""clipping"": ""SoftClip"", ""baseClipRegion"": [0, 0, " + w + ", " + h + @"], ""depth"": 1 } },
+                { ""type"": ""BoxCollider"", ""fields"": { ""size"": [" + w + ", " + h + @", 0] } },
+                { ""type"": " + view + @" }, { ""type"": ""SimpleScrollDragListener"" } ],
+                ""children"": [ " + string.Join(", ", items) + " ] }";
+        }
+
+        private static string ReadyItem(int id)
+        {
+            return @", { ""type"": ""ScrollViewItem"", ""fields"": { ""mItemId"": " + id + @" } }, { ""type"": ""UIDragScrollView"" }";
+        }
+
+        private const string Swipeable = @", { ""type"": ""SwipeEventListener"" }";
+
+        private static readonly Dictionary<string, string> Prefabs = new Dictionary<string, string>
+        {
+            { "Endless", ListWindow("List", "Horizontal", 300, 100, "EX_ScrollViewEndless",
+                @"""WrapContentPrefab"": ""Templates/Wrap:UIWrapContent"", ""mScrollViewItemPrefab"": ""Templates/Item""",
+                @"{ ""name"": ""Wrap"", ""components"": [ { ""type"": ""UIWrapContent"" } ] }, " + Item) },
+            { "Chat", Window(@"{ ""name"": ""Chat"", ""components"": [
+                  { ""type"": ""UIPanel"", ""fields"": { ""clipping"": ""SoftClip"", ""baseClipRegion"": [0, 0, 300, 100], ""depth"": 1 } },
+                  { ""type"": ""UIScrollView"", ""fields"": { ""movement"": ""Horizontal"" } } ],
+                ""children"": [ { ""name"": ""Content"", ""components"": [ { ""type"": ""UIChatList"", ""fields"": {
+                  ""cachedItemCount"": 5, ""maxDataCount"": 8, ""cullContent"": true, ""itemPrefab"": ""Templates/Row"" } } ] } ] },
+                { ""name"": ""Templates"", ""active"": false, ""children"": [ { ""name"": ""Row"", ""components"": [
+                  { ""type"": ""UIWidget"", ""fields"": { ""width"": 100, ""height"": 100 } } ] } ] }") },
+            { "Tree", Window(@"{ ""name"": ""Tree"", ""position"": [0, 250, 0], ""components"": [ { ""type"": ""GKUICustomTree"" } ] }") },
+            { "ScrollTree", Window(@"{ ""name"": ""Tree"", ""position"": [0, 250, 0], ""components"": [
+                  { ""type"": ""UIWidget"", ""fields"": { ""width"": 300, ""height"": 500 } }, { ""type"": ""GKUICustomTree"" } ],
+                ""children"": [ { ""name"": ""GKUICustomTreeScrollPanel"", ""components"": [
+                  { ""type"": ""UIPanel"", ""fields"": { ""clipping"": ""SoftClip"", ""baseClipRegion"": [0, -250, 300, 500], ""depth"": 1 } },
+                  { ""type"": ""UIScrollView"", ""fields"": { ""movement"": ""Vertical"" } } ],
+                  ""children"": [ { ""name"": ""GKUICustomTreeNodeRoot"", ""components"": [ { ""type"": ""GKUICustomTreeNodeRoot"" } ] } ] } ] },
+                { ""name"": ""Templates"", ""active"": false, ""children"": [ { ""name"": ""Node"", ""components"": [
+                  { ""type"": ""UIWidget"", ""fields"": { ""width"": 300, ""height"": 100, ""pivot"": ""Top"" } },
+                  { ""type"": ""GKUICustomTreeNode"", ""fields"": { ""mHead"": ""Templates/Node:UIWidget"", ""mIndent"": 20, ""mCollapsed"": true } } ] } ] }") },
+            { "Tabs", Window(@"{ ""name"": ""Tabs"", ""components"": [ { ""type"": ""GKTabManager"", ""fields"": {
+                  ""TabButtonList"": [ ""Tabs/Buttons/T1"", ""Tabs/Buttons/T2"", ""Tabs/Buttons/T3"" ],
+                  ""TabContentList"": [ ""Tabs/Contents/C1"", ""Tabs/Contents/C2"", ""Tabs/Contents/C3"" ],
+                  ""ButtonContainer"": ""Tabs/Buttons"", ""ContentContainer"": ""Tabs/Contents"", ""TopContainer"": ""Tabs/Top"",
+                  ""BtnNext"": ""Tabs/Next:UIButton"", ""BtnPrev"": ""Tabs/Prev:UIButton"" } } ],
+                ""children"": [ { ""name"": ""Top"", ""position"": [0, 250, 0] },
+                  { ""name"": ""Buttons"", ""position"": [0, 250, 0], ""children"": [ "
+                    + Widget("T1", -200, 0, 100, 50) + ", " + Widget("T2", 0, 0, 100, 50) + ", " + Widget("T3", 200, 0, 100, 50) + @" ] },
+                  { ""name"": ""Contents"", ""position"": [0, -50, 0], ""children"": [ "
+                    + Widget("C1", 0, 0, 600, 300, Swipeable) + ", " + Widget("C2", 0, 0, 600, 300, Swipeable) + ", " + Widget("C3", 0, 0, 600, 300, Swipeable) + @" ] }, "
+                  + Widget("Next", 400, 250, 100, 50, @", { ""type"": ""UIButton"" }") + ", " + Widget("Prev", -400, 250, 100, 50, @", { ""type"": ""UIButton"" }") + " ] }") },
+            { "Simple", Window(SimpleList("Line", -300, 200, 300, @"""ListScrollView"", ""fields"": { ""arrangeType"": ""WithEqualSpaces"", ""itemsSpacing"": 10 }", "I", 5, 200, 100)
+                + ", " + SimpleList("Grid", 0, 300, 200, @"""ListGridScrollView""", "G", 9, 100, 100)
+                + ", " + SimpleList("Center", 300, 300, 100, @"""LimitedCenteringScrollView""", "L", 5, 100, 100)) },
+            { "Table", ListWindow("List", "Vertical", 200, 300, "EX_ScrollViewTable",
+                @"""TablePrefab"": ""Templates/Table:UITable"", ""mScrollViewItemPrefab"": ""Templates/Row""",
+                @"{ ""name"": ""Table"", ""components"": [ { ""type"": ""UITable"" } ] }, " + Widget("Row", 0, 0, 200, 100,
+                    @", { ""type"": ""ScrollViewItem"" }, { ""type"": ""UIDragScrollView"" }")) },
+            { "Movie", Window(Widget("Movie", 0, 0, 200, 200, @", { ""type"": ""GKUIMovie"", ""fields"": { ""MovieScreen"": ""Movie/Screen"", ""Duration"": 2 } }",
+                @"{ ""name"": ""Screen"", ""active"": false }")) },
+            { "Ready", Window(@"{ ""name"": ""List"", ""components"": [
+                  { ""type"": ""UIPanel"", ""fields"": { ""clipping"": ""SoftClip"", ""baseClipRegion"": [0, 0, 100, 100], ""depth"": 1 } },
+                  { ""type"": ""UIScrollView"", ""fields"": { ""movement"": ""Horizontal"" } },
+                  { ""type"": ""EX_ScrollViewReadyMade"", ""fields"": { ""mGrid"": ""List/Grid:UIGrid"", ""IsPaging"": true } },
+                  { ""type"": ""GameKit.GKUIScrollView"", ""fields"": { ""mScrollView"": ""List:UIScrollView"", ""mEx_scrollView"": ""List:EX_ScrollViewReadyMade"" } } ],
+                ""children"": [ { ""name"": ""Grid"", ""components"": [ { ""type"": ""UIGrid"", ""fields"": { ""cellWidth"": 150 } } ], ""children"": [ "
+                  + Widget("P1", 0, 0, 100, 100, ReadyItem(1)) + ", " + Widget("P2", 150, 0, 100, 100, ReadyItem(2)) + ", " + Widget("P3", 300, 0, 100, 100, ReadyItem(3)) + " ] } ] }") },
+            { "School", Window(@"{ ""name"": ""School"", ""components"": [
+                  { ""type"": ""UIPanel"", ""fields"": { ""clipping"": ""SoftClip"", ""baseClipRegion"": [0, 0, 300, 100], ""depth"": 1 } },
+                  { ""type"": ""SchoolScrollView"", ""fields"": { ""movement"": ""Horizontal"" } } ],
+                ""children"": [ " + Widget("Map", 0, 0, 600, 100) + " ] }") },
+            { "Touch", Window(Widget("Pad", 0, 0, 200, 200) + ", " + Widget("Other", 320, 0, 100, 100)) },
+            { "DragDrop", Window(Widget("Slot", -300, 0, 100, 100) + ", " + Widget("Ok", 300, 0, 100, 100, @", { ""type"": ""UIButton"" }") + @", { ""name"": ""Bag"", ""components"": [ { ""type"": ""UIGrid"", ""fields"": { ""cellWidth"": 100 } } ],
+                ""children"": [ " + Widget("Gem", 0, 0, 100, 100, @", { ""type"": ""EX_DragDropItem"", ""fields"": { ""DataKey"": ""gem"" } }") + " ] }") },
+        };
+    }
+}
