@@ -512,7 +512,7 @@ public class Lua_AssetCache : LuaObject
 		try
 		{
 			AssetQuality v;
-			checkEnum(l,1,out v);
+			checkEnum(l,2,out v);
 			AssetCache.CurrentQuality=v;
 			return 0;
 		}

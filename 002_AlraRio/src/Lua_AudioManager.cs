@@ -541,7 +541,7 @@ public class Lua_AudioManager : LuaObject
 		try
 		{
 			System.Collections.Generic.Dictionary<AudioLayerType,System.Single> v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			AudioManager.volumeMap=v;
 			return 0;
 		}

@@ -72,7 +72,7 @@ public class Lua_BootStringTable : LuaObject
 		try
 		{
 			System.Collections.Generic.Dictionary<System.String,System.String> v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			BootStringTable._Dictionary=v;
 			return 0;
 		}

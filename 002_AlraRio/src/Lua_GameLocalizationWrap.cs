@@ -110,7 +110,7 @@ public class Lua_GameLocalizationWrap : LuaObject
 		try
 		{
 			System.Boolean v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			GameLocalizationWrap.LoadEnded=v;
 			return 0;
 		}

@@ -55,7 +55,7 @@ public class Lua_UIButton : LuaObject
 		try
 		{
 			UIButton v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UIButton.current=v;
 			return 0;
 		}

@@ -207,7 +207,7 @@ public class Lua_UICamera : LuaObject
 		try
 		{
 			UnityEngine.GameObject v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UICamera.selectedObject=v;
 			return 0;
 		}
@@ -283,7 +283,7 @@ public class Lua_UICamera : LuaObject
 		try
 		{
 			UnityEngine.Camera v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UICamera.currentCamera=v;
 			return 0;
 		}
@@ -313,7 +313,7 @@ public class Lua_UICamera : LuaObject
 		try
 		{
 			UICamera.ControlScheme v;
-			checkEnum(l,1,out v);
+			checkEnum(l,2,out v);
 			UICamera.currentScheme=v;
 			return 0;
 		}
@@ -343,7 +343,7 @@ public class Lua_UICamera : LuaObject
 		try
 		{
 			UICamera.MouseOrTouch v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UICamera.currentTouch=v;
 			return 0;
 		}
@@ -373,7 +373,7 @@ public class Lua_UICamera : LuaObject
 		try
 		{
 			System.Int32 v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UICamera.currentTouchID=v;
 			return 0;
 		}
@@ -403,7 +403,7 @@ public class Lua_UICamera : LuaObject
 		try
 		{
 			System.Single v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UICamera.doubleClickTime=v;
 			return 0;
 		}
@@ -465,7 +465,7 @@ public class Lua_UICamera : LuaObject
 		try
 		{
 			UnityEngine.GameObject v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UICamera.hoveredObject=v;
 			return 0;
 		}
@@ -495,7 +495,7 @@ public class Lua_UICamera : LuaObject
 		try
 		{
 			System.Boolean v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UICamera.isDragging=v;
 			return 0;
 		}
@@ -525,7 +525,7 @@ public class Lua_UICamera : LuaObject
 		try
 		{
 			UnityEngine.Vector2 v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UICamera.lastTouchPosition=v;
 			return 0;
 		}
@@ -555,7 +555,7 @@ public class Lua_UICamera : LuaObject
 		try
 		{
 			UnityEngine.Vector3 v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UICamera.lastWorldPosition=v;
 			return 0;
 		}
@@ -585,7 +585,7 @@ public class Lua_UICamera : LuaObject
 		try
 		{
 			System.Collections.Generic.List<UICamera> v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UICamera.list=v;
 			return 0;
 		}
@@ -855,6 +855,6 @@ public class Lua_UICamera : LuaObject
 		addMember(l,"useKeyboard",get_useKeyboard,set_useKeyboard,true);
 		addMember(l,"useMouse",get_useMouse,set_useMouse,true);
 		addMember(l,"useTouch",get_useTouch,set_useTouch,true);
-		createTypeMetatable(l,null, typeof(UICamera));
+		createTypeMetatable(l,null, typeof(UICamera),typeof(UnityEngine.MonoBehaviour));
 	}
 }

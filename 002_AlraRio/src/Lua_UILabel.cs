@@ -852,7 +852,7 @@ public class Lua_UILabel : LuaObject
 		try
 		{
 			System.Boolean v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UILabel.NeedConvertToTW=v;
 			return 0;
 		}
@@ -895,6 +895,6 @@ public class Lua_UILabel : LuaObject
 		addMember(l,"trueTypeFont",get_trueTypeFont,set_trueTypeFont,true);
 		addMember(l,"useFloatSpacing",get_useFloatSpacing,set_useFloatSpacing,true);
 		addMember(l,"NeedConvertToTW",get_NeedConvertToTW,set_NeedConvertToTW,false);
-		createTypeMetatable(l,null, typeof(UILabel));
+		createTypeMetatable(l,null, typeof(UILabel),typeof(UnityEngine.MonoBehaviour));
 	}
 }

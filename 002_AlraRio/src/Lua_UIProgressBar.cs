@@ -230,7 +230,7 @@ public class Lua_UIProgressBar : LuaObject
 		try
 		{
 			UIProgressBar v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UIProgressBar.current=v;
 			return 0;
 		}

@@ -68,7 +68,7 @@ public class Lua_UnityEngine_Application : LuaObject
 		try
 		{
 			System.String v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Application.companyName=v;
 			return 0;
 		}
@@ -112,7 +112,7 @@ public class Lua_UnityEngine_Application : LuaObject
 		try
 		{
 			System.String v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Application.identifier=v;
 			return 0;
 		}
@@ -240,7 +240,7 @@ public class Lua_UnityEngine_Application : LuaObject
 		try
 		{
 			System.String v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Application.productName=v;
 			return 0;
 		}
@@ -270,7 +270,7 @@ public class Lua_UnityEngine_Application : LuaObject
 		try
 		{
 			System.Boolean v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Application.runInBackground=v;
 			return 0;
 		}
@@ -300,7 +300,7 @@ public class Lua_UnityEngine_Application : LuaObject
 		try
 		{
 			UnityEngine.StackTraceLogType v;
-			checkEnum(l,1,out v);
+			checkEnum(l,2,out v);
 			UnityEngine.Application.stackTraceLogType=v;
 			return 0;
 		}
@@ -344,7 +344,7 @@ public class Lua_UnityEngine_Application : LuaObject
 		try
 		{
 			System.Int32 v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Application.targetFrameRate=v;
 			return 0;
 		}
@@ -402,7 +402,7 @@ public class Lua_UnityEngine_Application : LuaObject
 		try
 		{
 			System.String v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Application.version=v;
 			return 0;
 		}

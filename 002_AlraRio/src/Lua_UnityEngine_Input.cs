@@ -326,7 +326,7 @@ public class Lua_UnityEngine_Input : LuaObject
 		try
 		{
 			System.Boolean v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Input.backButtonLeavesApp=v;
 			return 0;
 		}
@@ -356,7 +356,7 @@ public class Lua_UnityEngine_Input : LuaObject
 		try
 		{
 			UnityEngine.Vector2 v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Input.compositionCursorPos=v;
 			return 0;
 		}
@@ -400,7 +400,7 @@ public class Lua_UnityEngine_Input : LuaObject
 		try
 		{
 			UnityEngine.IMECompositionMode v;
-			checkEnum(l,1,out v);
+			checkEnum(l,2,out v);
 			UnityEngine.Input.imeCompositionMode=v;
 			return 0;
 		}
@@ -500,7 +500,7 @@ public class Lua_UnityEngine_Input : LuaObject
 		try
 		{
 			System.Boolean v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Input.multiTouchEnabled=v;
 			return 0;
 		}
@@ -530,7 +530,7 @@ public class Lua_UnityEngine_Input : LuaObject
 		try
 		{
 			System.Boolean v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Input.simulateMouseWithTouches=v;
 			return 0;
 		}

@@ -262,7 +262,7 @@ public class Lua_UnityEngine_Physics : LuaObject
 		try
 		{
 			UnityEngine.Vector3 v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Physics.gravity=v;
 			return 0;
 		}
@@ -292,7 +292,7 @@ public class Lua_UnityEngine_Physics : LuaObject
 		try
 		{
 			System.Boolean v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Physics.queriesHitTriggers=v;
 			return 0;
 		}
@@ -322,7 +322,7 @@ public class Lua_UnityEngine_Physics : LuaObject
 		try
 		{
 			System.Boolean v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Physics.raycastsHitTriggers=v;
 			return 0;
 		}

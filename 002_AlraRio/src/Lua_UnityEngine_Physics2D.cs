@@ -500,7 +500,7 @@ public class Lua_UnityEngine_Physics2D : LuaObject
 		try
 		{
 			UnityEngine.Vector2 v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Physics2D.gravity=v;
 			return 0;
 		}
@@ -530,7 +530,7 @@ public class Lua_UnityEngine_Physics2D : LuaObject
 		try
 		{
 			System.Int32 v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Physics2D.positionIterations=v;
 			return 0;
 		}
@@ -560,7 +560,7 @@ public class Lua_UnityEngine_Physics2D : LuaObject
 		try
 		{
 			System.Boolean v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Physics2D.queriesHitTriggers=v;
 			return 0;
 		}
@@ -590,7 +590,7 @@ public class Lua_UnityEngine_Physics2D : LuaObject
 		try
 		{
 			System.Boolean v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Physics2D.queriesStartInColliders=v;
 			return 0;
 		}
@@ -620,7 +620,7 @@ public class Lua_UnityEngine_Physics2D : LuaObject
 		try
 		{
 			System.Boolean v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Physics2D.raycastsHitTriggers=v;
 			return 0;
 		}
@@ -650,7 +650,7 @@ public class Lua_UnityEngine_Physics2D : LuaObject
 		try
 		{
 			System.Boolean v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Physics2D.raycastsStartInColliders=v;
 			return 0;
 		}
@@ -680,7 +680,7 @@ public class Lua_UnityEngine_Physics2D : LuaObject
 		try
 		{
 			System.Int32 v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Physics2D.velocityIterations=v;
 			return 0;
 		}

@@ -191,7 +191,7 @@ public class Lua_UnityEngine_Profiler : LuaObject
 		try
 		{
 			System.Boolean v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Profiler.enableBinaryLog=v;
 			return 0;
 		}
@@ -221,7 +221,7 @@ public class Lua_UnityEngine_Profiler : LuaObject
 		try
 		{
 			System.Boolean v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Profiler.enabled=v;
 			return 0;
 		}
@@ -251,7 +251,7 @@ public class Lua_UnityEngine_Profiler : LuaObject
 		try
 		{
 			System.String v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Profiler.logFile=v;
 			return 0;
 		}

@@ -77,7 +77,7 @@ public class Lua_UnityEngine_Screen : LuaObject
 		try
 		{
 			System.Boolean v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Screen.autorotateToLandscapeLeft=v;
 			return 0;
 		}
@@ -107,7 +107,7 @@ public class Lua_UnityEngine_Screen : LuaObject
 		try
 		{
 			System.Boolean v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Screen.autorotateToLandscapeRight=v;
 			return 0;
 		}
@@ -137,7 +137,7 @@ public class Lua_UnityEngine_Screen : LuaObject
 		try
 		{
 			System.Boolean v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Screen.autorotateToPortrait=v;
 			return 0;
 		}
@@ -167,7 +167,7 @@ public class Lua_UnityEngine_Screen : LuaObject
 		try
 		{
 			System.Boolean v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Screen.autorotateToPortraitUpsideDown=v;
 			return 0;
 		}
@@ -211,7 +211,7 @@ public class Lua_UnityEngine_Screen : LuaObject
 		try
 		{
 			System.Single v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Screen.dpi=v;
 			return 0;
 		}
@@ -241,7 +241,7 @@ public class Lua_UnityEngine_Screen : LuaObject
 		try
 		{
 			System.Boolean v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Screen.fullScreen=v;
 			return 0;
 		}
@@ -285,7 +285,7 @@ public class Lua_UnityEngine_Screen : LuaObject
 		try
 		{
 			System.Boolean v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Screen.lockCursor=v;
 			return 0;
 		}
@@ -315,7 +315,7 @@ public class Lua_UnityEngine_Screen : LuaObject
 		try
 		{
 			UnityEngine.ScreenOrientation v;
-			checkEnum(l,1,out v);
+			checkEnum(l,2,out v);
 			UnityEngine.Screen.orientation=v;
 			return 0;
 		}
@@ -345,7 +345,7 @@ public class Lua_UnityEngine_Screen : LuaObject
 		try
 		{
 			System.Boolean v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Screen.showCursor=v;
 			return 0;
 		}
@@ -375,7 +375,7 @@ public class Lua_UnityEngine_Screen : LuaObject
 		try
 		{
 			System.Int32 v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Screen.sleepTimeout=v;
 			return 0;
 		}

@@ -196,7 +196,7 @@ public class Lua_UnityEngine_Shader : LuaObject
 		try
 		{
 			System.Int32 v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Shader.globalMaximumLOD=v;
 			return 0;
 		}

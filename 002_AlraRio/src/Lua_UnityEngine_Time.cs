@@ -52,7 +52,7 @@ public class Lua_UnityEngine_Time : LuaObject
 		try
 		{
 			System.Single v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Time.fixedDeltaTime=v;
 			return 0;
 		}
@@ -152,7 +152,7 @@ public class Lua_UnityEngine_Time : LuaObject
 		try
 		{
 			System.Single v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Time.maximumDeltaTime=v;
 			return 0;
 		}
@@ -224,7 +224,7 @@ public class Lua_UnityEngine_Time : LuaObject
 		try
 		{
 			System.Single v;
-			checkType(l,1,out v);
+			checkType(l,2,out v);
 			UnityEngine.Time.timeScale=v;
 			return 0;
 		}

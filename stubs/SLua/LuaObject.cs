@@ -800,6 +800,20 @@ return index, newindex";
 
         public static void pushValue(IntPtr l, object o) { pushVar(l, o); }
 
+        /// <summary>
+        /// Engine objects convert to bool implicitly; without this overload they would be pushed as
+        /// booleans. A destroyed object is nil.
+        /// </summary>
+        public static void pushValue(IntPtr l, UnityEngine.Object o)
+        {
+            if (o == null)
+            {
+                LuaDLL.lua_pushnil(l);
+                return;
+            }
+            pushObject(l, o);
+        }
+
         public static void pushEnum(IntPtr l, int e) { LuaDLL.lua_pushinteger(l, (long)e); }
 
         /// <summary>

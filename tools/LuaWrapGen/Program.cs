@@ -343,7 +343,7 @@ namespace LuaWrapGen
             {
                 Open(sb, "set_" + name);
                 if (!isStatic) sb.Append(self);
-                Check(sb, "\t\t\t", valueType, "v", isStatic ? 1 : 2);
+                Check(sb, "\t\t\t", valueType, "v", 2); // a static setter too gets (class table, value)
                 sb.Append("\t\t\t").Append(target).Append('.').Append(name).Append("=v;\n");
                 sb.Append("\t\t\treturn 0;\n");
                 Close(sb);
