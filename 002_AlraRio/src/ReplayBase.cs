@@ -43,9 +43,9 @@ public class ReplayBase : MonoBehaviour
                     Debug.Log("User Declined!");
                 CancelInvoke("InvokeStart");
                 Destroy(gameObject);
+                _luaFunction.call(false);
+                _luaFunction = null;
             }
-            _luaFunction.call(false);
-            _luaFunction = null;
         }
     }
 

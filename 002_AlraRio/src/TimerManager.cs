@@ -56,7 +56,8 @@ public class TimerManager : MonoBehaviour {
 
     void Update()
     {
-        foreach (int handle in TimerList)
+        // A copy: a Lua tick may create a timer for this window, which adds to the list.
+        foreach (int handle in TimerList.ToArray())
         {
             Timer t;
             if (TimerDic.TryGetValue(handle, out t))

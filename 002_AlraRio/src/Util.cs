@@ -76,7 +76,7 @@ public class Util {
 					}
 				}
 			}
-			else
+			if (val[ii] != null)
 			{
 				newlen = ii + 1;
 			}
