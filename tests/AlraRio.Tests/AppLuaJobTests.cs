@@ -17,151 +17,152 @@ using Xunit;
 namespace AlraRio.Tests
 {
     /// <summary>
-    /// The game booted as the start boots it: the server stand-in on loopback with a copy of its data
-    /// plus a test bundle (a window prefab and a JSON asset), the boot scene, and the Lua main. Tests
-    /// run their Lua in the game's own state, as the game's scripts would.
-    /// </summary>
-    public sealed class BootedGame : IDisposable
-    {
-        public readonly string Dir = Path.Combine(Path.GetTempPath(), "alrario-app-" + Guid.NewGuid().ToString("N"));
-        public readonly int Port;
-        public bool NeedsBoot = true;
-        private readonly Process _Server;
-
-        public BootedGame()
-        {
-            string root = BootScene.FindGameRoot(AppDomain.CurrentDomain.BaseDirectory);
-            string source = Path.Combine(Path.GetDirectoryName(root), "stubs", "GameServer", "data");
-            foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
-            {
-                Write(file.Substring(source.Length + 1), File.ReadAllText(file));
-            }
-            Write("ui/apptest/AppTestWindow.prefab", @"{ ""name"": ""AppTestWindow"", ""components"": [ { ""type"": ""UIPanel"" } ],
-                ""children"": [ { ""name"": ""Box"", ""components"": [ { ""type"": ""UILabel"" } ] } ] }");
-            Write("ui/apptest/config.bytes", "{\"title\":\"Alra\",\"levels\":[10,20],\"none\":null}");
-
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            Port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GameServer.exe");
-            _Server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" --port " + Port + " --data \"" + Path.Combine(Dir, "data") + "\"")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-            });
-            _Server.StandardOutput.ReadLine(); // "listening"
-            new Thread(() => _Server.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();
-        }
-
-        public void Write(string path, string text)
-        {
-            string file = Path.Combine(Dir, "data", path);
-            Directory.CreateDirectory(Path.GetDirectoryName(file));
-            File.WriteAllText(file, text);
-        }
-
-        /// <summary>
-        /// Boots once per fixture (again after a quit): frames on the wall clock until the Lua main
-        /// has started, confirming the download dialog as a player would; then fixed 1/60 s frames.
-        /// </summary>
-        public void Boot()
-        {
-            if (!NeedsBoot)
-            {
-                return;
-            }
-            EngineHost.Reset();
-            EngineHost.UseRealTime = true;
-            // Statics the game sets once per process (the app is started once in a process).
-            typeof(AppMain).GetField("_portalConfig", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            AssetCache.Shutdown();
-            ((System.Collections.IDictionary)typeof(AssetCache).GetField("_CachedAssetTable", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
-            typeof(SimpleIocManager).GetField("S_LuaDispatcher", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            string root = BootScene.FindGameRoot(AppDomain.CurrentDomain.BaseDirectory);
-            BootScene.Configure(root, Path.Combine(Dir, "run"), Port);
-            BootScene.Build();
-            var clock = Stopwatch.StartNew();
-            while (AppMain.Instance == null || AppMain.LuaServer == null || !true.Equals(Lua("return BootMain and BootMain.started")))
-            {
-                Assert.True(clock.Elapsed.TotalSeconds < 60, "the game did not boot");
-                BootScene.Tap("UI Root/BasicTipWindow(Clone)/BtnOK");
-                EngineHost.RunFrame();
-                Thread.Sleep(1);
-            }
-            EngineHost.UseRealTime = false;
-            EngineHost.FixedFrameTime = 1f / 60f;
-            NeedsBoot = false;
-        }
-
-        /// <summary>
-        /// Frames until the condition holds (network answers come on the wall clock).
-        /// </summary>
-        public static bool Until(Func<bool> done, double seconds = 20)
-        {
-            var clock = Stopwatch.StartNew();
-            while (!done())
-            {
-                if (clock.Elapsed.TotalSeconds > seconds)
-                {
-                    return false;
-                }
-                EngineHost.RunFrame();
-                Thread.Sleep(1);
-            }
-            return true;
-        }
-
-        public object Lua(string code)
-        {
-            object result;
-            Assert.True(AppMain.LuaServer.luaState.doBuffer(Encoding.UTF8.GetBytes(code), "test", out result), "Lua error in: " + code);
-            return result;
-        }
-
-        /// <summary>
-        /// A window of the test bundle opened from Lua; its handle once shown.
-        /// </summary>
-        public int OpenWindow()
-        {
-            Lua(@"shownWindow = nil
-                GameWindowWrap.AsyncShowWindow('ui/apptest', 'AppTestWindow', { __OnNativeShow = function(self, h) shownWindow = h end }, false)");
-            // Touches stay blocked for 0.6 s after a window loads.
-            Assert.True(EngineHost.RunUntil(() => Lua("return shownWindow") != null && !UICamera.isRaycastDepressed, 120), "the window did not open");
-            return Convert.ToInt32(Lua("return shownWindow"));
-        }
-
-        public void Dispose()
-        {
-            EngineHost.Reset();
-            try
-            {
-                _Server.Kill();
-            }
-            catch (InvalidOperationException)
-            {
-            }
-            try
-            {
-                Directory.Delete(Dir, true);
-            }
-            catch (IOException)
-            {
-            }
-        }
-    }
-
-    /// <summary>
     /// Jobs 3, 4, 6, 24, 26, 27, 28 and 29 from Lua's side, in the booted game: lifecycle callbacks and
     /// config queries, the bindings of all three binders, JSON, timers and chains, the SDK bridge,
     /// the Lua utilities, replay and logging.
     /// </summary>
     [Collection("Engine")]
-    public class AppLuaJobTests : IClassFixture<BootedGame>
+    public class AppLuaJobTests : IClassFixture<AppLuaJobTests.Game>
     {
-        private readonly BootedGame _Game;
+        /// <summary>
+        /// The game booted as the start boots it: the server stand-in on loopback with a copy of its data
+        /// plus a test bundle (a window prefab and a JSON asset), the boot scene, and the Lua main. Tests
+        /// run their Lua in the game's own state, as the game's scripts would.
+        /// </summary>
+        public sealed class Game : IDisposable
+        {
+            public readonly string Dir = Path.Combine(Path.GetTempPath(), "alrario-app-" + Guid.NewGuid().ToString("N"));
+            public readonly int Port;
+            public bool NeedsBoot = true;
+            private readonly Process _Server;
 
-        public AppLuaJobTests(BootedGame game)
+            public Game()
+            {
+                string root = BootScene.FindGameRoot(AppDomain.CurrentDomain.BaseDirectory);
+                string source = Path.Combine(Path.GetDirectoryName(root), "stubs", "GameServer", "data");
+                foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
+                {
+                    Write(file.Substring(source.Length + 1), File.ReadAllText(file));
+                }
+                Write("ui/apptest/AppTestWindow.prefab", @"{ ""name"": ""AppTestWindow"", ""components"": [ { ""type"": ""UIPanel"" } ],
+                    ""children"": [ { ""name"": ""Box"", ""components"": [ { ""type"": ""UILabel"" } ] } ] }");
+                Write("ui/apptest/config.bytes", "{\"title\":\"Alra\",\"levels\":[10,20],\"none\":null}");
+
+                var listener = new TcpListener(IPAddress.Loopback, 0);
+                listener.Start();
+                Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+                listener.Stop();
+                string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GameServer.exe");
+                _Server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" --port " + Port + " --data \"" + Path.Combine(Dir, "data") + "\"")
+                {
+                    UseShellExecute = false,
+                    RedirectStandardOutput = true,
+                });
+                _Server.StandardOutput.ReadLine(); // "listening"
+                new Thread(() => _Server.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();
+            }
+
+            private void Write(string path, string text)
+            {
+                string file = Path.Combine(Dir, "data", path);
+                Directory.CreateDirectory(Path.GetDirectoryName(file));
+                File.WriteAllText(file, text);
+            }
+
+            /// <summary>
+            /// Boots once per fixture (again after a quit): frames on the wall clock until the Lua main
+            /// has started, confirming the download dialog as a player would; then fixed 1/60 s frames.
+            /// </summary>
+            public void Boot()
+            {
+                if (!NeedsBoot)
+                {
+                    return;
+                }
+                EngineHost.Reset();
+                EngineHost.UseRealTime = true;
+                // Statics the game sets once per process (the app is started once in a process).
+                typeof(AppMain).GetField("_Intance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+                typeof(AppMain).GetField("_portalConfig", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+                AssetCache.Shutdown();
+                ((System.Collections.IDictionary)typeof(AssetCache).GetField("_CachedAssetTable", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+                typeof(SimpleIocManager).GetField("S_LuaDispatcher", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+                string root = BootScene.FindGameRoot(AppDomain.CurrentDomain.BaseDirectory);
+                BootScene.Configure(root, Path.Combine(Dir, "run"), Port);
+                BootScene.Build();
+                var clock = Stopwatch.StartNew();
+                while (AppMain.Instance == null || AppMain.LuaServer == null || !true.Equals(Lua("return BootMain and BootMain.started")))
+                {
+                    Assert.True(clock.Elapsed.TotalSeconds < 60, "the game did not boot");
+                    BootScene.Tap("UI Root/BasicTipWindow(Clone)/BtnOK");
+                    EngineHost.RunFrame();
+                    Thread.Sleep(1);
+                }
+                EngineHost.UseRealTime = false;
+                EngineHost.FixedFrameTime = 1f / 60f;
+                NeedsBoot = false;
+            }
+
+            /// <summary>
+            /// Frames until the condition holds (network answers come on the wall clock).
+            /// </summary>
+            public static bool Until(Func<bool> done, double seconds = 20)
+            {
+                var clock = Stopwatch.StartNew();
+                while (!done())
+                {
+                    if (clock.Elapsed.TotalSeconds > seconds)
+                    {
+                        return false;
+                    }
+                    EngineHost.RunFrame();
+                    Thread.Sleep(1);
+                }
+                return true;
+            }
+
+            public object Lua(string code)
+            {
+                object result;
+                Assert.True(AppMain.LuaServer.luaState.doBuffer(Encoding.UTF8.GetBytes(code), "test", out result), "Lua error in: " + code);
+                return result;
+            }
+
+            /// <summary>
+            /// A window of the test bundle opened from Lua; its handle once shown.
+            /// </summary>
+            public int OpenWindow()
+            {
+                Lua(@"shownWindow = nil
+                    GameWindowWrap.AsyncShowWindow('ui/apptest', 'AppTestWindow', { __OnNativeShow = function(self, h) shownWindow = h end }, false)");
+                // Touches stay blocked for 0.6 s after a window loads.
+                Assert.True(EngineHost.RunUntil(() => Lua("return shownWindow") != null && !UICamera.isRaycastDepressed, 120), "the window did not open");
+                return Convert.ToInt32(Lua("return shownWindow"));
+            }
+
+            public void Dispose()
+            {
+                EngineHost.Reset();
+                try
+                {
+                    _Server.Kill();
+                }
+                catch (InvalidOperationException)
+                {
+                }
+                try
+                {
+                    Directory.Delete(Dir, true);
+                }
+                catch (IOException)
+                {
+                }
+            }
+        }
+
+        private readonly Game _Game;
+
+        public AppLuaJobTests(Game game)
         {
             _Game = game;
             game.Boot();
@@ -260,7 +261,7 @@ namespace AlraRio.Tests
             try
             {
                 Lua("AppMain.Instance:ReloadGame()");
-                Assert.True(BootedGame.Until(() => "2".Equals(Lua("return AppMain.Instance:GetAppConfigValue('reload_mark')"))));
+                Assert.True(Game.Until(() => "2".Equals(Lua("return AppMain.Instance:GetAppConfigValue('reload_mark')"))));
                 Assert.Equal(true, Lua("return AppMain.Instance:HasDevMeta()"));
                 Assert.Equal(true, Lua("return BootMain.started"));
             }
@@ -310,7 +311,7 @@ namespace AlraRio.Tests
                     jsonResult = table.concat({ t.title, #t.levels, tostring(t.none), tostring(ref:LoadJsonAsLuaObject('absent')),
                         Json4Lua.Serialize(t.levels), Json4Lua.Deserialize('{""a"":[true]}').a[1] and 'yes' }, ';')
                 end)");
-            Assert.True(BootedGame.Until(() => Lua("return jsonResult") != null));
+            Assert.True(Game.Until(() => Lua("return jsonResult") != null));
 
             Assert.Equal("Alra;2;nil;nil;[10,20];yes", Lua("return jsonResult"));
         }
@@ -394,17 +395,21 @@ namespace AlraRio.Tests
                 AppMain.Instance:SetSdkLuaBridge(bridge)
                 SDKUtilsWrap.Exit()
                 SDKUtilsWrap.ShareWithPhoto('UI Root/Camera', 'Screenshot', 0, 0, 40, 20, function(path) shot = path end, nil)
-                savedDir = SDKUtilsWrap.SaveToLocal('UI Root/Camera', 'Save', 0, 0, 10, 10, nil)");
+                savedDir = SDKUtilsWrap.SaveToLocal('UI Root/Camera', 'Save', 0, 0, 10, 10, nil)
+                UserTracker.IsFirstOpen = true
+                note('firstOpen', UserTracker.IsFirstOpen)
+                UserTracker.IsFirstOpen = false
+                note('firstOpen', UserTracker.IsFirstOpen, NativeUtilsWrap.GetNetworkStatus())");
             SdkPlatformManager sdk = SdkPlatformManager.instance;
             Assert.Equal("{\"1\":\"data1\",\"2\":\"data2\"}", sdk.GetData("1,2"));
             sdk.onLoginSuccess("{\"userID\":\"u9\",\"userName\":\"Alra\",\"platformToken\":\"tk\"}");
             sdk.onSelectedAlbum("{\"success\":true,\"path\":\"/p.png\",\"msg\":\"ok\"}");
             sdk.onSelectedAlbum("not json");
             sdk.onRequestPermissionsResult("{\"permission\":\"camera\",\"result\":1}");
-            Assert.True(BootedGame.Until(() => Lua("return shot") != null));
+            Assert.True(Game.Until(() => Lua("return shot") != null));
 
             // No SD card off a handset: saving answers a share failure at once.
-            Assert.Equal("exit;shareFailure,Save;login,u9,Alra,tk,;album,true,/p.png,ok;album,false,nil,nil;permission,camera,1;", Lua("return sdk"));
+            Assert.Equal("exit;shareFailure,Save;firstOpen,true;firstOpen,false,WiFi;login,u9,Alra,tk,;album,true,/p.png,ok;album,false,nil,nil;permission,camera,1;", Lua("return sdk"));
             Assert.Equal(string.Empty, Lua("return savedDir"));
             var png = new Texture2D(2, 2);
             Assert.True(png.LoadImage(File.ReadAllBytes((string)Lua("return shot"))));
@@ -540,7 +545,7 @@ namespace AlraRio.Tests
             string marker = "file line " + Guid.NewGuid().ToString("N");
             Log.LogToFile(marker);
             string logFile = AssetManager.persistDir + "/log/tmp.log";
-            Assert.True(BootedGame.Until(() => File.Exists(logFile) && ReadShared(logFile).Contains("]:" + marker), 5));
+            Assert.True(Game.Until(() => File.Exists(logFile) && ReadShared(logFile).Contains("]:" + marker), 5));
 
             string captured = Path.Combine(_Game.Dir, "stdout.txt");
             int saved = dup(1);
