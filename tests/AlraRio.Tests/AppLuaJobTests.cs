@@ -279,10 +279,11 @@ namespace AlraRio.Tests
         [InlineData("1.0.0.2", true)]
         [InlineData("1.0", true)]
         [InlineData("1.x.0", true)]
+        [InlineData(null, false)]
         public void IsLowerVersion_ComparesWithTheAppOrBundleVersion(string server, bool lower)
         {
             // The client is 1.0.0 (app version) and 1.0.0.1 (bundle version with the build).
-            Assert.Equal(lower, Lua("return AppMain.Instance:IsLowerVersion('" + server + "')"));
+            Assert.Equal(lower, Lua("return AppMain.Instance:IsLowerVersion(" + (server == null ? "nil" : "'" + server + "'") + ")"));
         }
 
         [Fact]
