@@ -81,12 +81,7 @@ namespace AlraRio.Tests
                 }
                 EngineHost.Reset();
                 EngineHost.UseRealTime = true;
-                // Statics the game sets once per process (the app is started once in a process).
-                typeof(AppMain).GetField("_Intance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-                typeof(AppMain).GetField("_portalConfig", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-                AssetCache.Shutdown();
-                ((System.Collections.IDictionary)typeof(AssetCache).GetField("_CachedAssetTable", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
-                typeof(SimpleIocManager).GetField("S_LuaDispatcher", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+                BootTests.ForgetProcessState();
                 string root = BootScene.FindGameRoot(AppDomain.CurrentDomain.BaseDirectory);
                 BootScene.Configure(root, Path.Combine(Dir, "run"), Port);
                 BootScene.Build();

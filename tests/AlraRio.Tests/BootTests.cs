@@ -105,14 +105,24 @@ namespace AlraRio.Tests
         }
 
         /// <summary>
-        /// The game boots once per process: AppMain reads portal.bytes once (each boot here has its
-        /// own server port) and AssetCache fills its table map once (other tests fill it too). The
-        /// asset manager's own maps stay, so one process gets through the preload only once.
+        /// The game boots once per process: AppMain and its portal config (each boot here has its own
+        /// server port), the asset tables, the asset manager's maps and the download task are set once.
+        /// Every boot in the tests starts from none of them.
         /// </summary>
-        private static void ForgetProcessState()
+        internal static void ForgetProcessState()
         {
-            typeof(AppMain).GetField("_portalConfig", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            ((IDictionary)typeof(AssetCache).GetField("_CachedAssetTable", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+            const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Static;
+            typeof(AppMain).GetField("_Intance", flags).SetValue(null, null);
+            typeof(AppMain).GetField("_portalConfig", flags).SetValue(null, null);
+            AssetCache.Shutdown();
+            ((IDictionary)typeof(AssetCache).GetField("_CachedAssetTable", flags).GetValue(null)).Clear();
+            typeof(AssetCache).GetField("_CurrentQuality", flags).SetValue(null, AssetQuality.AQ_NONE);
+            ((IDictionary)typeof(AssetManager).GetField("_AssetMap", flags).GetValue(null)).Clear();
+            ((Queue<AssetReference>)typeof(AssetManager).GetField("_WaitingAssetReferences", flags).GetValue(null)).Clear();
+            typeof(AssetManager).GetField("_LoadingAssetReferences", flags).SetValue(null, new AssetReference[4]);
+            typeof(AssetManager).GetField("_CurLoadingCount", flags).SetValue(null, 0);
+            typeof(HttpDownloadWrap).GetField("_Task", flags).SetValue(null, null);
+            typeof(SimpleIocManager).GetField("S_LuaDispatcher", flags).SetValue(null, null);
         }
 
         private int StartServer(params string[] flags)

@@ -152,15 +152,7 @@ namespace AlraRio.Tests
         private static void ResetStatics()
         {
             EngineHost.Reset();
-            const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Static;
-            typeof(AppMain).GetField("_portalConfig", flags).SetValue(null, null);
-            ((Dictionary<AssetQuality, AssetInfoTable>)typeof(AssetCache).GetField("_CachedAssetTable", flags).GetValue(null)).Clear();
-            typeof(AssetCache).GetField("_CurrentQuality", flags).SetValue(null, AssetQuality.AQ_NONE);
-            ((Dictionary<string, AssetReference>)typeof(AssetManager).GetField("_AssetMap", flags).GetValue(null)).Clear();
-            ((Queue<AssetReference>)typeof(AssetManager).GetField("_WaitingAssetReferences", flags).GetValue(null)).Clear();
-            typeof(AssetManager).GetField("_LoadingAssetReferences", flags).SetValue(null, new AssetReference[4]);
-            typeof(AssetManager).GetField("_CurLoadingCount", flags).SetValue(null, 0);
-            typeof(HttpDownloadWrap).GetField("_Task", flags).SetValue(null, null);
+            BootTests.ForgetProcessState();
         }
 
         private void StartServer(string gameRoot)
