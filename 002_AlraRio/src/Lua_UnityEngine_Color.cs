@@ -167,6 +167,127 @@ public class Lua_UnityEngine_Color : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static public int op_Addition(IntPtr l)
+	{
+		try
+		{
+			UnityEngine.Color a1;
+			checkType(l,1,out a1);
+			UnityEngine.Color a2;
+			checkType(l,2,out a2);
+			var ret=a1+(a2);
+			pushValue(l,ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static public int op_Division(IntPtr l)
+	{
+		try
+		{
+			UnityEngine.Color a1;
+			checkType(l,1,out a1);
+			System.Single a2;
+			checkType(l,2,out a2);
+			var ret=a1/(a2);
+			pushValue(l,ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static public int op_Equality(IntPtr l)
+	{
+		try
+		{
+			UnityEngine.Color a1;
+			checkType(l,1,out a1);
+			UnityEngine.Color a2;
+			checkType(l,2,out a2);
+			var ret=a1==(a2);
+			pushValue(l,ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static public int op_Multiply(IntPtr l)
+	{
+		try
+		{
+			int argc=LuaDLL.lua_gettop(l);
+			if(matchType(l,argc,1,typeof(UnityEngine.Color),typeof(UnityEngine.Color)))
+			{
+				UnityEngine.Color a1;
+				checkType(l,1,out a1);
+				UnityEngine.Color a2;
+				checkType(l,2,out a2);
+				var ret=a1*(a2);
+				pushValue(l,ret);
+				return 1;
+			}
+			else if(matchType(l,argc,1,typeof(UnityEngine.Color),typeof(System.Single)))
+			{
+				UnityEngine.Color a1;
+				checkType(l,1,out a1);
+				System.Single a2;
+				checkType(l,2,out a2);
+				var ret=a1*(a2);
+				pushValue(l,ret);
+				return 1;
+			}
+			else if(matchType(l,argc,1,typeof(System.Single),typeof(UnityEngine.Color)))
+			{
+				System.Single a1;
+				checkType(l,1,out a1);
+				UnityEngine.Color a2;
+				checkType(l,2,out a2);
+				var ret=a1*(a2);
+				pushValue(l,ret);
+				return 1;
+			}
+			LuaDLL.luaL_error(l,"No matched override function to call");
+			return 0;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static public int op_Subtraction(IntPtr l)
+	{
+		try
+		{
+			UnityEngine.Color a1;
+			checkType(l,1,out a1);
+			UnityEngine.Color a2;
+			checkType(l,2,out a2);
+			var ret=a1-(a2);
+			pushValue(l,ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_black(IntPtr l)
 	{
 		try
@@ -388,6 +509,11 @@ public class Lua_UnityEngine_Color : LuaObject
 		addMember(l,LerpUnclamped_s);
 		addMember(l,Lerp_s);
 		addMember(l,ToString);
+		addMember(l,op_Addition);
+		addMember(l,op_Division);
+		addMember(l,op_Equality);
+		addMember(l,op_Multiply);
+		addMember(l,op_Subtraction);
 		addMember(l,"black",get_black,null,false);
 		addMember(l,"blue",get_blue,null,false);
 		addMember(l,"clear",get_clear,null,false);

@@ -299,6 +299,25 @@ public class Lua_UnityEngine_Object : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static public int op_Equality(IntPtr l)
+	{
+		try
+		{
+			UnityEngine.Object a1;
+			checkType(l,1,out a1);
+			UnityEngine.Object a2;
+			checkType(l,2,out a2);
+			var ret=a1==(a2);
+			pushValue(l,ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_hideFlags(IntPtr l)
 	{
 		try
@@ -376,6 +395,7 @@ public class Lua_UnityEngine_Object : LuaObject
 		addMember(l,GetInstanceID);
 		addMember(l,Instantiate_s);
 		addMember(l,ToString);
+		addMember(l,op_Equality);
 		addMember(l,"hideFlags",get_hideFlags,set_hideFlags,true);
 		addMember(l,"name",get_name,set_name,true);
 		createTypeMetatable(l,constructor, typeof(UnityEngine.Object));

@@ -459,6 +459,60 @@ public class Lua_UnityEngine_Quaternion : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static public int op_Equality(IntPtr l)
+	{
+		try
+		{
+			UnityEngine.Quaternion a1;
+			checkType(l,1,out a1);
+			UnityEngine.Quaternion a2;
+			checkType(l,2,out a2);
+			var ret=a1==(a2);
+			pushValue(l,ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static public int op_Multiply(IntPtr l)
+	{
+		try
+		{
+			int argc=LuaDLL.lua_gettop(l);
+			if(matchType(l,argc,1,typeof(UnityEngine.Quaternion),typeof(UnityEngine.Quaternion)))
+			{
+				UnityEngine.Quaternion a1;
+				checkType(l,1,out a1);
+				UnityEngine.Quaternion a2;
+				checkType(l,2,out a2);
+				var ret=a1*(a2);
+				pushValue(l,ret);
+				return 1;
+			}
+			else if(matchType(l,argc,1,typeof(UnityEngine.Quaternion),typeof(UnityEngine.Vector3)))
+			{
+				UnityEngine.Quaternion a1;
+				checkType(l,1,out a1);
+				UnityEngine.Vector3 a2;
+				checkType(l,2,out a2);
+				var ret=a1*(a2);
+				pushValue(l,ret);
+				return 1;
+			}
+			LuaDLL.luaL_error(l,"No matched override function to call");
+			return 0;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_eulerAngles(IntPtr l)
 	{
 		try
@@ -598,6 +652,8 @@ public class Lua_UnityEngine_Quaternion : LuaObject
 		addMember(l,SlerpUnclamped_s);
 		addMember(l,Slerp_s);
 		addMember(l,ToString);
+		addMember(l,op_Equality);
+		addMember(l,op_Multiply);
 		addMember(l,"eulerAngles",get_eulerAngles,null,true);
 		addMember(l,"identity",get_identity,null,false);
 		addMember(l,"normalized",get_normalized,null,true);

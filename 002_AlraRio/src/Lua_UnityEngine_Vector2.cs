@@ -350,6 +350,160 @@ public class Lua_UnityEngine_Vector2 : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static public int op_Addition(IntPtr l)
+	{
+		try
+		{
+			UnityEngine.Vector2 a1;
+			checkType(l,1,out a1);
+			UnityEngine.Vector2 a2;
+			checkType(l,2,out a2);
+			var ret=a1+(a2);
+			pushValue(l,ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static public int op_Division(IntPtr l)
+	{
+		try
+		{
+			int argc=LuaDLL.lua_gettop(l);
+			if(matchType(l,argc,1,typeof(UnityEngine.Vector2),typeof(UnityEngine.Vector2)))
+			{
+				UnityEngine.Vector2 a1;
+				checkType(l,1,out a1);
+				UnityEngine.Vector2 a2;
+				checkType(l,2,out a2);
+				var ret=a1/(a2);
+				pushValue(l,ret);
+				return 1;
+			}
+			else if(matchType(l,argc,1,typeof(UnityEngine.Vector2),typeof(System.Single)))
+			{
+				UnityEngine.Vector2 a1;
+				checkType(l,1,out a1);
+				System.Single a2;
+				checkType(l,2,out a2);
+				var ret=a1/(a2);
+				pushValue(l,ret);
+				return 1;
+			}
+			LuaDLL.luaL_error(l,"No matched override function to call");
+			return 0;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static public int op_Equality(IntPtr l)
+	{
+		try
+		{
+			UnityEngine.Vector2 a1;
+			checkType(l,1,out a1);
+			UnityEngine.Vector2 a2;
+			checkType(l,2,out a2);
+			var ret=a1==(a2);
+			pushValue(l,ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static public int op_Multiply(IntPtr l)
+	{
+		try
+		{
+			int argc=LuaDLL.lua_gettop(l);
+			if(matchType(l,argc,1,typeof(UnityEngine.Vector2),typeof(UnityEngine.Vector2)))
+			{
+				UnityEngine.Vector2 a1;
+				checkType(l,1,out a1);
+				UnityEngine.Vector2 a2;
+				checkType(l,2,out a2);
+				var ret=a1*(a2);
+				pushValue(l,ret);
+				return 1;
+			}
+			else if(matchType(l,argc,1,typeof(UnityEngine.Vector2),typeof(System.Single)))
+			{
+				UnityEngine.Vector2 a1;
+				checkType(l,1,out a1);
+				System.Single a2;
+				checkType(l,2,out a2);
+				var ret=a1*(a2);
+				pushValue(l,ret);
+				return 1;
+			}
+			else if(matchType(l,argc,1,typeof(System.Single),typeof(UnityEngine.Vector2)))
+			{
+				System.Single a1;
+				checkType(l,1,out a1);
+				UnityEngine.Vector2 a2;
+				checkType(l,2,out a2);
+				var ret=a1*(a2);
+				pushValue(l,ret);
+				return 1;
+			}
+			LuaDLL.luaL_error(l,"No matched override function to call");
+			return 0;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static public int op_Subtraction(IntPtr l)
+	{
+		try
+		{
+			UnityEngine.Vector2 a1;
+			checkType(l,1,out a1);
+			UnityEngine.Vector2 a2;
+			checkType(l,2,out a2);
+			var ret=a1-(a2);
+			pushValue(l,ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static public int op_UnaryNegation(IntPtr l)
+	{
+		try
+		{
+			UnityEngine.Vector2 a1;
+			checkType(l,1,out a1);
+			var ret=-(a1);
+			pushValue(l,ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_down(IntPtr l)
 	{
 		try
@@ -541,6 +695,12 @@ public class Lua_UnityEngine_Vector2 : LuaObject
 		addMember(l,Scale_s);
 		addMember(l,Set);
 		addMember(l,ToString);
+		addMember(l,op_Addition);
+		addMember(l,op_Division);
+		addMember(l,op_Equality);
+		addMember(l,op_Multiply);
+		addMember(l,op_Subtraction);
+		addMember(l,op_UnaryNegation);
 		addMember(l,"down",get_down,null,false);
 		addMember(l,"left",get_left,null,false);
 		addMember(l,"magnitude",get_magnitude,null,true);

@@ -199,9 +199,10 @@ namespace AlraRio.Tests
                 local ok, err = pcall(go.SetActive, go, 'yes')
                 return table.concat({ go.name, tostring(go.activeSelf), tostring(label.gameObject == child), label.text,
                     label.overflowMethod, tostring(UILabelWrap.IsActive(" + wnd + @", box)), UnityEngine.Time.timeScale, tostring(ok),
-                    tostring(err:find('arg 2 expect boolean, got string', 1, true) ~= nil) }, ';')");
+                    tostring(err:find('arg 2 expect boolean, got string', 1, true) ~= nil),
+                    (UnityEngine.Vector3(1, 2, 3) + UnityEngine.Vector3(1, 1, 1) * 2).y }, ';')");
             UnityEngine.Time.timeScale = 1f;
-            Assert.Equal("LuaMade!;false;true;hello;" + (int)UILabel.Overflow.ResizeHeight + ";false;0.5;false;true", result);
+            Assert.Equal("LuaMade!;false;true;hello;" + (int)UILabel.Overflow.ResizeHeight + ";false;0.5;false;true;4.0", result);
         }
 
         [Fact]

@@ -115,6 +115,13 @@ namespace LuaWrapGen
             "UnityEngine.Application.SetInternetReachability",
         };
 
+        /// <summary>The operators the SLua layer turns into metamethods, with their C# symbols.</summary>
+        private static readonly Dictionary<string, string> _Operators = new Dictionary<string, string>
+        {
+            { "op_Addition", "+" }, { "op_Subtraction", "-" }, { "op_Multiply", "*" }, { "op_Division", "/" },
+            { "op_Equality", "==" }, { "op_UnaryNegation", "-" }, { "op_LessThan", "<" }, { "op_LessThanOrEqual", "<=" },
+        };
+
         private static bool Hidden(MemberInfo m)
         {
             return _HostOnly.Contains(m.DeclaringType.FullName + "." + m.Name) || m.GetCustomAttributes(false).Any(a => a.GetType().Name == "DoNotToLuaAttribute" || a.GetType().Name == "ObsoleteAttribute");
@@ -174,8 +181,8 @@ namespace LuaWrapGen
                 ctor = "constructor";
                 Callback(sb, "constructor", ctors.Length > 0 ? ctors.Cast<MethodBase>().ToList() : null, type, false);
             }
-            var methods = type.GetMethods(Flags).Where(m => !m.IsSpecialName && Usable(m) || IsRaw(m) && !Hidden(m))
-                .GroupBy(m => m.Name + (m.IsStatic ? "_s" : "")).OrderBy(g => g.Key, StringComparer.Ordinal);
+            var methods = type.GetMethods(Flags).Where(m => (!m.IsSpecialName || _Operators.ContainsKey(m.Name)) && Usable(m) || IsRaw(m) && !Hidden(m))
+                .GroupBy(m => m.Name + (m.IsStatic && !_Operators.ContainsKey(m.Name) ? "_s" : "")).OrderBy(g => g.Key, StringComparer.Ordinal);
             foreach (var g in methods)
             {
                 var list = g.Cast<MethodBase>().ToList();
@@ -302,6 +309,12 @@ namespace LuaWrapGen
                     Check(sb, indent, ps[i].ParameterType, "a" + (i + 1), i + from);
                 }
                 var args = string.Join(",", Enumerable.Range(1, ps.Length).Select(i => "a" + i));
+                string symbol;
+                if (_Operators.TryGetValue(m.Name, out symbol))
+                {
+                    call = ps.Length == 1 ? symbol : "a1" + symbol;
+                    args = ps.Length == 1 ? "a1" : "a2";
+                }
                 var ret = m is MethodInfo ? ((MethodInfo)m).ReturnType : type;
                 if (ret == typeof(void))
                 {
