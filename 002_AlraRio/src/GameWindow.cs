@@ -59,7 +59,7 @@ public class GameWindow
     static Dictionary<int, ControllerTable> ChildControllerTableMap = new Dictionary<int, ControllerTable>();
 
     // 下一个GameObject 的句柄, 用于给lua使用
-    static int _NextGameObjectHandle = 0;
+    static int _NextGameObjectHandle = 1;
 
     // 记录GameWindow 映射关系      窗口句柄
     static Dictionary<int, GameWindow> gameWindowsIndices = new Dictionary<int, GameWindow>();
@@ -131,8 +131,7 @@ public class GameWindow
     }
     public int RemoveObject(GameObject obj)
     {
-        // Handle 0 is treated as "not registered", so an object holding handle 0 keeps its entry
-        // in _GameObjectMap.
+        // Handles start at 1, so 0 means "not registered".
         int handle = 0;
         if (_GameObjectHandleMap.TryGetValue(obj, out handle))
         {
@@ -214,7 +213,10 @@ public class GameWindow
         {
             LuaMethodCallV("__OnNativeHide");
         }
-        Panel.gameObject.SetActive(false);
+        if (panel != null)
+        {
+            panel.gameObject.SetActive(false);
+        }
     }
 
     public void Show()
@@ -583,6 +585,7 @@ public class GameWindow
                     {
                         yield return null;
                     }
+                    continue;
                 }
             }
             if (BasicTipWindow.IsOkClicked(_ReloadWindowTipHandle))
@@ -603,8 +606,8 @@ public class GameWindow
                 yield return null;
             }
         }
-        // The reload does not increment the raycast block again, but it still decrements it once
-        // the load finishes.
+        // As on the first load, touches are blocked until shortly after the load finishes.
+        UICamera.IncRaycastDepressCount();
         AssetReference resReferencer = AssetManager.LoadAssetBundle(uiResPath, AssetResourceType.UIGameObject);
         AppMain.Instance.StartCoroutine(
             AssetReference.CoroutineLoadAssetBundle(resReferencer, BasicTipWindowType.Retry_QuitApp, new AssetLoadContext(), (_assetRef, context) =>

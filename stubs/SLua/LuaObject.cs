@@ -800,6 +800,10 @@ return index, newindex";
 
         public static void pushValue(IntPtr l, object o) { pushVar(l, o); }
 
+        // Without this a UnityEngine.Object would take the bool overload through its implicit
+        // conversion; a destroyed object goes to Lua as nil.
+        public static void pushValue(IntPtr l, UnityEngine.Object o) { pushVar(l, o == null ? null : o); }
+
         public static void pushEnum(IntPtr l, int e) { LuaDLL.lua_pushinteger(l, (long)e); }
 
         /// <summary>

@@ -1,0 +1,369 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using AlraRio.Player;
+using UnityEngine;
+using Xunit;
+
+namespace AlraRio.Tests
+{
+    /// <summary>
+    /// The game booted once as the start boots it (the player's boot scene against the server stand-in),
+    /// with the test windows as UI bundles of the server's data folder; Lua then drives the UI
+    /// through the registered wrappers, as the game's scripts do.
+    /// </summary>
+    public sealed class UiBoot : IDisposable
+    {
+        public readonly string Run = Path.Combine(Path.GetTempPath(), "alrario-uijobs-" + Guid.NewGuid().ToString("N"));
+        private Process _Server;
+
+        public UiBoot()
+        {
+            EngineHost.Reset();
+            EngineHost.UseRealTime = false;
+            typeof(AppMain).GetField("_portalConfig", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            string gameRoot = BootScene.FindGameRoot(AppDomain.CurrentDomain.BaseDirectory);
+            string data = Path.Combine(Run, "data");
+            Copy(Path.Combine(Path.GetDirectoryName(gameRoot), "stubs", "GameServer", "data"), data);
+            // The Lua main runs the function InFrame once, inside a frame, when a test sets it.
+            File.WriteAllText(Path.Combine(data, "lua", "main.lua"), @"local main = { started = false }
+BootMain = main
+function main:Start() self.started = true end
+function main:Update() local f = InFrame InFrame = nil if f then f() end end
+return main
+");
+            foreach (KeyValuePair<string, string> prefab in UiJobTests.Bundles)
+            {
+                string file = Path.Combine(data, prefab.Key + ".prefab");
+                Directory.CreateDirectory(Path.GetDirectoryName(file));
+                File.WriteAllText(file, prefab.Value);
+            }
+
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GameServer.exe");
+            _Server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" --port " + port + " --data \"" + data + "\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            });
+            string first = _Server.StandardOutput.ReadLine();
+            Assert.Contains("listening", first);
+            new Thread(() => _Server.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();
+
+            BootScene.Configure(gameRoot, Path.Combine(Run, "run"), port);
+            BootScene.Build();
+            Assert.True(RunFor(() => Equals(Lua("return BootMain and BootMain.started"), true), 60), "the Lua main did not start");
+        }
+
+        public void Dispose()
+        {
+            EngineHost.Reset();
+            try
+            {
+                _Server.Kill();
+            }
+            catch (InvalidOperationException)
+            {
+            }
+            _Server.Dispose();
+            try
+            {
+                Directory.Delete(Run, true);
+            }
+            catch (IOException)
+            {
+            }
+        }
+
+        public static object Lua(string code)
+        {
+            if (AppMain.Instance == null || AppMain.LuaServer == null)
+            {
+                return null;
+            }
+            // Errors come back as a value (doString only logs them) and fail the test.
+            object ret = AppMain.LuaServer.luaState.doString("local r = table.pack(pcall(function() " + code
+                + "\nend)) if not r[1] then return '(lua error)', r[2] end return table.unpack(r, 2, r.n)");
+            var all = ret as object[];
+            if (all != null && Equals(all[0], "(lua error)"))
+            {
+                throw new Exception("Lua: " + all[1]);
+            }
+            return ret;
+        }
+
+        /// <summary>
+        /// Frames until done (false after the given wall-clock seconds); the sleep lets network
+        /// answers arrive.
+        /// </summary>
+        public static bool RunFor(Func<bool> done, double seconds)
+        {
+            var clock = Stopwatch.StartNew();
+            while (!done())
+            {
+                if (clock.Elapsed.TotalSeconds > seconds || EngineHost.QuitRequested)
+                {
+                    return false;
+                }
+                EngineHost.RunFrame();
+                Thread.Sleep(1);
+            }
+            return true;
+        }
+
+        private static void Copy(string from, string to)
+        {
+            foreach (string file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
+            {
+                string target = Path.Combine(to, file.Substring(from.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                File.Copy(file, target, true);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Jobs 12 to 19 of the UI: windows, tip dialogs, controls, effects, layout and text, from Lua.
+    /// </summary>
+    [Collection("Engine")]
+    public class UiJobTests : IClassFixture<UiBoot>
+    {
+        public UiJobTests(UiBoot boot)
+        {
+            Lua("Wins = Wins or {}");
+        }
+
+        // ---- job 12: windows ----
+
+        [Fact]
+        public void Window_OpensFromBundle_ControlsByKey_ShowHideSortCloneClose()
+        {
+            int h = Open("JobWnd", true);
+            GameObject window = GameWindow.GetObject(h);
+            Assert.Same(AppMain.Instance.UIRoot.transform, window.transform.parent);
+            Assert.Equal("show" + h, LogOf(h));
+            // Moved to the UI camera's layer; the modal backdrop covers 1.5 times the root.
+            Assert.All(window.GetComponentsInChildren<Transform>(true).Where(t => t.name != "ModalBgPanel" && t.name != "__ModalRoot"), t => Assert.Equal(26, t.gameObject.layer));
+            BoxCollider backdrop = window.transform.Find("ModalBgPanel/__ModalRoot").GetComponent<BoxCollider>();
+            Assert.Equal(UIControlWrap.GetRootSize().y * 1.5f, backdrop.size.y, 3);
+            Assert.True(window.GetComponent<UIPanel>().depth > 0);
+
+            // Controls by key (the prefab's ControllerTable), by path, and children of a control.
+            var r = (object[])Lua(@"
+                local h = " + h + @"
+                local title = GameWindowWrap.GetControlByKey(h, 'Title')
+                local body = GameWindowWrap.GetControlByKey(h, 'Body')
+                local item = GameWindowWrap.GetControlByKey(h, 'Item')
+                local icon = GameWindowWrap.GetControlChildByKey(h, item, 'Icon')
+                local clone = GameWindowWrap.CloneWidget(h, item, body)
+                return GameWindowWrap.GetControlGameObject(title).name, GameWindowWrap.GetControlGameObject(icon).transform.parent.name,
+                    title == GameWindowWrap.GetControlByKey(h, 'Title'), GameWindowWrap.GetControlByKey(h, 'Nothing'), clone");
+            Assert.Equal("Title", r[0]);
+            Assert.Equal("Item", r[1]);
+            Assert.Equal(true, r[2]);
+            Assert.Equal(-1.0, Convert.ToDouble(r[3]));
+            GameObject clone = GameWindow.GetObject(Convert.ToInt32(r[4]));
+            Assert.Same(window.transform.Find("Body"), clone.transform.parent);
+            Assert.NotNull(clone.transform.Find("Icon"));
+            Lua("GameWindowWrap.DestroyControl(" + h + ", " + r[4] + ")");
+            EngineHost.RunFrame();
+            Assert.True(clone == null);
+
+            Lua("GameWindowWrap.SetSortingOrder(" + h + ", 7) GameWindowWrap.Hide(" + h + ")");
+            Assert.False(window.activeSelf);
+            Assert.Equal(7, window.GetComponent<UIPanel>().sortingOrder);
+            Lua("GameWindowWrap.Show(" + h + ")");
+            Assert.True(window.activeSelf);
+
+            Lua("GameWindowWrap.Close(" + h + ", false)");
+            EngineHost.RunFrame();
+            Assert.Equal("show" + h + ",hide,show" + h + ",close", LogOf(h));
+            Assert.True(window == null);
+            Assert.Null(GameWindow.GetGameWindow(h));
+        }
+
+        [Fact]
+        public void Window_DelayedCloseStopsItsLuaHooksAtOnceAndDestroysThePanelNextFrame()
+        {
+            int h = Open("JobWnd", false);
+            GameObject window = GameWindow.GetObject(h);
+            Lua("UIControlWrap.SetFunction_Update(" + h + ", GameWindowWrap.GetControlByKey(" + h + ", 'Title'), function() Wins[" + h + "]:add('tick') end)");
+            EngineHost.RunFrame();
+            Assert.Equal("show" + h + ",tick", LogOf(h));
+
+            // The hooks end with the closing frame; the panel stays one more frame.
+            InFrame("GameWindowWrap.Close(" + h + ", true)");
+            object log = LogOf(h);
+            Assert.StartsWith("show" + h + ",tick,close", (string)log);
+            Assert.True(window != null);
+            EngineHost.RunFrames(2);
+            Assert.True(window == null);
+            Assert.Equal(log, LogOf(h));
+        }
+
+        [Fact]
+        public void Window_HiddenWhileLoading_IsNotBuiltAndTellsLua()
+        {
+            // The bundle uiasset/late is loaded only here: the window is still loading when hidden.
+            int h = Convert.ToInt32(Lua(OpenCode("uiasset/late", "Late", false) + "\nGameWindowWrap.Hide(h) return h"));
+            Assert.Equal("hide", LogOf(h));
+            Assert.True(UiBoot.RunFor(() => LogOf(h) != "hide", 30));
+            Assert.Equal("hide,hide", LogOf(h));
+            Assert.Null(GameWindow.GetObject(h));
+            Assert.Null(GameObject.Find("UI Root/Late"));
+            Lua("GameWindowWrap.Close(" + h + ", false)");
+        }
+
+        [Fact]
+        public void Window_MissingPrefab_AsksToRetry_AndTheReloadBlocksTouchesAsTheFirstLoad()
+        {
+            int h = OpenLoading("Missing");
+            GameObject dialog = WaitForDialog(BootStringTable.Get("ResourceError"));
+            Assert.True(BootScene.Tap(PathOf(dialog) + "/BtnOK"));
+            EngineHost.RunFrame();
+            Assert.True(UICamera.isRaycastDepressed);
+            EngineHost.RunFrames(40);
+            Assert.False(UICamera.isRaycastDepressed);
+
+            // Still missing: asked again. Closed meanwhile, the retry shows nothing.
+            dialog = WaitForDialog(BootStringTable.Get("ResourceError"));
+            Lua("GameWindowWrap.Close(" + h + ", false)");
+            Assert.True(BootScene.Tap(PathOf(dialog) + "/BtnOK"));
+            EngineHost.RunFrames(200);
+            Assert.False(BasicTipWindow.hasAnyOpenDialog);
+            Assert.Equal("close", LogOf(h));
+        }
+
+        [Fact]
+        public void Window_MissingPrefab_WaitsForAnotherDialog_ThenAsksBeforeReloading()
+        {
+            Lua("BasicTipWindowWrap.Show(BasicTipWindowType.Ok, 'busy', nil, nil, nil, nil, nil)");
+            GameObject busy = WaitForDialog("busy");
+            int h = OpenLoading("Missing");
+            EngineHost.RunFrames(180);
+            Assert.Equal(1, BasicTipWindow.OpenedWindowCount);
+
+            Assert.True(BootScene.Tap(PathOf(busy) + "/BtnConfirm"));
+            EngineHost.RunFrames(5);
+            Assert.False(UICamera.isRaycastDepressed);
+            GameObject dialog = WaitForDialog(BootStringTable.Get("ResourceError"));
+            Lua("GameWindowWrap.Close(" + h + ", false)");
+            Assert.True(BootScene.Tap(PathOf(dialog) + "/BtnOK"));
+            EngineHost.RunFrames(60);
+            Assert.False(BasicTipWindow.hasAnyOpenDialog);
+        }
+
+        [Fact]
+        public void Window_HandlesStartAboveZero_SoAControlMovesUnderTheFirstWindow()
+        {
+            // Handles as in a fresh game, where the first window opened takes the first handle.
+            typeof(GameWindow).TypeInitializer.Invoke(null, null);
+            int first = Open("JobWnd", false);
+            int second = Open("JobWnd", false);
+            Assert.NotEqual(0, first);
+            Lua("UIControlWrap.SetParent(" + second + ", GameWindowWrap.GetControlByKey(" + second + ", 'Item'), " + first + ")");
+            Assert.Equal(2, GameWindow.GetObject(first).transform.Cast<Transform>().Count(t => t.name == "Item" || t.name == "Body"));
+            Lua("GameWindowWrap.Close(" + first + ", false) GameWindowWrap.Close(" + second + ", false)");
+        }
+
+        // ---- helpers ----
+
+        private static string OpenCode(string bundle, string prefab, bool modal)
+        {
+            return @"local t = { log = {} }
+                function t:add(s) self.log[#self.log + 1] = s end
+                function t:__OnNativeShow(h) self:add('show' .. h) end
+                function t:__OnNativeHide() self:add('hide') end
+                function t:__OnNativeClose() self:add('close') end
+                local h = GameWindowWrap.AsyncShowWindow('" + bundle + "', '" + prefab + "', t, " + (modal ? "true" : "false") + @")
+                Wins[h] = t";
+        }
+
+        /// <summary>
+        /// Opens a window of uiasset/jobwnd whose load goes on (a missing prefab), returns its handle.
+        /// </summary>
+        private static int OpenLoading(string prefab)
+        {
+            return Convert.ToInt32(Lua(OpenCode("uiasset/jobwnd", prefab, false) + "\nreturn h"));
+        }
+
+        /// <summary>
+        /// What the window's Lua table was told, in order.
+        /// </summary>
+        private static string LogOf(int h)
+        {
+            return (string)Eval("table.concat(Wins[" + h + "].log, ',')");
+        }
+
+        private static void InFrame(string code)
+        {
+            Lua("InFrame = function() " + code + "\nend");
+            EngineHost.RunFrame();
+            Assert.Null(Eval("InFrame"));
+        }
+
+        /// <summary>
+        /// Runs until a tip window whose content starts as the text (up to a format item) is shown.
+        /// </summary>
+        private static GameObject WaitForDialog(string content)
+        {
+            string start = content.Split('{')[0];
+            GameObject found = null;
+            Assert.True(UiBoot.RunFor(() => (found = UnityEngine.Object.FindObjectsOfType<BasicTipWindow>()
+                .Select(w => w.gameObject).FirstOrDefault(w => w.activeInHierarchy
+                    && w.transform.Find("Content").GetComponent<UILabel>().text.StartsWith(start))) != null, 30), "no dialog " + content);
+            return found;
+        }
+
+        private static string PathOf(GameObject go)
+        {
+            return go.transform.parent == null ? go.name : PathOf(go.transform.parent.gameObject) + "/" + go.name;
+        }
+
+        /// <summary>
+        /// Opens a window of the bundle uiasset/jobwnd from Lua, with a table that logs the native
+        /// calls, and runs until it is shown; returns its handle.
+        /// </summary>
+        private static int Open(string prefab, bool modal)
+        {
+            int h = Convert.ToInt32(Lua(OpenCode("uiasset/jobwnd", prefab, modal) + "\nreturn h"));
+            Assert.True(UiBoot.RunFor(() => GameWindow.GetObject(h) != null, 30), "window not shown");
+            return h;
+        }
+
+        private static object Lua(string code)
+        {
+            return UiBoot.Lua(code);
+        }
+
+        private static object Eval(string expression)
+        {
+            return UiBoot.Lua("return " + expression);
+        }
+
+        internal static readonly Dictionary<string, string> Bundles = new Dictionary<string, string>
+        {
+            { "uiasset/jobwnd/JobWnd", @"{ ""name"": ""JobWnd"", ""components"": [
+                { ""type"": ""UIPanel"" },
+                { ""type"": ""ControllerTable"", ""fields"": { ""Controls"": [
+                    { ""Key"": ""Title"", ""Value"": ""Body/Title"" }, { ""Key"": ""Ok"", ""Value"": ""Body/Ok"" }, { ""Key"": ""Item"", ""Value"": ""Body/Item"" } ] } } ],
+              ""children"": [ { ""name"": ""Body"", ""children"": [
+                { ""name"": ""Title"", ""position"": [0, 100, 0], ""components"": [ { ""type"": ""UILabel"", ""fields"": { ""width"": 300, ""height"": 40 } } ] },
+                { ""name"": ""Ok"", ""position"": [0, -100, 0], ""components"": [
+                    { ""type"": ""UISprite"", ""fields"": { ""width"": 200, ""height"": 60 } },
+                    { ""type"": ""BoxCollider"", ""fields"": { ""size"": [200, 60, 0] } } ] },
+                { ""name"": ""Item"", ""components"": [ { ""type"": ""UIWidget"", ""fields"": { ""width"": 50, ""height"": 50 } } ],
+                  ""children"": [ { ""name"": ""Icon"", ""components"": [ { ""type"": ""UISprite"" } ] } ] } ] } ] }" },
+            { "uiasset/late/Late", @"{ ""name"": ""Late"", ""components"": [ { ""type"": ""UIPanel"" } ] }" },
+        };
+    }
+}
