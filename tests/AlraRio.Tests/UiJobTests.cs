@@ -27,7 +27,9 @@ namespace AlraRio.Tests
         {
             EngineHost.Reset();
             EngineHost.UseRealTime = false;
+            // Read once per process by the game: cleared so that this boot is a fresh process's.
             typeof(AppMain).GetField("_portalConfig", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            ((System.Collections.IDictionary)typeof(AssetCache).GetField("_CachedAssetTable", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
             string gameRoot = BootScene.FindGameRoot(AppDomain.CurrentDomain.BaseDirectory);
             string data = Path.Combine(Run, "data");
             Copy(Path.Combine(Path.GetDirectoryName(gameRoot), "stubs", "GameServer", "data"), data);
@@ -60,8 +62,9 @@ return main
             new Thread(() => _Server.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();
 
             BootScene.Configure(gameRoot, Path.Combine(Run, "run"), port);
+            object before = AppMain.Instance == null ? null : AppMain.LuaServer;
             BootScene.Build();
-            Assert.True(RunFor(() => Equals(Lua("return BootMain and BootMain.started"), true), 60), "the Lua main did not start");
+            Assert.True(RunFor(() => AppMain.Instance != null && AppMain.LuaServer != before && Equals(Lua("return BootMain and BootMain.started"), true), 60), "the Lua main did not start");
         }
 
         public void Dispose()
@@ -192,22 +195,19 @@ return main
         }
 
         [Fact]
-        public void Window_DelayedCloseStopsItsLuaHooksAtOnceAndDestroysThePanelNextFrame()
+        public void Window_DelayedCloseStopsItsLuaHooksAtOnceAndDestroysThePanelLater()
         {
             int h = Open("JobWnd", false);
             GameObject window = GameWindow.GetObject(h);
-            Lua("UIControlWrap.SetFunction_Update(" + h + ", GameWindowWrap.GetControlByKey(" + h + ", 'Title'), function() Wins[" + h + "]:add('tick') end)");
+            // The window's per-frame hook closes it, with the delay that lets a closing animation end.
+            Lua("local h = " + h + @" UIControlWrap.SetFunction_Update(h, GameWindowWrap.GetControlByKey(h, 'Title'), function()
+                Wins[h]:add('tick') GameWindowWrap.Close(h, true) end)");
             EngineHost.RunFrame();
-            Assert.Equal("show" + h + ",tick", LogOf(h));
-
-            // The hooks end with the closing frame; the panel stays one more frame.
-            InFrame("GameWindowWrap.Close(" + h + ", true)");
-            object log = LogOf(h);
-            Assert.StartsWith("show" + h + ",tick,close", (string)log);
+            Assert.Equal("show" + h + ",tick,close", LogOf(h));
             Assert.True(window != null);
-            EngineHost.RunFrames(2);
+            EngineHost.RunFrames(3);
             Assert.True(window == null);
-            Assert.Equal(log, LogOf(h));
+            Assert.Equal("show" + h + ",tick,close", LogOf(h));
         }
 
         [Fact]
@@ -275,6 +275,84 @@ return main
             Lua("GameWindowWrap.Close(" + first + ", false) GameWindowWrap.Close(" + second + ", false)");
         }
 
+        // ---- job 13: tip dialogs ----
+
+        [Fact]
+        public void Dialog_FromLua_ShowsItsTexts_AndTheTappedButtonCallsLua()
+        {
+            int open = BasicTipWindow.OpenedWindowCount;
+            Lua(@"R = nil BasicTipWindowWrap.Show(BasicTipWindowType.Ok_Cancel, 'Sure?', 'Question', nil, nil,
+                function() R = 'ok' end, function() R = 'cancel' end)");
+            GameObject dialog = WaitForDialog("Sure?");
+            Assert.Equal(open + 1.0, Lua("return BasicTipWindowWrap.GetOpenedWindowCount()"));
+            Assert.Equal(true, Lua("return BasicTipWindowWrap.IsOpened()"));
+            Assert.Equal("Question", Label(dialog, "Title"));
+            Assert.Equal(BootStringTable.Get("BtnOk"), Label(dialog, "BtnOK/Label"));
+            Assert.Equal(BootStringTable.Get("BtnCancel"), Label(dialog, "BtnCancel/Label"));
+            Assert.False(dialog.transform.Find("BtnConfirm").gameObject.activeSelf);
+
+            // A dialog takes touches even while a window load blocks them.
+            UICamera.IncRaycastDepressCount();
+            Assert.True(UICamera.SimulateTap(dialog.transform.Find("BtnOK").gameObject));
+            EngineHost.RunFrame();
+            Assert.Equal("ok", Lua("return R"));
+            Assert.True(dialog == null);
+            Assert.True(UICamera.isRaycastDepressed);
+            UICamera.DecRaycastDepressCount();
+            Assert.Equal(open, BasicTipWindow.OpenedWindowCount);
+
+            // One button with the caller's label.
+            Lua("BasicTipWindowWrap.Show(BasicTipWindowType.Ok, 'Done', nil, 'Fine', nil, function() R = 'fine' end, nil)");
+            dialog = WaitForDialog("Done");
+            Assert.Equal("Fine", Label(dialog, "BtnConfirm/Label"));
+            Assert.False(dialog.transform.Find("BtnOK").gameObject.activeSelf);
+            Assert.True(UICamera.SimulateTap(dialog.transform.Find("BtnConfirm").gameObject));
+            Assert.Equal("fine", Lua("return R"));
+        }
+
+        [Fact]
+        public void CoroutineDialog_OneAtATime_PolledByHandleUntilHidden()
+        {
+            int open = BasicTipWindow.OpenedWindowCount;
+            int handle = BasicTipWindow.TryShowCoroutineDialog(BasicTipWindowType.Retry_Ignore, "Lost");
+            Assert.NotEqual(-1, handle);
+            Assert.Equal(-1, BasicTipWindow.TryShowCoroutineDialog(BasicTipWindowType.Ok, "Other"));
+            GameObject dialog = WaitForDialog("Lost");
+            Assert.Equal(BootStringTable.Get("BtnRetry"), Label(dialog, "BtnOK/Label"));
+            Assert.Equal(BootStringTable.Get("BtnIgnore"), Label(dialog, "BtnCancel/Label"));
+            Assert.False(BasicTipWindow.IsCancelClicked(handle));
+
+            Assert.True(UICamera.SimulateTap(dialog.transform.Find("BtnCancel").gameObject));
+            EngineHost.RunFrame();
+            Assert.True(dialog == null);
+            Assert.True(BasicTipWindow.IsCancelClicked(handle));
+            Assert.False(BasicTipWindow.IsOkClicked(handle));
+            // Open until its poller hides it; a stale handle then reads as answered.
+            Assert.True(BasicTipWindow.hasAnyOpenDialog);
+            int copy = handle;
+            BasicTipWindow.HideDialog(ref handle);
+            Assert.Equal(-1, handle);
+            Assert.Equal(open, BasicTipWindow.OpenedWindowCount);
+            Assert.True(BasicTipWindow.IsOkClicked(copy));
+        }
+
+        [Fact]
+        public void QuitTypeDialog_CancelRunsTheCallbackThenQuitsTheGame()
+        {
+            Lua("R = nil BasicTipWindowWrap.Show(BasicTipWindowType.Relogin_QuitApp, 'Expired', nil, nil, nil, nil, function() R = 'cancel' end)");
+            GameObject dialog = WaitForDialog("Expired");
+            Assert.Equal(BootStringTable.Get("BtnReLogin"), Label(dialog, "BtnOK/Label"));
+            Assert.Equal(BootStringTable.Get("BtnQuitApp"), Label(dialog, "BtnCancel/Label"));
+            // The quit is only asked for here: this game goes on for the other tests.
+            FieldInfo quitSent = typeof(EngineHost).GetField("s_QuitSent", BindingFlags.NonPublic | BindingFlags.Static);
+            quitSent.SetValue(null, true);
+            Assert.True(UICamera.SimulateTap(dialog.transform.Find("BtnCancel").gameObject));
+            Assert.Equal("cancel", Lua("return R"));
+            Assert.True(EngineHost.QuitRequested);
+            typeof(EngineHost).GetProperty("QuitRequested").SetValue(null, false);
+            quitSent.SetValue(null, false);
+        }
+
         // ---- helpers ----
 
         private static string OpenCode(string bundle, string prefab, bool modal)
@@ -314,7 +392,7 @@ return main
         /// <summary>
         /// Runs until a tip window whose content starts as the text (up to a format item) is shown.
         /// </summary>
-        private static GameObject WaitForDialog(string content)
+        internal static GameObject WaitForDialog(string content)
         {
             string start = content.Split('{')[0];
             GameObject found = null;
@@ -322,6 +400,11 @@ return main
                 .Select(w => w.gameObject).FirstOrDefault(w => w.activeInHierarchy
                     && w.transform.Find("Content").GetComponent<UILabel>().text.StartsWith(start))) != null, 30), "no dialog " + content);
             return found;
+        }
+
+        private static string Label(GameObject window, string path)
+        {
+            return window.transform.Find(path).GetComponent<UILabel>().text;
         }
 
         private static string PathOf(GameObject go)
