@@ -132,18 +132,19 @@ public class UIPanelWrap : UIControlWrap {
     public static void RemoveClipMoveEvent(int wndHandle, int ctrlHandle)
     {
         UIPanel ctrl = GameWindow.GetWindowControl<UIPanel>(wndHandle, ctrlHandle);
-        if (ctrl == null)
+        if (ctrl == null || ctrl.onClipMove == null)
         {
             return;
         }
         
-        // Lambdas have no name to unsubscribe by, so handlers are matched by the type name of
-        // their compiler-generated closure target. Renaming this class or AddClipMoveEvent breaks
-        // the match. Handlers added elsewhere are left alone.
+        // Lambdas have no name to unsubscribe by, so handlers are matched by the compiler-generated
+        // names, which hold "<AddClipMoveEvent>": the closure class for Mono's compiler, the
+        // lambda method for Roslyn's. Renaming this class or AddClipMoveEvent breaks the match.
+        // Handlers added elsewhere are left alone.
         foreach (var handle in ctrl.onClipMove.GetInvocationList())
         {
             UnityEngine.Debug.Log("RemoveClipMoveEvent:" + handle.Target.ToString());
-            if (handle.Target.ToString().StartsWith("UIPanelWrap+<AddClipMoveEvent>"))
+            if ((handle.Target + handle.Method.Name).Contains("<AddClipMoveEvent>"))
             {
                 // Removing during the loop is allowed because GetInvocationList returns a copy.
                 ctrl.onClipMove -= (UIPanel.OnClippingMoved)handle;

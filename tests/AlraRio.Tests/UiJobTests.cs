@@ -46,6 +46,10 @@ return main
                 Directory.CreateDirectory(Path.GetDirectoryName(file));
                 File.WriteAllText(file, prefab.Value);
             }
+            Directory.CreateDirectory(Path.Combine(data, "uiasset", "lang"));
+            File.WriteAllText(Path.Combine(data, "uiasset", "lang", "lang.bytes"), "KEY,English\nTITLE,Hello\\nWorld\n");
+            File.WriteAllBytes(Path.Combine(data, "uiasset", "skin", "skin.png"), new Texture2D(8, 4).EncodeToPNG());
+            File.Copy(Path.Combine(gameRoot, "Resources", "Replace", "MRazor_HKS_Xbold.ttf"), Path.Combine(data, "uiasset", "font", "font.ttf"));
 
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -353,6 +357,98 @@ return main
             quitSent.SetValue(null, false);
         }
 
+        // ---- job 14: controls ----
+
+        [Fact]
+        public void Controls_FromLua_LabelSpriteInputToggleBarSliderGridClipAtlasLocalization()
+        {
+            Transform w = OpenControls();
+            Lua(@"
+                UILabelWrap.SetText(H, C('Label'), 'a\\nb')
+                UIInputWrap.AddOnChange(H, C('Input'), function(v) Got.input = v end)
+                UIInputWrap.SetValue(H, C('Input'), 'typed')
+                UIToggleWrap.SetValue(H, C('Toggle'), true)
+                UIProgressBarWrap.AddOnChange(H, C('Bar'), function(v) Got.bar = v end)
+                UIProgressBarWrap.SetValue(H, C('Bar'), 1.5)
+                UISliderWrap.SetValue(H, C('Slider'), 0.25)
+                UIGridWrap.Reposition(H, C('Grid'), false)
+                UIPanelWrap.AddClipMoveEvent(H, C('Clip'), function(x, y) Got.clip = string.format('%g,%g', x, y) end)
+                UIPanelWrap.SetClipOffset(H, C('Clip'), { x = 30, y = -10 })
+                UIControlWrap.SetPosition(H, C('Label'), { x = 5, y = 6, z = 0 })
+                UIControlWrap.SetActive(H, C('Toggle'), false)
+                UIMonoBehaviour.SetEnabled(H, C('Input'), 'UIInput', false)
+                AssetManager.AsyncLoadAssetBundle('uiasset/skin', function(ref)
+                    UIAtlasWrap.ReplaceTexture(ref, ref, 'skin')
+                    UISpriteWrap.SetAltas(H, C('Sprite'), 'SkinAtlas')
+                    UISpriteWrap.SetSpriteName(H, C('Sprite'), 'star')
+                    UISpriteWrap.ResetSize(H, C('Sprite'))
+                    Got.skin = true
+                end)
+                UITextureWrap.SetTextureAsync(H, C('Tex'), 'uiasset/skin', 'skin', AssetResourceType.Texture)
+                AssetManager.AsyncLoadAssetBundle('uiasset/font', function(ref)
+                    ref:UnloadRawData()
+                    FontWrap.ReplaceBundleFont(ref, 'Font', ref, 'font')
+                    FontWrap.ReplaceAllLabelUIFont(H, 0, ref, 'Font')
+                    Got.font = true
+                end)
+                AssetManager.AsyncLoadAssetBundle('uiasset/lang', function(ref)
+                    GameLocalizationWrap.LoadLanguage('English', ref, 'lang')
+                    UILabelWrap.SetTextKey(H, C('Title'), 'TITLE')
+                    Got.lang = true
+                end)");
+            Assert.True(UiBoot.RunFor(() => Equals(Eval("Got.skin and Got.lang and Got.font"), true), 30));
+
+            Assert.Equal("a\nb", w.Find("Label").GetComponent<UILabel>().text);
+            Assert.Equal(new Vector3(5, 6, 0), w.Find("Label").localPosition);
+            Assert.Equal("typed", Eval("Got.input"));
+            Assert.Equal(1.0, Eval("Got.bar"));
+            Assert.Equal(0.25, Convert.ToDouble(Eval("UISliderWrap.GetValue(H, C('Slider'))")), 3);
+            Assert.True(w.Find("Toggle").GetComponent<UIToggle>().value);
+            Assert.False(w.Find("Toggle").gameObject.activeSelf);
+            Assert.Equal(new[] { 0f, 50f, 100f }, w.Find("Grid").Cast<Transform>().Select(t => t.localPosition.x));
+            Assert.Equal("30,-10", Eval("Got.clip"));
+            Assert.False(Convert.ToBoolean(Eval("UIMonoBehaviour.GetEnabled(H, C('Input'), 'UIInput')")));
+            UISprite sprite = w.Find("Sprite").GetComponent<UISprite>();
+            Assert.Equal("SkinAtlas", sprite.atlas.name);
+            Assert.Equal(32, sprite.width);
+            Assert.Equal(16, sprite.height);
+            Assert.Equal(8, sprite.atlas.texture.width);
+            Assert.Equal("Hello\nWorld", w.Find("Title").GetComponent<UILabel>().text);
+            Assert.True(UiBoot.RunFor(() => w.Find("Tex").GetComponent<UITexture>().mainTexture != null, 30));
+            Lua("UITextureWrap.ResetSize(H, C('Tex'))");
+            Assert.Equal(new Vector2(8, 4), w.Find("Tex").GetComponent<UITexture>().localSize);
+            Assert.All(w.GetComponentsInChildren<UILabel>(true), l => Assert.Equal("font", l.bitmapFont.dynamicFont.name));
+            Lua("GameWindowWrap.Close(H, false)");
+        }
+
+        [Fact]
+        public void PanelClipMoveEvents_RemovedFromLua_OtherHandlersStay()
+        {
+            UIPanel clip = OpenControls().Find("Clip").GetComponent<UIPanel>();
+            int others = 0;
+            clip.onClipMove += p => others++;
+            Lua(@"Got.n = 0
+                UIPanelWrap.AddClipMoveEvent(H, C('Clip'), function() Got.n = Got.n + 1 end)
+                UIPanelWrap.AddClipMoveEvent(H, C('Clip'), function() Got.n = Got.n + 1 end)
+                UIPanelWrap.SetClipOffset(H, C('Clip'), { x = 1, y = 0 })
+                UIPanelWrap.RemoveClipMoveEvent(H, C('Clip'))
+                UIPanelWrap.SetClipOffset(H, C('Clip'), { x = 2, y = 0 })
+                UIPanelWrap.RemoveClipMoveEvent(H, 0)");
+            Assert.Equal(2.0, Eval("Got.n"));
+            Assert.Equal(2, others);
+            Lua("GameWindowWrap.Close(H, false)");
+        }
+
+        /// <summary>
+        /// Opens the window of controls; Lua's H is its handle, C(key) a control's handle, Got a table.
+        /// </summary>
+        private static Transform OpenControls()
+        {
+            int h = Open("Controls", false, "uiasset/controls");
+            Lua("H = " + h + " function C(k) return GameWindowWrap.GetControlByKey(H, k) end Got = {}");
+            return GameWindow.GetObject(h).transform;
+        }
+
         // ---- helpers ----
 
         private static string OpenCode(string bundle, string prefab, bool modal)
@@ -416,9 +512,9 @@ return main
         /// Opens a window of the bundle uiasset/jobwnd from Lua, with a table that logs the native
         /// calls, and runs until it is shown; returns its handle.
         /// </summary>
-        private static int Open(string prefab, bool modal)
+        private static int Open(string prefab, bool modal, string bundle = "uiasset/jobwnd")
         {
-            int h = Convert.ToInt32(Lua(OpenCode("uiasset/jobwnd", prefab, modal) + "\nreturn h"));
+            int h = Convert.ToInt32(Lua(OpenCode(bundle, prefab, modal) + "\nreturn h"));
             Assert.True(UiBoot.RunFor(() => GameWindow.GetObject(h) != null, 30), "window not shown");
             return h;
         }
@@ -447,6 +543,26 @@ return main
                 { ""name"": ""Item"", ""components"": [ { ""type"": ""UIWidget"", ""fields"": { ""width"": 50, ""height"": 50 } } ],
                   ""children"": [ { ""name"": ""Icon"", ""components"": [ { ""type"": ""UISprite"" } ] } ] } ] } ] }" },
             { "uiasset/late/Late", @"{ ""name"": ""Late"", ""components"": [ { ""type"": ""UIPanel"" } ] }" },
+            { "uiasset/controls/Controls", @"{ ""name"": ""Controls"", ""components"": [ { ""type"": ""UIPanel"" } ],
+              ""children"": [
+                { ""name"": ""Label"", ""components"": [ { ""type"": ""UILabel"", ""fields"": { ""width"": 200, ""height"": 40 } } ] },
+                { ""name"": ""Title"", ""components"": [ { ""type"": ""UILabel"", ""fields"": { ""width"": 200, ""height"": 40 } } ] },
+                { ""name"": ""Sprite"", ""components"": [ { ""type"": ""UISprite"" } ] },
+                { ""name"": ""Tex"", ""components"": [ { ""type"": ""UITexture"" } ] },
+                { ""name"": ""Input"", ""components"": [ { ""type"": ""UIInput"", ""fields"": { ""label"": ""Input/Text"" } }, { ""type"": ""BoxCollider"" } ],
+                  ""children"": [ { ""name"": ""Text"", ""components"": [ { ""type"": ""UILabel"" } ] } ] },
+                { ""name"": ""Toggle"", ""components"": [ { ""type"": ""UIToggle"", ""fields"": { ""activeSprite"": ""Toggle/Check"" } } ],
+                  ""children"": [ { ""name"": ""Check"", ""components"": [ { ""type"": ""UISprite"" } ] } ] },
+                { ""name"": ""Bar"", ""components"": [ { ""type"": ""UIProgressBar"", ""fields"": { ""mFG"": ""Bar/Fg"", ""mValue"": 0 } } ],
+                  ""children"": [ { ""name"": ""Fg"", ""components"": [ { ""type"": ""UISprite"", ""fields"": { ""width"": 200, ""height"": 20 } } ] } ] },
+                { ""name"": ""Slider"", ""components"": [ { ""type"": ""UISlider"", ""fields"": { ""mFG"": ""Slider/Fg"" } } ],
+                  ""children"": [ { ""name"": ""Fg"", ""components"": [ { ""type"": ""UISprite"", ""fields"": { ""width"": 200, ""height"": 20 } } ] } ] },
+                { ""name"": ""Grid"", ""components"": [ { ""type"": ""UIGrid"", ""fields"": { ""cellWidth"": 50, ""cellHeight"": 50 } } ],
+                  ""children"": [ { ""name"": ""A"" }, { ""name"": ""B"" }, { ""name"": ""C"" } ] },
+                { ""name"": ""Clip"", ""components"": [ { ""type"": ""UIPanel"", ""fields"": { ""depth"": 1, ""clipping"": ""SoftClip"", ""baseClipRegion"": [0, 0, 200, 100] } } ] } ] }" },
+            { "uiasset/skin/SkinAtlas", @"{ ""name"": ""SkinAtlas"", ""components"": [ { ""type"": ""UIAtlas"", ""fields"": { ""_Sprites"": [
+                { ""name"": ""star"", ""width"": 32, ""height"": 16 } ] } } ] }" },
+            { "uiasset/font/Font", @"{ ""name"": ""Font"", ""components"": [ { ""type"": ""UIFont"" } ] }" },
         };
     }
 }
