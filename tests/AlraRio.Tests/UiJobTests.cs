@@ -445,8 +445,96 @@ return main
         private static Transform OpenControls()
         {
             int h = Open("Controls", false, "uiasset/controls");
+            // Touches come back 0.6 s after the load.
+            Assert.True(UICamera.isRaycastDepressed);
+            EngineHost.RunFrames(38);
+            Assert.False(UICamera.isRaycastDepressed);
             Lua("H = " + h + " function C(k) return GameWindowWrap.GetControlByKey(H, k) end Got = {}");
             return GameWindow.GetObject(h).transform;
+        }
+
+        // ---- job 17: effects and tweens ----
+
+        [Fact]
+        public void Effects_FromLua_CaptionTweensShakeBlink_AndTheButtonSquash()
+        {
+            Transform w = OpenControls();
+            Lua(@"Got.caption = {}
+                local e = UILabelWrap.AddLabelEffectOneByOne(H, C('Label'))
+                e:Initialize('Hi [ff0000]you[-]', function() Got.start = true end,
+                    function(t) Got.caption[#Got.caption + 1] = t end, function() Got.done = true end, 0.1)
+                UITweenWrap.Anim_TweenA(H, C('Sprite'), 0.5, 0.1, 1, 0, UTweenEaseType.LinearNone, function() Got.alpha = true end)
+                UILabelWrap.Anim_TweenLabelIntVal(H, C('Title'), 'x{0}', 0.5, 0, 0, 200, UTweenEaseType.LinearNone, function() Got.count = true end)
+                UIProgressBarWrap.Anim_TweenSlider(H, C('Bar'), 0.5, 0, 0, 0.75, UTweenEaseType.QuadraticOut, function() Got.bar = true end)
+                UIWidgetWrap.Anim_ShakeOnce(H, C('Tex'), { x = 10, y = 0, z = 0 }, 0.3)
+                UIWidgetWrap.Anim_BlinkLabel(H, C('Title'), 1, 0.2)");
+            UIWidget sprite = w.Find("Sprite").GetComponent<UIWidget>();
+            EngineHost.RunFrames(3);
+            Assert.Equal(1f, sprite.alpha);
+            EngineHost.RunFrames(12);
+            // A quarter second in: 0.15 s of the alpha tween after its delay, two caption steps.
+            Assert.Equal(0.7f, sprite.alpha, 2);
+            Assert.Equal(",H,Hi", Eval("table.concat(Got.caption, ',')"));
+            Assert.Equal(true, Eval("Got.start"));
+            Assert.NotEqual(Vector3.zero, w.Find("Tex").localPosition);
+            Assert.Null(Eval("Got.done"));
+            Assert.True(UiBoot.RunFor(() => Equals(Eval("Got.done and Got.alpha and Got.count and Got.bar"), true), 10));
+
+            // The caption takes each colour tag in one step with the character before it; each
+            // tween ends on its value.
+            Assert.Equal(",H,Hi,Hi [ff0000],Hi [ff0000]y,Hi [ff0000]yo,Hi [ff0000]you[-]", Eval("table.concat(Got.caption, ',')"));
+            Assert.Equal(0f, sprite.alpha);
+            Assert.Equal("x200", w.Find("Title").GetComponent<UILabel>().text);
+            Assert.Equal(0.75f, w.Find("Bar").GetComponent<UIProgressBar>().value, 3);
+            Assert.Equal(Vector3.zero, w.Find("Tex").localPosition);
+            Assert.Null(w.Find("Tex").GetComponent<ShakeOnceFunction>());
+            UILabel title = w.Find("Title").GetComponent<UILabel>();
+            Assert.InRange(title.alpha, 0.2f, 0.99f);
+            Lua("UIWidgetWrap.StopAnim(H, C('Title'), UIAnimType.BlinkLabel)");
+            Assert.Equal(1f, title.alpha);
+
+            // A button with the click effect squashes on a tap and springs back.
+            Lua("UIControlWrap.BindBehavour(H, C('Input'), 'ButtonClickEffectFunction')");
+            Transform button = w.Find("Input");
+            Assert.True(UICamera.SimulateTap(button.gameObject));
+            EngineHost.RunFrames(3);
+            Assert.Equal(0.95f, button.localScale.x, 2);
+            EngineHost.RunFrames(5);
+            Assert.Equal(Vector3.one, button.localScale);
+
+            Lua("GameWindowWrap.Close(H, false)");
+        }
+
+        [Fact]
+        public void TapEffect_PlaysWhereTheScreenIsTouched_AndReusesFinishedAnimations()
+        {
+            Transform effector = GameObject.Find("UI Root/TouchEffector").transform;
+            Camera main = effector.GetComponent<TouchEffect>().MainCamera;
+            ParticleSystem particle = effector.GetComponentInChildren<ParticleSystem>();
+            Vector3 at = new Vector3(300, 200, 0);
+            Input.SetMouse(at, true);
+            EngineHost.RunFrame();
+            Transform first = effector.Find("SS_0");
+            Assert.True(first.GetComponent<SSUIWidget>().IsPlaying());
+            Assert.Equal(main.ScreenToWorldPoint(at), first.position);
+            Assert.True(particle.enableEmission);
+            Input.SetMouse(at, false);
+            EngineHost.RunFrame();
+            Assert.False(particle.enableEmission);
+
+            // A tap while the first still plays takes a second animation; once both end, a tap
+            // reuses one of them.
+            Input.SetMouse(at + new Vector3(50, 0, 0), true);
+            EngineHost.RunFrame();
+            Input.SetMouse(at, false);
+            EngineHost.RunFrames(60);
+            Assert.False(first.GetComponent<SSUIWidget>().IsPlaying());
+            Input.SetMouse(at + new Vector3(0, 80, 0), true);
+            EngineHost.RunFrame();
+            Input.SetMouse(at, false);
+            EngineHost.RunFrame();
+            Assert.Equal(2, effector.GetComponentsInChildren<SSUIWidget>(true).Length);
+            Assert.Contains(effector.GetComponentsInChildren<SSUIWidget>(true), ss => ss.transform.position == main.ScreenToWorldPoint(at + new Vector3(0, 80, 0)));
         }
 
         // ---- helpers ----
