@@ -537,6 +537,67 @@ return main
             Assert.Contains(effector.GetComponentsInChildren<SSUIWidget>(true), ss => ss.transform.position == main.ScreenToWorldPoint(at + new Vector3(0, 80, 0)));
         }
 
+        // ---- job 18: screen layout ----
+
+        [Fact]
+        public void Layout_FollowsTheScreen_CenterLayoutAndCutoutFromLua()
+        {
+            Camera main = AppMain.Instance.AppHolder.GetComponent<GameInit>().MainCamera;
+            Camera sub = AppMain.Instance.AppHolder.GetComponent<GameInit>().SubCamera;
+            int screenW = Screen.width, screenH = Screen.height;
+            try
+            {
+                // A wide screen (2436 x 1125): the root widens to 640 * 2436 / 1125, and the
+                // window's background and scaled widgets follow.
+                Screen.SetResolution(2436, 1125, false);
+                EngineHost.RunFrame();
+                Assert.Equal("1385,640,1386", Eval("(function() local w, h = UIControlWrap.GetRootSize() return w .. ',' .. h .. ',' .. math.floor(UIControlWrap.GetRootManualSize().x) end)()"));
+                Transform w = GameWindow.GetObject(Open("Layout", false)).transform;
+                EngineHost.RunFrame();
+                UIWidget bg = w.Find("Bg").GetComponent<UIWidget>();
+                Assert.Equal(1386, bg.width);
+                Assert.Equal(25, bg.gameObject.layer);
+                UIWidget fill = w.Find("Fill").GetComponent<UIWidget>();
+                Assert.Equal(new Vector2(1385, 780), new Vector2(fill.width, fill.height));
+                Assert.Equal(-100f, w.Find("Side").localPosition.x);
+
+                // Centred: the design width, the main camera narrowed to 1.775, shades at the sides.
+                Lua("LayoutManager.ChangeLayout(LayoutType.Center)");
+                EngineHost.RunFrame();
+                Assert.Equal(1, PlayerPrefs.GetInt("WideScreenLayout", 0));
+                Assert.Equal(1136f, UIControlWrap.GetRootSize().x);
+                Assert.Equal(0.0901f, main.rect.x, 3);
+                Assert.Equal(0.8197f, main.rect.width, 3);
+                Assert.True(sub.gameObject.activeSelf);
+                GameObject shade = GameObject.Find("UI Root/BottomLayerShade(Clone)");
+                Assert.Equal(134, shade.GetComponent<BottomLayerShade>().texLeft.height);
+                Assert.Equal(23, shade.layer);
+
+                // Back to the wide layout on a phone with a 132-pixel cutout (the cutout config).
+                Lua("LayoutManager.ChangeLayout(LayoutType.Widescreen) LayoutManager.UpdateCutoutConfig('[{\"m\": \"" + SystemInfo.deviceModel + "\", \"c\": 132}]')");
+                EngineHost.RunFrame();
+                Assert.True(shade == null);
+                Assert.Equal(true, Eval("LayoutManager.IsCutoutScreen"));
+                Assert.Equal(0.0271f, main.rect.x, 3);
+                Assert.Equal(0.9458f, main.rect.width, 3);
+                Assert.Equal(1311f, UIControlWrap.GetRootManualSize().x);
+                Assert.True(File.Exists(AssetManager.persistDir + "/config/cutout.dat"));
+                int again = Open("Layout", false);
+                EngineHost.RunFrame();
+                // Pinned to the left edge of the virtual width: -1311 / 2 + 100 / 2 + 2.
+                Assert.Equal(-603.5f, GameWindow.GetObject(again).transform.Find("Side").localPosition.x);
+                Lua("GameWindowWrap.Close(" + again + ", false) LayoutManager.UpdateCutoutConfig('[]')");
+                Assert.Equal(false, Eval("LayoutManager.IsCutoutScreen"));
+                Lua("GameWindowWrap.Close(" + GameWindow.GetObjectHandle(w.gameObject) + ", false)");
+            }
+            finally
+            {
+                Lua("LayoutManager.ChangeLayout(LayoutType.Widescreen)");
+                Screen.SetResolution(screenW, screenH, false);
+                EngineHost.RunFrame();
+            }
+        }
+
         // ---- helpers ----
 
         private static string OpenCode(string bundle, string prefab, bool modal)
@@ -648,6 +709,14 @@ return main
                 { ""name"": ""Grid"", ""components"": [ { ""type"": ""UIGrid"", ""fields"": { ""cellWidth"": 50, ""cellHeight"": 50 } } ],
                   ""children"": [ { ""name"": ""A"" }, { ""name"": ""B"" }, { ""name"": ""C"" } ] },
                 { ""name"": ""Clip"", ""components"": [ { ""type"": ""UIPanel"", ""fields"": { ""depth"": 1, ""clipping"": ""SoftClip"", ""baseClipRegion"": [0, 0, 200, 100] } } ] } ] }" },
+            { "uiasset/jobwnd/Layout", @"{ ""name"": ""Layout"", ""components"": [ { ""type"": ""UIPanel"" } ],
+              ""children"": [
+                { ""name"": ""Bg"", ""components"": [
+                    { ""type"": ""UITexture"", ""fields"": { ""width"": 1136, ""height"": 640, ""keepAspectRatio"": ""BasedOnHeight"" } },
+                    { ""type"": ""BackgroundAdapter"", ""fields"": { ""AutoCreatePanel"": false } } ] },
+                { ""name"": ""Fill"", ""components"": [ { ""type"": ""UIWidget"", ""fields"": { ""width"": 1136, ""height"": 640 } }, { ""type"": ""ScaleManager"" } ] },
+                { ""name"": ""Side"", ""position"": [-100, 0, 0], ""components"": [
+                    { ""type"": ""UIWidget"", ""fields"": { ""width"": 100, ""height"": 50 } }, { ""type"": ""UIPositionAdapter"" } ] } ] }" },
             { "uiasset/skin/SkinAtlas", @"{ ""name"": ""SkinAtlas"", ""components"": [ { ""type"": ""UIAtlas"", ""fields"": { ""_Sprites"": [
                 { ""name"": ""star"", ""width"": 32, ""height"": 16 } ] } } ] }" },
             { "uiasset/font/Font", @"{ ""name"": ""Font"", ""components"": [ { ""type"": ""UIFont"" } ] }" },
