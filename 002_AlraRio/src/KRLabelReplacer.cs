@@ -144,6 +144,7 @@ public class KRLabelReplacer : MonoBehaviour
 
     void Awake()
     {
+        _targetLabel = GetComponent<UILabel>();
     }
 
     /// <summary>

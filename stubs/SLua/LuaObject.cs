@@ -613,6 +613,29 @@ return index, newindex";
             {
                 return LuaDLL.lua_tobytes(l, p);
             }
+            if (t.IsArray && lt != LuaTypes.LUA_TUSERDATA)
+            {
+                // An array: a Lua table of its elements, or (a params array) the arguments from p on.
+                Type e = t.GetElementType();
+                int at = p > 0 ? p : LuaDLL.lua_gettop(l) + p + 1;
+                bool table = lt == LuaTypes.LUA_TTABLE;
+                int n = table ? (int)LuaDLL.lua_rawlen(l, at) : LuaDLL.lua_gettop(l) - at + 1;
+                Array a = Array.CreateInstance(e, n);
+                for (int i = 0; i < n; i++)
+                {
+                    if (table)
+                    {
+                        LuaDLL.lua_rawgeti(l, at, i + 1);
+                        a.SetValue(checkVar(l, -1, e), i);
+                        LuaDLL.lua_pop(l, 1);
+                    }
+                    else
+                    {
+                        a.SetValue(checkVar(l, at + i, e), i);
+                    }
+                }
+                return a;
+            }
             object o;
             if (tryUserdata(l, p, out o) && (o == null || t.IsInstanceOfType(o)))
             {

@@ -47,7 +47,7 @@ return main
                 File.WriteAllText(file, prefab.Value);
             }
             Directory.CreateDirectory(Path.Combine(data, "uiasset", "lang"));
-            File.WriteAllText(Path.Combine(data, "uiasset", "lang", "lang.bytes"), "KEY,English\nTITLE,Hello\\nWorld\n");
+            File.WriteAllText(Path.Combine(data, "uiasset", "lang", "lang.bytes"), "KEY,English\nTITLE,Hello\\nWorld\nHI,Hi {0}\n");
             File.WriteAllBytes(Path.Combine(data, "uiasset", "skin", "skin.png"), new Texture2D(8, 4).EncodeToPNG());
             File.Copy(Path.Combine(gameRoot, "Resources", "Replace", "MRazor_HKS_Xbold.ttf"), Path.Combine(data, "uiasset", "font", "font.ttf"));
 
@@ -598,6 +598,34 @@ return main
             }
         }
 
+        // ---- job 19: text ----
+
+        [Fact]
+        public void Text_TraditionalLabelsLocalizationBootStringsAndTheKoreanLabelSettings()
+        {
+            Transform w = OpenControls();
+            Lua(@"UILabelWrap.SetText(H, C('Label'), '简体 绦带 绛红')
+                Got.boot = BootStringTable.Get('BtnRetry')
+                GameWindowWrap.GetControlGameObject(C('Kr')):BroadcastMessage('StartReplace')
+                AssetManager.AsyncLoadAssetBundle('uiasset/lang', function(ref)
+                    GameLocalizationWrap.LoadLanguage('English', ref, 'lang')
+                    UILabelWrap.SetTextKey(H, C('Title'), 'NONE')
+                    Got.hi = GameLocalizationWrap.Format('HI', 'Ann')
+                end)");
+            Assert.True(UiBoot.RunFor(() => Eval("Got.hi") != null, 30));
+            // The game is the traditional-Chinese build: labels show the traditional characters.
+            Assert.Equal("簡體 絛帶 絳紅", w.Find("Label").GetComponent<UILabel>().text);
+            Assert.Equal(BootStringTable.Get("BtnRetry"), Eval("Got.boot"));
+            Assert.Equal("miss NONE", w.Find("Title").GetComponent<UILabel>().text);
+            Assert.Equal("Hi Ann", Eval("Got.hi"));
+            UILabel kr = w.Find("Kr").GetComponent<UILabel>();
+            Assert.Equal(30, kr.fontSize);
+            Assert.Equal(250, kr.width);
+            Assert.Equal(UILabel.Overflow.ResizeHeight, kr.overflowMethod);
+            Assert.Equal(new Vector3(12, 7, 0), kr.transform.localPosition);
+            Lua("GameWindowWrap.Close(H, false)");
+        }
+
         // ---- helpers ----
 
         private static string OpenCode(string bundle, string prefab, bool modal)
@@ -708,6 +736,8 @@ return main
                   ""children"": [ { ""name"": ""Fg"", ""components"": [ { ""type"": ""UISprite"", ""fields"": { ""width"": 200, ""height"": 20 } } ] } ] },
                 { ""name"": ""Grid"", ""components"": [ { ""type"": ""UIGrid"", ""fields"": { ""cellWidth"": 50, ""cellHeight"": 50 } } ],
                   ""children"": [ { ""name"": ""A"" }, { ""name"": ""B"" }, { ""name"": ""C"" } ] },
+                { ""name"": ""Kr"", ""position"": [0, 7, 0], ""components"": [ { ""type"": ""UILabel"", ""fields"": { ""fontSize"": 20 } },
+                    { ""type"": ""KRLabelReplacer"", ""fields"": { ""mFontSize"": 30, ""mWidth"": 250, ""mPosX"": 12, ""mOverflow"": ""ResizeHeight"" } } ] },
                 { ""name"": ""Clip"", ""components"": [ { ""type"": ""UIPanel"", ""fields"": { ""depth"": 1, ""clipping"": ""SoftClip"", ""baseClipRegion"": [0, 0, 200, 100] } } ] } ] }" },
             { "uiasset/jobwnd/Layout", @"{ ""name"": ""Layout"", ""components"": [ { ""type"": ""UIPanel"" } ],
               ""children"": [
