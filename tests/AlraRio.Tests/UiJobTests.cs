@@ -33,13 +33,6 @@ namespace AlraRio.Tests
             string gameRoot = BootScene.FindGameRoot(AppDomain.CurrentDomain.BaseDirectory);
             string data = Path.Combine(Run, "data");
             Copy(Path.Combine(Path.GetDirectoryName(gameRoot), "stubs", "GameServer", "data"), data);
-            // The Lua main runs the function InFrame once, inside a frame, when a test sets it.
-            File.WriteAllText(Path.Combine(data, "lua", "main.lua"), @"local main = { started = false }
-BootMain = main
-function main:Start() self.started = true end
-function main:Update() local f = InFrame InFrame = nil if f then f() end end
-return main
-");
             foreach (KeyValuePair<string, string> prefab in UiJobTests.Bundles)
             {
                 string file = Path.Combine(data, prefab.Key + ".prefab");
@@ -232,7 +225,7 @@ return main
         {
             int h = OpenLoading("Missing");
             GameObject dialog = WaitForDialog(BootStringTable.Get("ResourceError"));
-            Assert.True(BootScene.Tap(PathOf(dialog) + "/BtnOK"));
+            Assert.True(UICamera.SimulateTap(dialog.transform.Find("BtnOK").gameObject));
             EngineHost.RunFrame();
             Assert.True(UICamera.isRaycastDepressed);
             EngineHost.RunFrames(40);
@@ -241,7 +234,7 @@ return main
             // Still missing: asked again. Closed meanwhile, the retry shows nothing.
             dialog = WaitForDialog(BootStringTable.Get("ResourceError"));
             Lua("GameWindowWrap.Close(" + h + ", false)");
-            Assert.True(BootScene.Tap(PathOf(dialog) + "/BtnOK"));
+            Assert.True(UICamera.SimulateTap(dialog.transform.Find("BtnOK").gameObject));
             EngineHost.RunFrames(200);
             Assert.False(BasicTipWindow.hasAnyOpenDialog);
             Assert.Equal("close", LogOf(h));
@@ -256,12 +249,12 @@ return main
             EngineHost.RunFrames(180);
             Assert.Equal(1, BasicTipWindow.OpenedWindowCount);
 
-            Assert.True(BootScene.Tap(PathOf(busy) + "/BtnConfirm"));
+            Assert.True(UICamera.SimulateTap(busy.transform.Find("BtnConfirm").gameObject));
             EngineHost.RunFrames(5);
             Assert.False(UICamera.isRaycastDepressed);
             GameObject dialog = WaitForDialog(BootStringTable.Get("ResourceError"));
             Lua("GameWindowWrap.Close(" + h + ", false)");
-            Assert.True(BootScene.Tap(PathOf(dialog) + "/BtnOK"));
+            Assert.True(UICamera.SimulateTap(dialog.transform.Find("BtnOK").gameObject));
             EngineHost.RunFrames(60);
             Assert.False(BasicTipWindow.hasAnyOpenDialog);
         }
@@ -655,17 +648,10 @@ return main
             return (string)Eval("table.concat(Wins[" + h + "].log, ',')");
         }
 
-        private static void InFrame(string code)
-        {
-            Lua("InFrame = function() " + code + "\nend");
-            EngineHost.RunFrame();
-            Assert.Null(Eval("InFrame"));
-        }
-
         /// <summary>
         /// Runs until a tip window whose content starts as the text (up to a format item) is shown.
         /// </summary>
-        internal static GameObject WaitForDialog(string content)
+        private static GameObject WaitForDialog(string content)
         {
             string start = content.Split('{')[0];
             GameObject found = null;
@@ -680,14 +666,9 @@ return main
             return window.transform.Find(path).GetComponent<UILabel>().text;
         }
 
-        private static string PathOf(GameObject go)
-        {
-            return go.transform.parent == null ? go.name : PathOf(go.transform.parent.gameObject) + "/" + go.name;
-        }
-
         /// <summary>
-        /// Opens a window of the bundle uiasset/jobwnd from Lua, with a table that logs the native
-        /// calls, and runs until it is shown; returns its handle.
+        /// Opens a window of the bundle from Lua, with a table that logs the native calls, and runs
+        /// until it is shown; returns its handle.
         /// </summary>
         private static int Open(string prefab, bool modal, string bundle = "uiasset/jobwnd")
         {
