@@ -449,7 +449,7 @@ namespace AlraRio.Tests
         // ---- job 17: effects and tweens ----
 
         [Fact]
-        public void Effects_FromLua_CaptionTweensShakeBlink_AndTheButtonSquash()
+        public void Effects_FromLua_CaptionTweensShakeBlinkFade_AndTheButtonSquash()
         {
             Transform w = OpenControls();
             Lua(@"Got.caption = {}
@@ -485,6 +485,20 @@ namespace AlraRio.Tests
             Assert.InRange(title.alpha, 0.2f, 0.99f);
             Lua("UIWidgetWrap.StopAnim(H, C('Title'), UIAnimType.BlinkLabel)");
             Assert.Equal(1f, title.alpha);
+
+            // The fade (no Lua entry; the game's own code calls Begin): iTween runs the alpha down,
+            // then the component goes and the completion is told.
+            GameObject faded = null;
+            sprite.alpha = 1f;
+            sprite.gameObject.AddComponent<FadeOutFunction>().Begin(0.5f, go => faded = go);
+            EngineHost.RunFrames(15);
+            // Half way on iTween's default curve (ease out, exponential): 2^-5 is left.
+            Assert.Equal(0.03125f, sprite.alpha, 3);
+            Assert.Null(faded);
+            EngineHost.RunFrames(30);
+            Assert.Equal(0f, sprite.alpha);
+            Assert.Same(sprite.gameObject, faded);
+            Assert.Null(sprite.GetComponent<FadeOutFunction>());
 
             // A button with the click effect squashes on a tap and springs back.
             Lua("UIControlWrap.BindBehavour(H, C('Input'), 'ButtonClickEffectFunction')");
