@@ -27,9 +27,7 @@ namespace AlraRio.Tests
         {
             EngineHost.Reset();
             EngineHost.UseRealTime = false;
-            // Read once per process by the game: cleared so that this boot is a fresh process's.
-            typeof(AppMain).GetField("_portalConfig", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            ((System.Collections.IDictionary)typeof(AssetCache).GetField("_CachedAssetTable", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+            BootTests.ForgetProcessState();
             string gameRoot = BootScene.FindGameRoot(AppDomain.CurrentDomain.BaseDirectory);
             string data = Path.Combine(Run, "data");
             Copy(Path.Combine(Path.GetDirectoryName(gameRoot), "stubs", "GameServer", "data"), data);
