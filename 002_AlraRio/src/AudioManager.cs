@@ -521,11 +521,10 @@ public class AudioManager
             if (source.isPlaying)
             {
                 var callback = source.gameObject.GetComponent<CallBackPerInterval>();
-                // A source that is fading out counts as stopped, so the loop ends here instead of
-                // checking the other sources.
+                // A source that is fading out counts as stopped; the other sources are still checked.
                 if (callback != null && callback.Key == fadeOutCallbackKey)
                 {
-                    return false;
+                    continue;
                 }
                 return true;
             }

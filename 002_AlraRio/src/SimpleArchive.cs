@@ -62,10 +62,10 @@ public class SimpleArchive
                     }
                     else
                     {
-                        // Positions are inclusive, so start 10 and end 19 give 10 bytes. Bodies
+                        // The end is exclusive, so start 10 and end 20 give 10 bytes. Bodies
                         // are read one after another from the current position; startPos is not
                         // used to seek, so the bodies must follow the header in entry order.
-                        var length = (int)(item.endPos - item.startPos + 1);
+                        var length = (int)(item.endPos - item.startPos);
                         if (length > 0)
                         {
                             var buffer = reader.ReadBytes(length);

@@ -249,9 +249,7 @@ public class Superpowered
     public float GetAudioClipLength(string assetName)
     {
         AudioClip ac = null;
-        // This lookup uses the name as given, so it only finds clips when the caller passes a
-        // lower-case name.
-        if (_AudioClips.TryGetValue(assetName, out ac))
+        if (_AudioClips.TryGetValue(assetName.ToLower(), out ac))
         {
             return ac.length;
         }

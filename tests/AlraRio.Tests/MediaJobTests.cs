@@ -1,0 +1,200 @@
+using System;
+using System.IO;
+using System.Linq;
+using GameKit;
+using UnityEngine;
+using Xunit;
+
+namespace AlraRio.Tests
+{
+    /// <summary>
+    /// Jobs 20-23 and 25 (audio, Live2D, SpriteStudio, scene rendering, 2D physics) from Lua, on a
+    /// booted game whose bundles come from the server stand-in (see MediaGame).
+    /// </summary>
+    [Collection("Engine")]
+    public class MediaJobTests : IClassFixture<MediaGame>
+    {
+        private readonly MediaGame _Game;
+
+        public MediaJobTests(MediaGame game)
+        {
+            _Game = game;
+            // Each test starts with silent layers at their default volumes.
+            foreach (AudioSource source in Sources())
+            {
+                UnityEngine.Object.DestroyImmediate(source.GetComponent<CallBackPerInterval>());
+                AudioManager.StopAndUnGrabAudioAsset(source);
+            }
+            AudioManager.SetVolume(AudioLayerType.BGM, AudioManager.DefaultBgmVolume);
+            AudioManager.SetVolume(AudioLayerType.SE, AudioManager.DefaultSEVolume);
+        }
+
+        private static AudioSource[] Sources()
+        {
+            return GameObject.Find("__MusicRoot_").GetComponentsInChildren<AudioSource>();
+        }
+
+        private static AudioSource Source(object id)
+        {
+            return Sources().Single(s => s.GetInstanceID() == Convert.ToInt32(id));
+        }
+
+        private double Number(string expression)
+        {
+            return Convert.ToDouble(_Game.Lua(expression));
+        }
+
+        private void LoadBundles(string names)
+        {
+            // Held for the whole run, as the game's Lua holds what it keeps.
+            _Game.Run("for _, n in ipairs({" + names + "}) do if not _G[n] then AssetManager.AsyncLoadAssetBundle(n, function(r) r:ManualGrab() _G[n] = r end) end end");
+            Assert.True(_Game.RunUntil(() => Equals(_Game.Lua("_G['sound/se'] ~= nil and _G['sound/bgm'] ~= nil"), true)));
+        }
+
+        [Fact]
+        public void Audio_LuaPlaysKeyedSoundsAndLoopsOnTheLayers()
+        {
+            LoadBundles("'sound/se', 'sound/bgm'");
+            _Game.Run(@"se, bgm = _G['sound/se'], _G['sound/bgm']
+                AudioManager.SetUIAssetBundle(se)
+                AudioManager.PlaySE('click')
+                id = AudioManager.PlayLoop('bgm', bgm, 'title', AudioLayerType.BGM, true, 0.5, 0)");
+
+            // The SE plays on the SE layer under the key "ui", from 0.05 s in.
+            AudioSource click = Sources().Single(s => s.isPlaying && s.clip.name == "click");
+            Assert.Equal("SE", click.name);
+            Assert.Equal("SE", click.outputAudioMixerGroup.name);
+            Assert.Equal("ui", click.gameObject.GetIndex());
+            Assert.Equal(0.05f, click.time, 3);
+            Assert.Equal(1f, click.volume);
+
+            // The loop's id answers the queries: layer volume 0.6 times 0.5.
+            AudioSource title = Source(_Game.Lua("id"));
+            Assert.Equal("BGM", title.outputAudioMixerGroup.name);
+            Assert.True(title.loop);
+            EngineHost.RunFrames(30);
+            Assert.Equal(0.5, Number("AudioManager.GetAudioTime(id)"), 3);
+            Assert.Equal(3.0, Number("AudioManager.GetAudioLength(id)"), 3);
+            Assert.Equal(0.25 * 0.3, Number("AudioManager.GetAudioVolume(id)"), 3);
+            Assert.Equal(2.0, Number("AudioManager.GetAudioClipLength(bgm, 'battle')"), 3);
+            // The 0.5 s click has ended by now.
+            Assert.Equal(false, _Game.Lua("AudioManager.IsPlayingLayer(AudioLayerType.SE)"));
+
+            // Volumes are clamped and applied to the playing loop.
+            _Game.Run("AudioManager.SetVolume(AudioLayerType.BGM, 1.4)");
+            Assert.Equal(1.0, Number("AudioManager.GetVolume(AudioLayerType.BGM)"));
+            Assert.Equal(0.5f, title.volume, 3);
+            _Game.Run("AudioManager.SetTempVolume(AudioLayerType.BGM, 0.2)");
+            Assert.Equal(0.1f, title.volume, 3);
+            Assert.Equal(1.0, Number("AudioManager.GetVolume(AudioLayerType.BGM)"));
+
+            // Pause holds the time; resume goes on from it.
+            _Game.Run("AudioManager.PausLayer(AudioLayerType.BGM)");
+            Assert.Equal(false, _Game.Lua("AudioManager.IsPlayingLayer(AudioLayerType.BGM)"));
+            EngineHost.RunFrames(30);
+            Assert.Equal(0.5, Number("AudioManager.GetAudioTime(id)"), 3);
+            _Game.Run("AudioManager.ResumeLayer(AudioLayerType.BGM)");
+            EngineHost.RunFrames(15);
+            Assert.Equal(0.75, Number("AudioManager.GetAudioTime(id)"), 3);
+
+            // Stopping by key fades the BGM out (0.06 every 0.03 s): 0.1 takes two steps.
+            _Game.Run("AudioManager.StopByKey('bgm')");
+            Assert.Equal(false, _Game.Lua("AudioManager.IsPlayingLayer(AudioLayerType.BGM)"));
+            Assert.True(title.isPlaying);
+            EngineHost.RunFrames(4);
+            Assert.False(title.isPlaying);
+            Assert.Null(title.clip);
+            Assert.Equal(0.0, Number("AudioManager.GetAudioTime(id)"));
+
+            // The N variant loads the bundle by its path first.
+            _Game.Run("AudioManager.PlayOnceN('n', 'sound/se', 'Bell', AudioLayerType.SE, false, 1, 0)");
+            Assert.True(_Game.RunUntil(() => Sources().Any(s => s.isPlaying && s.gameObject.GetIndex() == "n" && s.clip.name == "Bell")));
+        }
+
+        [Fact]
+        public void Audio_ANewLoopWaitsForTheOldOneToFadeOut()
+        {
+            LoadBundles("'sound/se', 'sound/bgm'");
+            _Game.Run(@"bgm = _G['sound/bgm']
+                first = AudioManager.PlayLoop('a', bgm, 'title', AudioLayerType.BGM, false, 1, 0)
+                second = AudioManager.PlayLoop('b', bgm, 'battle', AudioLayerType.BGM, false, 1, 0)
+                again = AudioManager.PlayLoop('c', bgm, 'battle', AudioLayerType.BGM, false, 1, 0)");
+            AudioSource title = Source(_Game.Lua("first"));
+            AudioSource battle = Source(_Game.Lua("second"));
+            // The same clip already looping is not started twice.
+            Assert.Equal(-1.0, Number("again"));
+
+            // The old loop (0.6) fades by 0.06 every 0.03 s; the new one waits those 0.3 s. The
+            // layer counts as playing all along: the fading source is passed over, not an answer.
+            EngineHost.RunFrames(9);
+            Assert.Equal(0.6f - 5 * 0.06f, title.volume, 3);
+            Assert.Equal(0f, battle.time);
+            Assert.Equal(true, _Game.Lua("AudioManager.IsPlayingLayer(AudioLayerType.BGM)"));
+            EngineHost.RunFrames(12);
+            Assert.False(title.isPlaying);
+            Assert.True(battle.isPlaying);
+            Assert.InRange(battle.time, 0.01f, 0.1f);
+            Assert.Equal(0.6f, battle.volume, 3);
+        }
+
+        [Fact]
+        public void Audio_TenSourcesPerLayer_SEStopsAtOnceUnlessFadedOut()
+        {
+            LoadBundles("'sound/se', 'sound/bgm'");
+            _Game.Run(@"ids = {}
+                for i = 1, 11 do ids[i] = AudioManager.PlayOnce('k' .. i, _G['sound/se'], 'Bell', AudioLayerType.SE, false, 0.5, 0) end");
+            Assert.Equal(10, Enumerable.Range(1, 10).Select(i => Number("ids[" + i + "]")).Distinct().Count(n => n > 0));
+            Assert.Equal(-1.0, Number("ids[11]"));
+
+            // SE stops at once by key, freeing its source for the next play.
+            AudioSource k1 = Source(_Game.Lua("ids[1]"));
+            _Game.Run("AudioManager.StopByKey('k1')");
+            Assert.False(k1.isPlaying);
+            Assert.Equal(_Game.Lua("ids[1]"), _Game.Lua("AudioManager.PlayOnce('k12', _G['sound/se'], 'click', AudioLayerType.SE, false, 1, 0)"));
+            Assert.Equal("k12", k1.gameObject.GetIndex());
+
+            // A forced fade-out on SE: 0.5 takes nine steps of 0.06.
+            _Game.Run("AudioManager.StopByLayerFadeOut(AudioLayerType.SE)");
+            AudioSource k2 = Source(_Game.Lua("ids[2]"));
+            EngineHost.RunFrames(6);
+            Assert.True(k2.isPlaying);
+            Assert.Equal(0.5f - 0.18f, k2.volume, 3);
+            EngineHost.RunFrames(12);
+            Assert.False(k2.isPlaying);
+            Assert.Null(k2.clip);
+        }
+
+        [Fact]
+        public void AudioArchive_ExtractsOnceAndPlaysByCaseInsensitiveName()
+        {
+            _Game.Run(@"local q = AssetLoadQueue()
+                q:Add1('superpowered/voice', AssetResourceType.AudioArchive, function(r) voice = r end)
+                q:AsyncLoadAll(function() voiceReady = true end)");
+            Assert.True(_Game.RunUntil(() => Equals(_Game.Lua("voiceReady"), true)));
+
+            // Every file after the empty one keeps its bytes; the names are looked up lower-cased.
+            Assert.Equal(1.5, Number("AudioManager.GetAudioClipLength(voice, 'Hello')"), 3);
+            Assert.Equal(0.8, Number("AudioManager.GetAudioClipLength(voice, 'bye')"), 3);
+            Assert.Equal(0.0, Number("AudioManager.GetAudioClipLength(voice, 'empty')"));
+            string dir = AssetManager.persistDir + "superpowered/voice_archive/";
+            Assert.Equal(MediaGame.Wav(0.8), File.ReadAllBytes(dir + "bye.wav"));
+            Assert.False(File.Exists(dir + "empty.wav"));
+            byte[] archive = MediaGame.VoiceArchive;
+            Assert.Equal(Crc32.CalCrc32(archive, 0u, (uint)archive.Length).ToString(), File.ReadAllText(dir + "__archive_ver.attr"));
+
+            _Game.Run("id = AudioManager.PlayOnce('v', voice, 'HELLO', AudioLayerType.Voice, true, 1, 0)");
+            Assert.Equal("Voice", Source(_Game.Lua("id")).outputAudioMixerGroup.name);
+            Assert.Equal(1.5, Number("AudioManager.GetAudioLength(id)"), 3);
+            EngineHost.RunFrames(6);
+            Assert.Equal(0.15, Number("AudioManager.GetAudioTime(id)"), 3);
+
+            // The same archive again keeps the extracted files; another one extracts afresh.
+            File.WriteAllText(dir + "bye.wav", "kept");
+            new Superpowered().StartLoad("superpowered/voice", archive);
+            Assert.Equal("kept", File.ReadAllText(dir + "bye.wav"));
+            byte[] other = MediaGame.Archive(new[] { "hi.wav" }, new[] { MediaGame.Wav(0.2) });
+            new Superpowered().StartLoad("superpowered/voice", other);
+            Assert.Equal(new[] { "__archive_ver.attr", "hi.wav" }, Directory.GetFiles(dir).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
+        }
+    }
+}
