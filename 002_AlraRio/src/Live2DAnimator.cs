@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using System.IO;
 using Assets.Scripts.Framework;
@@ -113,15 +114,14 @@ public class Live2DAnimator
     private void SetModelCofig(AssetReference resRef, Dictionary<string, object> dictionary)
     {
         object temp;
+        // A JSON number or a string, read with the invariant culture.
         if (dictionary.TryGetValue(Live2DAnimator.ValueKey.Scale, out temp))
         {
-            // Only string values are parsed. A JSON number turns into null through "as string",
-            // TryParse fails and writes 0 into Scale, and that collapses the model to zero size.
-            float.TryParse(temp as string, out this.Scale);
+            float.TryParse(Convert.ToString(temp, CultureInfo.InvariantCulture), NumberStyles.Float, CultureInfo.InvariantCulture, out this.Scale);
         }
         if (dictionary.TryGetValue(Live2DAnimator.ValueKey.PositionY, out temp))
         {
-            float.TryParse(temp as string, out this.PositionY);
+            float.TryParse(Convert.ToString(temp, CultureInfo.InvariantCulture), NumberStyles.Float, CultureInfo.InvariantCulture, out this.PositionY);
         }
 
         object physics;

@@ -349,7 +349,7 @@ public class Live2DModel : MonoBehaviour
                 }
                 else if (_LastAudioVolume - v2 > 0.2f)
                 {
-                    volume = _LastAudioVolume * 0.7f + v2 * 0.3f;
+                    volume = _LastAudioVolume * 0.8f + v2 * 0.2f;
                 }
                 else
                 {

@@ -36,7 +36,7 @@ namespace AlraRio.Tests
             Directory.CreateDirectory(data);
             File.Copy(Path.Combine(Path.GetDirectoryName(gameRoot), "stubs", "GameServer", "data", "appInfo.json"), Path.Combine(data, "appInfo.json"));
             Write(data, "lua/main.lua", "local main = { started = false } function main:Start() self.started = true end function main:Update() end BootMain = main return main");
-            foreach (KeyValuePair<string, byte[]> file in Files)
+            foreach (KeyValuePair<string, object> file in Files)
             {
                 Write(data, file.Key, file.Value);
             }
@@ -66,6 +66,11 @@ namespace AlraRio.Tests
             Assert.True(RunFor(() => AppMain.Instance != null && AppMain.LuaServer != null && Equals(Lua("BootMain.started"), true), 60, true), "no boot");
             EngineHost.UseRealTime = false;
             EngineHost.FixedFrameTime = 1f / 60f;
+
+            // The window the widgets go into, opened as the game's Lua opens its windows.
+            Run("media = {} function media:__OnNativeShow(h) self.shown = h end wnd = GameWindowWrap.AsyncShowWindow('ui/media', 'media', media, false)");
+            Assert.True(RunUntil(() => Lua("media.shown") != null), "no window");
+            Run("stage = GameWindowWrap.GetControlByKey(wnd, 'Stage')");
         }
 
         public static readonly byte[] VoiceArchive = Archive(new[] { "Hello.wav", "empty.wav", "bye.wav" }, new[] { Wav(1.5), new byte[0], Wav(0.8) });
@@ -73,13 +78,26 @@ namespace AlraRio.Tests
         /// <summary>
         /// The data folder's files beside appInfo.json and the Lua main: one bundle per folder.
         /// </summary>
-        private static readonly Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>
+        private static readonly Dictionary<string, object> Files = new Dictionary<string, object>
         {
             { "sound/se/click.wav", Wav(0.5) },
             { "sound/se/Bell.wav", Wav(1.0) },
             { "sound/bgm/title.wav", Wav(3.0) },
             { "sound/bgm/battle.wav", Wav(2.0) },
             { "superpowered/voice/voice.bytes", VoiceArchive },
+            { "ui/media/media.prefab", "{ \"name\": \"media\", \"components\": [ { \"type\": \"UIPanel\" } ], \"children\": [ { \"name\": \"Stage\" } ] }" },
+            { "live2d/hiyori/model.moc.bytes", @"{ ""canvas"": [1000, 1000],
+                ""params"": [ { ""id"": ""PARAM_EYE_L_OPEN"", ""default"": 1, ""min"": 0, ""max"": 1 }, { ""id"": ""PARAM_EYE_R_OPEN"", ""default"": 1, ""min"": 0, ""max"": 1 },
+                    { ""id"": ""PARAM_MOUTH_OPEN_Y"", ""min"": 0, ""max"": 1 }, { ""id"": ""PARAM_ANGLE_X"", ""min"": -30, ""max"": 30 } ],
+                ""drawData"": [ { ""id"": ""D_REF.HAIR"", ""box"": [100, 0, 800, 300] }, { ""id"": ""D_REF.FACE"", ""box"": [300, 200, 400, 300] },
+                    { ""id"": ""D_REF.BODY"", ""box"": [250, 500, 500, 400] } ] }" },
+            { "live2d/hiyori/texture_00.png", Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg==") },
+            { "live2d/hiyori/meta/config.model.json.bytes", @"{ ""model"": ""model.moc"", ""textures"": [""texture_00.png""], ""scale"": 20, ""position_y"": ""-30.5"",
+                ""hitarea"": ""hit/hitarea.json"", ""motionfiles"": { ""tap_00"": ""motions/tap_00.mtn"", ""idle_00"": ""motions/idle_00.mtn"" },
+                ""motionlist"": { ""tap"": [""tap_00"", ""missing""], ""idle"": [""idle_00""] } }" },
+            { "live2d/hiyori/meta/hitarea.json.bytes", @"[ { ""name"": ""Face"", ""id"": ""D_REF.FACE"" }, { ""name"": ""Hair"", ""id"": ""D_REF.HAIR"" }, { ""name"": ""Chest"", ""id"": ""D_REF.BODY"" } ]" },
+            { "live2d/hiyori/motions/tap_00.mtn.bytes", "$fps=10\nPARAM_ANGLE_X=0,10,20,30,30,30,30,30,30,30\n" },
+            { "live2d/hiyori/motions/idle_00.mtn.bytes", "$fps=10\nPARAM_ANGLE_Y=5,5,5,5,5\n" },
         };
 
         public void Dispose()

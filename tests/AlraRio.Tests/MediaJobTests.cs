@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using GameKit;
 using UnityEngine;
 using Xunit;
@@ -195,6 +196,178 @@ namespace AlraRio.Tests
             byte[] other = MediaGame.Archive(new[] { "hi.wav" }, new[] { MediaGame.Wav(0.2) });
             new Superpowered().StartLoad("superpowered/voice", other);
             Assert.Equal(new[] { "__archive_ver.attr", "hi.wav" }, Directory.GetFiles(dir).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
+        }
+
+        private static live2d.Live2DModelUnity Model(Live2DAvatar avatar)
+        {
+            return (live2d.Live2DModelUnity)typeof(Live2DModel).GetField("_Live2DModel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(avatar.Model);
+        }
+
+        // A new avatar of the model bundle in a new Live2D widget of the window.
+        private Live2DAvatar ShowAvatar(string name)
+        {
+            _Game.Run("AssetManager.AsyncLoadAssetBundle('live2d/hiyori', function(r) r:ManualGrab() " + name + "Ref = r " + name + " = Live2DAvatar.Create(r) end)");
+            Assert.True(_Game.RunUntil(() => _Game.Lua(name) != null));
+            _Game.Run(name + "Widget = Live2DUIWidgetWrap.CreateAsChild(wnd, stage, '" + name + "') Live2DUIWidgetWrap.AddAvatar(wnd, " + name + "Widget, " + name + ")");
+            EngineHost.RunFrame();
+            return (Live2DAvatar)_Game.Lua(name);
+        }
+
+        [Fact]
+        public void Live2D_LuaShowsACharacterPlaysAMotionAndAnswersTaps()
+        {
+            Live2DAvatar avatar = ShowAvatar("hiyori");
+            var widget = (Live2DUIWidget)GameWindow.GetObject(Convert.ToInt32(_Game.Lua("hiyoriWidget"))).GetComponent<Live2DUIWidget>();
+            Assert.Same(widget.SceneGameObject.transform, avatar.AvatarGameObject.transform.parent);
+            Assert.Equal((int)SceneLayerID.Preview, avatar.AvatarGameObject.layer);
+
+            // The config's scale (a number) and position_y (a string) place the model.
+            Assert.Equal(20f, avatar.Model.xForm.m00);
+            Assert.Equal(-30.5f, avatar.Model.xForm.m13);
+
+            // The widget shows the preview camera's picture of the model, redrawn each frame.
+            live2d.Live2DModelUnity model = Model(avatar);
+            Assert.IsType<RenderTexture>(widget.mainTexture);
+            int draws = model.DrawCount;
+            EngineHost.RunFrames(3);
+            Assert.Equal(draws + 3, model.DrawCount);
+
+            // A tap group motion (1 s, PARAM_ANGLE_X 0 to 30) plays to its end.
+            _Game.Run("hiyori:StartMotionByGroup(0, 'tap', 1, true)");
+            Assert.Equal(true, _Game.Lua("hiyori:IsPlayingMotion()"));
+            EngineHost.RunFrames(30);
+            Assert.InRange(model.getParamFloat("PARAM_ANGLE_X"), 25f, 30f);
+            EngineHost.RunFrames(32);
+            Assert.Equal(false, _Game.Lua("hiyori:IsPlayingMotion()"));
+            Assert.Equal(30f, model.getParamFloat("PARAM_ANGLE_X"));
+
+            // A tap at the world point where a drawn box is gives its area.
+            _Game.Run("hiyori:SetHitAreaEnabled(true)");
+            Func<float, float, object> tap = (cx, cy) =>
+            {
+                Vector3 world = model.LastDrawMatrix.MultiplyPoint(new Vector3(cx, cy, 0f));
+                return _Game.Lua("hiyori:Tap(" + world.x.ToString("R") + ", " + world.y.ToString("R") + ")");
+            };
+            Assert.Equal((double)L2DHitArea.HitAreaType.Face, tap(500f, 350f));
+            Assert.Equal((double)L2DHitArea.HitAreaType.Hair, tap(150f, 50f));
+            Assert.Equal((double)L2DHitArea.HitAreaType.Chest, tap(500f, 850f));
+            Assert.Equal((double)L2DHitArea.HitAreaType.None, tap(50f, 950f));
+            _Game.Run("hiyori:SetHitAreaEnabled(false)");
+            Assert.Equal((double)L2DHitArea.HitAreaType.None, tap(500f, 350f));
+        }
+
+        [Fact]
+        public void Live2D_LipSyncEasesTheMouthTowardTheVoice()
+        {
+            LoadBundles("'sound/se', 'sound/bgm'");
+            Live2DAvatar avatar = ShowAvatar("lips");
+            live2d.Live2DModelUnity model = Model(avatar);
+            _Game.Run(@"AudioManager.SetVolume(AudioLayerType.Voice, 1)
+                lips:SetLipSyncAudioKey('lipvoice', true, 2)
+                AudioManager.PlayOnce('lipvoice', _G['sound/se'], 'Bell', AudioLayerType.Voice, false, 1, 0)");
+
+            // The voice's level is 0.25. Rising by 0.2 or more: 0.2/0.8; within 0.2: 0.9/0.1;
+            // falling by more than 0.2: 0.8/0.2. The mouth opens twice the eased level.
+            float level = 0f;
+            var expected = new float[8];
+            for (int i = 0; i < 8; i++)
+            {
+                float v = i < 6 ? 0.25f : 0f;
+                float old = Math.Abs(level - v) < 0.2f ? 0.9f : (level - v > 0.2f ? 0.8f : 0.2f);
+                level = level * old + v * (1 - old);
+                expected[i] = level * 2;
+            }
+            for (int i = 0; i < 8; i++)
+            {
+                if (i == 6)
+                {
+                    _Game.Run("AudioManager.StopByKey('lipvoice')");
+                }
+                EngineHost.RunFrame();
+                Assert.Equal(expected[i], model.getParamFloat("PARAM_MOUTH_OPEN_Y"), 4);
+            }
+            Assert.True(expected[6] < expected[5] * 0.85f);
+            AudioManager.SetVolume(AudioLayerType.Voice, AudioManager.DefaultVoiceVolume);
+        }
+
+        [Fact]
+        public void Live2D_DragMoveAutoSpeakAndUpdateFrequency()
+        {
+            Live2DAvatar avatar = ShowAvatar("mover");
+            live2d.Live2DModelUnity model = Model(avatar);
+
+            // Drag turns the head by 30 times the drag and tilts it by -30 dx dy.
+            _Game.Run("mover:SetDragEnabled(true) mover:SetDragValue(0.5, -0.5)");
+            EngineHost.RunFrame();
+            Assert.Equal(15f, model.getParamFloat("PARAM_ANGLE_X"), 4);
+            Assert.Equal(-15f, model.getParamFloat("PARAM_ANGLE_Y"), 4);
+            Assert.Equal(7.5f, model.getParamFloat("PARAM_ANGLE_Z"), 4);
+            Assert.Equal(5f, model.getParamFloat("PARAM_BODY_ANGLE_X"), 4);
+
+            // A move reaches its point and calls back once; a stopped move calls back at once.
+            _Game.Run("moved = 0 mover:Move({ x = 100, y = 20, z = 0 }, 0.5, function() moved = moved + 1 end)");
+            EngineHost.RunFrames(15);
+            Assert.Equal(50f, avatar.GetPosition().x, 0);
+            Assert.Equal(true, _Game.Lua("mover:IsRunningMove()"));
+            EngineHost.RunFrames(20);
+            Assert.Equal(new Vector3(100, 20, 0), avatar.GetPosition());
+            Assert.Equal(1.0, Number("moved"));
+            Assert.Equal(false, _Game.Lua("mover:IsRunningMove()"));
+            _Game.Run("mover:Move({ x = 0, y = 0, z = 0 }, 1, function() moved = moved + 1 end) mover:StopMove()");
+            EngineHost.RunFrames(10);
+            Assert.Equal(2.0, Number("moved"));
+            Assert.Equal(100f, avatar.GetPosition().x);
+
+            // Auto speak opens the mouth to vowels; turned off it closes.
+            _Game.Run("mover:SetAutoSpeak(true)");
+            float widest = 0f;
+            for (int i = 0; i < 30; i++)
+            {
+                EngineHost.RunFrame();
+                widest = Math.Max(widest, model.getParamFloat("PARAM_MOUTH_OPEN_Y"));
+            }
+            Assert.True(widest > 0.1f);
+            _Game.Run("mover:SetAutoSpeak(false)");
+            EngineHost.RunFrames(60);
+            Assert.Equal(0f, model.getParamFloat("PARAM_MOUTH_OPEN_Y"), 2);
+
+            // Frequency N updates the model every N+1 frames.
+            try
+            {
+                _Game.Run("Live2DUIWidgetWrap.SetUpdateFrequency(2)");
+                Assert.Equal(2.0, Number("Live2DUIWidgetWrap.GetUpdateFrequency()"));
+                int updates = model.UpdateCount;
+                EngineHost.RunFrames(9);
+                Assert.Equal(updates + 3, model.UpdateCount);
+            }
+            finally
+            {
+                _Game.Run("Live2DUIWidgetWrap.SetUpdateFrequency(0)");
+            }
+        }
+
+        [Fact]
+        public void Live2DAnimator_ReadsScaleAndPositionInAnyCulture()
+        {
+            ShowAvatar("config");
+            var bundle = (AssetReference)_Game.Lua("configRef");
+            var animator = new Live2DAnimator();
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                animator.Load(bundle);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.Equal(20f, animator.Scale);
+            Assert.Equal(-30.5f, animator.PositionY);
+            Assert.Equal(-30.5f, animator.Xform.m13);
+            // Unknown motion names are dropped from their group; the hit areas are read from meta/.
+            Assert.Equal(new[] { "tap_00" }, animator.Motions["tap"].Select(m => m.Name));
+            Assert.Equal("D_REF.FACE", animator.HitArea.HitAreas["Face"]);
         }
     }
 }
