@@ -46,9 +46,7 @@ public class SSInstance
     public bool enableGameObjectPool
     {
         get { return _EnableGameObjectPool; }
-        // The setter ignores its value, so pooling stays in whatever state the field already
-        // holds.
-        set { _EnableGameObjectPool = false; }
+        set { _EnableGameObjectPool = value; }
     }
 
     public void Destroy()

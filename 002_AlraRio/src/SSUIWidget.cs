@@ -397,7 +397,7 @@ public class SSUIWidget : UIWidget
 				// parenting.
 				CheckLoadSS();
 
-				_GOSS = _SSInstance.PartsRoot.gameObject;
+				_GOSS = _SSInstance.PartsRoot != null ? _SSInstance.PartsRoot.gameObject : null;
 				if (_GOSS != null)
 				{
 					_GOSS.transform.parent = _DrawMangerView.transform;

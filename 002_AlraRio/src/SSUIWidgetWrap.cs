@@ -550,9 +550,8 @@ public class SSUIWidgetWrap : UIWidgetWrap
                 if (oldMats[i] == null)
                 {
                     Debug.LogWarning("Find null material in " + ss.name);
-                    // A null material stops the whole swap early; the root keeps the partly filled
-                    // new table, so later slots are left null.
-                    return;
+                    // A null slot stays empty and matches no name; the other slots are swapped.
+                    continue;
                 }
 
                 // Names are lowercased so matching with the Lua-given name ignores case.
@@ -575,7 +574,7 @@ public class SSUIWidgetWrap : UIWidgetWrap
                         // The last underscore part of the name is dropped when there are three or
                         // more parts; "fx_fire_01" matches "fx_fire". With fewer parts only the
                         // first is used, so "fx_01" matches "fx".
-                        string[] matNameSplit = matNames[i].Split(new char[]{'_'});
+                        string[] matNameSplit = (matNames[i] ?? string.Empty).Split(new char[]{'_'});
                         string matName = string.Empty;
 
                         if (matNameSplit.Length > 2)

@@ -73,6 +73,8 @@ namespace AlraRio.Tests
             Run("stage = GameWindowWrap.GetControlByKey(wnd, 'Stage')");
         }
 
+        private static readonly byte[] Png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg==");
+
         public static readonly byte[] VoiceArchive = Archive(new[] { "Hello.wav", "empty.wav", "bye.wav" }, new[] { Wav(1.5), new byte[0], Wav(0.8) });
 
         /// <summary>
@@ -85,13 +87,28 @@ namespace AlraRio.Tests
             { "sound/bgm/title.wav", Wav(3.0) },
             { "sound/bgm/battle.wav", Wav(2.0) },
             { "superpowered/voice/voice.bytes", VoiceArchive },
-            { "ui/media/media.prefab", "{ \"name\": \"media\", \"components\": [ { \"type\": \"UIPanel\" } ], \"children\": [ { \"name\": \"Stage\" } ] }" },
+            { "ui/media/media.prefab", @"{ ""name"": ""media"", ""components"": [ { ""type"": ""UIPanel"" } ], ""children"": [ { ""name"": ""Stage"" },
+                { ""name"": ""Quick"", ""components"": [ { ""type"": ""SSQuickTexture"", ""fields"": { ""width"": 200, ""height"": 100, ""TargetSSWidgetList"": [""QuickStar""] } } ] },
+                { ""name"": ""QuickStar"", ""components"": [ { ""type"": ""SSUIWidget"" } ] } ] }" },
+            { "uiss/star/star.prefab", @"{ ""name"": ""star"", ""components"": [ { ""type"": ""Script_SpriteStudio_PartsRoot"", ""fields"": {
+                ""ListInformationPlay"": [ { ""Name"": ""appear"", ""FramePerSecond"": 30, ""FrameStart"": 0, ""FrameEnd"": 29, ""Labels"": [ { ""Name"": ""loop"", ""Frame"": 10 } ],
+                    ""UserData"": [ { ""Frame"": 5, ""Text"": ""se_tap\nshake"" } ] }, { ""Name"": ""idle"", ""FramePerSecond"": 30, ""FrameStart"": 0, ""FrameEnd"": 14 } ],
+                ""TableMaterial"": [""fx_fire_01"", ""fx_glow_01""] } } ], ""children"": [ { ""name"": ""arm"" }, { ""name"": ""head"" } ] }" },
+            { "uiss/star/fx_fire_01.mat", "{ \"shader\": \"Custom/SS\", \"mainTexture\": \"fire_a\" }" },
+            { "uiss/star/fx_glow_01.mat", "{ \"shader\": \"Custom/SS\" }" },
+            { "uiss/star/fire_a.png", Png },
+            { "uiss/star/fire_b.png", Png },
+            { "uiss/nova/nova.prefab", @"{ ""name"": ""nova"", ""components"": [ { ""type"": ""Script_SpriteStudio_Root"", ""fields"": {
+                ""ListInformationPlay"": [ { ""Name"": ""shine"", ""FramePerSecond"": 30, ""FrameStart"": 0, ""FrameEnd"": 14, ""UserData"": [ { ""Frame"": 3, ""Text"": ""flash"" } ] } ],
+                ""TableMaterial"": [""nova_01"", ""nova_01"", ""nova_01"", ""nova_01""] } } ] }" },
+            { "uiss/nova/nova_01.mat", "{ \"shader\": \"Custom/SS\" }" },
+            { "uiss/nova/glow.png", Png },
             { "live2d/hiyori/model.moc.bytes", @"{ ""canvas"": [1000, 1000],
                 ""params"": [ { ""id"": ""PARAM_EYE_L_OPEN"", ""default"": 1, ""min"": 0, ""max"": 1 }, { ""id"": ""PARAM_EYE_R_OPEN"", ""default"": 1, ""min"": 0, ""max"": 1 },
                     { ""id"": ""PARAM_MOUTH_OPEN_Y"", ""min"": 0, ""max"": 1 }, { ""id"": ""PARAM_ANGLE_X"", ""min"": -30, ""max"": 30 } ],
                 ""drawData"": [ { ""id"": ""D_REF.HAIR"", ""box"": [100, 0, 800, 300] }, { ""id"": ""D_REF.FACE"", ""box"": [300, 200, 400, 300] },
                     { ""id"": ""D_REF.BODY"", ""box"": [250, 500, 500, 400] } ] }" },
-            { "live2d/hiyori/texture_00.png", Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg==") },
+            { "live2d/hiyori/texture_00.png", Png },
             { "live2d/hiyori/meta/config.model.json.bytes", @"{ ""model"": ""model.moc"", ""textures"": [""texture_00.png""], ""scale"": 20, ""position_y"": ""-30.5"",
                 ""hitarea"": ""hit/hitarea.json"", ""motionfiles"": { ""tap_00"": ""motions/tap_00.mtn"", ""idle_00"": ""motions/idle_00.mtn"" },
                 ""motionlist"": { ""tap"": [""tap_00"", ""missing""], ""idle"": [""idle_00""] } }" },

@@ -369,5 +369,195 @@ namespace AlraRio.Tests
             Assert.Equal(new[] { "tap_00" }, animator.Motions["tap"].Select(m => m.Name));
             Assert.Equal("D_REF.FACE", animator.HitArea.HitAreas["Face"]);
         }
+
+        // A new SpriteStudio widget in the window with the star bundle set on it.
+        private Script_SpriteStudio_PartsRoot ShowStar(string name)
+        {
+            // Two roots are made ahead for the bundle's pool while it loads.
+            _Game.Run(@"if not starQueue then
+                starQueue = AssetLoadQueue()
+                starQueue:Add1('uiss/star', AssetResourceType.GameObject, function(r) r:ManualGrab() r:PrecacheGameObject('star', 2, 1) starRef = r end)
+                starQueue:AsyncLoadAll(function() starReady = true end)
+            end");
+            Assert.True(_Game.RunUntil(() => _Game.Lua("starReady") != null));
+            _Game.Run(name + " = SSUIWidgetWrap.CreateAsChild(wnd, stage, '" + name + "') ok = SSUIWidgetWrap.SetSS(wnd, " + name + ", starRef, 'star')");
+            Assert.Equal(true, _Game.Lua("ok"));
+            return GameWindow.GetObject(Convert.ToInt32(_Game.Lua(name))).GetComponent<SSUIWidget>().PartsRoot;
+        }
+
+        [Fact]
+        public void SpriteStudio_LuaPlaysAnimationsWithEndAndUserDataCallbacks()
+        {
+            Script_SpriteStudio_PartsRoot root = ShowStar("ss");
+            _Game.Run(@"log = {}
+                SSUIWidgetWrap.SetCallBack(wnd, ss, { se_tap = function() log[#log + 1] = 'se_tap' end })
+                SSUIWidgetWrap.PlayOnce(wnd, ss, 'appear', function(interrupted) log[#log + 1] = 'end:' .. tostring(interrupted) end)");
+            Assert.Equal(true, _Game.Lua("SSUIWidgetWrap.IsPlaying(wnd, ss)"));
+
+            // 30 frames at 30 fps: the user data at frame 5, the end after one second.
+            EngineHost.RunFrames(10);
+            Assert.Equal("se_tap", _Game.Lua("table.concat(log, ',')"));
+            EngineHost.RunFrames(50);
+            Assert.Equal("se_tap,end:false", _Game.Lua("table.concat(log, ',')"));
+            Assert.Equal(false, _Game.Lua("SSUIWidgetWrap.IsPlaying(wnd, ss)"));
+
+            // A loop at double rate never ends; pausing holds its frame; a new play ends the old
+            // one as interrupted.
+            _Game.Run(@"SSUIWidgetWrap.PlayOnce(wnd, ss, 'appear', function(interrupted) log[#log + 1] = 'cut:' .. tostring(interrupted) end)
+                SSUIWidgetWrap.SetRateTime(wnd, ss, 2)
+                SSUIWidgetWrap.PlayLoop(wnd, ss, 'idle')");
+            Assert.Equal("cut:true", _Game.Lua("log[3]"));
+            Assert.Equal(2.0, Number("SSUIWidgetWrap.GetRateTime(wnd, ss)"));
+            EngineHost.RunFrames(5);
+            Assert.Equal(5, root.FrameNo);
+            EngineHost.RunFrames(60);
+            Assert.Equal(true, _Game.Lua("SSUIWidgetWrap.IsPlaying(wnd, ss)"));
+            _Game.Run("SSUIWidgetWrap.Pause(wnd, ss)");
+            int frame = root.FrameNo;
+            EngineHost.RunFrames(10);
+            Assert.Equal(frame, root.FrameNo);
+            _Game.Run("SSUIWidgetWrap.Restart(wnd, ss)");
+            EngineHost.RunFrames(2);
+            Assert.Equal((frame + 2) % 15, root.FrameNo);
+            Assert.Equal(3.0, Number("#log"));
+
+            // SSQuickTexture shows its listed widget through the preview camera at half size.
+            _Game.Run("quick = GameWindowWrap.GetControlByKey(wnd, 'QuickStar') SSUIWidgetWrap.SetSSAndPlayLoop(wnd, quick, starRef, 'star', 'idle')");
+            EngineHost.RunFrame();
+            GameObject quick = GameWindow.GetObject(Convert.ToInt32(_Game.Lua("quick")));
+            var texture = (RenderTexture)quick.transform.parent.Find("Quick").GetComponent<SSQuickTexture>().mainTexture;
+            Assert.Equal(new[] { 100, 50 }, new[] { texture.width, texture.height });
+            Assert.Equal((int)SceneLayerID.SSTexture, quick.GetComponent<SSUIWidget>().PartsRoot.gameObject.layer);
+        }
+
+        [Fact]
+        public void SpriteStudio_ListsPlayInOrderFromTheirLabels()
+        {
+            Script_SpriteStudio_PartsRoot root = ShowStar("list");
+            // appear from its label "loop" (frame 10: 20 frames) then idle (15 frames): 35 frames
+            // at 30 fps, 70 game frames. The user data at frame 5 is before the label.
+            _Game.Run(@"log = {}
+                SSUIWidgetWrap.SetCallBack(wnd, list, { se_tap = function() log[#log + 1] = 'se_tap' end })
+                SSUIWidgetWrap.PlayListOnceByLabel(wnd, list, { 'appear', 'idle' }, function() log[#log + 1] = 'done' end, { 'loop', '', '', '' })");
+            EngineHost.RunFrames(38);
+            Assert.Equal(0, root.AnimationNo);
+            EngineHost.RunFrames(4);
+            Assert.Equal(1, root.AnimationNo);
+            EngineHost.RunFrames(26);
+            Assert.Equal(0.0, Number("#log"));
+            EngineHost.RunFrames(4);
+            Assert.Equal("done", _Game.Lua("table.concat(log, ',')"));
+
+            // The last name of a looping list loops; a play in between cuts the chain.
+            _Game.Run("SSUIWidgetWrap.PlayListLoop(wnd, list, { 'idle', 'appear' })");
+            EngineHost.RunFrames(10);
+            Assert.Equal(1, root.AnimationNo);
+            EngineHost.RunFrames(150);
+            Assert.Equal(0, root.AnimationNo);
+            Assert.Equal(true, _Game.Lua("SSUIWidgetWrap.IsPlaying(wnd, list)"));
+            _Game.Run("SSUIWidgetWrap.PlayListOnce(wnd, list, { 'idle', 'appear' }, function() log[#log + 1] = 'again' end)");
+            EngineHost.RunFrames(10);
+            _Game.Run("SSUIWidgetWrap.PlayLoop(wnd, list, 'idle')");
+            EngineHost.RunFrames(120);
+            Assert.Equal(1, root.AnimationNo);
+            Assert.DoesNotContain("again", (string)_Game.Lua("table.concat(log, ',')"));
+        }
+
+        [Fact]
+        public void SpriteStudio_TexturesAndShadersAreReplacedOnCopies()
+        {
+            Script_SpriteStudio_PartsRoot root = ShowStar("fx");
+            Material[] before = root.TableMaterial;
+
+            // "fx_fire_01" drops its last part: "fx_fire". The shared material is copied.
+            _Game.Run("SSUIWidgetWrap.ReplaceTextures(wnd, fx, { { name = 'FX_Fire', assetRef = starRef, texName = 'fire_b' } })");
+            Material fire = root.TableMaterial[0];
+            Assert.NotSame(before[0], fire);
+            Assert.Equal("fire_b", fire.mainTexture.name);
+            Assert.Equal("fire_a", before[0].mainTexture.name);
+            Assert.Same(before[1], root.TableMaterial[1]);
+            Assert.True(GameWindow.GetObject(Convert.ToInt32(_Game.Lua("fx"))).GetComponent<SSUIWidget>().DrawManagerView.DepressMeshCache);
+
+            // Shaders: the copy is changed in place, the shared glow material is copied.
+            _Game.Run("SSUIWidgetWrap.ReplaceAllShaders(wnd, fx, 'Custom/Gray')");
+            Assert.Same(fire, root.TableMaterial[0]);
+            Assert.Equal("Custom/Gray", fire.shader.name);
+            Assert.Equal("Custom/Gray", root.TableMaterial[1].shader.name);
+            Assert.Equal("Custom/SS", before[1].shader.name);
+
+            // A lost (null) material is passed over; the others are still swapped.
+            root.TableMaterial = new[] { null, before[1] };
+            _Game.Run("SSUIWidgetWrap.ReplaceTextures(wnd, fx, { { name = 'fx_glow', assetRef = starRef, texName = 'fire_b' } })");
+            Assert.Null(root.TableMaterial[0]);
+            Assert.Equal("fire_b", root.TableMaterial[1].mainTexture.name);
+        }
+
+        [Fact]
+        public void SpriteStudio_PooledRootsGoBackToThePoolUnlessMeshCacheIsDepressed()
+        {
+            Script_SpriteStudio_PartsRoot first = ShowStar("pool");
+            Assert.NotEqual(-1.0, Number("SSUIWidgetWrap.GetSS(wnd, pool)"));
+            _Game.Run("names = SSUIWidgetWrap.GetNameObjectMap(wnd, pool)");
+            Assert.Same(first.transform.Find("head").gameObject, GameWindow.GetObject(Convert.ToInt32(_Game.Lua("names.head"))));
+
+            // Cleared, the root waits in the pool and is the next one handed out.
+            _Game.Run("SSUIWidgetWrap.Clear(wnd, pool)");
+            EngineHost.RunFrame();
+            Assert.True(first != null);
+            Assert.Same(AppMain.Instance.InstancePoolRoot.transform, first.transform.parent);
+            Assert.Equal(-1.0, Number("SSUIWidgetWrap.GetSS(wnd, pool)"));
+            _Game.Run("SSUIWidgetWrap.SetSS(wnd, pool, starRef, 'star')");
+            var widget = GameWindow.GetObject(Convert.ToInt32(_Game.Lua("pool"))).GetComponent<SSUIWidget>();
+            Assert.Same(first, widget.PartsRoot);
+
+            // Without pooling it is destroyed.
+            _Game.Run("SSUIWidgetWrap.SetDepressMeshCache(wnd, pool) SSUIWidgetWrap.Clear(wnd, pool)");
+            EngineHost.RunFrame();
+            Assert.True(first == null);
+        }
+
+        [Fact]
+        public void SpriteStudio_AsyncLoadCallsLuaBackAlsoWhenThePrefabIsMissing()
+        {
+            // A play asked for while loading starts once the root is there.
+            _Game.Run(@"async = SSUIWidgetWrap.CreateAsChild(wnd, stage, 'async')
+                SSUIWidgetWrap.AsyncLoadAndSetSS(wnd, async, 'uiss/star', 'star', function() ready = 1 end)
+                SSUIWidgetWrap.PlayOnce(wnd, async, 'appear', function(interrupted) ended = interrupted end)");
+            Assert.True(_Game.RunUntil(() => _Game.Lua("ready") != null));
+            Assert.Equal(true, _Game.Lua("SSUIWidgetWrap.IsPlaying(wnd, async)"));
+
+            _Game.Run("ready = nil SSUIWidgetWrap.AsyncLoadAndSetSS(wnd, async, 'uiss/star', 'nothing', function() ready = 2 end)");
+            Assert.True(_Game.RunUntil(() => _Game.Lua("ready") != null, 5));
+            Assert.Equal(2.0, Number("ready"));
+            Assert.Equal(false, _Game.Lua("SSUIWidgetWrap.IsPlaying(wnd, async)"));
+            Assert.Equal(true, _Game.Lua("ended"));
+
+            // The new family: the same with Script_SpriteStudio_Root.
+            _Game.Run(@"nova = SSNewUIWidgetWrap.CreateAsChild(wnd, stage, 'nova') ready = nil
+                SSNewUIWidgetWrap.AsyncLoadAndSetSS(wnd, nova, 'uiss/nova', 'none', function() ready = 3 end)");
+            Assert.True(_Game.RunUntil(() => _Game.Lua("ready") != null, 5));
+        }
+
+        [Fact]
+        public void SpriteStudioNew_LuaPlaysAndReplacesTextures()
+        {
+            _Game.Run(@"AssetManager.AsyncLoadAssetBundle('uiss/nova', function(r) r:ManualGrab() novaRef = r end)");
+            Assert.True(_Game.RunUntil(() => _Game.Lua("novaRef") != null));
+            _Game.Run(@"log = {}
+                shine = SSNewUIWidgetWrap.CreateAsChild(wnd, stage, 'shine')
+                SSNewUIWidgetWrap.SetSSAndPlayOnce(wnd, shine, novaRef, 'nova', 'shine', function(interrupted) log[#log + 1] = 'end:' .. tostring(interrupted) end)
+                SSNewUIWidgetWrap.SetCallBack(wnd, shine, { flash = function() log[#log + 1] = 'flash' end })");
+            EngineHost.RunFrames(32);
+            Assert.Equal("flash,end:false", _Game.Lua("table.concat(log, ',')"));
+
+            var root = GameWindow.GetObject(Convert.ToInt32(_Game.Lua("shine"))).GetComponent<SpriteStudioNew.SSNewUIWidget>().Root;
+            Material shared = root.TableMaterial[0];
+            _Game.Run("SSNewUIWidgetWrap.ReplaceTextures(wnd, shine, { { name = 'NOVA', assetRef = novaRef, texName = 'glow' } })");
+            Assert.Equal("glow", root.TableMaterial[1].mainTexture.name);
+            Assert.Null(shared.mainTexture);
+            _Game.Run("SSNewUIWidgetWrap.ReplaceRootShaders(wnd, shine, 'Custom/Gray')");
+            Assert.Equal("Custom/Gray", root.TableMaterial[3].shader.name);
+            Assert.Equal("Custom/SS", shared.shader.name);
+        }
     }
 }

@@ -293,9 +293,7 @@ namespace SpriteStudioNew
 				if (cmdId == _AsyncCmdID)
 				{
 					CheckLoadSS();
-					// Assumes the instance has a root by now; a failed load leaves Root null and
-					// throws here.
-					_GOSS = _SSInstance.Root.gameObject;
+					_GOSS = _SSInstance.Root != null ? _SSInstance.Root.gameObject : null;
 					if (_GOSS != null)
 					{
 						_GOSS.transform.parent = _DrawManagerView.transform;
