@@ -10,8 +10,7 @@ using SLua;
 public class Collider2DWrap
 {
     /// <summary>
-    /// Only components on the control itself are removed, not those on its children. They are
-    /// destroyed at the end of the frame, not at once.
+    /// The components on the control and its children are removed at the end of the frame.
     /// </summary>
     public static void ClearAllEvent(int wndHandle, int ctrlHandle)
     {
@@ -20,7 +19,7 @@ public class Collider2DWrap
             return;
 
         //删除碰撞物体子对象的所有事件
-        Collider2DEventBase[] events = parent.transform.GetComponents<Collider2DEventBase>();
+        Collider2DEventBase[] events = parent.transform.GetComponentsInChildren<Collider2DEventBase>();
         for (var i = events.Length - 1; i >= 0; i--)
         {
             UnityEngine.Object.Destroy(events[i]);

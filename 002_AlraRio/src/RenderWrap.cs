@@ -496,7 +496,7 @@ public class RenderWrap {
 
     public static Vector3 GetScale(int ctrlHandle)
     {
-        GameObject go = GameWindow.GetObject(ctrlHandle);
+        GameObject go = GameScene.GetObject(ctrlHandle);
         if (go == null)
         {
             return Vector3.zero;

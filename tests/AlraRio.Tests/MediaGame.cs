@@ -68,7 +68,7 @@ namespace AlraRio.Tests
             EngineHost.FixedFrameTime = 1f / 60f;
 
             // The window the widgets go into, opened as the game's Lua opens its windows.
-            Run("media = {} function media:__OnNativeShow(h) self.shown = h end wnd = GameWindowWrap.AsyncShowWindow('ui/media', 'media', media, false)");
+            Run("media = {} function media:__OnNativeShow(h) self.shown = h end wnd = GameWindowWrap.AsyncShowWindow('wnd/media', 'media', media, false)");
             Assert.True(RunUntil(() => Lua("media.shown") != null), "no window");
             Run("stage = GameWindowWrap.GetControlByKey(wnd, 'Stage')");
         }
@@ -84,12 +84,20 @@ namespace AlraRio.Tests
         {
             { "sound/se/click.wav", Wav(0.5) },
             { "sound/se/Bell.wav", Wav(1.0) },
+            { "sound/se/camera_shutter.wav", Wav(0.3) },
             { "sound/bgm/title.wav", Wav(3.0) },
             { "sound/bgm/battle.wav", Wav(2.0) },
             { "superpowered/voice/voice.bytes", VoiceArchive },
-            { "ui/media/media.prefab", @"{ ""name"": ""media"", ""components"": [ { ""type"": ""UIPanel"" } ], ""children"": [ { ""name"": ""Stage"" },
+            { "wnd/media/media.prefab", @"{ ""name"": ""media"", ""components"": [ { ""type"": ""UIPanel"" } ], ""children"": [ { ""name"": ""Stage"" },
                 { ""name"": ""Quick"", ""components"": [ { ""type"": ""SSQuickTexture"", ""fields"": { ""width"": 200, ""height"": 100, ""TargetSSWidgetList"": [""QuickStar""] } } ] },
-                { ""name"": ""QuickStar"", ""components"": [ { ""type"": ""SSUIWidget"" } ] } ] }" },
+                { ""name"": ""QuickStar"", ""components"": [ { ""type"": ""SSUIWidget"" } ] },
+                { ""name"": ""Quad"", ""active"": false, ""components"": [ { ""type"": ""MeshFilter"" }, { ""type"": ""MeshRenderer"", ""fields"": { ""sharedMaterial"": ""quad"" } } ] } ] }" },
+            { "wnd/media/quad.mat", "{ \"shader\": \"Custom/Scene\" }" },
+            { "wnd/physics/physics.prefab", @"{ ""name"": ""physics"", ""components"": [ { ""type"": ""UIPanel"" } ], ""children"": [
+                { ""name"": ""Floor"", ""position"": [0, -100, 0], ""components"": [ { ""type"": ""BoxCollider2D"", ""fields"": { ""size"": [400, 20] } } ] },
+                { ""name"": ""Zone"", ""position"": [0, -50, 0], ""components"": [ { ""type"": ""BoxCollider2D"", ""fields"": { ""size"": [400, 10], ""isTrigger"": true } } ] },
+                { ""name"": ""Ball"", ""components"": [ { ""type"": ""Rigidbody2D"", ""fields"": { ""gravityScale"": 0 } }, { ""type"": ""CircleCollider2D"", ""fields"": { ""radius"": 10 } } ],
+                    ""children"": [ { ""name"": ""Paw"", ""position"": [30, 0, 0], ""components"": [ { ""type"": ""CircleCollider2D"", ""fields"": { ""radius"": 5 } } ] } ] } ] }" },
             { "uiss/star/star.prefab", @"{ ""name"": ""star"", ""components"": [ { ""type"": ""Script_SpriteStudio_PartsRoot"", ""fields"": {
                 ""ListInformationPlay"": [ { ""Name"": ""appear"", ""FramePerSecond"": 30, ""FrameStart"": 0, ""FrameEnd"": 29, ""Labels"": [ { ""Name"": ""loop"", ""Frame"": 10 } ],
                     ""UserData"": [ { ""Frame"": 5, ""Text"": ""se_tap\nshake"" } ] }, { ""Name"": ""idle"", ""FramePerSecond"": 30, ""FrameStart"": 0, ""FrameEnd"": 14 } ],
@@ -142,9 +150,12 @@ namespace AlraRio.Tests
             return AppMain.LuaServer.luaState.doString("return " + expression);
         }
 
+        /// <summary>
+        /// Runs a chunk; a Lua error fails the test.
+        /// </summary>
         public void Run(string chunk)
         {
-            AppMain.LuaServer.luaState.doString(chunk);
+            Assert.Equal("", AppMain.LuaServer.luaState.doString("local ok, e = pcall(function() " + chunk + "\nend) return ok and '' or tostring(e)"));
         }
 
         /// <summary>
