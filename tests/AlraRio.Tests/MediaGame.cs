@@ -2,14 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Threading;
 using AlraRio.Player;
-using SLua;
 using UnityEngine;
 using Xunit;
 
@@ -23,14 +21,18 @@ namespace AlraRio.Tests
     public sealed class MediaGame : IDisposable
     {
         private readonly string _Run = Path.Combine(Path.GetTempPath(), "alrario-media-" + Guid.NewGuid().ToString("N"));
-        private readonly List<string> _ServerLog = new List<string>();
         private readonly Process _Server;
 
         public MediaGame()
         {
             EngineHost.Reset();
             EngineHost.UseRealTime = true;
-            typeof(AppMain).GetField("_portalConfig", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            // What an earlier boot in this process left: the portal config read once, the asset
+            // index tables added once, the audio manager made once.
+            const BindingFlags Static = BindingFlags.NonPublic | BindingFlags.Static;
+            typeof(AppMain).GetField("_portalConfig", Static).SetValue(null, null);
+            ((System.Collections.IDictionary)typeof(AssetCache).GetField("_CachedAssetTable", Static).GetValue(null)).Clear();
+            typeof(AudioManager).GetField("_Instance", Static).SetValue(null, null);
             string gameRoot = BootScene.FindGameRoot(AppDomain.CurrentDomain.BaseDirectory);
             string data = Path.Combine(_Run, "data");
             Directory.CreateDirectory(data);
@@ -51,26 +53,28 @@ namespace AlraRio.Tests
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
             });
-            _Server.OutputDataReceived += (sender, e) =>
-            {
-                lock (_ServerLog)
-                {
-                    _ServerLog.Add(e.Data);
-                }
-            };
+            bool listening = false;
+            _Server.OutputDataReceived += (sender, e) => listening |= e.Data != null && e.Data.Contains("listening");
             _Server.BeginOutputReadLine();
-            Assert.True(RunFor(() => { lock (_ServerLog) { return _ServerLog.Any(l => l != null && l.Contains("listening")); } }, 30, false), "the server stand-in did not start");
+            try
+            {
+                Assert.True(RunFor(() => listening, 30, false), "the server stand-in did not start");
+                BootScene.Configure(gameRoot, _Run, port);
+                BootScene.Build();
+                Assert.True(RunFor(() => AppMain.Instance != null && AppMain.LuaServer != null && Equals(Lua("BootMain.started"), true), 60, true), "no boot");
+                EngineHost.UseRealTime = false;
+                EngineHost.FixedFrameTime = 1f / 60f;
 
-            BootScene.Configure(gameRoot, _Run, port);
-            BootScene.Build();
-            Assert.True(RunFor(() => AppMain.Instance != null && AppMain.LuaServer != null && Equals(Lua("BootMain.started"), true), 60, true), "no boot");
-            EngineHost.UseRealTime = false;
-            EngineHost.FixedFrameTime = 1f / 60f;
-
-            // The window the widgets go into, opened as the game's Lua opens its windows.
-            Run("media = {} function media:__OnNativeShow(h) self.shown = h end wnd = GameWindowWrap.AsyncShowWindow('wnd/media', 'media', media, false)");
-            Assert.True(RunUntil(() => Lua("media.shown") != null), "no window");
-            Run("stage = GameWindowWrap.GetControlByKey(wnd, 'Stage')");
+                // The window the widgets go into, opened as the game's Lua opens its windows.
+                Run("media = {} function media:__OnNativeShow(h) self.shown = h end wnd = GameWindowWrap.AsyncShowWindow('wnd/media', 'media', media, false)");
+                Assert.True(RunUntil(() => Lua("media.shown") != null), "no window");
+                Run("stage = GameWindowWrap.GetControlByKey(wnd, 'Stage')");
+            }
+            catch
+            {
+                Dispose();
+                throw;
+            }
         }
 
         private static readonly byte[] Png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg==");
@@ -118,11 +122,10 @@ namespace AlraRio.Tests
                     { ""id"": ""D_REF.BODY"", ""box"": [250, 500, 500, 400] } ] }" },
             { "live2d/hiyori/texture_00.png", Png },
             { "live2d/hiyori/meta/config.model.json.bytes", @"{ ""model"": ""model.moc"", ""textures"": [""texture_00.png""], ""scale"": 20, ""position_y"": ""-30.5"",
-                ""hitarea"": ""hit/hitarea.json"", ""motionfiles"": { ""tap_00"": ""motions/tap_00.mtn"", ""idle_00"": ""motions/idle_00.mtn"" },
-                ""motionlist"": { ""tap"": [""tap_00"", ""missing""], ""idle"": [""idle_00""] } }" },
+                ""hitarea"": ""hit/hitarea.json"", ""motionfiles"": { ""tap_00"": ""motions/tap_00.mtn"" },
+                ""motionlist"": { ""tap"": [""tap_00"", ""missing""] } }" },
             { "live2d/hiyori/meta/hitarea.json.bytes", @"[ { ""name"": ""Face"", ""id"": ""D_REF.FACE"" }, { ""name"": ""Hair"", ""id"": ""D_REF.HAIR"" }, { ""name"": ""Chest"", ""id"": ""D_REF.BODY"" } ]" },
             { "live2d/hiyori/motions/tap_00.mtn.bytes", "$fps=10\nPARAM_ANGLE_X=0,10,20,30,30,30,30,30,30,30\n" },
-            { "live2d/hiyori/motions/idle_00.mtn.bytes", "$fps=10\nPARAM_ANGLE_Y=5,5,5,5,5\n" },
         };
 
         public void Dispose()

@@ -28,6 +28,7 @@ namespace AlraRio.Tests
             }
             AudioManager.SetVolume(AudioLayerType.BGM, AudioManager.DefaultBgmVolume);
             AudioManager.SetVolume(AudioLayerType.SE, AudioManager.DefaultSEVolume);
+            AudioManager.SetVolume(AudioLayerType.Voice, AudioManager.DefaultVoiceVolume);
         }
 
         private static AudioSource[] Sources()
@@ -45,17 +46,17 @@ namespace AlraRio.Tests
             return Convert.ToDouble(_Game.Lua(expression));
         }
 
-        private void LoadBundles(string names)
+        private void LoadSounds()
         {
             // Held for the whole run, as the game's Lua holds what it keeps.
-            _Game.Run("for _, n in ipairs({" + names + "}) do if not _G[n] then AssetManager.AsyncLoadAssetBundle(n, function(r) r:ManualGrab() _G[n] = r end) end end");
+            _Game.Run("for _, n in ipairs({ 'sound/se', 'sound/bgm' }) do if not _G[n] then AssetManager.AsyncLoadAssetBundle(n, function(r) r:ManualGrab() _G[n] = r end) end end");
             Assert.True(_Game.RunUntil(() => Equals(_Game.Lua("_G['sound/se'] ~= nil and _G['sound/bgm'] ~= nil"), true)));
         }
 
         [Fact]
         public void Audio_LuaPlaysKeyedSoundsAndLoopsOnTheLayers()
         {
-            LoadBundles("'sound/se', 'sound/bgm'");
+            LoadSounds();
             _Game.Run(@"se, bgm = _G['sound/se'], _G['sound/bgm']
                 AudioManager.SetUIAssetBundle(se)
                 AudioManager.PlaySE('click')
@@ -115,7 +116,7 @@ namespace AlraRio.Tests
         [Fact]
         public void Audio_ANewLoopWaitsForTheOldOneToFadeOut()
         {
-            LoadBundles("'sound/se', 'sound/bgm'");
+            LoadSounds();
             _Game.Run(@"bgm = _G['sound/bgm']
                 first = AudioManager.PlayLoop('a', bgm, 'title', AudioLayerType.BGM, false, 1, 0)
                 second = AudioManager.PlayLoop('b', bgm, 'battle', AudioLayerType.BGM, false, 1, 0)
@@ -141,7 +142,7 @@ namespace AlraRio.Tests
         [Fact]
         public void Audio_TenSourcesPerLayer_SEStopsAtOnceUnlessFadedOut()
         {
-            LoadBundles("'sound/se', 'sound/bgm'");
+            LoadSounds();
             _Game.Run(@"ids = {}
                 for i = 1, 11 do ids[i] = AudioManager.PlayOnce('k' .. i, _G['sound/se'], 'Bell', AudioLayerType.SE, false, 0.5, 0) end");
             Assert.Equal(10, Enumerable.Range(1, 10).Select(i => Number("ids[" + i + "]")).Distinct().Count(n => n > 0));
@@ -259,7 +260,7 @@ namespace AlraRio.Tests
         [Fact]
         public void Live2D_LipSyncEasesTheMouthTowardTheVoice()
         {
-            LoadBundles("'sound/se', 'sound/bgm'");
+            LoadSounds();
             Live2DAvatar avatar = ShowAvatar("lips");
             live2d.Live2DModelUnity model = Model(avatar);
             _Game.Run(@"AudioManager.SetVolume(AudioLayerType.Voice, 1)
@@ -287,7 +288,6 @@ namespace AlraRio.Tests
                 Assert.Equal(expected[i], model.getParamFloat("PARAM_MOUTH_OPEN_Y"), 4);
             }
             Assert.True(expected[6] < expected[5] * 0.85f);
-            AudioManager.SetVolume(AudioLayerType.Voice, AudioManager.DefaultVoiceVolume);
         }
 
         [Fact]
@@ -629,7 +629,7 @@ namespace AlraRio.Tests
         [Fact]
         public void CameraBackground_WithoutADeviceCameraLeavesTheTextureAndPlaysTheShutter()
         {
-            LoadBundles("'sound/se', 'sound/bgm'");
+            LoadSounds();
             _Game.Run(@"AudioManager.SetUIAssetBundle(_G['sound/se'])
                 CameraBackgroundWrap.CheckPermission(function(granted) camGranted = granted end)
                 CameraBackgroundWrap.PlayCamera(wnd, stage)
