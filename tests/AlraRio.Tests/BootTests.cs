@@ -123,6 +123,7 @@ namespace AlraRio.Tests
             typeof(AssetManager).GetField("_CurLoadingCount", flags).SetValue(null, 0);
             typeof(HttpDownloadWrap).GetField("_Task", flags).SetValue(null, null);
             typeof(SimpleIocManager).GetField("S_LuaDispatcher", flags).SetValue(null, null);
+            typeof(AudioManager).GetField("_Instance", flags).SetValue(null, null);
         }
 
         private int StartServer(params string[] flags)

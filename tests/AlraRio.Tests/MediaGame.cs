@@ -27,12 +27,7 @@ namespace AlraRio.Tests
         {
             EngineHost.Reset();
             EngineHost.UseRealTime = true;
-            // What an earlier boot in this process left: the portal config read once, the asset
-            // index tables added once, the audio manager made once.
-            const BindingFlags Static = BindingFlags.NonPublic | BindingFlags.Static;
-            typeof(AppMain).GetField("_portalConfig", Static).SetValue(null, null);
-            ((System.Collections.IDictionary)typeof(AssetCache).GetField("_CachedAssetTable", Static).GetValue(null)).Clear();
-            typeof(AudioManager).GetField("_Instance", Static).SetValue(null, null);
+            BootTests.ForgetProcessState();
             string gameRoot = BootScene.FindGameRoot(AppDomain.CurrentDomain.BaseDirectory);
             string data = Path.Combine(_Run, "data");
             Directory.CreateDirectory(data);
