@@ -23,7 +23,7 @@ namespace AlraRio
         /// Flush(true) remembers the stream's handle on first use. Close then marks that handle
         /// invalid before the base close runs.
         /// </summary>
-        public void Flush(bool flushToDisk)
+        public new void Flush(bool flushToDisk)
         {
             base.Flush();
             if (flushToDisk && m_InnerHandle == null)
