@@ -127,7 +127,7 @@ public class PreloadManager : MonoBehaviour
         else
         {
             filter = currDeviceModel.Replace("iphone", string.Empty).Replace(",", string.Empty);
-            vSource = AppMain.Instance.GetAppConfigValue("ipad_low_ver");
+            vSource = AppMain.Instance.GetAppConfigValue("iphone_low_ver");
         }
         if (string.IsNullOrEmpty(vSource))
         {
