@@ -1,18 +1,12 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Reflection;
 using System.Runtime.InteropServices;
-using System.Text;
-using System.Threading;
-using AlraRio.Player;
 using SLua;
 using UnityEngine;
 using Xunit;
+using static AlraRio.Tests.GameFixture;
 
 namespace AlraRio.Tests
 {
@@ -25,102 +19,19 @@ namespace AlraRio.Tests
     public class AppLuaJobTests : IClassFixture<AppLuaJobTests.Game>
     {
         /// <summary>
-        /// The game booted as the start boots it: the server stand-in on loopback with a copy of its data
-        /// plus a test bundle (a window prefab and a JSON asset), the boot scene, and the Lua main. Tests
-        /// run their Lua in the game's own state, as the game's scripts would.
+        /// The game booted with a test bundle (a window prefab and a JSON asset) in the server's data;
+        /// tests run their Lua in the game's own state, as the game's scripts would.
         /// </summary>
-        public sealed class Game : IDisposable
+        public sealed class Game : GameFixture
         {
-            public readonly string Dir = Path.Combine(Path.GetTempPath(), "alrario-app-" + Guid.NewGuid().ToString("N"));
-            public readonly int Port;
             public bool NeedsBoot = true;
-            private readonly Process _Server;
 
             public Game()
             {
-                string root = BootScene.FindGameRoot(AppDomain.CurrentDomain.BaseDirectory);
-                string source = Path.Combine(Path.GetDirectoryName(root), "stubs", "GameServer", "data");
-                foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
-                {
-                    Write(file.Substring(source.Length + 1), File.ReadAllText(file));
-                }
                 Write("ui/apptest/AppTestWindow.prefab", @"{ ""name"": ""AppTestWindow"", ""components"": [ { ""type"": ""UIPanel"" } ],
                     ""children"": [ { ""name"": ""Box"", ""components"": [ { ""type"": ""UILabel"" } ] } ] }");
                 Write("ui/apptest/config.bytes", "{\"title\":\"Alra\",\"levels\":[10,20],\"none\":null}");
-
-                var listener = new TcpListener(IPAddress.Loopback, 0);
-                listener.Start();
-                Port = ((IPEndPoint)listener.LocalEndpoint).Port;
-                listener.Stop();
-                string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GameServer.exe");
-                _Server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" --port " + Port + " --data \"" + Path.Combine(Dir, "data") + "\"")
-                {
-                    UseShellExecute = false,
-                    RedirectStandardOutput = true,
-                });
-                _Server.StandardOutput.ReadLine(); // "listening"
-                new Thread(() => _Server.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();
-            }
-
-            private void Write(string path, string text)
-            {
-                string file = Path.Combine(Dir, "data", path);
-                Directory.CreateDirectory(Path.GetDirectoryName(file));
-                File.WriteAllText(file, text);
-            }
-
-            /// <summary>
-            /// Boots once per fixture (again after a quit): frames on the wall clock until the Lua main
-            /// has started, confirming the download dialog as a player would; then fixed 1/60 s frames.
-            /// </summary>
-            public void Boot()
-            {
-                if (!NeedsBoot)
-                {
-                    return;
-                }
-                EngineHost.Reset();
-                EngineHost.UseRealTime = true;
-                BootTests.ForgetProcessState();
-                string root = BootScene.FindGameRoot(AppDomain.CurrentDomain.BaseDirectory);
-                BootScene.Configure(root, Path.Combine(Dir, "run"), Port);
-                BootScene.Build();
-                var clock = Stopwatch.StartNew();
-                while (AppMain.Instance == null || AppMain.LuaServer == null || !true.Equals(Lua("return BootMain and BootMain.started")))
-                {
-                    Assert.True(clock.Elapsed.TotalSeconds < 60, "the game did not boot");
-                    BootScene.Tap("UI Root/BasicTipWindow(Clone)/BtnOK");
-                    EngineHost.RunFrame();
-                    Thread.Sleep(1);
-                }
-                EngineHost.UseRealTime = false;
-                EngineHost.FixedFrameTime = 1f / 60f;
-                NeedsBoot = false;
-            }
-
-            /// <summary>
-            /// Frames until the condition holds (network answers come on the wall clock).
-            /// </summary>
-            public static bool Until(Func<bool> done, double seconds = 20)
-            {
-                var clock = Stopwatch.StartNew();
-                while (!done())
-                {
-                    if (clock.Elapsed.TotalSeconds > seconds)
-                    {
-                        return false;
-                    }
-                    EngineHost.RunFrame();
-                    Thread.Sleep(1);
-                }
-                return true;
-            }
-
-            public object Lua(string code)
-            {
-                object result;
-                Assert.True(AppMain.LuaServer.luaState.doBuffer(Encoding.UTF8.GetBytes(code), "test", out result), "Lua error in: " + code);
-                return result;
+                StartServer();
             }
 
             /// <summary>
@@ -128,30 +39,11 @@ namespace AlraRio.Tests
             /// </summary>
             public int OpenWindow()
             {
-                Lua(@"shownWindow = nil
+                Run(@"shownWindow = nil
                     GameWindowWrap.AsyncShowWindow('ui/apptest', 'AppTestWindow', { __OnNativeShow = function(self, h) shownWindow = h end }, false)");
                 // Touches stay blocked for 0.6 s after a window loads.
-                Assert.True(EngineHost.RunUntil(() => Lua("return shownWindow") != null && !UICamera.isRaycastDepressed, 120), "the window did not open");
-                return Convert.ToInt32(Lua("return shownWindow"));
-            }
-
-            public void Dispose()
-            {
-                EngineHost.Reset();
-                try
-                {
-                    _Server.Kill();
-                }
-                catch (InvalidOperationException)
-                {
-                }
-                try
-                {
-                    Directory.Delete(Dir, true);
-                }
-                catch (IOException)
-                {
-                }
+                Assert.True(EngineHost.RunUntil(() => Lua("shownWindow") != null && !UICamera.isRaycastDepressed, 120), "the window did not open");
+                return Convert.ToInt32(Lua("shownWindow"));
             }
         }
 
@@ -160,13 +52,13 @@ namespace AlraRio.Tests
         public AppLuaJobTests(Game game)
         {
             _Game = game;
-            game.Boot();
+            // Booted once per fixture, again after a quit.
+            if (game.NeedsBoot)
+            {
+                game.BootToMain();
+                game.NeedsBoot = false;
+            }
             EngineHost.RunUntil(() => !UICamera.isRaycastDepressed, 120);
-        }
-
-        private object Lua(string code)
-        {
-            return _Game.Lua(code);
         }
 
         [Fact]
@@ -181,12 +73,12 @@ namespace AlraRio.Tests
             {
                 Type t = wrapped[wrapper.Name].FirstOrDefault() ?? typeof(MetaTable);
                 string name = t.FullName.Replace('+', '.');
-                Assert.True(true.Equals(Lua("local t = _G for k in ('" + name + "'):gmatch('[^.]+') do t = t[k] end return type(t) == 'table' and (" + t.IsEnum.ToString().ToLower()
+                Assert.True(true.Equals(Run("local t = _G for k in ('" + name + "'):gmatch('[^.]+') do t = t[k] end return type(t) == 'table' and (" + t.IsEnum.ToString().ToLower()
                     + " or getmetatable(t).__name == '" + t.FullName + "')")), name);
             }
 
             int wnd = _Game.OpenWindow();
-            object result = Lua(@"local go = UnityEngine.GameObject('LuaMade')
+            object result = Run(@"local go = UnityEngine.GameObject('LuaMade')
                 go.name = go.name .. '!'
                 go:SetActive(false)
                 local child = NGUITools.AddChild(go)
@@ -208,7 +100,7 @@ namespace AlraRio.Tests
         [Fact]
         public void Lifecycle_EscapePauseAndQuitCallbacksReachLua()
         {
-            Lua(@"events = ''
+            Run(@"events = ''
                 local app = AppMain.Instance
                 app:SetEscapeKeyCallback(function() events = events .. 'escape;' end)
                 app:SetPauseCallback(function(paused) events = events .. 'pause:' .. tostring(paused) .. ';' end)
@@ -222,13 +114,13 @@ namespace AlraRio.Tests
             _Game.NeedsBoot = true;
             Application.Quit();
 
-            Assert.Equal("escape;pause:true;pause:false;quit;", Lua("return events"));
+            Assert.Equal("escape;pause:true;pause:false;quit;", Lua("events"));
         }
 
         [Fact]
         public void Lifecycle_EscapeOncePerPressAndNotWhileTouchesAreBlocked()
         {
-            Lua("escapes = 0 AppMain.Instance:SetEscapeKeyCallback(function() escapes = escapes + 1 end)");
+            Run("escapes = 0 AppMain.Instance:SetEscapeKeyCallback(function() escapes = escapes + 1 end)");
             for (int press = 0; press < 2; press++)
             {
                 Input.SetKey(KeyCode.Escape, true);
@@ -241,25 +133,25 @@ namespace AlraRio.Tests
             EngineHost.RunFrames(2);
             UICamera.DecRaycastDepressCount();
 
-            Assert.Equal(2.0, Lua("return escapes"));
+            Assert.Equal(2.0, Lua("escapes"));
         }
 
         [Fact]
         public void Config_AppInfoAndPortalQueries_ReloadAsksThePortalAgain()
         {
-            Assert.Equal("1.0.0;false;nil;http://127.0.0.1:" + _Game.Port + "/;false", Lua(@"local app = AppMain.Instance
+            Assert.Equal("1.0.0;false;nil;http://127.0.0.1:" + _Game.Port + "/;false", Run(@"local app = AppMain.Instance
                 return table.concat({ app:GetAppConfigValue('version'), tostring(app:GetAppConfigBool('review')),
                     tostring(app:GetAppConfigValue('absent')), AppMain.GetPortalConfigValue('portal_url'), tostring(app:HasDevMeta()) }, ';')"));
 
-            string appInfo = Path.Combine(_Game.Dir, "data", "appInfo.json");
+            string appInfo = Path.Combine(_Game.Data, "appInfo.json");
             string original = File.ReadAllText(appInfo);
             File.WriteAllText(appInfo, original.Replace("\"hasDevMeta\": \"false\"", "\"hasDevMeta\": \"TRUE\", \"reload_mark\": \"2\""));
             try
             {
-                Lua("AppMain.Instance:ReloadGame()");
-                Assert.True(Game.Until(() => "2".Equals(Lua("return AppMain.Instance:GetAppConfigValue('reload_mark')"))));
-                Assert.Equal(true, Lua("return AppMain.Instance:HasDevMeta()"));
-                Assert.Equal(true, Lua("return BootMain.started"));
+                Run("AppMain.Instance:ReloadGame()");
+                Assert.True(RunFor(() => "2".Equals(Lua("AppMain.Instance:GetAppConfigValue('reload_mark')"))));
+                Assert.Equal(true, Lua("AppMain.Instance:HasDevMeta()"));
+                Assert.Equal(true, Lua("BootMain.started"));
             }
             finally
             {
@@ -279,7 +171,7 @@ namespace AlraRio.Tests
         public void IsLowerVersion_ComparesWithTheAppOrBundleVersion(string server, bool lower)
         {
             // The client is 1.0.0 (app version) and 1.0.0.1 (bundle version with the build).
-            Assert.Equal(lower, Lua("return AppMain.Instance:IsLowerVersion(" + (server == null ? "nil" : "'" + server + "'") + ")"));
+            Assert.Equal(lower, Lua("AppMain.Instance:IsLowerVersion(" + (server == null ? "nil" : "'" + server + "'") + ")"));
         }
 
         [Fact]
@@ -302,27 +194,27 @@ namespace AlraRio.Tests
         [Fact]
         public void Json_LuaLoadsAJsonAssetAsATableAndSerializesIt()
         {
-            Lua(@"jsonResult = nil
+            Run(@"jsonResult = nil
                 AssetManager.AsyncLoadAssetBundle('ui/apptest', function(ref)
                     local t = ref:LoadJsonAsLuaObject('config')
                     jsonResult = table.concat({ t.title, #t.levels, tostring(t.none), tostring(ref:LoadJsonAsLuaObject('absent')),
                         Json4Lua.Serialize(t.levels), Json4Lua.Deserialize('{""a"":[true]}').a[1] and 'yes' }, ';')
                 end)");
-            Assert.True(Game.Until(() => Lua("return jsonResult") != null));
+            Assert.True(RunFor(() => Lua("jsonResult") != null));
 
-            Assert.Equal("Alra;2;nil;nil;[10,20];yes", Lua("return jsonResult"));
+            Assert.Equal("Alra;2;nil;nil;[10,20];yes", Lua("jsonResult"));
         }
 
         private int Box(int wnd)
         {
-            return Convert.ToInt32(Lua("return GameWindowWrap.GetControlByKey(" + wnd + ", 'Box')"));
+            return Convert.ToInt32(Lua("GameWindowWrap.GetControlByKey(" + wnd + ", 'Box')"));
         }
 
         [Fact]
         public void Timers_TicksCompletionAndFrameHooksRunOnTheWindow()
         {
             int wnd = _Game.OpenWindow();
-            Lua(@"local w, box = " + wnd + ", " + Box(wnd) + @"
+            Run(@"local w, box = " + wnd + ", " + Box(wnd) + @"
                 log = {} updates = 0 lateUpdates = 0 fixedUpdates = 0
                 local t = TimerWrap.CreateTimer(w, 0.1)
                 TimerWrap.SetRepeatCount(t, 2)
@@ -334,7 +226,7 @@ namespace AlraRio.Tests
                 UIControlWrap.SetFunction_FixedUpdate(w, box, function() fixedUpdates = fixedUpdates + 1 end)");
             string State()
             {
-                return (string)Lua("return table.concat(log, ',') .. ';' .. updates .. ';' .. lateUpdates .. ';' .. fixedUpdates");
+                return (string)Lua("table.concat(log, ',') .. ';' .. updates .. ';' .. lateUpdates .. ';' .. fixedUpdates");
             }
 
             EngineHost.RunFrames(6);
@@ -342,7 +234,7 @@ namespace AlraRio.Tests
             EngineHost.RunFrames(30);
             Assert.Equal("tick1,tick2,done:false;36;36;30", State());
 
-            Lua("UIControlWrap.RemoveFrameUpdate(" + wnd + ", " + Box(wnd) + ") UIControlWrap.RemoveFixedUpdate(" + wnd + ", " + Box(wnd) + ")");
+            Run("UIControlWrap.RemoveFrameUpdate(" + wnd + ", " + Box(wnd) + ") UIControlWrap.RemoveFixedUpdate(" + wnd + ", " + Box(wnd) + ")");
             EngineHost.RunFrame();
             string removed = State();
             EngineHost.RunFrames(6);
@@ -353,7 +245,7 @@ namespace AlraRio.Tests
         public void TimerWrap_ATickThatCreatesATimerLeavesTheOthersTicking_TimersDieWithTheWindow()
         {
             int wnd = _Game.OpenWindow();
-            Lua(@"local w = " + wnd + @"
+            Run(@"local w = " + wnd + @"
                 ticks = ''
                 local function timer(name, make)
                     local t = TimerWrap.CreateTimer(w, 0.04)
@@ -367,20 +259,20 @@ namespace AlraRio.Tests
                 TimerWrap.RegisterTimerEvent(slow, function() ticks = ticks .. 'S' end)
                 TimerWrap.Start(slow)");
             EngineHost.RunFrames(3);
-            Assert.Equal("AB", Lua("return ticks"));
+            Assert.Equal("AB", Lua("ticks"));
             EngineHost.RunFrames(28);
             // A delay under 0.01 s is taken as 0.5 s: the slow timer ticks after 0.5 s.
-            Assert.Equal(string.Concat(Enumerable.Repeat("AB", 12)) + "S", Lua("return ticks"));
+            Assert.Equal(string.Concat(Enumerable.Repeat("AB", 12)) + "S", Lua("ticks"));
 
-            Lua("GameWindowWrap.Close(" + wnd + ", false)");
+            Run("GameWindowWrap.Close(" + wnd + ", false)");
             EngineHost.RunFrames(2);
-            Assert.Equal("false;false;0", Lua("return table.concat({ tostring(TimerWrap.Running(first)), tostring(TimerWrap.Running(slow)), TimerWrap.CurrentCount(second) }, ';')"));
+            Assert.Equal("false;false;0", Lua("table.concat({ tostring(TimerWrap.Running(first)), tostring(TimerWrap.Running(slow)), TimerWrap.CurrentCount(second) }, ';')"));
         }
 
         [Fact]
         public void Sdk_LuaBridgeGetsExitScreenshotAndTheSdkCallbacks()
         {
-            Lua(@"sdk = ''
+            Run(@"sdk = ''
                 local bridge = {}
                 local function note(...) local t = { ... } for i = 1, select('#', ...) do t[i] = tostring(t[i]) end sdk = sdk .. table.concat(t, ',') .. ';' end
                 function bridge.OnNoSDKExit() note('exit') end
@@ -403,13 +295,13 @@ namespace AlraRio.Tests
             sdk.onSelectedAlbum("{\"success\":true,\"path\":\"/p.png\",\"msg\":\"ok\"}");
             sdk.onSelectedAlbum("not json");
             sdk.onRequestPermissionsResult("{\"permission\":\"camera\",\"result\":1}");
-            Assert.True(Game.Until(() => Lua("return shot") != null));
+            Assert.True(RunFor(() => Lua("shot") != null));
 
             // No SD card off a handset: saving answers a share failure at once.
-            Assert.Equal("exit;shareFailure,Save;firstOpen,true;firstOpen,false,WiFi;login,u9,Alra,tk,;album,true,/p.png,ok;album,false,nil,nil;permission,camera,1;", Lua("return sdk"));
-            Assert.Equal(string.Empty, Lua("return savedDir"));
+            Assert.Equal("exit;shareFailure,Save;firstOpen,true;firstOpen,false,WiFi;login,u9,Alra,tk,;album,true,/p.png,ok;album,false,nil,nil;permission,camera,1;", Lua("sdk"));
+            Assert.Equal(string.Empty, Lua("savedDir"));
             var png = new Texture2D(2, 2);
-            Assert.True(png.LoadImage(File.ReadAllBytes((string)Lua("return shot"))));
+            Assert.True(png.LoadImage(File.ReadAllBytes((string)Lua("shot"))));
             Assert.Equal(new[] { 40, 20 }, new[] { png.width, png.height });
         }
 
@@ -419,13 +311,13 @@ namespace AlraRio.Tests
             // 3 x 2 pixels, each with its own red value 10 * (x + 3 * y).
             var source = new Texture2D(3, 2);
             source.SetPixels32(Enumerable.Range(0, 6).Select(i => new Color32((byte)(10 * i), 0, 0, 255)).ToArray());
-            string file = Path.Combine(_Game.Dir, "photo.png");
+            string file = Path.Combine(_Game.Root, "photo.png");
             File.WriteAllBytes(file, source.EncodeToPNG());
 
             string Rotated(string rotate)
             {
-                string target = Path.Combine(_Game.Dir, rotate + ".png");
-                Assert.Equal(true, Lua("return NativeUtilsWrap.RotateImage(NativeUtilsWrap.Rotate." + rotate + ", '" + file + "', '" + target + "')"));
+                string target = Path.Combine(_Game.Root, rotate + ".png");
+                Assert.Equal(true, Lua("NativeUtilsWrap.RotateImage(NativeUtilsWrap.Rotate." + rotate + ", '" + file + "', '" + target + "')"));
                 var image = new Texture2D(2, 2);
                 image.LoadImage(File.ReadAllBytes(target));
                 return image.width + "x" + image.height + ":" + string.Join(",", image.GetPixels32().Select(p => p.r / 10));
@@ -434,13 +326,13 @@ namespace AlraRio.Tests
             Assert.Equal("2x3:2,5,1,4,0,3", Rotated("R_90"));
             Assert.Equal("3x2:5,4,3,2,1,0", Rotated("R_180"));
             Assert.Equal("2x3:3,0,4,1,5,2", Rotated("R_270"));
-            Assert.Equal(false, Lua("return NativeUtilsWrap.RotateImage(NativeUtilsWrap.Rotate.R_90, '" + file + ".missing', 'x.png')"));
+            Assert.Equal(false, Lua("NativeUtilsWrap.RotateImage(NativeUtilsWrap.Rotate.R_90, '" + file + ".missing', 'x.png')"));
         }
 
         [Fact]
         public void Utilities_CollectionsMathStringsBase64AndEventsFromLua()
         {
-            Lua(@"simpleIocManager = { DispatcherEvent4C = function(...) iocEvent = table.concat({ ... }, ',') end }
+            Run(@"simpleIocManager = { DispatcherEvent4C = function(...) iocEvent = table.concat({ ... }, ',') end }
                 local go = UnityEngine.GameObject('Kept')
                 local list = AlraRio.LuaType.UObjectList()
                 list:AddItem(go)
@@ -460,8 +352,8 @@ namespace AlraRio.Tests
             message.Dispatcher();
 
             Assert.Equal("true;nil;1;true;false;k;true;4;-1;2;900150983cd24fb0d6963f7d28e17f72;2;8;3;4;😀b;😀;aMOpbGxv;héllo;0",
-                Lua("return utilities"));
-            Assert.Equal("openShop,a,b", Lua("return iocEvent"));
+                Lua("utilities"));
+            Assert.Equal("openShop,a,b", Lua("iocEvent"));
         }
 
         [Fact]
@@ -479,16 +371,16 @@ namespace AlraRio.Tests
         [Fact]
         public void Replay_WithoutARecorderEveryRequestAnswersFalse()
         {
-            Lua(@"replay = ''
+            Run(@"replay = ''
                 local function answer(name) return function(ok) replay = replay .. name .. ':' .. tostring(ok) .. ';' end end
                 ReplayUtilsWrap.Start(answer('start'))
                 ReplayUtilsWrap.Prepare(answer('prepare'))
                 ReplayUtilsWrap.Stop(answer('stop'))
                 replay = replay .. tostring(ReplayUtilsWrap.CanUseReplay()) .. ReplayUtilsWrap.ReplayState() .. ';'");
-            Assert.Equal("start:false;prepare:false;false0;", Lua("return replay"));
+            Assert.Equal("start:false;prepare:false;false0;", Lua("replay"));
             EngineHost.RunFrames(12);
 
-            Assert.Equal("start:false;prepare:false;false0;stop:false;", Lua("return replay"));
+            Assert.Equal("start:false;prepare:false;false0;stop:false;", Lua("replay"));
             Assert.Empty(UnityEngine.Object.FindObjectsOfType<ReplayBase>());
         }
 
@@ -498,11 +390,11 @@ namespace AlraRio.Tests
             // As ReplayUtilsWrap.Start polls once recording is available: closed and no error is
             // "not started yet", not a failure.
             var replay = new GameObject("Replay").AddComponent<ReplayBase>();
-            replay._luaFunction = (LuaFunction)Lua("replayStarted = nil return function(ok) replayStarted = ok end");
+            replay._luaFunction = (LuaFunction)Run("replayStarted = nil return function(ok) replayStarted = ok end");
             replay.InvokeRepeating("InvokeStart", 0, 0.1f);
             EngineHost.RunFrames(30);
 
-            Assert.Null(Lua("return replayStarted"));
+            Assert.Null(Lua("replayStarted"));
             Assert.True(replay != null);
         }
 
@@ -542,16 +434,16 @@ namespace AlraRio.Tests
             string marker = "file line " + Guid.NewGuid().ToString("N");
             Log.LogToFile(marker);
             string logFile = AssetManager.persistDir + "/log/tmp.log";
-            Assert.True(Game.Until(() => File.Exists(logFile) && ReadShared(logFile).Contains("]:" + marker), 5));
+            Assert.True(RunFor(() => File.Exists(logFile) && ReadShared(logFile).Contains("]:" + marker), 5));
 
-            string captured = Path.Combine(_Game.Dir, "stdout.txt");
+            string captured = Path.Combine(_Game.Root, "stdout.txt");
             int saved = dup(1);
             using (var file = new FileStream(captured, FileMode.Create))
             {
                 dup2((int)file.SafeFileHandle.DangerousGetHandle(), 1);
                 try
                 {
-                    Lua("Util.LogInfo('chat', 'héllo') Util.LogWarn('net', 'slow') Util.LogError('boot', 'failed')");
+                    Run("Util.LogInfo('chat', 'héllo') Util.LogWarn('net', 'slow') Util.LogError('boot', 'failed')");
                 }
                 finally
                 {
@@ -573,7 +465,7 @@ namespace AlraRio.Tests
         public void ActionChainAndTaskChain_RunLuaStepsInOrderWithWaits()
         {
             int wnd = _Game.OpenWindow();
-            Lua(@"local w, box = " + wnd + ", " + Box(wnd) + @"
+            Run(@"local w, box = " + wnd + ", " + Box(wnd) + @"
                 chainLog = ''
                 local chain = UIControlWrap.CreateActionChain(w, box)
                 chain:Add(function() chainLog = chainLog .. 'a' end)
@@ -592,16 +484,16 @@ namespace AlraRio.Tests
                 tasks:Add(function() chainLog = chainLog .. '2' end, 0)
                 tasks:Add(function() chainLog = chainLog .. '3' end, 0)
                 TaskChain.DoTasks(tasks)");
-            Assert.Equal("awx1", Lua("return chainLog"));
+            Assert.Equal("awx1", Lua("chainLog"));
 
             EngineHost.RunFrames(30);
-            Assert.Equal("awx123", Lua("return chainLog"));
+            Assert.Equal("awx123", Lua("chainLog"));
             // The closure resumes the chain once however often it is called; then the wait.
-            Lua("resume() resume()");
+            Run("resume() resume()");
             EngineHost.RunFrames(10);
-            Assert.Equal("awx123", Lua("return chainLog"));
+            Assert.Equal("awx123", Lua("chainLog"));
             EngineHost.RunFrames(10);
-            Assert.Equal("awx123b", Lua("return chainLog"));
+            Assert.Equal("awx123b", Lua("chainLog"));
         }
     }
 }

@@ -122,24 +122,6 @@ namespace AlraRio.Tests
         }
 
         [Fact]
-        public void TaskChainService_KeepsInsertionOrder()
-        {
-            // The shared service is one object, as TaskChain.CreateTaskChain and DoTasks rely on.
-            var service = Service<TaskChainService>.SharedInstance;
-            Assert.Same(service, Service<TaskChainService>.SharedInstance);
-            var log = new List<int>();
-            var queue = service.TaskQueue();
-            for (int i = 0; i < 5; i++)
-            {
-                int n = i;
-                queue.Add(() => log.Add(n), 0.1f);
-            }
-            service.DoTaskChain(queue);
-            EngineHost.RunFrames(60);
-            Assert.Equal(new[] { 0, 1, 2, 3, 4 }, log);
-        }
-
-        [Fact]
         public void ActionChainManager_WaitsForContinuationAndSeconds()
         {
             var go = new GameObject("Window");

@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Reflection;
-using SLua;
 using UnityEngine;
 using Xunit;
+using static AlraRio.Tests.GameFixture;
+using static AlraRio.Tests.UiScene;
 
 namespace AlraRio.Tests
 {
@@ -18,69 +17,21 @@ namespace AlraRio.Tests
     [Collection("Engine")]
     public class ListInputJobTests : IDisposable
     {
-        private readonly string _Run = Path.Combine(Path.GetTempPath(), "alrario-lists-" + Guid.NewGuid().ToString("N"));
-        private readonly LuaState _Lua;
-        private readonly Camera _Camera;
-        private readonly GameObject _Root;
+        // 480 x 320 pixels: two UI units per pixel, (0, 0) at the centre.
+        private readonly UiScene _Ui = new UiScene(480, 320, Prefabs);
 
         public ListInputJobTests()
         {
-            EngineHost.Reset();
-            EngineHost.UseRealTime = false;
-            EngineHost.FixedFrameTime = 1f / 60f;
-            string resources = Path.Combine(_Run, "Resources");
-            Directory.CreateDirectory(Path.Combine(resources, "Lists"));
-            foreach (KeyValuePair<string, string> prefab in Prefabs)
-            {
-                File.WriteAllText(Path.Combine(resources, "Lists", prefab.Key + ".prefab"), prefab.Value);
-            }
-            EngineHost.Configure(Path.Combine(_Run, "Data"), Path.Combine(_Run, "StreamingAssets"), Path.Combine(_Run, "Persistent"), resources);
-
-            // 480 x 320 pixels on a 640-high UI root: two UI units per pixel, (0, 0) at the centre.
-            Screen.SetResolution(480, 320, false);
-            _Root = new GameObject("UI Root");
-            UIRoot root = _Root.AddComponent<UIRoot>();
-            root.manualWidth = 960;
-            root.manualHeight = 640;
-            GameObject cameraObject = new GameObject("Camera");
-            cameraObject.transform.parent = _Root.transform;
-            _Camera = cameraObject.AddComponent<Camera>();
-            _Camera.orthographic = true;
-            _Camera.orthographicSize = 1f;
-            _Camera.nearClipPlane = -10f;
-            _Camera.farClipPlane = 10f;
-            cameraObject.AddComponent<UICamera>();
-            EngineHost.RunFrame();
-
-            // The game's Lua state, as AppMain.InitLua makes it and the wraps find it.
-            var manager = new LuaScriptManager();
-            manager.Init();
-            _Lua = manager.LuaServer.luaState;
-            AppMain app = (AppMain)Activator.CreateInstance(typeof(AppMain), true);
-            typeof(AppMain).GetField("_LuaSvr", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(app, manager.LuaServer);
-            AppField.SetValue(null, app);
-            _Lua.doString(@"log = {}
+            Run(@"log = {}
                 function rec(name) return function(...)
                     local a = { name } for _, v in ipairs({ ... }) do a[#a + 1] = tostring(v) end
                     log[#log + 1] = table.concat(a, ' ') end end
                 function logged() local s = table.concat(log, ';') log = {} return s end");
         }
 
-        private static readonly FieldInfo AppField = typeof(AppMain).GetField("_Intance", BindingFlags.NonPublic | BindingFlags.Static);
-
         public void Dispose()
         {
-            AppField.SetValue(null, null);
-            Input.ClearTouches();
-            Input.SetMouse(Vector3.zero, false);
-            EngineHost.Reset();
-            try
-            {
-                Directory.Delete(_Run, true);
-            }
-            catch (IOException)
-            {
-            }
+            _Ui.Dispose();
         }
 
         // ---- Job 15: touch input to Lua ----
@@ -160,7 +111,7 @@ namespace AlraRio.Tests
                 function Slot_:OnClick() log[#log + 1] = 'OnClick' end
                 function Slot_:OnDragDropEnd(go, key) log[#log + 1] = 'Drop ' .. go.name .. ' ' .. key return self.accept end
                 UIControlWrap.BindLuaBehavour(w, Slot, Slot_, 'Slot')");
-            Assert.Equal("Slot", Eval("Slot_.go.name"));
+            Assert.Equal("Slot", Lua("Slot_.go.name"));
 
             // The slot is at pixel (90, 160), the gem in its bag at (240, 160).
             TapAt(90, 160);
@@ -211,7 +162,7 @@ namespace AlraRio.Tests
             // reads the ids back as a sequence of its own state.
             TapAt(300, 160);
             TapAt(190, 160);
-            Assert.Equal("1,4", Eval(@"(function() local ids = {}
+            Assert.Equal("1,4", Lua(@"(function() local ids = {}
                 for _, id in ipairs(GKUIScrollViewWrap.GetSelectedData(w, List)) do ids[#ids + 1] = id end
                 return table.concat(ids, ',') end)()"));
         }
@@ -371,8 +322,8 @@ namespace AlraRio.Tests
             Swipe(90, 120, 90, 160);
             Swipe(240, 130, 240, 170);
             EngineHost.RunFrames(30);
-            Assert.Equal("0.0 140.0", Eval("line"));
-            Assert.Equal("0.0 100.0", Eval("grid"));
+            Assert.Equal("0.0 140.0", Lua("line"));
+            Assert.Equal("0.0 100.0", Lua("grid"));
 
             // The centring list pages one item, and a short drag comes to rest on the nearest one.
             Run("LimitedCenteringScrollViewWrap.PagingNext(w, Center)");
@@ -471,77 +422,16 @@ namespace AlraRio.Tests
 
         // ---- helpers ----
 
-        /// <summary>
-        /// Instantiates a prefab under the UI root, registers it as a window, and gives Lua the
-        /// window handle (global w) and a handle for each named child (global of the child's last
-        /// path part).
-        /// </summary>
         private GameObject Open(string name, params string[] controls)
         {
-            GameObject prefab = Resources.Load<GameObject>("Lists/" + name);
-            Assert.NotNull(prefab);
-            GameObject go = (GameObject)UnityEngine.Object.Instantiate(prefab);
-            go.transform.parent = _Root.transform;
-            go.transform.localPosition = Vector3.zero;
-            go.transform.localScale = Vector3.one;
-            GameWindow wnd = new GameWindow();
-            int handle = wnd.AddObject(go);
-            var windows = (Dictionary<int, GameWindow>)typeof(GameWindow)
-                .GetField("gameWindowsIndices", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            windows[handle] = wnd;
-            _Lua.doString("w = " + handle);
-            foreach (string path in controls)
-            {
-                Transform t = go.transform.Find(path);
-                Assert.NotNull(t);
-                _Lua.doString(path.Substring(path.LastIndexOf('/') + 1) + " = " + wnd.AddObject(t.gameObject));
-            }
+            GameObject go = _Ui.Open(name, controls);
             EngineHost.RunFrame();
             return go;
         }
 
-        private object Run(string code)
+        private static string Logged()
         {
-            return _Lua.doString(code);
-        }
-
-        private double Number(string expression)
-        {
-            return Convert.ToDouble(_Lua.doString("return " + expression));
-        }
-
-        private string Eval(string expression)
-        {
-            object value = _Lua.doString("return " + expression);
-            return value == null ? null : value.ToString();
-        }
-
-        private string Logged()
-        {
-            return Eval("logged()");
-        }
-
-        private static void Mouse(float x, float y, bool down)
-        {
-            Input.SetMouse(new Vector3(x, y, 0f), down);
-            EngineHost.RunFrame();
-        }
-
-        private static void TapAt(float x, float y)
-        {
-            Mouse(x, y, true);
-            Mouse(x, y, false);
-            // Apart from the next tap by more than the double-click time.
-            EngineHost.RunFrames(30);
-        }
-
-        private static void Swipe(float x0, float y0, float x1, float y1)
-        {
-            Mouse(x0, y0, true);
-            Mouse((x0 + x1) / 2, (y0 + y1) / 2, true);
-            Mouse(x1, y1, true);
-            Mouse(x1, y1, false);
-            EngineHost.RunFrames(30);
+            return (string)Lua("logged()");
         }
 
         private static string Widget(string name, float x, float y, int w, int h, string extra = "", string children = "")

@@ -1,75 +1,29 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Reflection;
-using System.Text;
-using System.Threading;
-using AlraRio.Player;
-using UnityEngine;
 using Xunit;
 
 namespace AlraRio.Tests
 {
     /// <summary>
-    /// One boot of the game as the start runs it (the player's boot scene, the server stand-in on
-    /// loopback) with a data folder holding the media bundles the tests load: the server packs each
-    /// folder into a bundle zip. After the boot, game time is the fixed 1/60 s per frame.
+    /// One boot of the game with a data folder holding the media bundles the tests load, and the
+    /// window the widgets go into.
     /// </summary>
-    public sealed class MediaGame : IDisposable
+    public sealed class MediaGame : GameFixture
     {
-        private readonly string _Run = Path.Combine(Path.GetTempPath(), "alrario-media-" + Guid.NewGuid().ToString("N"));
-        private readonly Process _Server;
-
         public MediaGame()
         {
-            EngineHost.Reset();
-            EngineHost.UseRealTime = true;
-            BootTests.ForgetProcessState();
-            string gameRoot = BootScene.FindGameRoot(AppDomain.CurrentDomain.BaseDirectory);
-            string data = Path.Combine(_Run, "data");
-            Directory.CreateDirectory(data);
-            File.Copy(Path.Combine(Path.GetDirectoryName(gameRoot), "stubs", "GameServer", "data", "appInfo.json"), Path.Combine(data, "appInfo.json"));
-            Write(data, "lua/main.lua", "local main = { started = false } function main:Start() self.started = true end function main:Update() end BootMain = main return main");
             foreach (KeyValuePair<string, object> file in Files)
             {
-                Write(data, file.Key, file.Value);
+                Write(file.Key, file.Value);
             }
-
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GameServer.exe");
-            _Server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" --port " + port + " --data \"" + data + "\"")
+            // The window is opened as the game's Lua opens its windows.
+            Start(() =>
             {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-            });
-            bool listening = false;
-            _Server.OutputDataReceived += (sender, e) => listening |= e.Data != null && e.Data.Contains("listening");
-            _Server.BeginOutputReadLine();
-            try
-            {
-                Assert.True(RunFor(() => listening, 30, false), "the server stand-in did not start");
-                BootScene.Configure(gameRoot, _Run, port);
-                BootScene.Build();
-                Assert.True(RunFor(() => AppMain.Instance != null && AppMain.LuaServer != null && Equals(Lua("BootMain.started"), true), 60, true), "no boot");
-                EngineHost.UseRealTime = false;
-                EngineHost.FixedFrameTime = 1f / 60f;
-
-                // The window the widgets go into, opened as the game's Lua opens its windows.
                 Run("media = {} function media:__OnNativeShow(h) self.shown = h end wnd = GameWindowWrap.AsyncShowWindow('wnd/media', 'media', media, false)");
-                Assert.True(RunUntil(() => Lua("media.shown") != null), "no window");
+                Assert.True(RunFor(() => Lua("media.shown") != null), "no window");
                 Run("stage = GameWindowWrap.GetControlByKey(wnd, 'Stage')");
-            }
-            catch
-            {
-                Dispose();
-                throw;
-            }
+            });
         }
 
         private static readonly byte[] Png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg==");
@@ -77,7 +31,7 @@ namespace AlraRio.Tests
         public static readonly byte[] VoiceArchive = Archive(new[] { "Hello.wav", "empty.wav", "bye.wav" }, new[] { Wav(1.5), new byte[0], Wav(0.8) });
 
         /// <summary>
-        /// The data folder's files beside appInfo.json and the Lua main: one bundle per folder.
+        /// The data folder's files beside the server stand-in's: one bundle per folder.
         /// </summary>
         private static readonly Dictionary<string, object> Files = new Dictionary<string, object>
         {
@@ -123,73 +77,6 @@ namespace AlraRio.Tests
             { "live2d/hiyori/motions/tap_00.mtn.bytes", "$fps=10\nPARAM_ANGLE_X=0,10,20,30,30,30,30,30,30,30\n" },
         };
 
-        public void Dispose()
-        {
-            EngineHost.Reset();
-            try
-            {
-                _Server.Kill();
-            }
-            catch (InvalidOperationException)
-            {
-            }
-            _Server.Dispose();
-            try
-            {
-                Directory.Delete(_Run, true);
-            }
-            catch (IOException)
-            {
-            }
-        }
-
-        public object Lua(string expression)
-        {
-            return AppMain.LuaServer.luaState.doString("return " + expression);
-        }
-
-        /// <summary>
-        /// Runs a chunk; a Lua error fails the test.
-        /// </summary>
-        public void Run(string chunk)
-        {
-            Assert.Equal("", AppMain.LuaServer.luaState.doString("local ok, e = pcall(function() " + chunk + "\nend) return ok and '' or tostring(e)"));
-        }
-
-        /// <summary>
-        /// Frames (fixed game time) until done, with the wall clock running for loads; false after the given seconds.
-        /// </summary>
-        public bool RunUntil(Func<bool> done, double seconds = 20)
-        {
-            return RunFor(done, seconds, true);
-        }
-
-        private static bool RunFor(Func<bool> done, double seconds, bool frames)
-        {
-            var clock = Stopwatch.StartNew();
-            while (!done())
-            {
-                if (clock.Elapsed.TotalSeconds > seconds)
-                {
-                    return false;
-                }
-                if (frames)
-                {
-                    EngineHost.RunFrame();
-                }
-                Thread.Sleep(1);
-            }
-            return true;
-        }
-
-        private static void Write(string root, string path, object content)
-        {
-            string file = Path.Combine(root, path);
-            Directory.CreateDirectory(Path.GetDirectoryName(file));
-            byte[] bytes = content as byte[] ?? Encoding.UTF8.GetBytes((string)content);
-            File.WriteAllBytes(file, bytes);
-        }
-
         /// <summary>
         /// A SimpleArchive blob: version, data offset, entry count, the entries (name, start, end
         /// exclusive, crc, directory flag), then the bodies in entry order.
@@ -214,31 +101,6 @@ namespace AlraRio.Tests
             {
                 w.Write(body);
             }
-            w.Flush();
-            return output.ToArray();
-        }
-
-        /// <summary>
-        /// A WAV file of 8-bit mono samples at 1000 Hz lasting the given seconds.
-        /// </summary>
-        public static byte[] Wav(double seconds)
-        {
-            int n = (int)Math.Round(seconds * 1000);
-            var output = new MemoryStream();
-            var w = new BinaryWriter(output);
-            w.Write(Encoding.ASCII.GetBytes("RIFF"));
-            w.Write(36 + n);
-            w.Write(Encoding.ASCII.GetBytes("WAVEfmt "));
-            w.Write(16);
-            w.Write((short)1);
-            w.Write((short)1);
-            w.Write(1000);
-            w.Write(1000);
-            w.Write((short)1);
-            w.Write((short)8);
-            w.Write(Encoding.ASCII.GetBytes("data"));
-            w.Write(n);
-            w.Write(new byte[n]);
             w.Flush();
             return output.ToArray();
         }

@@ -5,6 +5,7 @@ using System.Reflection;
 using GameKit;
 using UnityEngine;
 using Xunit;
+using static AlraRio.Tests.GameFixture;
 
 namespace AlraRio.Tests
 {
@@ -15,11 +16,8 @@ namespace AlraRio.Tests
     [Collection("Engine")]
     public class MediaJobTests : IClassFixture<MediaGame>
     {
-        private readonly MediaGame _Game;
-
-        public MediaJobTests(MediaGame game)
+        public MediaJobTests()
         {
-            _Game = game;
             // Each test starts with silent layers at their default volumes.
             foreach (AudioSource source in Sources())
             {
@@ -41,23 +39,18 @@ namespace AlraRio.Tests
             return Sources().Single(s => s.GetInstanceID() == Convert.ToInt32(id));
         }
 
-        private double Number(string expression)
-        {
-            return Convert.ToDouble(_Game.Lua(expression));
-        }
-
         private void LoadSounds()
         {
             // Held for the whole run, as the game's Lua holds what it keeps.
-            _Game.Run("for _, n in ipairs({ 'sound/se', 'sound/bgm' }) do if not _G[n] then AssetManager.AsyncLoadAssetBundle(n, function(r) r:ManualGrab() _G[n] = r end) end end");
-            Assert.True(_Game.RunUntil(() => Equals(_Game.Lua("_G['sound/se'] ~= nil and _G['sound/bgm'] ~= nil"), true)));
+            Run("for _, n in ipairs({ 'sound/se', 'sound/bgm' }) do if not _G[n] then AssetManager.AsyncLoadAssetBundle(n, function(r) r:ManualGrab() _G[n] = r end) end end");
+            Assert.True(RunFor("_G['sound/se'] ~= nil and _G['sound/bgm'] ~= nil"));
         }
 
         [Fact]
         public void Audio_LuaPlaysKeyedSoundsAndLoopsOnTheLayers()
         {
             LoadSounds();
-            _Game.Run(@"se, bgm = _G['sound/se'], _G['sound/bgm']
+            Run(@"se, bgm = _G['sound/se'], _G['sound/bgm']
                 AudioManager.SetUIAssetBundle(se)
                 AudioManager.PlaySE('click')
                 id = AudioManager.PlayLoop('bgm', bgm, 'title', AudioLayerType.BGM, true, 0.5, 0)");
@@ -71,7 +64,7 @@ namespace AlraRio.Tests
             Assert.Equal(1f, click.volume);
 
             // The loop's id answers the queries: layer volume 0.6 times 0.5.
-            AudioSource title = Source(_Game.Lua("id"));
+            AudioSource title = Source(Lua("id"));
             Assert.Equal("BGM", title.outputAudioMixerGroup.name);
             Assert.True(title.loop);
             EngineHost.RunFrames(30);
@@ -80,28 +73,28 @@ namespace AlraRio.Tests
             Assert.Equal(0.25 * 0.3, Number("AudioManager.GetAudioVolume(id)"), 3);
             Assert.Equal(2.0, Number("AudioManager.GetAudioClipLength(bgm, 'battle')"), 3);
             // The 0.5 s click has ended by now.
-            Assert.Equal(false, _Game.Lua("AudioManager.IsPlayingLayer(AudioLayerType.SE)"));
+            Assert.Equal(false, Lua("AudioManager.IsPlayingLayer(AudioLayerType.SE)"));
 
             // Volumes are clamped and applied to the playing loop.
-            _Game.Run("AudioManager.SetVolume(AudioLayerType.BGM, 1.4)");
+            Run("AudioManager.SetVolume(AudioLayerType.BGM, 1.4)");
             Assert.Equal(1.0, Number("AudioManager.GetVolume(AudioLayerType.BGM)"));
             Assert.Equal(0.5f, title.volume, 3);
-            _Game.Run("AudioManager.SetTempVolume(AudioLayerType.BGM, 0.2)");
+            Run("AudioManager.SetTempVolume(AudioLayerType.BGM, 0.2)");
             Assert.Equal(0.1f, title.volume, 3);
             Assert.Equal(1.0, Number("AudioManager.GetVolume(AudioLayerType.BGM)"));
 
             // Pause holds the time; resume goes on from it.
-            _Game.Run("AudioManager.PausLayer(AudioLayerType.BGM)");
-            Assert.Equal(false, _Game.Lua("AudioManager.IsPlayingLayer(AudioLayerType.BGM)"));
+            Run("AudioManager.PausLayer(AudioLayerType.BGM)");
+            Assert.Equal(false, Lua("AudioManager.IsPlayingLayer(AudioLayerType.BGM)"));
             EngineHost.RunFrames(30);
             Assert.Equal(0.5, Number("AudioManager.GetAudioTime(id)"), 3);
-            _Game.Run("AudioManager.ResumeLayer(AudioLayerType.BGM)");
+            Run("AudioManager.ResumeLayer(AudioLayerType.BGM)");
             EngineHost.RunFrames(15);
             Assert.Equal(0.75, Number("AudioManager.GetAudioTime(id)"), 3);
 
             // Stopping by key fades the BGM out (0.06 every 0.03 s): 0.1 takes two steps.
-            _Game.Run("AudioManager.StopByKey('bgm')");
-            Assert.Equal(false, _Game.Lua("AudioManager.IsPlayingLayer(AudioLayerType.BGM)"));
+            Run("AudioManager.StopByKey('bgm')");
+            Assert.Equal(false, Lua("AudioManager.IsPlayingLayer(AudioLayerType.BGM)"));
             Assert.True(title.isPlaying);
             EngineHost.RunFrames(4);
             Assert.False(title.isPlaying);
@@ -109,20 +102,20 @@ namespace AlraRio.Tests
             Assert.Equal(0.0, Number("AudioManager.GetAudioTime(id)"));
 
             // The N variant loads the bundle by its path first.
-            _Game.Run("AudioManager.PlayOnceN('n', 'sound/se', 'Bell', AudioLayerType.SE, false, 1, 0)");
-            Assert.True(_Game.RunUntil(() => Sources().Any(s => s.isPlaying && s.gameObject.GetIndex() == "n" && s.clip.name == "Bell")));
+            Run("AudioManager.PlayOnceN('n', 'sound/se', 'Bell', AudioLayerType.SE, false, 1, 0)");
+            Assert.True(RunFor(() => Sources().Any(s => s.isPlaying && s.gameObject.GetIndex() == "n" && s.clip.name == "Bell")));
         }
 
         [Fact]
         public void Audio_ANewLoopWaitsForTheOldOneToFadeOut()
         {
             LoadSounds();
-            _Game.Run(@"bgm = _G['sound/bgm']
+            Run(@"bgm = _G['sound/bgm']
                 first = AudioManager.PlayLoop('a', bgm, 'title', AudioLayerType.BGM, false, 1, 0)
                 second = AudioManager.PlayLoop('b', bgm, 'battle', AudioLayerType.BGM, false, 1, 0)
                 again = AudioManager.PlayLoop('c', bgm, 'battle', AudioLayerType.BGM, false, 1, 0)");
-            AudioSource title = Source(_Game.Lua("first"));
-            AudioSource battle = Source(_Game.Lua("second"));
+            AudioSource title = Source(Lua("first"));
+            AudioSource battle = Source(Lua("second"));
             // The same clip already looping is not started twice.
             Assert.Equal(-1.0, Number("again"));
 
@@ -131,7 +124,7 @@ namespace AlraRio.Tests
             EngineHost.RunFrames(9);
             Assert.Equal(0.6f - 5 * 0.06f, title.volume, 3);
             Assert.Equal(0f, battle.time);
-            Assert.Equal(true, _Game.Lua("AudioManager.IsPlayingLayer(AudioLayerType.BGM)"));
+            Assert.Equal(true, Lua("AudioManager.IsPlayingLayer(AudioLayerType.BGM)"));
             EngineHost.RunFrames(12);
             Assert.False(title.isPlaying);
             Assert.True(battle.isPlaying);
@@ -143,21 +136,21 @@ namespace AlraRio.Tests
         public void Audio_TenSourcesPerLayer_SEStopsAtOnceUnlessFadedOut()
         {
             LoadSounds();
-            _Game.Run(@"ids = {}
+            Run(@"ids = {}
                 for i = 1, 11 do ids[i] = AudioManager.PlayOnce('k' .. i, _G['sound/se'], 'Bell', AudioLayerType.SE, false, 0.5, 0) end");
             Assert.Equal(10, Enumerable.Range(1, 10).Select(i => Number("ids[" + i + "]")).Distinct().Count(n => n > 0));
             Assert.Equal(-1.0, Number("ids[11]"));
 
             // SE stops at once by key, freeing its source for the next play.
-            AudioSource k1 = Source(_Game.Lua("ids[1]"));
-            _Game.Run("AudioManager.StopByKey('k1')");
+            AudioSource k1 = Source(Lua("ids[1]"));
+            Run("AudioManager.StopByKey('k1')");
             Assert.False(k1.isPlaying);
-            Assert.Equal(_Game.Lua("ids[1]"), _Game.Lua("AudioManager.PlayOnce('k12', _G['sound/se'], 'click', AudioLayerType.SE, false, 1, 0)"));
+            Assert.Equal(Lua("ids[1]"), Lua("AudioManager.PlayOnce('k12', _G['sound/se'], 'click', AudioLayerType.SE, false, 1, 0)"));
             Assert.Equal("k12", k1.gameObject.GetIndex());
 
             // A forced fade-out on SE: 0.5 takes nine steps of 0.06.
-            _Game.Run("AudioManager.StopByLayerFadeOut(AudioLayerType.SE)");
-            AudioSource k2 = Source(_Game.Lua("ids[2]"));
+            Run("AudioManager.StopByLayerFadeOut(AudioLayerType.SE)");
+            AudioSource k2 = Source(Lua("ids[2]"));
             EngineHost.RunFrames(6);
             Assert.True(k2.isPlaying);
             Assert.Equal(0.5f - 0.18f, k2.volume, 3);
@@ -169,23 +162,23 @@ namespace AlraRio.Tests
         [Fact]
         public void AudioArchive_ExtractsOnceAndPlaysByCaseInsensitiveName()
         {
-            _Game.Run(@"local q = AssetLoadQueue()
+            Run(@"local q = AssetLoadQueue()
                 q:Add1('superpowered/voice', AssetResourceType.AudioArchive, function(r) voice = r end)
                 q:AsyncLoadAll(function() voiceReady = true end)");
-            Assert.True(_Game.RunUntil(() => Equals(_Game.Lua("voiceReady"), true)));
+            Assert.True(RunFor("voiceReady"));
 
             // Every file after the empty one keeps its bytes; the names are looked up lower-cased.
             Assert.Equal(1.5, Number("AudioManager.GetAudioClipLength(voice, 'Hello')"), 3);
             Assert.Equal(0.8, Number("AudioManager.GetAudioClipLength(voice, 'bye')"), 3);
             Assert.Equal(0.0, Number("AudioManager.GetAudioClipLength(voice, 'empty')"));
             string dir = AssetManager.persistDir + "superpowered/voice_archive/";
-            Assert.Equal(MediaGame.Wav(0.8), File.ReadAllBytes(dir + "bye.wav"));
+            Assert.Equal(Wav(0.8), File.ReadAllBytes(dir + "bye.wav"));
             Assert.False(File.Exists(dir + "empty.wav"));
             byte[] archive = MediaGame.VoiceArchive;
             Assert.Equal(Crc32.CalCrc32(archive, 0u, (uint)archive.Length).ToString(), File.ReadAllText(dir + "__archive_ver.attr"));
 
-            _Game.Run("id = AudioManager.PlayOnce('v', voice, 'HELLO', AudioLayerType.Voice, true, 1, 0)");
-            Assert.Equal("Voice", Source(_Game.Lua("id")).outputAudioMixerGroup.name);
+            Run("id = AudioManager.PlayOnce('v', voice, 'HELLO', AudioLayerType.Voice, true, 1, 0)");
+            Assert.Equal("Voice", Source(Lua("id")).outputAudioMixerGroup.name);
             Assert.Equal(1.5, Number("AudioManager.GetAudioLength(id)"), 3);
             EngineHost.RunFrames(6);
             Assert.Equal(0.15, Number("AudioManager.GetAudioTime(id)"), 3);
@@ -194,7 +187,7 @@ namespace AlraRio.Tests
             File.WriteAllText(dir + "bye.wav", "kept");
             new Superpowered().StartLoad("superpowered/voice", archive);
             Assert.Equal("kept", File.ReadAllText(dir + "bye.wav"));
-            byte[] other = MediaGame.Archive(new[] { "hi.wav" }, new[] { MediaGame.Wav(0.2) });
+            byte[] other = MediaGame.Archive(new[] { "hi.wav" }, new[] { Wav(0.2) });
             new Superpowered().StartLoad("superpowered/voice", other);
             Assert.Equal(new[] { "__archive_ver.attr", "hi.wav" }, Directory.GetFiles(dir).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
         }
@@ -207,18 +200,18 @@ namespace AlraRio.Tests
         // A new avatar of the model bundle in a new Live2D widget of the window.
         private Live2DAvatar ShowAvatar(string name)
         {
-            _Game.Run("AssetManager.AsyncLoadAssetBundle('live2d/hiyori', function(r) r:ManualGrab() " + name + "Ref = r " + name + " = Live2DAvatar.Create(r) end)");
-            Assert.True(_Game.RunUntil(() => _Game.Lua(name) != null));
-            _Game.Run(name + "Widget = Live2DUIWidgetWrap.CreateAsChild(wnd, stage, '" + name + "') Live2DUIWidgetWrap.AddAvatar(wnd, " + name + "Widget, " + name + ")");
+            Run("AssetManager.AsyncLoadAssetBundle('live2d/hiyori', function(r) r:ManualGrab() " + name + "Ref = r " + name + " = Live2DAvatar.Create(r) end)");
+            Assert.True(RunFor(() => Lua(name) != null));
+            Run(name + "Widget = Live2DUIWidgetWrap.CreateAsChild(wnd, stage, '" + name + "') Live2DUIWidgetWrap.AddAvatar(wnd, " + name + "Widget, " + name + ")");
             EngineHost.RunFrame();
-            return (Live2DAvatar)_Game.Lua(name);
+            return (Live2DAvatar)Lua(name);
         }
 
         [Fact]
         public void Live2D_LuaShowsACharacterPlaysAMotionAndAnswersTaps()
         {
             Live2DAvatar avatar = ShowAvatar("hiyori");
-            var widget = (Live2DUIWidget)GameWindow.GetObject(Convert.ToInt32(_Game.Lua("hiyoriWidget"))).GetComponent<Live2DUIWidget>();
+            var widget = (Live2DUIWidget)GameWindow.GetObject(Convert.ToInt32(Lua("hiyoriWidget"))).GetComponent<Live2DUIWidget>();
             Assert.Same(widget.SceneGameObject.transform, avatar.AvatarGameObject.transform.parent);
             Assert.Equal((int)SceneLayerID.Preview, avatar.AvatarGameObject.layer);
 
@@ -234,26 +227,26 @@ namespace AlraRio.Tests
             Assert.True(model.DrawCount >= draws + 3);
 
             // A tap group motion (1 s, PARAM_ANGLE_X 0 to 30) plays to its end.
-            _Game.Run("hiyori:StartMotionByGroup(0, 'tap', 1, true)");
-            Assert.Equal(true, _Game.Lua("hiyori:IsPlayingMotion()"));
+            Run("hiyori:StartMotionByGroup(0, 'tap', 1, true)");
+            Assert.Equal(true, Lua("hiyori:IsPlayingMotion()"));
             EngineHost.RunFrames(30);
             Assert.InRange(model.getParamFloat("PARAM_ANGLE_X"), 25f, 30f);
             EngineHost.RunFrames(32);
-            Assert.Equal(false, _Game.Lua("hiyori:IsPlayingMotion()"));
+            Assert.Equal(false, Lua("hiyori:IsPlayingMotion()"));
             Assert.Equal(30f, model.getParamFloat("PARAM_ANGLE_X"));
 
             // A tap at the world point where a drawn box is gives its area.
-            _Game.Run("hiyori:SetHitAreaEnabled(true)");
+            Run("hiyori:SetHitAreaEnabled(true)");
             Func<float, float, object> tap = (cx, cy) =>
             {
                 Vector3 world = model.LastDrawMatrix.MultiplyPoint(new Vector3(cx, cy, 0f));
-                return _Game.Lua("hiyori:Tap(" + world.x.ToString("R") + ", " + world.y.ToString("R") + ")");
+                return Lua("hiyori:Tap(" + world.x.ToString("R") + ", " + world.y.ToString("R") + ")");
             };
             Assert.Equal((double)L2DHitArea.HitAreaType.Face, tap(500f, 350f));
             Assert.Equal((double)L2DHitArea.HitAreaType.Hair, tap(150f, 50f));
             Assert.Equal((double)L2DHitArea.HitAreaType.Chest, tap(500f, 850f));
             Assert.Equal((double)L2DHitArea.HitAreaType.None, tap(50f, 950f));
-            _Game.Run("hiyori:SetHitAreaEnabled(false)");
+            Run("hiyori:SetHitAreaEnabled(false)");
             Assert.Equal((double)L2DHitArea.HitAreaType.None, tap(500f, 350f));
         }
 
@@ -263,7 +256,7 @@ namespace AlraRio.Tests
             LoadSounds();
             Live2DAvatar avatar = ShowAvatar("lips");
             live2d.Live2DModelUnity model = Model(avatar);
-            _Game.Run(@"AudioManager.SetVolume(AudioLayerType.Voice, 1)
+            Run(@"AudioManager.SetVolume(AudioLayerType.Voice, 1)
                 lips:SetLipSyncAudioKey('lipvoice', true, 2)
                 AudioManager.PlayOnce('lipvoice', _G['sound/se'], 'Bell', AudioLayerType.Voice, false, 1, 0)");
 
@@ -282,7 +275,7 @@ namespace AlraRio.Tests
             {
                 if (i == 6)
                 {
-                    _Game.Run("AudioManager.StopByKey('lipvoice')");
+                    Run("AudioManager.StopByKey('lipvoice')");
                 }
                 EngineHost.RunFrame();
                 Assert.Equal(expected[i], model.getParamFloat("PARAM_MOUTH_OPEN_Y"), 4);
@@ -297,7 +290,7 @@ namespace AlraRio.Tests
             live2d.Live2DModelUnity model = Model(avatar);
 
             // Drag turns the head by 30 times the drag and tilts it by -30 dx dy.
-            _Game.Run("mover:SetDragEnabled(true) mover:SetDragValue(0.5, -0.5)");
+            Run("mover:SetDragEnabled(true) mover:SetDragValue(0.5, -0.5)");
             EngineHost.RunFrame();
             Assert.Equal(15f, model.getParamFloat("PARAM_ANGLE_X"), 4);
             Assert.Equal(-15f, model.getParamFloat("PARAM_ANGLE_Y"), 4);
@@ -305,21 +298,21 @@ namespace AlraRio.Tests
             Assert.Equal(5f, model.getParamFloat("PARAM_BODY_ANGLE_X"), 4);
 
             // A move reaches its point and calls back once; a stopped move calls back at once.
-            _Game.Run("moved = 0 mover:Move({ x = 100, y = 20, z = 0 }, 0.5, function() moved = moved + 1 end)");
+            Run("moved = 0 mover:Move({ x = 100, y = 20, z = 0 }, 0.5, function() moved = moved + 1 end)");
             EngineHost.RunFrames(15);
             Assert.Equal(50f, avatar.GetPosition().x, 0);
-            Assert.Equal(true, _Game.Lua("mover:IsRunningMove()"));
+            Assert.Equal(true, Lua("mover:IsRunningMove()"));
             EngineHost.RunFrames(20);
             Assert.Equal(new Vector3(100, 20, 0), avatar.GetPosition());
             Assert.Equal(1.0, Number("moved"));
-            Assert.Equal(false, _Game.Lua("mover:IsRunningMove()"));
-            _Game.Run("mover:Move({ x = 0, y = 0, z = 0 }, 1, function() moved = moved + 1 end) mover:StopMove()");
+            Assert.Equal(false, Lua("mover:IsRunningMove()"));
+            Run("mover:Move({ x = 0, y = 0, z = 0 }, 1, function() moved = moved + 1 end) mover:StopMove()");
             EngineHost.RunFrames(10);
             Assert.Equal(2.0, Number("moved"));
             Assert.Equal(100f, avatar.GetPosition().x);
 
             // Auto speak opens the mouth to vowels; turned off it closes.
-            _Game.Run("mover:SetAutoSpeak(true)");
+            Run("mover:SetAutoSpeak(true)");
             float widest = 0f;
             for (int i = 0; i < 30; i++)
             {
@@ -327,14 +320,14 @@ namespace AlraRio.Tests
                 widest = Math.Max(widest, model.getParamFloat("PARAM_MOUTH_OPEN_Y"));
             }
             Assert.True(widest > 0.1f);
-            _Game.Run("mover:SetAutoSpeak(false)");
+            Run("mover:SetAutoSpeak(false)");
             EngineHost.RunFrames(60);
             Assert.Equal(0f, model.getParamFloat("PARAM_MOUTH_OPEN_Y"), 2);
 
             // Frequency N updates the model every N+1 frames.
             try
             {
-                _Game.Run("Live2DUIWidgetWrap.SetUpdateFrequency(2)");
+                Run("Live2DUIWidgetWrap.SetUpdateFrequency(2)");
                 Assert.Equal(2.0, Number("Live2DUIWidgetWrap.GetUpdateFrequency()"));
                 int updates = model.UpdateCount;
                 EngineHost.RunFrames(9);
@@ -342,7 +335,7 @@ namespace AlraRio.Tests
             }
             finally
             {
-                _Game.Run("Live2DUIWidgetWrap.SetUpdateFrequency(0)");
+                Run("Live2DUIWidgetWrap.SetUpdateFrequency(0)");
             }
         }
 
@@ -350,7 +343,7 @@ namespace AlraRio.Tests
         public void Live2DAnimator_ReadsScaleAndPositionInAnyCulture()
         {
             ShowAvatar("config");
-            var bundle = (AssetReference)_Game.Lua("configRef");
+            var bundle = (AssetReference)Lua("configRef");
             var animator = new Live2DAnimator();
             System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
@@ -374,57 +367,57 @@ namespace AlraRio.Tests
         private Script_SpriteStudio_PartsRoot ShowStar(string name)
         {
             // Two roots are made ahead for the bundle's pool while it loads.
-            _Game.Run(@"if not starQueue then
+            Run(@"if not starQueue then
                 starQueue = AssetLoadQueue()
                 starQueue:Add1('uiss/star', AssetResourceType.GameObject, function(r) r:ManualGrab() r:PrecacheGameObject('star', 2, 1) starRef = r end)
                 starQueue:AsyncLoadAll(function() starReady = true end)
             end");
-            Assert.True(_Game.RunUntil(() => _Game.Lua("starReady") != null));
-            _Game.Run(name + " = SSUIWidgetWrap.CreateAsChild(wnd, stage, '" + name + "') ok = SSUIWidgetWrap.SetSS(wnd, " + name + ", starRef, 'star')");
-            Assert.Equal(true, _Game.Lua("ok"));
-            return GameWindow.GetObject(Convert.ToInt32(_Game.Lua(name))).GetComponent<SSUIWidget>().PartsRoot;
+            Assert.True(RunFor(() => Lua("starReady") != null));
+            Run(name + " = SSUIWidgetWrap.CreateAsChild(wnd, stage, '" + name + "') ok = SSUIWidgetWrap.SetSS(wnd, " + name + ", starRef, 'star')");
+            Assert.Equal(true, Lua("ok"));
+            return GameWindow.GetObject(Convert.ToInt32(Lua(name))).GetComponent<SSUIWidget>().PartsRoot;
         }
 
         [Fact]
         public void SpriteStudio_LuaPlaysAnimationsWithEndAndUserDataCallbacks()
         {
             Script_SpriteStudio_PartsRoot root = ShowStar("ss");
-            _Game.Run(@"log = {}
+            Run(@"log = {}
                 SSUIWidgetWrap.SetCallBack(wnd, ss, { se_tap = function() log[#log + 1] = 'se_tap' end })
                 SSUIWidgetWrap.PlayOnce(wnd, ss, 'appear', function(interrupted) log[#log + 1] = 'end:' .. tostring(interrupted) end)");
-            Assert.Equal(true, _Game.Lua("SSUIWidgetWrap.IsPlaying(wnd, ss)"));
+            Assert.Equal(true, Lua("SSUIWidgetWrap.IsPlaying(wnd, ss)"));
 
             // 30 frames at 30 fps: the user data at frame 5, the end after one second.
             EngineHost.RunFrames(10);
-            Assert.Equal("se_tap", _Game.Lua("table.concat(log, ',')"));
+            Assert.Equal("se_tap", Lua("table.concat(log, ',')"));
             EngineHost.RunFrames(50);
-            Assert.Equal("se_tap,end:false", _Game.Lua("table.concat(log, ',')"));
-            Assert.Equal(false, _Game.Lua("SSUIWidgetWrap.IsPlaying(wnd, ss)"));
+            Assert.Equal("se_tap,end:false", Lua("table.concat(log, ',')"));
+            Assert.Equal(false, Lua("SSUIWidgetWrap.IsPlaying(wnd, ss)"));
 
             // A loop at double rate never ends; pausing holds its frame; a new play ends the old
             // one as interrupted.
-            _Game.Run(@"SSUIWidgetWrap.PlayOnce(wnd, ss, 'appear', function(interrupted) log[#log + 1] = 'cut:' .. tostring(interrupted) end)
+            Run(@"SSUIWidgetWrap.PlayOnce(wnd, ss, 'appear', function(interrupted) log[#log + 1] = 'cut:' .. tostring(interrupted) end)
                 SSUIWidgetWrap.SetRateTime(wnd, ss, 2)
                 SSUIWidgetWrap.PlayLoop(wnd, ss, 'idle')");
-            Assert.Equal("cut:true", _Game.Lua("log[3]"));
+            Assert.Equal("cut:true", Lua("log[3]"));
             Assert.Equal(2.0, Number("SSUIWidgetWrap.GetRateTime(wnd, ss)"));
             EngineHost.RunFrames(5);
             Assert.Equal(5, root.FrameNo);
             EngineHost.RunFrames(60);
-            Assert.Equal(true, _Game.Lua("SSUIWidgetWrap.IsPlaying(wnd, ss)"));
-            _Game.Run("SSUIWidgetWrap.Pause(wnd, ss)");
+            Assert.Equal(true, Lua("SSUIWidgetWrap.IsPlaying(wnd, ss)"));
+            Run("SSUIWidgetWrap.Pause(wnd, ss)");
             int frame = root.FrameNo;
             EngineHost.RunFrames(10);
             Assert.Equal(frame, root.FrameNo);
-            _Game.Run("SSUIWidgetWrap.Restart(wnd, ss)");
+            Run("SSUIWidgetWrap.Restart(wnd, ss)");
             EngineHost.RunFrames(2);
             Assert.Equal((frame + 2) % 15, root.FrameNo);
             Assert.Equal(3.0, Number("#log"));
 
             // SSQuickTexture shows its listed widget through the preview camera at half size.
-            _Game.Run("quick = GameWindowWrap.GetControlByKey(wnd, 'QuickStar') SSUIWidgetWrap.SetSSAndPlayLoop(wnd, quick, starRef, 'star', 'idle')");
+            Run("quick = GameWindowWrap.GetControlByKey(wnd, 'QuickStar') SSUIWidgetWrap.SetSSAndPlayLoop(wnd, quick, starRef, 'star', 'idle')");
             EngineHost.RunFrame();
-            GameObject quick = GameWindow.GetObject(Convert.ToInt32(_Game.Lua("quick")));
+            GameObject quick = GameWindow.GetObject(Convert.ToInt32(Lua("quick")));
             var texture = (RenderTexture)quick.transform.parent.Find("Quick").GetComponent<SSQuickTexture>().mainTexture;
             Assert.Equal(new[] { 100, 50 }, new[] { texture.width, texture.height });
             Assert.Equal((int)SceneLayerID.SSTexture, quick.GetComponent<SSUIWidget>().PartsRoot.gameObject.layer);
@@ -436,7 +429,7 @@ namespace AlraRio.Tests
             Script_SpriteStudio_PartsRoot root = ShowStar("list");
             // appear from its label "loop" (frame 10: 20 frames) then idle (15 frames): 35 frames
             // at 30 fps, 70 game frames. The user data at frame 5 is before the label.
-            _Game.Run(@"log = {}
+            Run(@"log = {}
                 SSUIWidgetWrap.SetCallBack(wnd, list, { se_tap = function() log[#log + 1] = 'se_tap' end })
                 SSUIWidgetWrap.PlayListOnceByLabel(wnd, list, { 'appear', 'idle' }, function() log[#log + 1] = 'done' end, { 'loop', '', '', '' })");
             EngineHost.RunFrames(38);
@@ -446,21 +439,21 @@ namespace AlraRio.Tests
             EngineHost.RunFrames(26);
             Assert.Equal(0.0, Number("#log"));
             EngineHost.RunFrames(4);
-            Assert.Equal("done", _Game.Lua("table.concat(log, ',')"));
+            Assert.Equal("done", Lua("table.concat(log, ',')"));
 
             // The last name of a looping list loops; a play in between cuts the chain.
-            _Game.Run("SSUIWidgetWrap.PlayListLoop(wnd, list, { 'idle', 'appear' })");
+            Run("SSUIWidgetWrap.PlayListLoop(wnd, list, { 'idle', 'appear' })");
             EngineHost.RunFrames(10);
             Assert.Equal(1, root.AnimationNo);
             EngineHost.RunFrames(150);
             Assert.Equal(0, root.AnimationNo);
-            Assert.Equal(true, _Game.Lua("SSUIWidgetWrap.IsPlaying(wnd, list)"));
-            _Game.Run("SSUIWidgetWrap.PlayListOnce(wnd, list, { 'idle', 'appear' }, function() log[#log + 1] = 'again' end)");
+            Assert.Equal(true, Lua("SSUIWidgetWrap.IsPlaying(wnd, list)"));
+            Run("SSUIWidgetWrap.PlayListOnce(wnd, list, { 'idle', 'appear' }, function() log[#log + 1] = 'again' end)");
             EngineHost.RunFrames(10);
-            _Game.Run("SSUIWidgetWrap.PlayLoop(wnd, list, 'idle')");
+            Run("SSUIWidgetWrap.PlayLoop(wnd, list, 'idle')");
             EngineHost.RunFrames(120);
             Assert.Equal(1, root.AnimationNo);
-            Assert.DoesNotContain("again", (string)_Game.Lua("table.concat(log, ',')"));
+            Assert.DoesNotContain("again", (string)Lua("table.concat(log, ',')"));
         }
 
         [Fact]
@@ -470,16 +463,16 @@ namespace AlraRio.Tests
             Material[] before = root.TableMaterial;
 
             // "fx_fire_01" drops its last part: "fx_fire". The shared material is copied.
-            _Game.Run("SSUIWidgetWrap.ReplaceTextures(wnd, fx, { { name = 'FX_Fire', assetRef = starRef, texName = 'fire_b' } })");
+            Run("SSUIWidgetWrap.ReplaceTextures(wnd, fx, { { name = 'FX_Fire', assetRef = starRef, texName = 'fire_b' } })");
             Material fire = root.TableMaterial[0];
             Assert.NotSame(before[0], fire);
             Assert.Equal("fire_b", fire.mainTexture.name);
             Assert.Equal("fire_a", before[0].mainTexture.name);
             Assert.Same(before[1], root.TableMaterial[1]);
-            Assert.True(GameWindow.GetObject(Convert.ToInt32(_Game.Lua("fx"))).GetComponent<SSUIWidget>().DrawManagerView.DepressMeshCache);
+            Assert.True(GameWindow.GetObject(Convert.ToInt32(Lua("fx"))).GetComponent<SSUIWidget>().DrawManagerView.DepressMeshCache);
 
             // Shaders: the copy is changed in place, the shared glow material is copied.
-            _Game.Run("SSUIWidgetWrap.ReplaceAllShaders(wnd, fx, 'Custom/Gray')");
+            Run("SSUIWidgetWrap.ReplaceAllShaders(wnd, fx, 'Custom/Gray')");
             Assert.Same(fire, root.TableMaterial[0]);
             Assert.Equal("Custom/Gray", fire.shader.name);
             Assert.Equal("Custom/Gray", root.TableMaterial[1].shader.name);
@@ -487,7 +480,7 @@ namespace AlraRio.Tests
 
             // A lost (null) material is passed over; the others are still swapped.
             root.TableMaterial = new[] { null, before[1] };
-            _Game.Run("SSUIWidgetWrap.ReplaceTextures(wnd, fx, { { name = 'fx_glow', assetRef = starRef, texName = 'fire_b' } })");
+            Run("SSUIWidgetWrap.ReplaceTextures(wnd, fx, { { name = 'fx_glow', assetRef = starRef, texName = 'fire_b' } })");
             Assert.Null(root.TableMaterial[0]);
             Assert.Equal("fire_b", root.TableMaterial[1].mainTexture.name);
         }
@@ -497,21 +490,21 @@ namespace AlraRio.Tests
         {
             Script_SpriteStudio_PartsRoot first = ShowStar("pool");
             Assert.NotEqual(-1.0, Number("SSUIWidgetWrap.GetSS(wnd, pool)"));
-            _Game.Run("names = SSUIWidgetWrap.GetNameObjectMap(wnd, pool)");
-            Assert.Same(first.transform.Find("head").gameObject, GameWindow.GetObject(Convert.ToInt32(_Game.Lua("names.head"))));
+            Run("names = SSUIWidgetWrap.GetNameObjectMap(wnd, pool)");
+            Assert.Same(first.transform.Find("head").gameObject, GameWindow.GetObject(Convert.ToInt32(Lua("names.head"))));
 
             // Cleared, the root waits in the pool and is the next one handed out.
-            _Game.Run("SSUIWidgetWrap.Clear(wnd, pool)");
+            Run("SSUIWidgetWrap.Clear(wnd, pool)");
             EngineHost.RunFrame();
             Assert.True(first != null);
             Assert.Same(AppMain.Instance.InstancePoolRoot.transform, first.transform.parent);
             Assert.Equal(-1.0, Number("SSUIWidgetWrap.GetSS(wnd, pool)"));
-            _Game.Run("SSUIWidgetWrap.SetSS(wnd, pool, starRef, 'star')");
-            var widget = GameWindow.GetObject(Convert.ToInt32(_Game.Lua("pool"))).GetComponent<SSUIWidget>();
+            Run("SSUIWidgetWrap.SetSS(wnd, pool, starRef, 'star')");
+            var widget = GameWindow.GetObject(Convert.ToInt32(Lua("pool"))).GetComponent<SSUIWidget>();
             Assert.Same(first, widget.PartsRoot);
 
             // Without pooling it is destroyed.
-            _Game.Run("SSUIWidgetWrap.SetDepressMeshCache(wnd, pool) SSUIWidgetWrap.Clear(wnd, pool)");
+            Run("SSUIWidgetWrap.SetDepressMeshCache(wnd, pool) SSUIWidgetWrap.Clear(wnd, pool)");
             EngineHost.RunFrame();
             Assert.True(first == null);
         }
@@ -520,42 +513,42 @@ namespace AlraRio.Tests
         public void SpriteStudio_AsyncLoadCallsLuaBackAlsoWhenThePrefabIsMissing()
         {
             // A play asked for while loading starts once the root is there.
-            _Game.Run(@"async = SSUIWidgetWrap.CreateAsChild(wnd, stage, 'async')
+            Run(@"async = SSUIWidgetWrap.CreateAsChild(wnd, stage, 'async')
                 SSUIWidgetWrap.AsyncLoadAndSetSS(wnd, async, 'uiss/star', 'star', function() ready = 1 end)
                 SSUIWidgetWrap.PlayOnce(wnd, async, 'appear', function(interrupted) ended = interrupted end)");
-            Assert.True(_Game.RunUntil(() => _Game.Lua("ready") != null));
-            Assert.Equal(true, _Game.Lua("SSUIWidgetWrap.IsPlaying(wnd, async)"));
+            Assert.True(RunFor(() => Lua("ready") != null));
+            Assert.Equal(true, Lua("SSUIWidgetWrap.IsPlaying(wnd, async)"));
 
-            _Game.Run("ready = nil SSUIWidgetWrap.AsyncLoadAndSetSS(wnd, async, 'uiss/star', 'nothing', function() ready = 2 end)");
-            Assert.True(_Game.RunUntil(() => _Game.Lua("ready") != null, 5));
+            Run("ready = nil SSUIWidgetWrap.AsyncLoadAndSetSS(wnd, async, 'uiss/star', 'nothing', function() ready = 2 end)");
+            Assert.True(RunFor(() => Lua("ready") != null, 5));
             Assert.Equal(2.0, Number("ready"));
-            Assert.Equal(false, _Game.Lua("SSUIWidgetWrap.IsPlaying(wnd, async)"));
-            Assert.Equal(true, _Game.Lua("ended"));
+            Assert.Equal(false, Lua("SSUIWidgetWrap.IsPlaying(wnd, async)"));
+            Assert.Equal(true, Lua("ended"));
 
             // The new family: the same with Script_SpriteStudio_Root.
-            _Game.Run(@"nova = SSNewUIWidgetWrap.CreateAsChild(wnd, stage, 'nova') ready = nil
+            Run(@"nova = SSNewUIWidgetWrap.CreateAsChild(wnd, stage, 'nova') ready = nil
                 SSNewUIWidgetWrap.AsyncLoadAndSetSS(wnd, nova, 'uiss/nova', 'none', function() ready = 3 end)");
-            Assert.True(_Game.RunUntil(() => _Game.Lua("ready") != null, 5));
+            Assert.True(RunFor(() => Lua("ready") != null, 5));
         }
 
         [Fact]
         public void SpriteStudioNew_LuaPlaysAndReplacesTextures()
         {
-            _Game.Run(@"AssetManager.AsyncLoadAssetBundle('uiss/nova', function(r) r:ManualGrab() novaRef = r end)");
-            Assert.True(_Game.RunUntil(() => _Game.Lua("novaRef") != null));
-            _Game.Run(@"log = {}
+            Run(@"AssetManager.AsyncLoadAssetBundle('uiss/nova', function(r) r:ManualGrab() novaRef = r end)");
+            Assert.True(RunFor(() => Lua("novaRef") != null));
+            Run(@"log = {}
                 shine = SSNewUIWidgetWrap.CreateAsChild(wnd, stage, 'shine')
                 SSNewUIWidgetWrap.SetSSAndPlayOnce(wnd, shine, novaRef, 'nova', 'shine', function(interrupted) log[#log + 1] = 'end:' .. tostring(interrupted) end)
                 SSNewUIWidgetWrap.SetCallBack(wnd, shine, { flash = function() log[#log + 1] = 'flash' end })");
             EngineHost.RunFrames(32);
-            Assert.Equal("flash,end:false", _Game.Lua("table.concat(log, ',')"));
+            Assert.Equal("flash,end:false", Lua("table.concat(log, ',')"));
 
-            var root = GameWindow.GetObject(Convert.ToInt32(_Game.Lua("shine"))).GetComponent<SpriteStudioNew.SSNewUIWidget>().Root;
+            var root = GameWindow.GetObject(Convert.ToInt32(Lua("shine"))).GetComponent<SpriteStudioNew.SSNewUIWidget>().Root;
             Material shared = root.TableMaterial[0];
-            _Game.Run("SSNewUIWidgetWrap.ReplaceTextures(wnd, shine, { { name = 'NOVA', assetRef = novaRef, texName = 'glow' } })");
+            Run("SSNewUIWidgetWrap.ReplaceTextures(wnd, shine, { { name = 'NOVA', assetRef = novaRef, texName = 'glow' } })");
             Assert.Equal("glow", root.TableMaterial[1].mainTexture.name);
             Assert.Null(shared.mainTexture);
-            _Game.Run("SSNewUIWidgetWrap.ReplaceRootShaders(wnd, shine, 'Custom/Gray')");
+            Run("SSNewUIWidgetWrap.ReplaceRootShaders(wnd, shine, 'Custom/Gray')");
             Assert.Equal("Custom/Gray", root.TableMaterial[3].shader.name);
             Assert.Equal("Custom/SS", shared.shader.name);
         }
@@ -563,9 +556,9 @@ namespace AlraRio.Tests
         [Fact]
         public void Render_LuaBuildsASceneWithMeshCameraRayCastsAndSS()
         {
-            _Game.Run(@"AssetManager.AsyncLoadAssetBundle('uiss/star', function(r) r:ManualGrab() sceneStar = r end)");
-            Assert.True(_Game.RunUntil(() => _Game.Lua("sceneStar") != null));
-            _Game.Run(@"scene = RenderWrap.CreateObject('scene3d')
+            Run(@"AssetManager.AsyncLoadAssetBundle('uiss/star', function(r) r:ManualGrab() sceneStar = r end)");
+            Assert.True(RunFor(() => Lua("sceneStar") != null));
+            Run(@"scene = RenderWrap.CreateObject('scene3d')
                 cam = RenderWrap.CreateAsChild(scene, 'cam', 17)
                 RenderWrap.AddType(cam, 'UnityEngine.Camera')
                 RenderWrap.SetCamera(cam, 60, 0.1, 100, 1, 2)
@@ -584,17 +577,17 @@ namespace AlraRio.Tests
                 RenderWrap.SetCameraRayCast(cam, function(h, p) hits[#hits + 1] = h end, 2 ^ 17)
                 frames = 0
                 RenderWrap.SetUpdateCallBack(box, function() frames = frames + 1 end)");
-            GameObject box = GameScene.GetObject(Convert.ToInt32(_Game.Lua("box")));
+            GameObject box = GameScene.GetObject(Convert.ToInt32(Lua("box")));
             Mesh mesh = box.GetComponent<MeshFilter>().mesh;
             Assert.Equal(new Vector3(2, -1, 0), mesh.vertices[3]);
             Assert.Equal(new[] { 0, 1, 2, 0, 2, 3 }, mesh.triangles);
             Material material = box.GetComponent<MeshRenderer>().material;
             Assert.Equal("fire_a", material.mainTexture.name);
-            Assert.Null(GameWindow.GetObject(Convert.ToInt32(_Game.Lua("GameWindowWrap.GetControlByKey(wnd, 'Quad')"))).GetComponent<MeshRenderer>().sharedMaterial.mainTexture);
+            Assert.Null(GameWindow.GetObject(Convert.ToInt32(Lua("GameWindowWrap.GetControlByKey(wnd, 'Quad')"))).GetComponent<MeshRenderer>().sharedMaterial.mainTexture);
             Assert.Equal(new Color(1, 0.5f, 0, 1), material.GetColor("_Color"));
             Assert.Equal(2.0, Number("RenderWrap.GetScale(box).x"));
             Assert.Equal(3.0, Number("RenderWrap.GetScale(box).y"));
-            Assert.Equal(Convert.ToDouble(_Game.Lua("scene")), Number("RenderWrap.GetParent(box)"));
+            Assert.Equal(Convert.ToDouble(Lua("scene")), Number("RenderWrap.GetParent(box)"));
 
             // A press at the middle of the screen hits the box; the update hook runs each frame.
             var centre = new Vector3(Screen.width / 2f, Screen.height / 2f, 0f);
@@ -602,25 +595,25 @@ namespace AlraRio.Tests
             EngineHost.RunFrame();
             Input.SetMouse(centre, false);
             EngineHost.RunFrames(2);
-            Assert.Equal(_Game.Lua("box"), _Game.Lua("hits[1]"));
+            Assert.Equal(Lua("box"), Lua("hits[1]"));
             Assert.Equal(1.0, Number("#hits"));
             Assert.Equal(3.0, Number("frames"));
-            _Game.Run("RenderWrap.RemoveUpdateCallback(box)");
+            Run("RenderWrap.RemoveUpdateCallback(box)");
             EngineHost.RunFrames(2);
             double frames = Number("frames");
             EngineHost.RunFrames(2);
             Assert.Equal(frames, Number("frames"));
 
             // A SpriteStudio animation on a scene object.
-            _Game.Run(@"fx = RenderWrap.CreateAsChild(scene, 'fx', 17)
+            Run(@"fx = RenderWrap.CreateAsChild(scene, 'fx', 17)
                 fxOk = RenderWrap.SetSS(fx, sceneStar, 'star')
                 RenderWrap.PlayOnce(fx, 'idle', function(interrupted) fxEnd = interrupted end)");
-            Assert.Equal(true, _Game.Lua("fxOk"));
+            Assert.Equal(true, Lua("fxOk"));
             EngineHost.RunFrames(32);
-            Assert.Equal(false, _Game.Lua("fxEnd"));
+            Assert.Equal(false, Lua("fxEnd"));
 
             // Destroyed, the handle no longer answers.
-            _Game.Run("RenderWrap.DestroyGameObject(box)");
+            Run("RenderWrap.DestroyGameObject(box)");
             EngineHost.RunFrame();
             Assert.True(box == null);
             Assert.Equal(0.0, Number("RenderWrap.GetScale(box).x"));
@@ -630,23 +623,23 @@ namespace AlraRio.Tests
         public void CameraBackground_WithoutADeviceCameraLeavesTheTextureAndPlaysTheShutter()
         {
             LoadSounds();
-            _Game.Run(@"AudioManager.SetUIAssetBundle(_G['sound/se'])
+            Run(@"AudioManager.SetUIAssetBundle(_G['sound/se'])
                 CameraBackgroundWrap.CheckPermission(function(granted) camGranted = granted end)
                 CameraBackgroundWrap.PlayCamera(wnd, stage)
                 CameraBackgroundWrap.PlaySE()");
-            Assert.Equal(false, _Game.Lua("camGranted"));
+            Assert.Equal(false, Lua("camGranted"));
             Assert.Equal(0.0, Number("CameraBackgroundWrap.DevicesCount()"));
-            Assert.Equal(false, _Game.Lua("CameraBackgroundWrap.IsInit(wnd, stage)"));
+            Assert.Equal(false, Lua("CameraBackgroundWrap.IsInit(wnd, stage)"));
             Assert.Contains(Sources(), s => s.isPlaying && s.clip.name == CameraBackgroundWrap.ShutterSoundName);
         }
 
         [Fact]
         public void Physics2D_LuaHearsTriggersAndCollisionsOfWindowBodies()
         {
-            _Game.Run(@"physWin = {} function physWin:__OnNativeShow(h) self.shown = h end
+            Run(@"physWin = {} function physWin:__OnNativeShow(h) self.shown = h end
                 phys = GameWindowWrap.AsyncShowWindow('wnd/physics', 'physics', physWin, false)");
-            Assert.True(_Game.RunUntil(() => _Game.Lua("physWin.shown") != null));
-            _Game.Run(@"log = {}
+            Assert.True(RunFor(() => Lua("physWin.shown") != null));
+            Run(@"log = {}
                 local function key(k) return GameWindowWrap.GetControlByKey(phys, k) end
                 ball, paw, floor, zone = key('Ball'), key('Ball/Paw'), key('Floor'), key('Zone')
                 Collider2DWrap.SetOnTriggerEnter(phys, ball, function(name) log[#log + 1] = 'ball in ' .. name end)
@@ -658,18 +651,18 @@ namespace AlraRio.Tests
             Assert.Equal(400.0, Number("ColliderWrap.GetBoxSize(phys, floor).x"));
 
             // The ball falls 100 units a second (in the window's space).
-            GameObject ball = GameWindow.GetObject(Convert.ToInt32(_Game.Lua("ball")));
+            GameObject ball = GameWindow.GetObject(Convert.ToInt32(Lua("ball")));
             float speed = 100f * ball.transform.lossyScale.y;
-            _Game.Run("RigidBody2D.SetVelocity(phys, ball, { x = 0, y = " + (-speed).ToString("R") + " })");
+            Run("RigidBody2D.SetVelocity(phys, ball, { x = 0, y = " + (-speed).ToString("R") + " })");
             Assert.Equal(-speed, Number("UIRigidBody2DWrap.GetVelocity(phys, ball).y"), 4);
             EngineHost.RunFrames(30);
-            Assert.Equal("ball in Zone", _Game.Lua("table.concat(log, ',')"));
+            Assert.Equal("ball in Zone", Lua("table.concat(log, ',')"));
             EngineHost.RunFrames(30);
-            _Game.Run("table.sort(log)");
-            Assert.Equal("Ball hits floor,Ball out of zone,Paw hits floor,Paw out of zone,ball in Zone,paw hits Floor", _Game.Lua("table.concat(log, ',')"));
+            Run("table.sort(log)");
+            Assert.Equal("Ball hits floor,Ball out of zone,Paw hits floor,Paw out of zone,ball in Zone,paw hits Floor", Lua("table.concat(log, ',')"));
 
             // Cleared, neither the ball nor its paw tells Lua any more.
-            _Game.Run("Collider2DWrap.ClearAllEvent(phys, ball) RigidBody2D.SetVelocity(phys, ball, { x = 0, y = 0 })");
+            Run("Collider2DWrap.ClearAllEvent(phys, ball) RigidBody2D.SetVelocity(phys, ball, { x = 0, y = 0 })");
             EngineHost.RunFrame();
             Assert.Empty(ball.GetComponentsInChildren<Collider2DEventBase>());
         }

@@ -2,9 +2,9 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
-using SLua;
 using UnityEngine;
 using Xunit;
+using static AlraRio.Tests.GameFixture;
 
 namespace AlraRio.Tests
 {
@@ -23,16 +23,6 @@ namespace AlraRio.Tests
             _Game = game;
         }
 
-        private object Lua(string expression)
-        {
-            return _Game.Lua("return " + expression);
-        }
-
-        private double Number(string expression)
-        {
-            return Convert.ToDouble(Lua(expression));
-        }
-
         private int Answers()
         {
             return (int)Number("#Net.got");
@@ -40,7 +30,7 @@ namespace AlraRio.Tests
 
         private void WaitAnswer(int count, double seconds = 30)
         {
-            Assert.True(_Game.RunUntil(() => Answers() > count, seconds), "no answer reached the Lua callback");
+            Assert.True(RunFor(() => Answers() > count, seconds), "no answer reached the Lua callback");
         }
 
         // ------------------------------------------------------------------ job 5
@@ -50,7 +40,7 @@ namespace AlraRio.Tests
         {
             int count = Answers();
             string token = "tok-" + Guid.NewGuid().ToString("N");
-            _Game.Lua("NetClient.SetMuXuRou('" + token + "') "
+            Run("NetClient.SetMuXuRou('" + token + "') "
                 + "Net.id = NetClient.SendJsonMessage({ header = { v = '1' }, method = 'user.login', events = { 'a', 'b' } }) "
                 + "Net.busy = NetClient.SendJsonMessage({ method = 'other' })");
             WaitAnswer(count);
@@ -66,7 +56,7 @@ namespace AlraRio.Tests
             Assert.Equal(token, Lua(last + ".msg.muxurou"));
 
             // The account channel carries the same stored user id.
-            _Game.Lua("Net.aid = NetClient.SendAccountMessage({ method = 'account.bind' })");
+            Run("Net.aid = NetClient.SendAccountMessage({ method = 'account.bind' })");
             WaitAnswer(count + 1);
             last = "Net.got[" + (count + 2) + "]";
             Assert.Equal(Number("Net.id") + 1, Number("Net.aid"));
@@ -88,7 +78,7 @@ namespace AlraRio.Tests
                 try
                 {
                     int count = Answers();
-                    _Game.Lua("Net.id = NetClient.SendJsonMessage({ method = 'shop.buy' })");
+                    Run("Net.id = NetClient.SendJsonMessage({ method = 'shop.buy' })");
                     WaitAnswer(count);
                     string last = "Net.got[" + (count + 1) + "]";
                     Assert.Equal(false, Lua(last + ".ok"));
@@ -106,7 +96,7 @@ namespace AlraRio.Tests
                     Assert.Equal(false, Lua("NetClient.RetrySendMsg()"));
 
                     // No answer within 20 seconds is a timeout.
-                    _Game.Lua("Net.id = NetClient.SendJsonMessage({ method = 'slow' })");
+                    Run("Net.id = NetClient.SendJsonMessage({ method = 'slow' })");
                     WaitAnswer(count + 2, 60);
                     last = "Net.got[" + (count + 3) + "]";
                     Assert.Equal(Number("Net.id"), Number(last + ".seq"));
@@ -133,7 +123,7 @@ namespace AlraRio.Tests
                 try
                 {
                     int count = Answers();
-                    _Game.Lua("NetClient.SendJsonMessage({ method = 'hello' })");
+                    Run("NetClient.SendJsonMessage({ method = 'hello' })");
                     WaitAnswer(count);
                     Assert.Equal(true, Lua("Net.got[" + (count + 1) + "].msg.net_error"));
                     Assert.Empty(server.Requests);
@@ -157,7 +147,7 @@ namespace AlraRio.Tests
         [Fact]
         public void AssetBundle_LoadsEachTypeFromTheServer_AndCachesTheFile()
         {
-            _Game.Lua(@"
+            Run(@"
                 Pack = LoadB('test/pack', true, function(ref, box)
                     box.tex = ref:LoadFromAssetBundle('icon', AssetResourceType.Texture)
                     box.text = ref:LoadTextFromAssetBundle('note')
@@ -166,7 +156,7 @@ namespace AlraRio.Tests
                     box.go = ref:InstantiatePrefab('card')
                 end)
                 Font = LoadB('test/font', true, function(ref, box) box.font = ref:LoadFromAssetBundle('', AssetResourceType.FontTTF) end)");
-            Assert.True(_Game.RunUntilLua("Pack.done and Font.done"));
+            Assert.True(RunFor("Pack.done and Font.done"));
 
             var tex = Assert.IsType<Texture2D>(Lua("Pack.tex"));
             Assert.Equal(3, tex.width);
@@ -188,18 +178,18 @@ namespace AlraRio.Tests
         public void ReleasedBundle_ReloadsFromTheCache_AndACorruptCacheFromTheServer()
         {
             const string load = "LoadB('test/crc', {0}, function(ref, box) box.text = ref:LoadTextFromAssetBundle('note') end)";
-            _Game.Lua("Crc = " + string.Format(load, "false"));
-            Assert.True(_Game.RunUntilLua("Crc.done"));
+            Run("Crc = " + string.Format(load, "false"));
+            Assert.True(RunFor("Crc.done"));
             EngineHost.RunFrames(2);
             Assert.Equal(false, Lua("Crc.ref.isUnloaded"));
-            _Game.Lua("AssetManager.GarbageCollection(GCLevel.Trivial, false)");
+            Run("AssetManager.GarbageCollection(GCLevel.Trivial, false)");
             Assert.Equal(true, Lua("Crc.ref.isUnloaded"));
 
             // Grabbed: it stays until the last UnGrab; it came from the cached file.
-            _Game.Lua("Crc = " + string.Format(load, "true"));
-            Assert.True(_Game.RunUntilLua("Crc.done"));
+            Run("Crc = " + string.Format(load, "true"));
+            Assert.True(RunFor("Crc.done"));
             EngineHost.RunFrames(2);
-            _Game.Lua("AssetManager.GarbageCollection(GCLevel.Trivial, false)");
+            Run("AssetManager.GarbageCollection(GCLevel.Trivial, false)");
             Assert.Equal(_Game.Words, Lua("Crc.text"));
             Assert.Equal(false, Lua("Crc.ref.isUnloaded"));
             Assert.Equal(false, Lua("Crc.ref:UnGrab()"));
@@ -211,8 +201,8 @@ namespace AlraRio.Tests
             byte[] bytes = File.ReadAllBytes(file);
             bytes[bytes.Length / 2] ^= 0xFF;
             File.WriteAllBytes(file, bytes);
-            _Game.Lua("Crc = " + string.Format(load, "false"));
-            Assert.True(_Game.RunUntilLua("Crc.done"));
+            Run("Crc = " + string.Format(load, "false"));
+            Assert.True(RunFor("Crc.done"));
             Assert.Equal(_Game.Words, Lua("Crc.text"));
             Assert.Equal(2, _Game.Requests("GET /test/crc."));
             Assert.Equal(_Game.Bundle("test/crc").Bytes, File.ReadAllBytes(file));
@@ -221,8 +211,8 @@ namespace AlraRio.Tests
         [Fact]
         public void PrecachedMainPrefab_IsTakenFromThePool()
         {
-            _Game.Lua("Panel = LoadB('test/panel', true, function(ref) ref:PrecacheMainGameObject(3, 2) end)");
-            Assert.True(_Game.RunUntilLua("Panel.done"));
+            Run("Panel = LoadB('test/panel', true, function(ref) ref:PrecacheMainGameObject(3, 2) end)");
+            Assert.True(RunFor("Panel.done"));
             EngineHost.RunFrames(3);
 
             Transform pool = AppMain.Instance.InstancePoolRoot.transform;
@@ -234,7 +224,7 @@ namespace AlraRio.Tests
         [Fact]
         public void AssetLoadQueue_AStaleRunDoesNotFinishANewOne()
         {
-            _Game.Lua(@"
+            Run(@"
                 Stale = {}
                 local q = AssetLoadQueue()
                 q:Add('test/qa', AssetResourceType.Unknown)
@@ -243,7 +233,7 @@ namespace AlraRio.Tests
                 q:Add1('test/big', AssetResourceType.Unknown, function(ref) Stale.loaded = true end)
                 q:AsyncLoadAll(function() Stale.finished = true; Stale.loadedFirst = Stale.loaded == true end)
                 Stale.q = q");
-            Assert.True(_Game.RunUntilLua("Stale.finished and Stale.loaded"));
+            Assert.True(RunFor("Stale.finished and Stale.loaded"));
             EngineHost.RunFrames(10);
             Assert.Equal(true, Lua("Stale.loadedFirst"));
             Assert.Equal(1, Number("Stale.q.ReadyCount"));
@@ -252,12 +242,12 @@ namespace AlraRio.Tests
         [Fact]
         public void AssetCollection_LoadsItsKeyedBundles()
         {
-            _Game.Lua("Col = LoadB('test/col', true, function(ref, box) box.go = ref:InstantiatePrefab('') end)");
-            Assert.True(_Game.RunUntilLua("Col.done"));
+            Run("Col = LoadB('test/col', true, function(ref, box) box.go = ref:InstantiatePrefab('') end)");
+            Assert.True(RunFor("Col.done"));
             AssetCollectionInstance instance = Assert.IsType<GameObject>(Lua("Col.go")).GetComponent<AssetCollection>().CreateInstance();
             bool done = false;
             instance.AsyncLoad(() => done = true);
-            Assert.True(_Game.RunUntil(() => done));
+            Assert.True(RunFor(() => done));
 
             Assert.IsType<Texture2D>(instance.GetAssetReference("pic").LoadFromAssetBundle("icon", AssetResourceType.Texture));
             Assert.Equal(_Game.Words, instance.GetAssetReference("words").LoadTextFromAssetBundle("words"));
@@ -269,19 +259,19 @@ namespace AlraRio.Tests
             Assert.Equal((uint)_Game.Bundle("test/pack").Bytes.Length, AssetCache.GetFileSize("test/pack", AssetQuality.AQ_Normal));
             Assert.Equal((uint)_Game.Bundle("chara/a").Bytes.Length, AssetCache.GetFileSize("chara/a", AssetQuality.AQ_Normal));
 
-            string high = Path.Combine(_Game.PersistDir, "high", "x", "h.unity3d");
-            string decache = Path.Combine(_Game.PersistDir, "decache", "y", "1.unity3d");
+            string high = Path.Combine(AssetManager.persistDir, "high", "x", "h.unity3d");
+            string decache = Path.Combine(AssetManager.persistDir, "decache", "y", "1.unity3d");
             Directory.CreateDirectory(Path.GetDirectoryName(high));
             Directory.CreateDirectory(Path.GetDirectoryName(decache));
             File.WriteAllBytes(high, new byte[100]);
             File.WriteAllBytes(decache, new byte[50]);
-            _Game.Lua("Cleared = nil AssetManager.ClearBundleCache(0, 1, function(size) Cleared = size end)");
-            Assert.True(_Game.RunUntilLua("Cleared ~= nil"));
+            Run("Cleared = nil AssetManager.ClearBundleCache(0, 1, function(size) Cleared = size end)");
+            Assert.True(RunFor("Cleared ~= nil"));
 
             Assert.Equal(150, Number("Cleared"));
-            Assert.False(Directory.Exists(Path.Combine(_Game.PersistDir, "high")));
-            Assert.False(Directory.Exists(Path.Combine(_Game.PersistDir, "decache")));
-            Assert.True(Directory.Exists(Path.Combine(_Game.PersistDir, "normal")));
+            Assert.False(Directory.Exists(Path.Combine(AssetManager.persistDir, "high")));
+            Assert.False(Directory.Exists(Path.Combine(AssetManager.persistDir, "decache")));
+            Assert.True(Directory.Exists(Path.Combine(AssetManager.persistDir, "normal")));
         }
 
         // ------------------------------------------------------------------ job 8
@@ -289,7 +279,7 @@ namespace AlraRio.Tests
         [Fact]
         public void BackgroundDownload_PausesContinues_AndStoresEveryFile()
         {
-            _Game.Lua(@"
+            Run(@"
                 D = { items = {} }
                 HttpDownloadWrap.InitTask()
                 HttpDownloadWrap.AddFileInfo({ ['chara/a'] = 'unity3d', ['chara/b'] = 'unity3d' })
@@ -303,8 +293,8 @@ namespace AlraRio.Tests
             Assert.Null(Lua("D.done"));
             Assert.Equal(AssetLocation.Server, AssetCache.GetLoc("chara/a"));
 
-            _Game.Lua("HttpDownloadWrap.Continue()");
-            Assert.True(_Game.RunUntilLua("D.finished"));
+            Run("HttpDownloadWrap.Continue()");
+            Assert.True(RunFor("D.finished"));
 
             GameServer.Bundle a = _Game.Bundle("chara/a"), b = _Game.Bundle("chara/b");
             Assert.Equal(a.Bytes.Length + b.Bytes.Length, Number("D.total"));
@@ -331,14 +321,14 @@ namespace AlraRio.Tests
                 AssetManager.resServerUrl = "http://127.0.0.1:" + server.Port + "/";
                 try
                 {
-                    _Game.Lua(@"
+                    Run(@"
                         E = {}
                         HttpDownloadWrap.InitTask()
                         HttpDownloadWrap.AddFileInfo({ ['chara/c'] = 'unity3d' })
                         HttpDownloadWrap.AddDownloadErrorEvent(function(name) E.failed = name end)
                         HttpDownloadWrap.AddFinishedEvent(function() E.finished = true end)
                         HttpDownloadWrap.Run()");
-                    Assert.True(_Game.RunUntilLua("E.finished"));
+                    Assert.True(RunFor("E.finished"));
                 }
                 finally
                 {
@@ -351,14 +341,14 @@ namespace AlraRio.Tests
                 Assert.Equal(AssetLocation.Server, AssetCache.GetLoc("chara/c"));
             }
 
-            _Game.Lua(@"
+            Run(@"
                 C = {}
                 HttpDownloadWrap.InitTask()
                 HttpDownloadWrap.AddFileInfo({ ['chara/d'] = 'unity3d' })
                 HttpDownloadWrap.AddCancelEvent(function() C.cancelled = true end)
                 HttpDownloadWrap.Run()
                 HttpDownloadWrap.Cancel()");
-            Assert.True(_Game.RunUntilLua("C.cancelled"));
+            Assert.True(RunFor("C.cancelled"));
             Assert.Equal(false, Lua("HttpDownloadWrap.IsInit()"));
             Assert.Equal(AssetLocation.Server, AssetCache.GetLoc("chara/d"));
         }
@@ -375,16 +365,16 @@ namespace AlraRio.Tests
         [Fact]
         public void PerUserCacheFiles_WriteReadTableAndDelete()
         {
-            _Game.Lua(@"
+            Run(@"
                 FileWrap.WriteCacheFile('Notes.TXT', 'abc')
                 AssetCache.WriteTableToCacheFile('t.json', { a = 1, b = { 'x', 'y' } })");
-            string folder = Path.Combine(_Game.PersistDir, "_cache", PlayerPrefs.GetString("UserId"));
+            string folder = Path.Combine(AssetManager.persistDir, "_cache", PlayerPrefs.GetString("UserId"));
             Assert.Equal("abc", File.ReadAllText(Path.Combine(folder, "notes.txt")));
             Assert.Equal("abc", Lua("FileWrap.ReadCacheFile('notes.txt')"));
             Assert.Equal(1, Number("AssetCache.ReadCacheFileToTable('t.json').a"));
             Assert.Equal("y", Lua("AssetCache.ReadCacheFileToTable('t.json').b[2]"));
 
-            _Game.Lua("AssetCache.DeleteCacheFile('notes.txt')");
+            Run("AssetCache.DeleteCacheFile('notes.txt')");
             Assert.False(File.Exists(Path.Combine(folder, "notes.txt")));
             Assert.Null(Lua("FileWrap.ReadCacheFile('notes.txt')"));
             Assert.Null(Lua("AssetCache.ReadCacheFileToTable('missing.json')"));
@@ -395,7 +385,7 @@ namespace AlraRio.Tests
         [Fact]
         public void MetaTable_LoadedInABatch_IsReadFromLua()
         {
-            _Game.Lua(@"
+            Run(@"
                 M = {}
                 local q = AssetLoadQueue()
                 q:Add1('archive/meta', AssetResourceType.MetaTable, function(ref)
@@ -404,7 +394,7 @@ namespace AlraRio.Tests
                 end)
                 q:Add1('test/words', AssetResourceType.TextAsset, function(ref) M.words = ref:LoadTextFromAssetBundle('words') end)
                 q:AsyncLoadAll(function() M.done, M.ready, M.progress = true, q.ReadyCount, q.Progress end)");
-            Assert.True(_Game.RunUntilLua("M.done"));
+            Assert.True(RunFor("M.done"));
 
             Assert.Equal(_Game.Title, Lua("M.title"));
             Assert.Equal("b", Lua("M.screen"));
@@ -419,7 +409,7 @@ namespace AlraRio.Tests
         public void ForceUpdate_ShowsTheProgressWindow_DrivenBySdkCallbacks()
         {
             int force = UICamera.raycastForceEnableCount;
-            _Game.Lua("AppMain.Instance:ForceUpdate()");
+            Run("AppMain.Instance:ForceUpdate()");
             GameObject window = GameObject.Find("UI Root/ProgressWindow(Clone)");
             Assert.NotNull(window);
             Assert.Equal(BootStringTable.Get("UpdateApkContent"), Label(window, "Content"));

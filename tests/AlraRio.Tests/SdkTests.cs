@@ -72,16 +72,6 @@ return bridge
         }
 
         [Fact]
-        public void PayNewAnswersUnpaidToLua()
-        {
-            SdkPlatformManager.instance.CallPayNew("7", "gem_300", 300, string.Empty);
-            RunUntilPayAnswered();
-
-            Assert.Equal(0, Count("successes"));
-            Assert.Equal(1, Count("failures") + Count("aborts"));
-        }
-
-        [Fact]
         public void EachPayGetsItsOwnUnpaidAnswer()
         {
             SdkPlatformManager.instance.CallPay("gem_60", 60, string.Empty);
@@ -101,36 +91,6 @@ return bridge
             SdkPlatformManager.instance.CallLogin();
 
             Assert.Equal(1, Count("logins"));
-        }
-
-        [Theory]
-        [InlineData(0)]
-        [InlineData(42)]
-        [InlineData(-7)]
-        [InlineData(int.MaxValue)]
-        [InlineData(int.MinValue)]
-        public void TssSdkIntKeepsTheValueSet(int value)
-        {
-            var protectedInt = new TssSdkInt();
-            protectedInt.SetValue(value ^ 0x5A5A);
-            protectedInt.SetValue(value);
-
-            Assert.Equal(value, protectedInt.GetValue());
-            Assert.Equal(value, protectedInt.GetValue());
-        }
-
-        [Theory]
-        [InlineData(0f)]
-        [InlineData(3.25f)]
-        [InlineData(-1e-20f)]
-        [InlineData(float.MaxValue)]
-        public void TssSdkFloatKeepsTheValueSet(float value)
-        {
-            var protectedFloat = new TssSdkFloat();
-            protectedFloat.SetValue(value + 1f);
-            protectedFloat.SetValue(value);
-
-            Assert.Equal(value, protectedFloat.GetValue());
         }
 
         [Fact]

@@ -1,131 +1,30 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Threading;
-using AlraRio.Player;
 using UnityEngine;
 using Xunit;
+using static AlraRio.Tests.GameFixture;
 
 namespace AlraRio.Tests
 {
     /// <summary>
-    /// The game booted once as the start boots it (the player's boot scene against the server stand-in),
-    /// with the test windows as UI bundles of the server's data folder; Lua then drives the UI
-    /// through the registered wrappers, as the game's scripts do.
+    /// The game booted once, with the test windows as UI bundles of the server's data folder; Lua
+    /// then drives the UI through the registered wrappers, as the game's scripts do.
     /// </summary>
-    public sealed class UiBoot : IDisposable
+    public sealed class UiBoot : GameFixture
     {
-        public readonly string Run = Path.Combine(Path.GetTempPath(), "alrario-uijobs-" + Guid.NewGuid().ToString("N"));
-        private Process _Server;
-
         public UiBoot()
         {
-            EngineHost.Reset();
-            EngineHost.UseRealTime = false;
-            BootTests.ForgetProcessState();
-            string gameRoot = BootScene.FindGameRoot(AppDomain.CurrentDomain.BaseDirectory);
-            string data = Path.Combine(Run, "data");
-            Copy(Path.Combine(Path.GetDirectoryName(gameRoot), "stubs", "GameServer", "data"), data);
             foreach (KeyValuePair<string, string> prefab in UiJobTests.Bundles)
             {
-                string file = Path.Combine(data, prefab.Key + ".prefab");
-                Directory.CreateDirectory(Path.GetDirectoryName(file));
-                File.WriteAllText(file, prefab.Value);
+                Write(prefab.Key + ".prefab", prefab.Value);
             }
-            Directory.CreateDirectory(Path.Combine(data, "uiasset", "lang"));
-            File.WriteAllText(Path.Combine(data, "uiasset", "lang", "lang.bytes"), "KEY,English\nTITLE,Hello\\nWorld\nHI,Hi {0}\n");
-            File.WriteAllBytes(Path.Combine(data, "uiasset", "skin", "skin.png"), new Texture2D(8, 4).EncodeToPNG());
-            File.Copy(Path.Combine(gameRoot, "Resources", "Replace", "MRazor_HKS_Xbold.ttf"), Path.Combine(data, "uiasset", "font", "font.ttf"));
-
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GameServer.exe");
-            _Server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" --port " + port + " --data \"" + data + "\"")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-            });
-            string first = _Server.StandardOutput.ReadLine();
-            Assert.Contains("listening", first);
-            new Thread(() => _Server.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();
-
-            BootScene.Configure(gameRoot, Path.Combine(Run, "run"), port);
-            object before = AppMain.Instance == null ? null : AppMain.LuaServer;
-            BootScene.Build();
-            Assert.True(RunFor(() => AppMain.Instance != null && AppMain.LuaServer != before && Equals(Lua("return BootMain and BootMain.started"), true), 60), "the Lua main did not start");
-        }
-
-        public void Dispose()
-        {
-            EngineHost.Reset();
-            try
-            {
-                _Server.Kill();
-            }
-            catch (InvalidOperationException)
-            {
-            }
-            _Server.Dispose();
-            try
-            {
-                Directory.Delete(Run, true);
-            }
-            catch (IOException)
-            {
-            }
-        }
-
-        public static object Lua(string code)
-        {
-            if (AppMain.Instance == null || AppMain.LuaServer == null)
-            {
-                return null;
-            }
-            // Errors come back as a value (doString only logs them) and fail the test.
-            object ret = AppMain.LuaServer.luaState.doString("local r = table.pack(pcall(function() " + code
-                + "\nend)) if not r[1] then return '(lua error)', r[2] end return table.unpack(r, 2, r.n)");
-            var all = ret as object[];
-            if (all != null && Equals(all[0], "(lua error)"))
-            {
-                throw new Exception("Lua: " + all[1]);
-            }
-            return ret;
-        }
-
-        /// <summary>
-        /// Frames until done (false after the given wall-clock seconds); the sleep lets network
-        /// answers arrive.
-        /// </summary>
-        public static bool RunFor(Func<bool> done, double seconds)
-        {
-            var clock = Stopwatch.StartNew();
-            while (!done())
-            {
-                if (clock.Elapsed.TotalSeconds > seconds || EngineHost.QuitRequested)
-                {
-                    return false;
-                }
-                EngineHost.RunFrame();
-                Thread.Sleep(1);
-            }
-            return true;
-        }
-
-        private static void Copy(string from, string to)
-        {
-            foreach (string file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
-            {
-                string target = Path.Combine(to, file.Substring(from.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(target));
-                File.Copy(file, target, true);
-            }
+            Write("uiasset/lang/lang.bytes", "KEY,English\nTITLE,Hello\\nWorld\nHI,Hi {0}\n");
+            Write("uiasset/skin/skin.png", new Texture2D(8, 4).EncodeToPNG());
+            Write("uiasset/font/font.ttf", File.ReadAllBytes(Path.Combine(GameRoot, "Resources", "Replace", "MRazor_HKS_Xbold.ttf")));
+            Start();
         }
     }
 
@@ -135,9 +34,9 @@ namespace AlraRio.Tests
     [Collection("Engine")]
     public class UiJobTests : IClassFixture<UiBoot>
     {
-        public UiJobTests(UiBoot boot)
+        public UiJobTests()
         {
-            Lua("Wins = Wins or {}");
+            Run("Wins = Wins or {}");
         }
 
         // ---- job 12: windows ----
@@ -156,7 +55,7 @@ namespace AlraRio.Tests
             Assert.True(window.GetComponent<UIPanel>().depth > 0);
 
             // Controls by key (the prefab's ControllerTable), by path, and children of a control.
-            var r = (object[])Lua(@"
+            var r = (object[])Run(@"
                 local h = " + h + @"
                 local title = GameWindowWrap.GetControlByKey(h, 'Title')
                 local body = GameWindowWrap.GetControlByKey(h, 'Body')
@@ -172,17 +71,17 @@ namespace AlraRio.Tests
             GameObject clone = GameWindow.GetObject(Convert.ToInt32(r[4]));
             Assert.Same(window.transform.Find("Body"), clone.transform.parent);
             Assert.NotNull(clone.transform.Find("Icon"));
-            Lua("GameWindowWrap.DestroyControl(" + h + ", " + r[4] + ")");
+            Run("GameWindowWrap.DestroyControl(" + h + ", " + r[4] + ")");
             EngineHost.RunFrame();
             Assert.True(clone == null);
 
-            Lua("GameWindowWrap.SetSortingOrder(" + h + ", 7) GameWindowWrap.Hide(" + h + ")");
+            Run("GameWindowWrap.SetSortingOrder(" + h + ", 7) GameWindowWrap.Hide(" + h + ")");
             Assert.False(window.activeSelf);
             Assert.Equal(7, window.GetComponent<UIPanel>().sortingOrder);
-            Lua("GameWindowWrap.Show(" + h + ")");
+            Run("GameWindowWrap.Show(" + h + ")");
             Assert.True(window.activeSelf);
 
-            Lua("GameWindowWrap.Close(" + h + ", false)");
+            Run("GameWindowWrap.Close(" + h + ", false)");
             EngineHost.RunFrame();
             Assert.Equal("show" + h + ",hide,show" + h + ",close", LogOf(h));
             Assert.True(window == null);
@@ -195,7 +94,7 @@ namespace AlraRio.Tests
             int h = Open("JobWnd", false);
             GameObject window = GameWindow.GetObject(h);
             // The window's per-frame hook closes it, with the delay that lets a closing animation end.
-            Lua("local h = " + h + @" UIControlWrap.SetFunction_Update(h, GameWindowWrap.GetControlByKey(h, 'Title'), function()
+            Run("local h = " + h + @" UIControlWrap.SetFunction_Update(h, GameWindowWrap.GetControlByKey(h, 'Title'), function()
                 Wins[h]:add('tick') GameWindowWrap.Close(h, true) end)");
             EngineHost.RunFrame();
             Assert.Equal("show" + h + ",tick,close", LogOf(h));
@@ -209,13 +108,13 @@ namespace AlraRio.Tests
         public void Window_HiddenWhileLoading_IsNotBuiltAndTellsLua()
         {
             // The bundle uiasset/late is loaded only here: the window is still loading when hidden.
-            int h = Convert.ToInt32(Lua(OpenCode("uiasset/late", "Late", false) + "\nGameWindowWrap.Hide(h) return h"));
+            int h = Convert.ToInt32(Run(OpenCode("uiasset/late", "Late", false) + "\nGameWindowWrap.Hide(h) return h"));
             Assert.Equal("hide", LogOf(h));
-            Assert.True(UiBoot.RunFor(() => LogOf(h) != "hide", 30));
+            Assert.True(RunFor(() => LogOf(h) != "hide"));
             Assert.Equal("hide,hide", LogOf(h));
             Assert.Null(GameWindow.GetObject(h));
             Assert.Null(GameObject.Find("UI Root/Late"));
-            Lua("GameWindowWrap.Close(" + h + ", false)");
+            Run("GameWindowWrap.Close(" + h + ", false)");
         }
 
         [Fact]
@@ -231,7 +130,7 @@ namespace AlraRio.Tests
 
             // Still missing: asked again. Closed meanwhile, the retry shows nothing.
             dialog = WaitForDialog(BootStringTable.Get("ResourceError"));
-            Lua("GameWindowWrap.Close(" + h + ", false)");
+            Run("GameWindowWrap.Close(" + h + ", false)");
             Assert.True(UICamera.SimulateTap(dialog.transform.Find("BtnOK").gameObject));
             EngineHost.RunFrames(200);
             Assert.False(BasicTipWindow.hasAnyOpenDialog);
@@ -241,7 +140,7 @@ namespace AlraRio.Tests
         [Fact]
         public void Window_MissingPrefab_WaitsForAnotherDialog_ThenAsksBeforeReloading()
         {
-            Lua("BasicTipWindowWrap.Show(BasicTipWindowType.Ok, 'busy', nil, nil, nil, nil, nil)");
+            Run("BasicTipWindowWrap.Show(BasicTipWindowType.Ok, 'busy', nil, nil, nil, nil, nil)");
             GameObject busy = WaitForDialog("busy");
             int h = OpenLoading("Missing");
             EngineHost.RunFrames(180);
@@ -251,7 +150,7 @@ namespace AlraRio.Tests
             EngineHost.RunFrames(5);
             Assert.False(UICamera.isRaycastDepressed);
             GameObject dialog = WaitForDialog(BootStringTable.Get("ResourceError"));
-            Lua("GameWindowWrap.Close(" + h + ", false)");
+            Run("GameWindowWrap.Close(" + h + ", false)");
             Assert.True(UICamera.SimulateTap(dialog.transform.Find("BtnOK").gameObject));
             EngineHost.RunFrames(60);
             Assert.False(BasicTipWindow.hasAnyOpenDialog);
@@ -265,9 +164,9 @@ namespace AlraRio.Tests
             int first = Open("JobWnd", false);
             int second = Open("JobWnd", false);
             Assert.NotEqual(0, first);
-            Lua("UIControlWrap.SetParent(" + second + ", GameWindowWrap.GetControlByKey(" + second + ", 'Item'), " + first + ")");
+            Run("UIControlWrap.SetParent(" + second + ", GameWindowWrap.GetControlByKey(" + second + ", 'Item'), " + first + ")");
             Assert.Equal(2, GameWindow.GetObject(first).transform.Cast<Transform>().Count(t => t.name == "Item" || t.name == "Body"));
-            Lua("GameWindowWrap.Close(" + first + ", false) GameWindowWrap.Close(" + second + ", false)");
+            Run("GameWindowWrap.Close(" + first + ", false) GameWindowWrap.Close(" + second + ", false)");
         }
 
         // ---- job 13: tip dialogs ----
@@ -276,11 +175,11 @@ namespace AlraRio.Tests
         public void Dialog_FromLua_ShowsItsTexts_AndTheTappedButtonCallsLua()
         {
             int open = BasicTipWindow.OpenedWindowCount;
-            Lua(@"R = nil BasicTipWindowWrap.Show(BasicTipWindowType.Ok_Cancel, 'Sure?', 'Question', nil, nil,
+            Run(@"R = nil BasicTipWindowWrap.Show(BasicTipWindowType.Ok_Cancel, 'Sure?', 'Question', nil, nil,
                 function() R = 'ok' end, function() R = 'cancel' end)");
             GameObject dialog = WaitForDialog("Sure?");
-            Assert.Equal(open + 1.0, Lua("return BasicTipWindowWrap.GetOpenedWindowCount()"));
-            Assert.Equal(true, Lua("return BasicTipWindowWrap.IsOpened()"));
+            Assert.Equal(open + 1.0, Run("return BasicTipWindowWrap.GetOpenedWindowCount()"));
+            Assert.Equal(true, Run("return BasicTipWindowWrap.IsOpened()"));
             Assert.Equal("Question", Label(dialog, "Title"));
             Assert.Equal(BootStringTable.Get("BtnOk"), Label(dialog, "BtnOK/Label"));
             Assert.Equal(BootStringTable.Get("BtnCancel"), Label(dialog, "BtnCancel/Label"));
@@ -290,19 +189,19 @@ namespace AlraRio.Tests
             UICamera.IncRaycastDepressCount();
             Assert.True(UICamera.SimulateTap(dialog.transform.Find("BtnOK").gameObject));
             EngineHost.RunFrame();
-            Assert.Equal("ok", Lua("return R"));
+            Assert.Equal("ok", Run("return R"));
             Assert.True(dialog == null);
             Assert.True(UICamera.isRaycastDepressed);
             UICamera.DecRaycastDepressCount();
             Assert.Equal(open, BasicTipWindow.OpenedWindowCount);
 
             // One button with the caller's label.
-            Lua("BasicTipWindowWrap.Show(BasicTipWindowType.Ok, 'Done', nil, 'Fine', nil, function() R = 'fine' end, nil)");
+            Run("BasicTipWindowWrap.Show(BasicTipWindowType.Ok, 'Done', nil, 'Fine', nil, function() R = 'fine' end, nil)");
             dialog = WaitForDialog("Done");
             Assert.Equal("Fine", Label(dialog, "BtnConfirm/Label"));
             Assert.False(dialog.transform.Find("BtnOK").gameObject.activeSelf);
             Assert.True(UICamera.SimulateTap(dialog.transform.Find("BtnConfirm").gameObject));
-            Assert.Equal("fine", Lua("return R"));
+            Assert.Equal("fine", Run("return R"));
         }
 
         [Fact]
@@ -334,7 +233,7 @@ namespace AlraRio.Tests
         [Fact]
         public void QuitTypeDialog_CancelRunsTheCallbackThenQuitsTheGame()
         {
-            Lua("R = nil BasicTipWindowWrap.Show(BasicTipWindowType.Relogin_QuitApp, 'Expired', nil, nil, nil, nil, function() R = 'cancel' end)");
+            Run("R = nil BasicTipWindowWrap.Show(BasicTipWindowType.Relogin_QuitApp, 'Expired', nil, nil, nil, nil, function() R = 'cancel' end)");
             GameObject dialog = WaitForDialog("Expired");
             Assert.Equal(BootStringTable.Get("BtnReLogin"), Label(dialog, "BtnOK/Label"));
             Assert.Equal(BootStringTable.Get("BtnQuitApp"), Label(dialog, "BtnCancel/Label"));
@@ -342,7 +241,7 @@ namespace AlraRio.Tests
             FieldInfo quitSent = typeof(EngineHost).GetField("s_QuitSent", BindingFlags.NonPublic | BindingFlags.Static);
             quitSent.SetValue(null, true);
             Assert.True(UICamera.SimulateTap(dialog.transform.Find("BtnCancel").gameObject));
-            Assert.Equal("cancel", Lua("return R"));
+            Assert.Equal("cancel", Run("return R"));
             Assert.True(EngineHost.QuitRequested);
             typeof(EngineHost).GetProperty("QuitRequested").SetValue(null, false);
             quitSent.SetValue(null, false);
@@ -354,7 +253,7 @@ namespace AlraRio.Tests
         public void Controls_FromLua_LabelSpriteInputToggleBarSliderGridClipAtlasLocalization()
         {
             Transform w = OpenControls();
-            Lua(@"
+            Run(@"
                 UILabelWrap.SetText(H, C('Label'), 'a\\nb')
                 UIInputWrap.AddOnChange(H, C('Input'), function(v) Got.input = v end)
                 UIInputWrap.SetValue(H, C('Input'), 'typed')
@@ -387,29 +286,29 @@ namespace AlraRio.Tests
                     UILabelWrap.SetTextKey(H, C('Title'), 'TITLE')
                     Got.lang = true
                 end)");
-            Assert.True(UiBoot.RunFor(() => Equals(Eval("Got.skin and Got.lang and Got.font"), true), 30));
+            Assert.True(RunFor("Got.skin and Got.lang and Got.font"));
 
             Assert.Equal("a\nb", w.Find("Label").GetComponent<UILabel>().text);
             Assert.Equal(new Vector3(5, 6, 0), w.Find("Label").localPosition);
-            Assert.Equal("typed", Eval("Got.input"));
-            Assert.Equal(1.0, Eval("Got.bar"));
-            Assert.Equal(0.25, Convert.ToDouble(Eval("UISliderWrap.GetValue(H, C('Slider'))")), 3);
+            Assert.Equal("typed", Lua("Got.input"));
+            Assert.Equal(1.0, Lua("Got.bar"));
+            Assert.Equal(0.25, Convert.ToDouble(Lua("UISliderWrap.GetValue(H, C('Slider'))")), 3);
             Assert.True(w.Find("Toggle").GetComponent<UIToggle>().value);
             Assert.False(w.Find("Toggle").gameObject.activeSelf);
             Assert.Equal(new[] { 0f, 50f, 100f }, w.Find("Grid").Cast<Transform>().Select(t => t.localPosition.x));
-            Assert.Equal("30,-10", Eval("Got.clip"));
-            Assert.False(Convert.ToBoolean(Eval("UIMonoBehaviour.GetEnabled(H, C('Input'), 'UIInput')")));
+            Assert.Equal("30,-10", Lua("Got.clip"));
+            Assert.False(Convert.ToBoolean(Lua("UIMonoBehaviour.GetEnabled(H, C('Input'), 'UIInput')")));
             UISprite sprite = w.Find("Sprite").GetComponent<UISprite>();
             Assert.Equal("SkinAtlas", sprite.atlas.name);
             Assert.Equal(32, sprite.width);
             Assert.Equal(16, sprite.height);
             Assert.Equal(8, sprite.atlas.texture.width);
             Assert.Equal("Hello\nWorld", w.Find("Title").GetComponent<UILabel>().text);
-            Assert.True(UiBoot.RunFor(() => w.Find("Tex").GetComponent<UITexture>().mainTexture != null, 30));
-            Lua("UITextureWrap.ResetSize(H, C('Tex'))");
+            Assert.True(RunFor(() => w.Find("Tex").GetComponent<UITexture>().mainTexture != null));
+            Run("UITextureWrap.ResetSize(H, C('Tex'))");
             Assert.Equal(new Vector2(8, 4), w.Find("Tex").GetComponent<UITexture>().localSize);
             Assert.All(w.GetComponentsInChildren<UILabel>(true), l => Assert.Equal("font", l.bitmapFont.dynamicFont.name));
-            Lua("GameWindowWrap.Close(H, false)");
+            Run("GameWindowWrap.Close(H, false)");
         }
 
         [Fact]
@@ -418,16 +317,16 @@ namespace AlraRio.Tests
             UIPanel clip = OpenControls().Find("Clip").GetComponent<UIPanel>();
             int others = 0;
             clip.onClipMove += p => others++;
-            Lua(@"Got.n = 0
+            Run(@"Got.n = 0
                 UIPanelWrap.AddClipMoveEvent(H, C('Clip'), function() Got.n = Got.n + 1 end)
                 UIPanelWrap.AddClipMoveEvent(H, C('Clip'), function() Got.n = Got.n + 1 end)
                 UIPanelWrap.SetClipOffset(H, C('Clip'), { x = 1, y = 0 })
                 UIPanelWrap.RemoveClipMoveEvent(H, C('Clip'))
                 UIPanelWrap.SetClipOffset(H, C('Clip'), { x = 2, y = 0 })
                 UIPanelWrap.RemoveClipMoveEvent(H, 0)");
-            Assert.Equal(2.0, Eval("Got.n"));
+            Assert.Equal(2.0, Lua("Got.n"));
             Assert.Equal(2, others);
-            Lua("GameWindowWrap.Close(H, false)");
+            Run("GameWindowWrap.Close(H, false)");
         }
 
         /// <summary>
@@ -440,7 +339,7 @@ namespace AlraRio.Tests
             Assert.True(UICamera.isRaycastDepressed);
             EngineHost.RunFrames(38);
             Assert.False(UICamera.isRaycastDepressed);
-            Lua("H = " + h + " function C(k) return GameWindowWrap.GetControlByKey(H, k) end Got = {}");
+            Run("H = " + h + " function C(k) return GameWindowWrap.GetControlByKey(H, k) end Got = {}");
             return GameWindow.GetObject(h).transform;
         }
 
@@ -450,7 +349,7 @@ namespace AlraRio.Tests
         public void Effects_FromLua_CaptionTweensShakeBlinkFade_AndTheButtonSquash()
         {
             Transform w = OpenControls();
-            Lua(@"Got.caption = {}
+            Run(@"Got.caption = {}
                 local e = UILabelWrap.AddLabelEffectOneByOne(H, C('Label'))
                 e:Initialize('Hi [ff0000]you[-]', function() Got.start = true end,
                     function(t) Got.caption[#Got.caption + 1] = t end, function() Got.done = true end, 0.1)
@@ -465,15 +364,15 @@ namespace AlraRio.Tests
             EngineHost.RunFrames(12);
             // A quarter second in: 0.15 s of the alpha tween after its delay, two caption steps.
             Assert.Equal(0.7f, sprite.alpha, 2);
-            Assert.Equal(",H,Hi", Eval("table.concat(Got.caption, ',')"));
-            Assert.Equal(true, Eval("Got.start"));
+            Assert.Equal(",H,Hi", Lua("table.concat(Got.caption, ',')"));
+            Assert.Equal(true, Lua("Got.start"));
             Assert.NotEqual(Vector3.zero, w.Find("Tex").localPosition);
-            Assert.Null(Eval("Got.done"));
-            Assert.True(UiBoot.RunFor(() => Equals(Eval("Got.done and Got.alpha and Got.count and Got.bar"), true), 10));
+            Assert.Null(Lua("Got.done"));
+            Assert.True(RunFor("Got.done and Got.alpha and Got.count and Got.bar", 10));
 
             // The caption takes each colour tag in one step with the character before it; each
             // tween ends on its value.
-            Assert.Equal(",H,Hi,Hi [ff0000],Hi [ff0000]y,Hi [ff0000]yo,Hi [ff0000]you[-]", Eval("table.concat(Got.caption, ',')"));
+            Assert.Equal(",H,Hi,Hi [ff0000],Hi [ff0000]y,Hi [ff0000]yo,Hi [ff0000]you[-]", Lua("table.concat(Got.caption, ',')"));
             Assert.Equal(0f, sprite.alpha);
             Assert.Equal("x200", w.Find("Title").GetComponent<UILabel>().text);
             Assert.Equal(0.75f, w.Find("Bar").GetComponent<UIProgressBar>().value, 3);
@@ -481,7 +380,7 @@ namespace AlraRio.Tests
             Assert.Null(w.Find("Tex").GetComponent<ShakeOnceFunction>());
             UILabel title = w.Find("Title").GetComponent<UILabel>();
             Assert.InRange(title.alpha, 0.2f, 0.99f);
-            Lua("UIWidgetWrap.StopAnim(H, C('Title'), UIAnimType.BlinkLabel)");
+            Run("UIWidgetWrap.StopAnim(H, C('Title'), UIAnimType.BlinkLabel)");
             Assert.Equal(1f, title.alpha);
 
             // The fade (no Lua entry; the game's own code calls Begin): iTween runs the alpha down,
@@ -499,7 +398,7 @@ namespace AlraRio.Tests
             Assert.Null(sprite.GetComponent<FadeOutFunction>());
 
             // A button with the click effect squashes on a tap and springs back.
-            Lua("UIControlWrap.BindBehavour(H, C('Input'), 'ButtonClickEffectFunction')");
+            Run("UIControlWrap.BindBehavour(H, C('Input'), 'ButtonClickEffectFunction')");
             Transform button = w.Find("Input");
             Assert.True(UICamera.SimulateTap(button.gameObject));
             EngineHost.RunFrames(3);
@@ -507,7 +406,7 @@ namespace AlraRio.Tests
             EngineHost.RunFrames(5);
             Assert.Equal(Vector3.one, button.localScale);
 
-            Lua("GameWindowWrap.Close(H, false)");
+            Run("GameWindowWrap.Close(H, false)");
         }
 
         [Fact]
@@ -556,7 +455,7 @@ namespace AlraRio.Tests
                 // window's background and scaled widgets follow.
                 Screen.SetResolution(2436, 1125, false);
                 EngineHost.RunFrame();
-                Assert.Equal("1385,640,1386", Eval("(function() local w, h = UIControlWrap.GetRootSize() return w .. ',' .. h .. ',' .. math.floor(UIControlWrap.GetRootManualSize().x) end)()"));
+                Assert.Equal("1385,640,1386", Lua("(function() local w, h = UIControlWrap.GetRootSize() return w .. ',' .. h .. ',' .. math.floor(UIControlWrap.GetRootManualSize().x) end)()"));
                 Transform w = GameWindow.GetObject(Open("Layout", false)).transform;
                 EngineHost.RunFrame();
                 UIWidget bg = w.Find("Bg").GetComponent<UIWidget>();
@@ -567,7 +466,7 @@ namespace AlraRio.Tests
                 Assert.Equal(-100f, w.Find("Side").localPosition.x);
 
                 // Centred: the design width, the main camera narrowed to 1.775, shades at the sides.
-                Lua("LayoutManager.ChangeLayout(LayoutType.Center)");
+                Run("LayoutManager.ChangeLayout(LayoutType.Center)");
                 EngineHost.RunFrame();
                 Assert.Equal(1, PlayerPrefs.GetInt("WideScreenLayout", 0));
                 Assert.Equal(1136f, UIControlWrap.GetRootSize().x);
@@ -579,10 +478,10 @@ namespace AlraRio.Tests
                 Assert.Equal(23, shade.layer);
 
                 // Back to the wide layout on a phone with a 132-pixel cutout (the cutout config).
-                Lua("LayoutManager.ChangeLayout(LayoutType.Widescreen) LayoutManager.UpdateCutoutConfig('[{\"m\": \"" + SystemInfo.deviceModel + "\", \"c\": 132}]')");
+                Run("LayoutManager.ChangeLayout(LayoutType.Widescreen) LayoutManager.UpdateCutoutConfig('[{\"m\": \"" + SystemInfo.deviceModel + "\", \"c\": 132}]')");
                 EngineHost.RunFrame();
                 Assert.True(shade == null);
-                Assert.Equal(true, Eval("LayoutManager.IsCutoutScreen"));
+                Assert.Equal(true, Lua("LayoutManager.IsCutoutScreen"));
                 Assert.Equal(0.0271f, main.rect.x, 3);
                 Assert.Equal(0.9458f, main.rect.width, 3);
                 Assert.Equal(1311f, UIControlWrap.GetRootManualSize().x);
@@ -591,13 +490,13 @@ namespace AlraRio.Tests
                 EngineHost.RunFrame();
                 // Pinned to the left edge of the virtual width: -1311 / 2 + 100 / 2 + 2.
                 Assert.Equal(-603.5f, GameWindow.GetObject(again).transform.Find("Side").localPosition.x);
-                Lua("GameWindowWrap.Close(" + again + ", false) LayoutManager.UpdateCutoutConfig('[]')");
-                Assert.Equal(false, Eval("LayoutManager.IsCutoutScreen"));
-                Lua("GameWindowWrap.Close(" + GameWindow.GetObjectHandle(w.gameObject) + ", false)");
+                Run("GameWindowWrap.Close(" + again + ", false) LayoutManager.UpdateCutoutConfig('[]')");
+                Assert.Equal(false, Lua("LayoutManager.IsCutoutScreen"));
+                Run("GameWindowWrap.Close(" + GameWindow.GetObjectHandle(w.gameObject) + ", false)");
             }
             finally
             {
-                Lua("LayoutManager.ChangeLayout(LayoutType.Widescreen)");
+                Run("LayoutManager.ChangeLayout(LayoutType.Widescreen)");
                 Screen.SetResolution(screenW, screenH, false);
                 EngineHost.RunFrame();
             }
@@ -609,7 +508,7 @@ namespace AlraRio.Tests
         public void Text_TraditionalLabelsLocalizationBootStringsAndTheKoreanLabelSettings()
         {
             Transform w = OpenControls();
-            Lua(@"UILabelWrap.SetText(H, C('Label'), '简体 绦带 绛红')
+            Run(@"UILabelWrap.SetText(H, C('Label'), '简体 绦带 绛红')
                 Got.boot = BootStringTable.Get('BtnRetry')
                 GameWindowWrap.GetControlGameObject(C('Kr')):BroadcastMessage('StartReplace')
                 AssetManager.AsyncLoadAssetBundle('uiasset/lang', function(ref)
@@ -617,18 +516,18 @@ namespace AlraRio.Tests
                     UILabelWrap.SetTextKey(H, C('Title'), 'NONE')
                     Got.hi = GameLocalizationWrap.Format('HI', 'Ann')
                 end)");
-            Assert.True(UiBoot.RunFor(() => Eval("Got.hi") != null, 30));
+            Assert.True(RunFor(() => Lua("Got.hi") != null));
             // The game is the traditional-Chinese build: labels show the traditional characters.
             Assert.Equal("簡體 絛帶 絳紅", w.Find("Label").GetComponent<UILabel>().text);
-            Assert.Equal(BootStringTable.Get("BtnRetry"), Eval("Got.boot"));
+            Assert.Equal(BootStringTable.Get("BtnRetry"), Lua("Got.boot"));
             Assert.Equal("miss NONE", w.Find("Title").GetComponent<UILabel>().text);
-            Assert.Equal("Hi Ann", Eval("Got.hi"));
+            Assert.Equal("Hi Ann", Lua("Got.hi"));
             UILabel kr = w.Find("Kr").GetComponent<UILabel>();
             Assert.Equal(30, kr.fontSize);
             Assert.Equal(250, kr.width);
             Assert.Equal(UILabel.Overflow.ResizeHeight, kr.overflowMethod);
             Assert.Equal(new Vector3(12, 7, 0), kr.transform.localPosition);
-            Lua("GameWindowWrap.Close(H, false)");
+            Run("GameWindowWrap.Close(H, false)");
         }
 
         // ---- helpers ----
@@ -649,7 +548,7 @@ namespace AlraRio.Tests
         /// </summary>
         private static int OpenLoading(string prefab)
         {
-            return Convert.ToInt32(Lua(OpenCode("uiasset/jobwnd", prefab, false) + "\nreturn h"));
+            return Convert.ToInt32(Run(OpenCode("uiasset/jobwnd", prefab, false) + "\nreturn h"));
         }
 
         /// <summary>
@@ -657,7 +556,7 @@ namespace AlraRio.Tests
         /// </summary>
         private static string LogOf(int h)
         {
-            return (string)Eval("table.concat(Wins[" + h + "].log, ',')");
+            return (string)Lua("table.concat(Wins[" + h + "].log, ',')");
         }
 
         /// <summary>
@@ -667,9 +566,9 @@ namespace AlraRio.Tests
         {
             string start = content.Split('{')[0];
             GameObject found = null;
-            Assert.True(UiBoot.RunFor(() => (found = UnityEngine.Object.FindObjectsOfType<BasicTipWindow>()
+            Assert.True(RunFor(() => (found = UnityEngine.Object.FindObjectsOfType<BasicTipWindow>()
                 .Select(w => w.gameObject).FirstOrDefault(w => w.activeInHierarchy
-                    && w.transform.Find("Content").GetComponent<UILabel>().text.StartsWith(start))) != null, 30), "no dialog " + content);
+                    && w.transform.Find("Content").GetComponent<UILabel>().text.StartsWith(start))) != null), "no dialog " + content);
             return found;
         }
 
@@ -684,19 +583,9 @@ namespace AlraRio.Tests
         /// </summary>
         private static int Open(string prefab, bool modal, string bundle = "uiasset/jobwnd")
         {
-            int h = Convert.ToInt32(Lua(OpenCode(bundle, prefab, modal) + "\nreturn h"));
-            Assert.True(UiBoot.RunFor(() => GameWindow.GetObject(h) != null, 30), "window not shown");
+            int h = Convert.ToInt32(Run(OpenCode(bundle, prefab, modal) + "\nreturn h"));
+            Assert.True(RunFor(() => GameWindow.GetObject(h) != null), "window not shown");
             return h;
-        }
-
-        private static object Lua(string code)
-        {
-            return UiBoot.Lua(code);
-        }
-
-        private static object Eval(string expression)
-        {
-            return UiBoot.Lua("return " + expression);
         }
 
         internal static readonly Dictionary<string, string> Bundles = new Dictionary<string, string>

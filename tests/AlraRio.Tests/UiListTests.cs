@@ -1,11 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Linq;
-using System.Reflection;
 using SLua;
 using UnityEngine;
 using Xunit;
+using static AlraRio.Tests.GameFixture;
+using static AlraRio.Tests.UiScene;
 
 namespace AlraRio.Tests
 {
@@ -19,105 +18,57 @@ namespace AlraRio.Tests
     [Collection("Engine")]
     public class UiListTests : IDisposable
     {
-        private readonly string _Run = Path.Combine(Path.GetTempPath(), "alrario-ui-" + Guid.NewGuid().ToString("N"));
-        private readonly LuaState _Lua;
-        private readonly Camera _Camera;
-        private readonly GameObject _Root;
-
-        public UiListTests()
-        {
-            EngineHost.Reset();
-            EngineHost.UseRealTime = false;
-            EngineHost.FixedFrameTime = 1f / 60f;
-            string resources = Path.Combine(_Run, "Resources");
-            Directory.CreateDirectory(Path.Combine(resources, "UiTest"));
-            foreach (KeyValuePair<string, string> prefab in Prefabs)
-            {
-                File.WriteAllText(Path.Combine(resources, "UiTest", prefab.Key + ".prefab"), prefab.Value);
-            }
-            EngineHost.Configure(Path.Combine(_Run, "Data"), Path.Combine(_Run, "StreamingAssets"), Path.Combine(_Run, "Persistent"), resources);
-
-            // 960 x 640 pixels on a 640-high UI root: one UI unit per pixel, (0, 0) at the centre.
-            Screen.SetResolution(960, 640, false);
-            _Root = new GameObject("UI Root");
-            UIRoot root = _Root.AddComponent<UIRoot>();
-            root.manualWidth = 960;
-            root.manualHeight = 640;
-            root.fitHeight = true;
-            GameObject cameraObject = new GameObject("Camera");
-            cameraObject.transform.parent = _Root.transform;
-            _Camera = cameraObject.AddComponent<Camera>();
-            _Camera.orthographic = true;
-            _Camera.orthographicSize = 1f;
-            _Camera.nearClipPlane = -10f;
-            _Camera.farClipPlane = 10f;
-            cameraObject.AddComponent<UICamera>();
-            EngineHost.RunFrame();
-
-            _Lua = new LuaState();
-        }
+        // 960 x 640 pixels: one UI unit per pixel, (0, 0) at the centre.
+        private readonly UiScene _Ui = new UiScene(960, 640, Prefabs);
 
         public void Dispose()
         {
-            _Lua.Dispose();
-            EngineHost.Reset();
-            try
-            {
-                Directory.Delete(_Run, true);
-            }
-            catch (IOException)
-            {
-            }
+            _Ui.Dispose();
         }
 
         [Fact]
         public void TouchOnControl_ReachesLuaOnClickWithTheScreenPosition()
         {
-            GameObject window = Open("Button");
-            GameObject button = window.transform.Find("Button").gameObject;
-            GameWindow wnd = RegisterWindow(window);
-            int ctrl = wnd.AddObject(button);
+            _Ui.Open("Button", "Button");
+            int w = Handle("w"), ctrl = Handle("Button");
 
-            UIControlWrap.AddOnClick(Handle(wnd), ctrl, Function("function(x, y) clicks = (clicks or 0) + 1; cx = x; cy = y end"));
-            UIControlWrap.AddOnPress(Handle(wnd), ctrl, Function("function(x, y, down) presses = (presses or '') .. tostring(down) .. ';' end"));
+            UIControlWrap.AddOnClick(w, ctrl, Function("function(x, y) clicks = (clicks or 0) + 1; cx = x; cy = y end"));
+            UIControlWrap.AddOnPress(w, ctrl, Function("function(x, y, down) presses = (presses or '') .. tostring(down) .. ';' end"));
 
             // The button is at (100, 50) in the root: pixel (580, 370). A tap near its corner.
-            Tap(new Vector2(620, 390));
+            TapAt(620, 390);
             Assert.Equal(1.0, Number("clicks"));
             Assert.Equal(620.0, Number("cx"));
             Assert.Equal(390.0, Number("cy"));
-            Assert.Equal("true;false;", Eval("presses"));
+            Assert.Equal("true;false;", Lua("presses"));
 
             // Off the button nothing is delivered.
-            Tap(new Vector2(300, 300));
+            TapAt(300, 300);
             Assert.Equal(1.0, Number("clicks"));
 
             // Cleared handlers are not called again; blocked input reaches nothing.
-            UIControlWrap.ClearOnClick(Handle(wnd), ctrl);
-            Tap(new Vector2(580, 370));
+            UIControlWrap.ClearOnClick(w, ctrl);
+            TapAt(580, 370);
             Assert.Equal(1.0, Number("clicks"));
-            UIControlWrap.AddOnClick(Handle(wnd), ctrl, Function("function(x, y) clicks = clicks + 10 end"));
+            UIControlWrap.AddOnClick(w, ctrl, Function("function(x, y) clicks = clicks + 10 end"));
             UICameraWrap.IncRaycastDepressCount();
-            Tap(new Vector2(580, 370));
+            TapAt(580, 370);
             Assert.Equal(1.0, Number("clicks"));
             UICameraWrap.DecRaycastDepressCount();
-            Tap(new Vector2(580, 370));
+            TapAt(580, 370);
             Assert.Equal(11.0, Number("clicks"));
         }
 
         [Fact]
         public void UIReuseContent_RecyclesViewsAndGivesLuaTheIdsInView()
         {
-            GameObject window = Open("ReuseList");
-            GameWindow wnd = RegisterWindow(window);
-            GameObject contentObject = window.transform.Find("Scroll/Content").gameObject;
-            int content = wnd.AddObject(contentObject);
-            int w = Handle(wnd);
+            GameObject contentObject = _Ui.Open("ReuseList", "Scroll/Content").transform.Find("Scroll/Content").gameObject;
+            int w = Handle("w"), content = Handle("Content");
 
-            _Lua.doString("log = {}");
+            Run("log = {}");
             UIReuseContentWrap.OnInitializeItem(w, content,
                 Function("function(h, id, view, data) log[#log + 1] = id .. ':' .. view .. ':' .. data end"));
-            UIReuseContentWrap.SetData(w, content, (LuaTable)_Lua.doString(
+            UIReuseContentWrap.SetData(w, content, (LuaTable)Run(
                 "local t = {} for i = 101, 120 do t[#t + 1] = i end return t"));
 
             // A 300-high view of 100-high rows: five recycled views, filled with the first five ids.
@@ -150,12 +101,10 @@ namespace AlraRio.Tests
         [Fact]
         public void EX_ScrollViewNormal_LaysOutItemsAndLazyInitsTheOnesInView()
         {
-            GameObject window = Open("List");
-            GameWindow wnd = RegisterWindow(window);
-            int w = Handle(wnd);
-            int list = wnd.AddObject(window.transform.Find("List").gameObject);
+            GameObject window = _Ui.Open("List", "List");
+            int w = Handle("w"), list = Handle("List");
 
-            _Lua.doString("inited = {}");
+            Run("inited = {}");
             LuaFunction lazyInit = Function("function(id) inited[#inited + 1] = id end");
             var handles = new List<int>();
             for (int id = 1; id <= 8; id++)
@@ -164,7 +113,7 @@ namespace AlraRio.Tests
                 ScrollViewItemWrap.RegisterLazyInit(w, item, lazyInit);
                 handles.Add(item);
             }
-            GKUIScrollViewWrap.Initialize(w, list, (LuaTable)_Lua.doString("return {" + string.Join(",", handles) + "}"), 10);
+            GKUIScrollViewWrap.Initialize(w, list, (LuaTable)Run("return {" + string.Join(",", handles) + "}"), 10);
 
             // Cells of 100 + 10 in a row, in the order given.
             for (int i = 0; i < handles.Count; i++)
@@ -193,13 +142,10 @@ namespace AlraRio.Tests
         [Fact]
         public void GKUISwitch_FlipsOnTapAndTellsLua()
         {
-            GameObject window = Open("Switch");
-            GameWindow wnd = RegisterWindow(window);
-            GameObject switchObject = window.transform.Find("Switch").gameObject;
-            int ctrl = wnd.AddObject(switchObject);
-            int w = Handle(wnd);
+            GameObject switchObject = _Ui.Open("Switch", "Switch").transform.Find("Switch").gameObject;
+            int w = Handle("w"), ctrl = Handle("Switch");
 
-            _Lua.doString("values = ''");
+            Run("values = ''");
             GKUISwitchWrap.Initialize(w, ctrl, Function("function(v) values = values .. tostring(v) .. ';' end"));
             EngineHost.RunFrame();
             Assert.False(GKUISwitchWrap.GetCurrentValue(w, ctrl));
@@ -207,7 +153,7 @@ namespace AlraRio.Tests
             Assert.True(switchObject.transform.Find("Off").gameObject.activeSelf);
 
             TapObject(switchObject);
-            Assert.Equal("true;", Eval("values"));
+            Assert.Equal("true;", Lua("values"));
             Assert.True(GKUISwitchWrap.GetCurrentValue(w, ctrl));
             Assert.True(switchObject.transform.Find("On").gameObject.activeSelf);
             Assert.False(switchObject.transform.Find("Off").gameObject.activeSelf);
@@ -215,36 +161,33 @@ namespace AlraRio.Tests
             // Set from Lua: shown, not reported back.
             GKUISwitchWrap.SetCurrentValue(w, ctrl, false);
             Assert.False(switchObject.transform.Find("On").gameObject.activeSelf);
-            Assert.Equal("true;", Eval("values"));
+            Assert.Equal("true;", Lua("values"));
 
             TapObject(switchObject);
             TapObject(switchObject);
-            Assert.Equal("true;true;false;", Eval("values"));
+            Assert.Equal("true;true;false;", Lua("values"));
         }
 
         [Fact]
         public void NavigationGroup_SelectsOnTapAndSkipsDisabledButtons()
         {
-            GameObject window = Open("Nav");
-            GameWindow wnd = RegisterWindow(window);
-            int w = Handle(wnd);
-            Transform nav = window.transform.Find("Nav");
-            int group = wnd.AddObject(nav.gameObject);
+            Transform nav = _Ui.Open("Nav", "Nav").transform.Find("Nav");
+            int w = Handle("w"), group = Handle("Nav");
 
-            _Lua.doString("changes = '' clicked = ''");
+            Run("changes = '' clicked = ''");
             GKUINavigationWrap.RegisterChangedEvent(w, group, Function("function(id) changes = changes .. id .. ';' end"));
             int tab1 = GKUINavigationWrap.GetButtonItem(w, group, 1);
             GKUINavigationButtonWrap.SetOnClick(w, tab1, Function("function(id) clicked = clicked .. id .. ';' end"));
 
             // The prefab's default (1) is selected when the group starts.
             EngineHost.RunFrame();
-            Assert.Equal("1;", Eval("changes"));
+            Assert.Equal("1;", Lua("changes"));
             Assert.Equal(1, GKUINavigationWrap.GetSelectedId(w, group));
             Assert.True(nav.Find("Tab1/Selected").gameObject.activeSelf);
             Assert.False(nav.Find("Tab1/Normal").gameObject.activeSelf);
 
             TapObject(nav.Find("Tab2").gameObject);
-            Assert.Equal("1;2;", Eval("changes"));
+            Assert.Equal("1;2;", Lua("changes"));
             Assert.Equal(2, GKUINavigationWrap.GetSelectedId(w, group));
             Assert.True(nav.Find("Tab2/Selected").gameObject.activeSelf);
             Assert.True(nav.Find("Tab1/Normal").gameObject.activeSelf);
@@ -258,95 +201,41 @@ namespace AlraRio.Tests
             // A button that may not be selected still reports its click.
             GKUINavigationWrap.SetCanSelected(w, group, 1, false);
             TapObject(nav.Find("Tab1").gameObject);
-            Assert.Equal("1;", Eval("clicked"));
+            Assert.Equal("1;", Lua("clicked"));
             Assert.Equal(2, GKUINavigationWrap.GetSelectedId(w, group));
 
             // Lua's own Select goes through the same path; an unknown id changes nothing.
             GKUINavigationWrap.Select(w, group, 3);
             GKUINavigationWrap.Select(w, group, 9);
-            Assert.Equal("1;2;3;", Eval("changes"));
+            Assert.Equal("1;2;3;", Lua("changes"));
         }
 
         // ---- helpers ----
 
-        private GameObject Open(string name)
+        private static int Handle(string global)
         {
-            GameObject prefab = Resources.Load<GameObject>("UiTest/" + name);
-            Assert.NotNull(prefab);
-            GameObject go = (GameObject)UnityEngine.Object.Instantiate(prefab);
-            go.transform.parent = _Root.transform;
-            go.transform.localPosition = Vector3.zero;
-            go.transform.localScale = Vector3.one;
-            return go;
+            return (int)Number(global);
         }
 
-        /// <summary>
-        /// A window around an instantiated prefab, registered under its handle as
-        /// GameWindowWrap.AsyncShowWindow does once a window is loaded.
-        /// </summary>
-        private static GameWindow RegisterWindow(GameObject root)
+        private static LuaFunction Function(string code)
         {
-            GameWindow wnd = new GameWindow();
-            int handle = wnd.AddObject(root);
-            var windows = (Dictionary<int, GameWindow>)typeof(GameWindow)
-                .GetField("gameWindowsIndices", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            windows[handle] = wnd;
-            return wnd;
+            return (LuaFunction)Lua(code);
         }
 
-        private static int Handle(GameWindow wnd)
+        private static object Log(int start, int count)
         {
-            foreach (var pair in (Dictionary<int, GameWindow>)typeof(GameWindow)
-                .GetField("gameWindowsIndices", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null))
-            {
-                if (pair.Value == wnd)
-                {
-                    return pair.Key;
-                }
-            }
-            return -1;
+            return Lua(string.Format("table.concat(log, ',', {0}, {1})", start + 1, start + count));
         }
 
-        private LuaFunction Function(string code)
+        private static object Inited()
         {
-            return (LuaFunction)_Lua.doString("return " + code);
-        }
-
-        private string Eval(string expression)
-        {
-            object value = _Lua.doString("return " + expression);
-            return value == null ? null : value.ToString();
-        }
-
-        private double Number(string expression)
-        {
-            return Convert.ToDouble(_Lua.doString("return " + expression));
-        }
-
-        private string Log(int start, int count)
-        {
-            return Eval(string.Format("table.concat(log, ',', {0}, {1})", start + 1, start + count));
-        }
-
-        private string Inited()
-        {
-            return Eval("(function() table.sort(inited) return table.concat(inited, ',') end)()");
-        }
-
-        private void Tap(Vector2 screen)
-        {
-            Input.SetMouse(new Vector3(screen.x, screen.y, 0f), true);
-            EngineHost.RunFrame();
-            Input.SetMouse(new Vector3(screen.x, screen.y, 0f), false);
-            EngineHost.RunFrame();
-            // Apart from the next tap by more than the double-click time.
-            EngineHost.RunFrames(30);
+            return Lua("(function() table.sort(inited) return table.concat(inited, ',') end)()");
         }
 
         private void TapObject(GameObject go)
         {
-            Vector3 screen = _Camera.WorldToScreenPoint(go.transform.position);
-            Tap(new Vector2(screen.x, screen.y));
+            Vector3 screen = _Ui.Camera.WorldToScreenPoint(go.transform.position);
+            TapAt(screen.x, screen.y);
         }
 
         private static string NavButton(int id, int x)
