@@ -151,42 +151,6 @@ public class Lua_EventDelegate : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int IsValid_s(IntPtr l)
-	{
-		try
-		{
-			System.Collections.Generic.List<EventDelegate> a1;
-			checkType(l,1,out a1);
-			var ret=EventDelegate.IsValid(a1);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int Remove_s(IntPtr l)
-	{
-		try
-		{
-			System.Collections.Generic.List<EventDelegate> a1;
-			checkType(l,1,out a1);
-			EventDelegate a2;
-			checkType(l,2,out a2);
-			var ret=EventDelegate.Remove(a1,a2);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int Set(IntPtr l)
 	{
 		try
@@ -197,24 +161,6 @@ public class Lua_EventDelegate : LuaObject
 			System.String a2;
 			checkType(l,3,out a2);
 			self.Set(a1,a2);
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int Set_s(IntPtr l)
-	{
-		try
-		{
-			System.Collections.Generic.List<EventDelegate> a1;
-			checkType(l,1,out a1);
-			EventDelegate a2;
-			checkType(l,2,out a2);
-			EventDelegate.Set(a1,a2);
 			return 0;
 		}
 		catch (Exception e)
@@ -240,21 +186,6 @@ public class Lua_EventDelegate : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_isEnabled(IntPtr l)
-	{
-		try
-		{
-			EventDelegate self=(EventDelegate)checkSelf(l);
-			pushValue(l,self.isEnabled);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_isValid(IntPtr l)
 	{
 		try
@@ -262,70 +193,6 @@ public class Lua_EventDelegate : LuaObject
 			EventDelegate self=(EventDelegate)checkSelf(l);
 			pushValue(l,self.isValid);
 			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_methodName(IntPtr l)
-	{
-		try
-		{
-			EventDelegate self=(EventDelegate)checkSelf(l);
-			pushValue(l,self.methodName);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_methodName(IntPtr l)
-	{
-		try
-		{
-			EventDelegate self=(EventDelegate)checkSelf(l);
-			System.String v;
-			checkType(l,2,out v);
-			self.methodName=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_target(IntPtr l)
-	{
-		try
-		{
-			EventDelegate self=(EventDelegate)checkSelf(l);
-			pushValue(l,self.target);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_target(IntPtr l)
-	{
-		try
-		{
-			EventDelegate self=(EventDelegate)checkSelf(l);
-			UnityEngine.MonoBehaviour v;
-			checkType(l,2,out v);
-			self.target=v;
-			return 0;
 		}
 		catch (Exception e)
 		{
@@ -374,15 +241,9 @@ public class Lua_EventDelegate : LuaObject
 		addMember(l,Execute);
 		addMember(l,Execute_s);
 		addMember(l,GetHashCode);
-		addMember(l,IsValid_s);
-		addMember(l,Remove_s);
 		addMember(l,Set);
-		addMember(l,Set_s);
 		addMember(l,ToString);
-		addMember(l,"isEnabled",get_isEnabled,null,true);
 		addMember(l,"isValid",get_isValid,null,true);
-		addMember(l,"methodName",get_methodName,set_methodName,true);
-		addMember(l,"target",get_target,set_target,true);
 		addMember(l,"oneShot",get_oneShot,set_oneShot,true);
 		createTypeMetatable(l,constructor, typeof(EventDelegate));
 	}

@@ -47,23 +47,6 @@ public class Lua_NGUITools : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int CalculateNextDepth_s(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.GameObject a1;
-			checkType(l,1,out a1);
-			var ret=NGUITools.CalculateNextDepth(a1);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int CalculateRaycastDepth_s(IntPtr l)
 	{
 		try
@@ -130,71 +113,6 @@ public class Lua_NGUITools : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int GetActive_s(IntPtr l)
-	{
-		try
-		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,1,typeof(UnityEngine.GameObject)))
-			{
-				UnityEngine.GameObject a1;
-				checkType(l,1,out a1);
-				var ret=NGUITools.GetActive(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,1,typeof(UnityEngine.Behaviour)))
-			{
-				UnityEngine.Behaviour a1;
-				checkType(l,1,out a1);
-				var ret=NGUITools.GetActive(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int GetHierarchy_s(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.GameObject a1;
-			checkType(l,1,out a1);
-			var ret=NGUITools.GetHierarchy(a1);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int GetRoot_s(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.GameObject a1;
-			checkType(l,1,out a1);
-			var ret=NGUITools.GetRoot(a1);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int MarkParentAsChanged_s(IntPtr l)
 	{
 		try
@@ -202,24 +120,6 @@ public class Lua_NGUITools : LuaObject
 			UnityEngine.GameObject a1;
 			checkType(l,1,out a1);
 			NGUITools.MarkParentAsChanged(a1);
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int SetActiveChildren_s(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.GameObject a1;
-			checkType(l,1,out a1);
-			System.Boolean a2;
-			checkType(l,2,out a2);
-			NGUITools.SetActiveChildren(a1,a2);
 			return 0;
 		}
 		catch (Exception e)
@@ -299,16 +199,11 @@ public class Lua_NGUITools : LuaObject
 	{
 		getTypeTable(l,"NGUITools");
 		addMember(l,AddChild_s);
-		addMember(l,CalculateNextDepth_s);
 		addMember(l,CalculateRaycastDepth_s);
 		addMember(l,DestroyImmediate_s);
 		addMember(l,Destroy_s);
 		addMember(l,FindCameraForLayer_s);
-		addMember(l,GetActive_s);
-		addMember(l,GetHierarchy_s);
-		addMember(l,GetRoot_s);
 		addMember(l,MarkParentAsChanged_s);
-		addMember(l,SetActiveChildren_s);
 		addMember(l,SetActive_s);
 		addMember(l,SetLayer_s);
 		addMember(l,"screenSize",get_screenSize,null,false);

@@ -66,38 +66,6 @@ public class Lua_UIButton : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_dragHighlight(IntPtr l)
-	{
-		try
-		{
-			UIButton self=(UIButton)checkSelf(l);
-			pushValue(l,self.dragHighlight);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_dragHighlight(IntPtr l)
-	{
-		try
-		{
-			UIButton self=(UIButton)checkSelf(l);
-			System.Boolean v;
-			checkType(l,2,out v);
-			self.dragHighlight=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_onClick(IntPtr l)
 	{
 		try
@@ -134,7 +102,6 @@ public class Lua_UIButton : LuaObject
 		getTypeTable(l,"UIButton");
 		addMember(l,"isEnabled",get_isEnabled,set_isEnabled,true);
 		addMember(l,"current",get_current,set_current,false);
-		addMember(l,"dragHighlight",get_dragHighlight,set_dragHighlight,true);
 		addMember(l,"onClick",get_onClick,set_onClick,true);
 		createTypeMetatable(l,null, typeof(UIButton),typeof(UIWidgetContainer));
 	}

@@ -32,23 +32,6 @@ public class Lua_UICamera : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int GetTouch_s(IntPtr l)
-	{
-		try
-		{
-			System.Int32 a1;
-			checkType(l,1,out a1);
-			var ret=UICamera.GetTouch(a1);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int IncRaycastDepressCount_s(IntPtr l)
 	{
 		try
@@ -160,20 +143,6 @@ public class Lua_UICamera : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_raycastDepressCount(IntPtr l)
-	{
-		try
-		{
-			pushValue(l,UICamera.raycastDepressCount);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_raycastForceEnableCount(IntPtr l)
 	{
 		try
@@ -210,20 +179,6 @@ public class Lua_UICamera : LuaObject
 			checkType(l,2,out v);
 			UICamera.selectedObject=v;
 			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_touchCount(IntPtr l)
-	{
-		try
-		{
-			pushValue(l,UICamera.touchCount);
-			return 1;
 		}
 		catch (Exception e)
 		{
@@ -724,38 +679,6 @@ public class Lua_UICamera : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_useKeyboard(IntPtr l)
-	{
-		try
-		{
-			UICamera self=(UICamera)checkSelf(l);
-			pushValue(l,self.useKeyboard);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_useKeyboard(IntPtr l)
-	{
-		try
-		{
-			UICamera self=(UICamera)checkSelf(l);
-			System.Boolean v;
-			checkType(l,2,out v);
-			self.useKeyboard=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_useMouse(IntPtr l)
 	{
 		try
@@ -824,7 +747,6 @@ public class Lua_UICamera : LuaObject
 		getTypeTable(l,"UICamera");
 		addMember(l,DecRaycastDepressCount_s);
 		addMember(l,DecRaycastForceEnableCount_s);
-		addMember(l,GetTouch_s);
 		addMember(l,IncRaycastDepressCount_s);
 		addMember(l,IncRaycastForceEnableCount_s);
 		addMember(l,IsPressed_s);
@@ -832,10 +754,8 @@ public class Lua_UICamera : LuaObject
 		addMember(l,SimulateTap_s);
 		addMember(l,"cachedCamera",get_cachedCamera,null,true);
 		addMember(l,"isRaycastDepressed",get_isRaycastDepressed,null,false);
-		addMember(l,"raycastDepressCount",get_raycastDepressCount,null,false);
 		addMember(l,"raycastForceEnableCount",get_raycastForceEnableCount,null,false);
 		addMember(l,"selectedObject",get_selectedObject,set_selectedObject,false);
-		addMember(l,"touchCount",get_touchCount,null,false);
 		addMember(l,"allowMultiTouch",get_allowMultiTouch,set_allowMultiTouch,true);
 		addMember(l,"currentCamera",get_currentCamera,set_currentCamera,false);
 		addMember(l,"currentScheme",get_currentScheme,set_currentScheme,false);
@@ -852,7 +772,6 @@ public class Lua_UICamera : LuaObject
 		addMember(l,"mouseDragThreshold",get_mouseDragThreshold,set_mouseDragThreshold,true);
 		addMember(l,"touchClickThreshold",get_touchClickThreshold,set_touchClickThreshold,true);
 		addMember(l,"touchDragThreshold",get_touchDragThreshold,set_touchDragThreshold,true);
-		addMember(l,"useKeyboard",get_useKeyboard,set_useKeyboard,true);
 		addMember(l,"useMouse",get_useMouse,set_useMouse,true);
 		addMember(l,"useTouch",get_useTouch,set_useTouch,true);
 		createTypeMetatable(l,null, typeof(UICamera),typeof(UnityEngine.MonoBehaviour));

@@ -4,21 +4,6 @@ using LuaInterface;
 public class Lua_UILabel : LuaObject
 {
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int AssumeNaturalSize(IntPtr l)
-	{
-		try
-		{
-			UILabel self=(UILabel)checkSelf(l);
-			self.AssumeNaturalSize();
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int HasCharacter(IntPtr l)
 	{
 		try
@@ -75,38 +60,6 @@ public class Lua_UILabel : LuaObject
 			NGUIText.Alignment v;
 			checkEnum(l,2,out v);
 			self.alignment=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_ambigiousFont(IntPtr l)
-	{
-		try
-		{
-			UILabel self=(UILabel)checkSelf(l);
-			pushValue(l,self.ambigiousFont);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_ambigiousFont(IntPtr l)
-	{
-		try
-		{
-			UILabel self=(UILabel)checkSelf(l);
-			UnityEngine.Object v;
-			checkType(l,2,out v);
-			self.ambigiousFont=v;
 			return 0;
 		}
 		catch (Exception e)
@@ -180,38 +133,6 @@ public class Lua_UILabel : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_effectDistance(IntPtr l)
-	{
-		try
-		{
-			UILabel self=(UILabel)checkSelf(l);
-			pushValue(l,self.effectDistance);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_effectDistance(IntPtr l)
-	{
-		try
-		{
-			UILabel self=(UILabel)checkSelf(l);
-			UnityEngine.Vector2 v;
-			checkType(l,2,out v);
-			self.effectDistance=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_effectStyle(IntPtr l)
 	{
 		try
@@ -235,70 +156,6 @@ public class Lua_UILabel : LuaObject
 			UILabel.Effect v;
 			checkEnum(l,2,out v);
 			self.effectStyle=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_floatSpacingX(IntPtr l)
-	{
-		try
-		{
-			UILabel self=(UILabel)checkSelf(l);
-			pushValue(l,self.floatSpacingX);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_floatSpacingX(IntPtr l)
-	{
-		try
-		{
-			UILabel self=(UILabel)checkSelf(l);
-			System.Single v;
-			checkType(l,2,out v);
-			self.floatSpacingX=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_floatSpacingY(IntPtr l)
-	{
-		try
-		{
-			UILabel self=(UILabel)checkSelf(l);
-			pushValue(l,self.floatSpacingY);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_floatSpacingY(IntPtr l)
-	{
-		try
-		{
-			UILabel self=(UILabel)checkSelf(l);
-			System.Single v;
-			checkType(l,2,out v);
-			self.floatSpacingY=v;
 			return 0;
 		}
 		catch (Exception e)
@@ -364,53 +221,6 @@ public class Lua_UILabel : LuaObject
 			checkEnum(l,2,out v);
 			self.fontStyle=v;
 			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_keepCrispWhenShrunk(IntPtr l)
-	{
-		try
-		{
-			UILabel self=(UILabel)checkSelf(l);
-			pushEnum(l,(int)self.keepCrispWhenShrunk);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_keepCrispWhenShrunk(IntPtr l)
-	{
-		try
-		{
-			UILabel self=(UILabel)checkSelf(l);
-			UILabel.Crispness v;
-			checkEnum(l,2,out v);
-			self.keepCrispWhenShrunk=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_localSize(IntPtr l)
-	{
-		try
-		{
-			UILabel self=(UILabel)checkSelf(l);
-			pushValue(l,self.localSize);
-			return 1;
 		}
 		catch (Exception e)
 		{
@@ -571,36 +381,6 @@ public class Lua_UILabel : LuaObject
 			checkEnum(l,2,out v);
 			self.overflowMethod=v;
 			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_printedSize(IntPtr l)
-	{
-		try
-		{
-			UILabel self=(UILabel)checkSelf(l);
-			pushValue(l,self.printedSize);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_processedText(IntPtr l)
-	{
-		try
-		{
-			UILabel self=(UILabel)checkSelf(l);
-			pushValue(l,self.processedText);
-			return 1;
 		}
 		catch (Exception e)
 		{
@@ -801,38 +581,6 @@ public class Lua_UILabel : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_useFloatSpacing(IntPtr l)
-	{
-		try
-		{
-			UILabel self=(UILabel)checkSelf(l);
-			pushValue(l,self.useFloatSpacing);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_useFloatSpacing(IntPtr l)
-	{
-		try
-		{
-			UILabel self=(UILabel)checkSelf(l);
-			System.Boolean v;
-			checkType(l,2,out v);
-			self.useFloatSpacing=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_NeedConvertToTW(IntPtr l)
 	{
 		try
@@ -865,35 +613,25 @@ public class Lua_UILabel : LuaObject
 	public static void reg(IntPtr l)
 	{
 		getTypeTable(l,"UILabel");
-		addMember(l,AssumeNaturalSize);
 		addMember(l,HasCharacter);
 		addMember(l,MakePixelPerfect);
 		addMember(l,"alignment",get_alignment,set_alignment,true);
-		addMember(l,"ambigiousFont",get_ambigiousFont,set_ambigiousFont,true);
 		addMember(l,"bitmapFont",get_bitmapFont,set_bitmapFont,true);
 		addMember(l,"effectColor",get_effectColor,set_effectColor,true);
-		addMember(l,"effectDistance",get_effectDistance,set_effectDistance,true);
 		addMember(l,"effectStyle",get_effectStyle,set_effectStyle,true);
-		addMember(l,"floatSpacingX",get_floatSpacingX,set_floatSpacingX,true);
-		addMember(l,"floatSpacingY",get_floatSpacingY,set_floatSpacingY,true);
 		addMember(l,"fontSize",get_fontSize,set_fontSize,true);
 		addMember(l,"fontStyle",get_fontStyle,set_fontStyle,true);
-		addMember(l,"keepCrispWhenShrunk",get_keepCrispWhenShrunk,set_keepCrispWhenShrunk,true);
-		addMember(l,"localSize",get_localSize,null,true);
 		addMember(l,"mainTexture",get_mainTexture,set_mainTexture,true);
 		addMember(l,"material",get_material,set_material,true);
 		addMember(l,"maxLineCount",get_maxLineCount,set_maxLineCount,true);
 		addMember(l,"multiLine",get_multiLine,set_multiLine,true);
 		addMember(l,"overflowMethod",get_overflowMethod,set_overflowMethod,true);
-		addMember(l,"printedSize",get_printedSize,null,true);
-		addMember(l,"processedText",get_processedText,null,true);
 		addMember(l,"spacingX",get_spacingX,set_spacingX,true);
 		addMember(l,"spacingY",get_spacingY,set_spacingY,true);
 		addMember(l,"supportEncoding",get_supportEncoding,set_supportEncoding,true);
 		addMember(l,"symbolStyle",get_symbolStyle,set_symbolStyle,true);
 		addMember(l,"text",get_text,set_text,true);
 		addMember(l,"trueTypeFont",get_trueTypeFont,set_trueTypeFont,true);
-		addMember(l,"useFloatSpacing",get_useFloatSpacing,set_useFloatSpacing,true);
 		addMember(l,"NeedConvertToTW",get_NeedConvertToTW,set_NeedConvertToTW,false);
 		createTypeMetatable(l,null, typeof(UILabel),typeof(UnityEngine.MonoBehaviour));
 	}

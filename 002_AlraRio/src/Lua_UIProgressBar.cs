@@ -83,38 +83,6 @@ public class Lua_UIProgressBar : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_fillDirection(IntPtr l)
-	{
-		try
-		{
-			UIProgressBar self=(UIProgressBar)checkSelf(l);
-			pushEnum(l,(int)self.fillDirection);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_fillDirection(IntPtr l)
-	{
-		try
-		{
-			UIProgressBar self=(UIProgressBar)checkSelf(l);
-			UIProgressBar.FillDirection v;
-			checkEnum(l,2,out v);
-			self.fillDirection=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_foregroundWidget(IntPtr l)
 	{
 		try
@@ -342,7 +310,6 @@ public class Lua_UIProgressBar : LuaObject
 		addMember(l,ForceUpdate);
 		addMember(l,"alpha",get_alpha,set_alpha,true);
 		addMember(l,"backgroundWidget",get_backgroundWidget,set_backgroundWidget,true);
-		addMember(l,"fillDirection",get_fillDirection,set_fillDirection,true);
 		addMember(l,"foregroundWidget",get_foregroundWidget,set_foregroundWidget,true);
 		addMember(l,"value",get_value,set_value,true);
 		addMember(l,"valueF",get_valueF,set_valueF,true);

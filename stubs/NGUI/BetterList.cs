@@ -36,24 +36,6 @@ public class BetterList<T> : IEnumerable<T>
         buffer[size++] = item;
     }
 
-    public void Insert(int index, T item)
-    {
-        if (index < 0 || index > size)
-        {
-            throw new ArgumentOutOfRangeException("index");
-        }
-        if (buffer == null || size == buffer.Length)
-        {
-            Grow();
-        }
-        if (index < size)
-        {
-            Array.Copy(buffer, index, buffer, index + 1, size - index);
-        }
-        buffer[index] = item;
-        ++size;
-    }
-
     public bool Contains(T item)
     {
         return IndexOf(item) >= 0;
@@ -101,17 +83,6 @@ public class BetterList<T> : IEnumerable<T>
         buffer[size] = default(T);
     }
 
-    public T Pop()
-    {
-        if (size == 0)
-        {
-            return default(T);
-        }
-        T item = buffer[--size];
-        buffer[size] = default(T);
-        return item;
-    }
-
     /// <summary>
     /// Empties the list but keeps the buffer for reuse.
     /// </summary>
@@ -122,25 +93,6 @@ public class BetterList<T> : IEnumerable<T>
             Array.Clear(buffer, 0, buffer.Length);
         }
         size = 0;
-    }
-
-    /// <summary>
-    /// Empties the list and drops the buffer.
-    /// </summary>
-    public void Release()
-    {
-        size = 0;
-        buffer = null;
-    }
-
-    public T[] ToArray()
-    {
-        T[] result = new T[size];
-        if (size > 0)
-        {
-            Array.Copy(buffer, result, size);
-        }
-        return result;
     }
 
     /// <summary>

@@ -18,10 +18,6 @@ public class ByteReader
         }
     }
 
-    public ByteReader(TextAsset asset) : this(asset != null ? asset.bytes : null)
-    {
-    }
-
     public bool canRead
     {
         get { return _Buffer != null && _Offset < _Buffer.Length; }

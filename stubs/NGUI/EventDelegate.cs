@@ -33,33 +33,9 @@ public class EventDelegate
         Set(target, methodName);
     }
 
-    public MonoBehaviour target
-    {
-        get { return mTarget; }
-        set { mTarget = value; _Callback = null; _Method = null; }
-    }
-
-    public string methodName
-    {
-        get { return mMethodName; }
-        set { mMethodName = value; _Callback = null; _Method = null; }
-    }
-
     public bool isValid
     {
         get { return _Callback != null || (mTarget != null && !string.IsNullOrEmpty(mMethodName)); }
-    }
-
-    public bool isEnabled
-    {
-        get
-        {
-            if (_Callback != null)
-            {
-                return true;
-            }
-            return mTarget != null && mTarget.enabled;
-        }
     }
 
     public void Set(Callback call)
@@ -238,44 +214,6 @@ public class EventDelegate
         }
     }
 
-    public static bool IsValid(List<EventDelegate> list)
-    {
-        if (list == null)
-        {
-            return false;
-        }
-        foreach (EventDelegate del in list)
-        {
-            if (del != null && del.isValid)
-            {
-                return true;
-            }
-        }
-        return false;
-    }
-
-    public static EventDelegate Set(List<EventDelegate> list, Callback callback)
-    {
-        if (list == null)
-        {
-            return null;
-        }
-        EventDelegate del = new EventDelegate(callback);
-        list.Clear();
-        list.Add(del);
-        return del;
-    }
-
-    public static void Set(List<EventDelegate> list, EventDelegate del)
-    {
-        if (list == null)
-        {
-            return;
-        }
-        list.Clear();
-        list.Add(del);
-    }
-
     public static EventDelegate Add(List<EventDelegate> list, Callback callback)
     {
         return Add(list, callback, false);
@@ -338,23 +276,6 @@ public class EventDelegate
         for (int i = 0; i < list.Count; ++i)
         {
             if (list[i] != null && list[i].Equals(callback))
-            {
-                list.RemoveAt(i);
-                return true;
-            }
-        }
-        return false;
-    }
-
-    public static bool Remove(List<EventDelegate> list, EventDelegate ev)
-    {
-        if (list == null)
-        {
-            return false;
-        }
-        for (int i = 0; i < list.Count; ++i)
-        {
-            if (list[i] != null && list[i].Equals(ev))
             {
                 list.RemoveAt(i);
                 return true;

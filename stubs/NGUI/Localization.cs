@@ -13,16 +13,6 @@ public static class Localization
     static Dictionary<string, string> _Current;
     static string _Language;
 
-    public static string[] knownLanguages
-    {
-        get
-        {
-            string[] names = new string[_Languages.Count];
-            _Languages.Keys.CopyTo(names, 0);
-            return names;
-        }
-    }
-
     /// <summary>
     /// The language Get reads. Setting a language that was never loaded keeps the name and leaves no
     /// table, so Get answers null until Set loads it.
@@ -137,16 +127,5 @@ public static class Localization
         }
         string value;
         return _Current.TryGetValue(key, out value) ? value : null;
-    }
-
-    public static string Format(string key, params object[] parameters)
-    {
-        string format = Get(key);
-        return format == null ? null : string.Format(format, parameters);
-    }
-
-    public static bool Exists(string key)
-    {
-        return key != null && _Current != null && _Current.ContainsKey(key);
     }
 }

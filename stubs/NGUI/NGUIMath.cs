@@ -3,26 +3,6 @@ using UnityEngine;
 
 public static class NGUIMath
 {
-    public static Bounds CalculateAbsoluteWidgetBounds(Transform trans)
-    {
-        Bounds b;
-        if (!Collect(trans, null, false, out b))
-        {
-            return new Bounds(trans != null ? trans.position : Vector3.zero, Vector3.zero);
-        }
-        return b;
-    }
-
-    public static Bounds CalculateRelativeWidgetBounds(Transform trans)
-    {
-        return CalculateRelativeWidgetBounds(trans, trans, false);
-    }
-
-    public static Bounds CalculateRelativeWidgetBounds(Transform trans, bool considerInactive)
-    {
-        return CalculateRelativeWidgetBounds(trans, trans, considerInactive);
-    }
-
     public static Bounds CalculateRelativeWidgetBounds(Transform relativeTo, Transform content)
     {
         return CalculateRelativeWidgetBounds(relativeTo, content, false);
@@ -128,11 +108,5 @@ public static class NGUIMath
     {
         float t = 1f - Mathf.Exp(-strength * deltaTime);
         return Vector3.Lerp(current, target, t);
-    }
-
-    public static float SpringLerp(float current, float target, float strength, float deltaTime)
-    {
-        float t = 1f - Mathf.Exp(-strength * deltaTime);
-        return Mathf.Lerp(current, target, t);
     }
 }

@@ -62,30 +62,6 @@ public static class NGUITools
     }
 
     /// <summary>
-    /// A new child holding a widget of type T, one depth above every widget already under parent.
-    /// </summary>
-    public static T AddWidget<T>(GameObject go) where T : UIWidget
-    {
-        int depth = CalculateNextDepth(go);
-        T widget = AddChild<T>(go);
-        widget.depth = depth;
-        return widget;
-    }
-
-    public static int CalculateNextDepth(GameObject go)
-    {
-        int depth = -1;
-        foreach (UIWidget w in go.GetComponentsInChildren<UIWidget>(true))
-        {
-            if (w.depth > depth)
-            {
-                depth = w.depth;
-            }
-        }
-        return depth + 1;
-    }
-
-    /// <summary>
     /// Destroys at the end of the frame; a GameObject is taken off its parent at once so lookups no
     /// longer find it.
     /// </summary>
@@ -136,25 +112,6 @@ public static class NGUITools
         }
     }
 
-    public static void SetActiveChildren(GameObject go, bool state)
-    {
-        Transform t = go.transform;
-        for (int i = 0; i < t.childCount; ++i)
-        {
-            SetActive(t.GetChild(i).gameObject, state);
-        }
-    }
-
-    public static bool GetActive(GameObject go)
-    {
-        return go != null && go.activeInHierarchy;
-    }
-
-    public static bool GetActive(Behaviour mb)
-    {
-        return mb != null && mb.enabled && mb.gameObject.activeInHierarchy;
-    }
-
     /// <summary>
     /// The first T on the object or above it.
     /// </summary>
@@ -199,20 +156,6 @@ public static class NGUITools
         {
             rect.ParentHasChanged();
         }
-    }
-
-    public static GameObject GetRoot(GameObject go)
-    {
-        if (go == null)
-        {
-            return null;
-        }
-        Transform t = go.transform;
-        while (t.parent != null)
-        {
-            t = t.parent;
-        }
-        return t.gameObject;
     }
 
     public static void SetLayer(GameObject go, int layer)
@@ -264,19 +207,5 @@ public static class NGUITools
             }
         }
         return best;
-    }
-
-    public static string GetHierarchy(GameObject go)
-    {
-        if (go == null)
-        {
-            return "";
-        }
-        List<string> names = new List<string>();
-        for (Transform t = go.transform; t != null; t = t.parent)
-        {
-            names.Insert(0, t.name);
-        }
-        return string.Join("/", names.ToArray());
     }
 }

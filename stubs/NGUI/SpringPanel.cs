@@ -108,11 +108,6 @@ public class UICenterOnChild : MonoBehaviour
 
     public float springStrength = 8f;
 
-    /// <summary>
-    /// How far (in units) a drag must go to move to the next item instead of the nearest (0: nearest).
-    /// </summary>
-    public float nextPageThreshold = 0f;
-
     [NonSerialized] public SpringPanel.OnFinished onFinished;
     [NonSerialized] public OnCenterCallback onCenter;
 
@@ -126,11 +121,6 @@ public class UICenterOnChild : MonoBehaviour
     [NonSerialized] UIScrollView _ScrollView;
     [NonSerialized] GameObject _Centered;
     [NonSerialized] bool _Hooked;
-
-    public GameObject centeredObject
-    {
-        get { return _Centered; }
-    }
 
     UIScrollView scrollView
     {

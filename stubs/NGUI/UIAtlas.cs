@@ -11,63 +11,16 @@ public class UISpriteData
     public int y = 0;
     public int width = 0;
     public int height = 0;
-    public int borderLeft = 0;
-    public int borderRight = 0;
-    public int borderTop = 0;
-    public int borderBottom = 0;
     public int paddingLeft = 0;
     public int paddingRight = 0;
     public int paddingTop = 0;
     public int paddingBottom = 0;
-
-    public bool hasBorder
-    {
-        get { return (borderLeft | borderRight | borderTop | borderBottom) != 0; }
-    }
-
-    public bool hasPadding
-    {
-        get { return (paddingLeft | paddingRight | paddingTop | paddingBottom) != 0; }
-    }
-
-    public void SetRect(int x, int y, int width, int height)
-    {
-        this.x = x;
-        this.y = y;
-        this.width = width;
-        this.height = height;
-    }
-
-    public void SetPadding(int left, int bottom, int right, int top)
-    {
-        paddingLeft = left;
-        paddingBottom = bottom;
-        paddingRight = right;
-        paddingTop = top;
-    }
-
-    public void SetBorder(int left, int bottom, int right, int top)
-    {
-        borderLeft = left;
-        borderBottom = bottom;
-        borderRight = right;
-        borderTop = top;
-    }
-
-    public void CopyFrom(UISpriteData sd)
-    {
-        name = sd.name;
-        SetRect(sd.x, sd.y, sd.width, sd.height);
-        SetBorder(sd.borderLeft, sd.borderBottom, sd.borderRight, sd.borderTop);
-        SetPadding(sd.paddingLeft, sd.paddingBottom, sd.paddingRight, sd.paddingTop);
-    }
 }
 
 public class UIAtlas : MonoBehaviour
 {
     [SerializeField] Material _Material;
     [SerializeField] List<UISpriteData> _Sprites = new List<UISpriteData>();
-    [SerializeField] float _PixelSize = 1f;
 
     public Material spriteMaterial
     {
@@ -94,18 +47,6 @@ public class UIAtlas : MonoBehaviour
         }
     }
 
-    public List<UISpriteData> spriteList
-    {
-        get { return _Sprites; }
-        set { _Sprites = value ?? new List<UISpriteData>(); }
-    }
-
-    public float pixelSize
-    {
-        get { return _PixelSize; }
-        set { _PixelSize = value; }
-    }
-
     public UISpriteData GetSprite(string spriteName)
     {
         if (string.IsNullOrEmpty(spriteName) || _Sprites == null)
@@ -120,19 +61,6 @@ public class UIAtlas : MonoBehaviour
             }
         }
         return null;
-    }
-
-    public BetterList<string> GetListOfSprites()
-    {
-        BetterList<string> names = new BetterList<string>();
-        foreach (UISpriteData sd in _Sprites)
-        {
-            if (sd != null)
-            {
-                names.Add(sd.name);
-            }
-        }
-        return names;
     }
 
     /// <summary>
@@ -155,17 +83,11 @@ public class UIFont : MonoBehaviour
     [SerializeField] Font _DynamicFont;
     [SerializeField] Material _Material;
     [SerializeField] int _DefaultSize = 16;
-    [SerializeField] FontStyle _DynamicFontStyle = FontStyle.Normal;
 
     public Font dynamicFont
     {
         get { return _DynamicFont; }
         set { _DynamicFont = value; }
-    }
-
-    public bool isDynamic
-    {
-        get { return _DynamicFont != null; }
     }
 
     public Material material
@@ -178,11 +100,5 @@ public class UIFont : MonoBehaviour
     {
         get { return _DefaultSize; }
         set { _DefaultSize = value; }
-    }
-
-    public FontStyle dynamicFontStyle
-    {
-        get { return _DynamicFontStyle; }
-        set { _DynamicFontStyle = value; }
     }
 }

@@ -30,7 +30,6 @@ public class UIButtonColor : UIWidgetContainer
     public Color hover = new Color(225f / 255f, 200f / 255f, 150f / 255f, 1f);
     public Color pressed = new Color(183f / 255f, 163f / 255f, 123f / 255f, 1f);
     public Color disabledColor = Color.grey;
-    public float duration = 0.2f;
 
     [NonSerialized] State _State = State.Normal;
     [NonSerialized] bool _Initialized;
@@ -41,24 +40,6 @@ public class UIButtonColor : UIWidgetContainer
     {
         get { return _State; }
         set { SetState(value, false); }
-    }
-
-    public Color defaultColor
-    {
-        get
-        {
-            Init();
-            return _DefaultColor;
-        }
-        set
-        {
-            Init();
-            _DefaultColor = value;
-            if (_State == State.Normal)
-            {
-                ApplyColor(value);
-            }
-        }
     }
 
     public virtual bool isEnabled
@@ -106,12 +87,6 @@ public class UIButtonColor : UIWidgetContainer
         }
     }
 
-    public void ResetDefaultColor()
-    {
-        _Initialized = false;
-        Init();
-    }
-
     protected virtual void OnHover(bool isOver)
     {
         if (isEnabled && _State != State.Pressed)
@@ -151,8 +126,6 @@ public class UIButton : UIButtonColor
     /// The button being clicked while its onClick delegates run.
     /// </summary>
     public static UIButton current;
-
-    public bool dragHighlight = false;
 
     /// <summary>
     /// Run in order on OnClick while the button is enabled (prefab entries name a target component

@@ -31,20 +31,9 @@ public class UICamera : MonoBehaviour
         public GameObject lastClicked;
         public float pressTime;
         public float clickTime;
-        public bool touchBegan = true;
         public bool pressStarted;
         public bool dragStarted;
         public float pressure;
-
-        public float deltaTime
-        {
-            get { return Time.realtimeSinceStartup - pressTime; }
-        }
-
-        public bool isOverUI
-        {
-            get { return current != null; }
-        }
     }
 
     public delegate void OnScreenResize();
@@ -80,7 +69,6 @@ public class UICamera : MonoBehaviour
     public bool useMouse = true;
     public bool useTouch = true;
     public bool allowMultiTouch = true;
-    public bool useKeyboard = true;
     public LayerMask eventReceiverMask = -1;
     public float mouseDragThreshold = 4f;
     public float mouseClickThreshold = 10f;
@@ -150,11 +138,6 @@ public class UICamera : MonoBehaviour
         }
     }
 
-    public static int raycastDepressCount
-    {
-        get { return s_DepressCount; }
-    }
-
     public static int raycastForceEnableCount
     {
         get { return s_ForceEnableCount; }
@@ -196,26 +179,6 @@ public class UICamera : MonoBehaviour
         }
     }
 
-    public static int touchCount
-    {
-        get
-        {
-            int n = 0;
-            foreach (MouseOrTouch t in s_Touches.Values)
-            {
-                if (t.pressed != null)
-                {
-                    ++n;
-                }
-            }
-            if (s_Mouse.pressed != null)
-            {
-                ++n;
-            }
-            return n;
-        }
-    }
-
     /// <summary>
     /// Whether the object is held by the mouse or a finger.
     /// </summary>
@@ -237,16 +200,6 @@ public class UICamera : MonoBehaviour
             }
         }
         return false;
-    }
-
-    public static MouseOrTouch GetTouch(int id)
-    {
-        if (id < 0)
-        {
-            return s_Mouse;
-        }
-        MouseOrTouch t;
-        return s_Touches.TryGetValue(id, out t) ? t : null;
     }
 
     /// <summary>

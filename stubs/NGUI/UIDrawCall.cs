@@ -34,16 +34,6 @@ public class UIDrawCall
         get { return _Active.Count; }
     }
 
-    public UIWidget widget
-    {
-        get { return _Widget; }
-    }
-
-    public Material baseMaterial
-    {
-        get { return _Widget != null ? _Widget.material : null; }
-    }
-
     /// <summary>
     /// The material the draw call renders with: a copy of the widget's material (or one made from its
     /// shader and texture), made again when the widget's material changes.
@@ -131,19 +121,5 @@ public class UIDrawCall
                 _Active.RemoveAt(i);
             }
         }
-    }
-
-    public static void ReleaseAll()
-    {
-        for (int i = _Active.Count - 1; i >= 0; --i)
-        {
-            UIDrawCall dc = _Active[i];
-            if (dc._Widget != null && dc._Widget.drawCall == dc)
-            {
-                dc._Widget.drawCall = null;
-            }
-            dc.DestroyMaterial();
-        }
-        _Active.Clear();
     }
 }

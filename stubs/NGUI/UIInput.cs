@@ -25,18 +25,6 @@ public class UIInput : MonoBehaviour
         Name,
     }
 
-    public enum KeyboardType
-    {
-        Default = 0,
-        ASCIICapable = 1,
-        NumbersAndPunctuation = 2,
-        URL = 3,
-        NumberPad = 4,
-        PhonePad = 5,
-        NamePhonePad = 6,
-        EmailAddress = 7,
-    }
-
     public delegate char OnValidate(string text, int charIndex, char addedChar);
 
     /// <summary>
@@ -51,11 +39,8 @@ public class UIInput : MonoBehaviour
 
     public UILabel label;
     public InputType inputType = InputType.Standard;
-    public KeyboardType keyboardType = KeyboardType.Default;
     public Validation validation = Validation.None;
     public int characterLimit = 0;
-    public bool hideInput = false;
-    public string savedAs;
 
     /// <summary>
     /// The game's extra rule: when set, only characters matching this regular expression are kept.
@@ -304,11 +289,6 @@ public class UIInput : MonoBehaviour
         {
             current = null;
         }
-    }
-
-    public void RemoveFocus()
-    {
-        isSelected = false;
     }
 
     protected virtual void OnSelect(bool isSelected)

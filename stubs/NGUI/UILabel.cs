@@ -47,10 +47,8 @@ public class UILabel : UIWidget
     [SerializeField] int _MaxLineCount = 0;
     [SerializeField] Effect _EffectStyle = Effect.None;
     [SerializeField] Color _EffectColor = Color.black;
-    [SerializeField] Vector2 _EffectDistance = Vector2.one;
     [SerializeField] NGUIText.SymbolStyle _SymbolStyle = NGUIText.SymbolStyle.Normal;
     [SerializeField] Overflow _Overflow = Overflow.ShrinkContent;
-    [SerializeField] Crispness _Crispness = Crispness.OnDesktop;
     [SerializeField] int _SpacingX = 0;
     [SerializeField] int _SpacingY = 0;
     [SerializeField] bool _UseFloatSpacing = false;
@@ -122,23 +120,6 @@ public class UILabel : UIWidget
         }
     }
 
-    public UnityEngine.Object ambigiousFont
-    {
-        get { return _Font != null ? (UnityEngine.Object)_Font : _TrueTypeFont; }
-        set
-        {
-            UIFont bf = value as UIFont;
-            if (bf != null)
-            {
-                bitmapFont = bf;
-            }
-            else
-            {
-                trueTypeFont = value as Font;
-            }
-        }
-    }
-
     public int fontSize
     {
         get { return _FontSize; }
@@ -190,12 +171,6 @@ public class UILabel : UIWidget
         }
     }
 
-    public Crispness keepCrispWhenShrunk
-    {
-        get { return _Crispness; }
-        set { _Crispness = value; }
-    }
-
     public int maxLineCount
     {
         get { return _MaxLineCount; }
@@ -220,12 +195,6 @@ public class UILabel : UIWidget
         set { _EffectColor = value; MarkAsChanged(); }
     }
 
-    public Vector2 effectDistance
-    {
-        get { return _EffectDistance; }
-        set { _EffectDistance = value; MarkAsChanged(); }
-    }
-
     public int spacingX
     {
         get { return _SpacingX; }
@@ -236,24 +205,6 @@ public class UILabel : UIWidget
     {
         get { return _SpacingY; }
         set { _SpacingY = value; OnTextLayoutChanged(); }
-    }
-
-    public bool useFloatSpacing
-    {
-        get { return _UseFloatSpacing; }
-        set { _UseFloatSpacing = value; OnTextLayoutChanged(); }
-    }
-
-    public float floatSpacingX
-    {
-        get { return _FloatSpacingX; }
-        set { _FloatSpacingX = value; OnTextLayoutChanged(); }
-    }
-
-    public float floatSpacingY
-    {
-        get { return _FloatSpacingY; }
-        set { _FloatSpacingY = value; OnTextLayoutChanged(); }
     }
 
     float effectiveSpacingX
@@ -287,33 +238,6 @@ public class UILabel : UIWidget
             return mat != null ? mat.mainTexture : null;
         }
         set { }
-    }
-
-    /// <summary>
-    /// The text as laid out: broken into lines that fit the width (for ResizeFreely only at its own
-    /// line breaks) and cut to the lines that fit the height or maxLineCount.
-    /// </summary>
-    public string processedText
-    {
-        get
-        {
-            UpdateLayout();
-            return _Processed;
-        }
-    }
-
-    public Vector2 printedSize
-    {
-        get
-        {
-            UpdateLayout();
-            return _PrintedSize;
-        }
-    }
-
-    public Vector2 localSize
-    {
-        get { return new Vector2(width, height); }
     }
 
     void OnTextLayoutChanged()
@@ -448,15 +372,5 @@ public class UILabel : UIWidget
             _LayoutDirty = true;
             UpdateLayout();
         }
-    }
-
-    public void AssumeNaturalSize()
-    {
-        Overflow old = _Overflow;
-        _Overflow = Overflow.ResizeFreely;
-        _LayoutDirty = true;
-        UpdateLayout();
-        _Overflow = old;
-        _LayoutDirty = true;
     }
 }

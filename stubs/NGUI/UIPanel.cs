@@ -23,10 +23,7 @@ public class UIPanel : UIRect
     [SerializeField] float _Alpha = 1f;
     [SerializeField] UIDrawCall.Clipping _Clipping = UIDrawCall.Clipping.None;
     [SerializeField] Vector4 _ClipRange = new Vector4(0f, 0f, 300f, 200f);
-    [SerializeField] Vector2 _ClipSoftness = new Vector2(4f, 4f);
     [SerializeField] Vector2 _ClipOffset = Vector2.zero;
-
-    public int startingRenderQueue = 3000;
 
     [NonSerialized] GameWindow _GameWindow;
     [NonSerialized] UIWidget _FloatWidget;
@@ -88,19 +85,6 @@ public class UIPanel : UIRect
         set { _Clipping = value; }
     }
 
-    public bool hasClipping
-    {
-        get { return _Clipping == UIDrawCall.Clipping.SoftClip || _Clipping == UIDrawCall.Clipping.TextureMask; }
-    }
-
-    /// <summary>
-    /// Whether the panel has a clip region of its own (clipping or constraining).
-    /// </summary>
-    public bool hasCumulativeClipping
-    {
-        get { return _Clipping != UIDrawCall.Clipping.None; }
-    }
-
     /// <summary>
     /// Clip region before the offset: centre x, y and size z, w in the panel's space.
     /// </summary>
@@ -108,12 +92,6 @@ public class UIPanel : UIRect
     {
         get { return _ClipRange; }
         set { _ClipRange = value; }
-    }
-
-    public Vector2 clipSoftness
-    {
-        get { return _ClipSoftness; }
-        set { _ClipSoftness = value; }
     }
 
     public Vector2 clipOffset
@@ -286,21 +264,6 @@ public class UIPanel : UIRect
     public void OnRenderIDDirty(int renderID)
     {
         SetRenderOrderDirty();
-    }
-
-    public void Refresh()
-    {
-        SetRenderOrderDirty();
-        EnsureRenderOrder();
-    }
-
-    public void RebuildAllDrawCalls()
-    {
-        foreach (UIWidget w in GetComponentsInChildren<UIWidget>())
-        {
-            w._Changed = true;
-        }
-        Refresh();
     }
 
     protected virtual void OnEnable()

@@ -50,12 +50,6 @@ public class UIProgressBar : UIWidgetContainer
         set { mBG = value; }
     }
 
-    public FillDirection fillDirection
-    {
-        get { return mFill; }
-        set { mFill = value; UpdateVisuals(); }
-    }
-
     /// <summary>
     /// The value, clamped to 0..1 and snapped to the steps; a change runs onChange.
     /// </summary>
@@ -242,23 +236,6 @@ public class UISlider : UIProgressBar
             value = ScreenToValue(UICamera.currentTouch.pos);
         }
     }
-
-    protected virtual void OnKey(KeyCode key)
-    {
-        if (!enabled)
-        {
-            return;
-        }
-        float step = numberOfSteps > 1 ? 1f / (numberOfSteps - 1) : 0.125f;
-        if ((isHorizontal && key == KeyCode.LeftArrow) || (!isHorizontal && key == KeyCode.DownArrow))
-        {
-            value = mValue - step;
-        }
-        else if ((isHorizontal && key == KeyCode.RightArrow) || (!isHorizontal && key == KeyCode.UpArrow))
-        {
-            value = mValue + step;
-        }
-    }
 }
 
 public class UIScrollBar : UISlider
@@ -343,11 +320,6 @@ public class UIToggle : UIWidgetContainer
             }
         }
         return null;
-    }
-
-    public void Set(bool state)
-    {
-        Set(state, true);
     }
 
     /// <summary>

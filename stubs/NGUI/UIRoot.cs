@@ -25,8 +25,6 @@ public class UIRoot : MonoBehaviour
     public int maximumHeight = 1536;
     public bool fitWidth = false;
     public bool fitHeight = true;
-    public bool adjustByDPI = false;
-    public bool shrinkPortraitUI = false;
 
     public Scaling activeScaling
     {
@@ -68,29 +66,6 @@ public class UIRoot : MonoBehaviour
             }
             return manualHeight;
         }
-    }
-
-    /// <summary>
-    /// UI units per screen pixel.
-    /// </summary>
-    public float pixelSizeAdjustment
-    {
-        get
-        {
-            float h = NGUITools.screenSize.y;
-            return h > 0f ? activeHeight / h : 1f;
-        }
-    }
-
-    public static float GetPixelSizeAdjustment(GameObject go)
-    {
-        UIRoot root = NGUITools.FindInParents<UIRoot>(go);
-        return root != null ? root.pixelSizeAdjustment : 1f;
-    }
-
-    public float GetPixelSizeAdjustment(int height)
-    {
-        return height > 0 ? (float)activeHeight / height : 1f;
     }
 
     /// <summary>

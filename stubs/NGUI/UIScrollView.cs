@@ -38,8 +38,6 @@ public class UIScrollView : MonoBehaviour
     public DragEffect dragEffect = DragEffect.MomentumAndSpring;
     public bool restrictWithinPanel = true;
     public bool disableDragIfFits = false;
-    public bool smoothDragStart = true;
-    public bool iOSDragEmulation = true;
     public float scrollWheelFactor = 0.25f;
     public float momentumAmount = 35f;
     public float dampenStrength = 9f;
@@ -100,12 +98,6 @@ public class UIScrollView : MonoBehaviour
     public bool isDragging
     {
         get { return mPressed && mDragStarted; }
-    }
-
-    public Vector3 currentMomentum
-    {
-        get { return mMomentum; }
-        set { mMomentum = value; _Moving = true; }
     }
 
     /// <summary>

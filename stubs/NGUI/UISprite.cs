@@ -40,14 +40,6 @@ public abstract class UIBasicSprite : UIWidget
     [SerializeField] Type _Type = Type.Simple;
     [SerializeField] FillDirection _FillDirection = FillDirection.Radial360;
     [SerializeField] float _FillAmount = 1f;
-    [SerializeField] bool _Invert = false;
-    [SerializeField] Flip _Flip = Flip.Nothing;
-
-    public AdvancedType centerType = AdvancedType.Sliced;
-    public AdvancedType leftType = AdvancedType.Sliced;
-    public AdvancedType rightType = AdvancedType.Sliced;
-    public AdvancedType bottomType = AdvancedType.Sliced;
-    public AdvancedType topType = AdvancedType.Sliced;
 
     public virtual Type type
     {
@@ -91,18 +83,6 @@ public abstract class UIBasicSprite : UIWidget
             }
         }
     }
-
-    public bool invert
-    {
-        get { return _Invert; }
-        set { _Invert = value; MarkAsChanged(); }
-    }
-
-    public Flip flip
-    {
-        get { return _Flip; }
-        set { _Flip = value; MarkAsChanged(); }
-    }
 }
 
 public class UISprite : UIBasicSprite
@@ -134,11 +114,6 @@ public class UISprite : UIBasicSprite
                 MarkAsChanged();
             }
         }
-    }
-
-    public bool isValid
-    {
-        get { return GetAtlasSprite() != null; }
     }
 
     public override Material material

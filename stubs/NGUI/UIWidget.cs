@@ -87,22 +87,6 @@ public class UIWidget : UIRect, IGameWindowDestroy
         }
     }
 
-    /// <summary>
-    /// Alpha times the alpha of every panel above the widget.
-    /// </summary>
-    public float finalAlpha
-    {
-        get
-        {
-            float a = _Color.a;
-            for (UIPanel p = panel; p != null; p = p.parentPanel)
-            {
-                a *= p.alpha;
-            }
-            return a;
-        }
-    }
-
     public Pivot pivot
     {
         get { return _Pivot; }

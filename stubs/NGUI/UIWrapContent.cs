@@ -111,17 +111,6 @@ public class UIWrapContent : MonoBehaviour
         ResetChildPositions();
     }
 
-    public void SortAlphabetically()
-    {
-        if (!CacheScrollView())
-        {
-            return;
-        }
-        CollectChildren();
-        UIGrid.StableSort(mChildren, (a, b) => string.CompareOrdinal(a.name, b.name));
-        ResetChildPositions();
-    }
-
     /// <summary>
     /// Puts child i at i * itemSize (right along x, or down along y) and reports each one.
     /// </summary>
