@@ -23,55 +23,6 @@ public class Lua_UnityEngine_Animation : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int CrossFade(IntPtr l)
-	{
-		try
-		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,2,typeof(System.String),typeof(System.Single)))
-			{
-				UnityEngine.Animation self=(UnityEngine.Animation)checkSelf(l);
-				System.String a1;
-				checkType(l,2,out a1);
-				System.Single a2;
-				checkType(l,3,out a2);
-				self.CrossFade(a1,a2);
-				return 0;
-			}
-			else if(matchType(l,argc,2,typeof(System.String)))
-			{
-				UnityEngine.Animation self=(UnityEngine.Animation)checkSelf(l);
-				System.String a1;
-				checkType(l,2,out a1);
-				self.CrossFade(a1);
-				return 0;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int GetClipCount(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Animation self=(UnityEngine.Animation)checkSelf(l);
-			var ret=self.GetClipCount();
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int GetEnumerator(IntPtr l)
 	{
 		try
@@ -174,21 +125,6 @@ public class Lua_UnityEngine_Animation : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int Sample(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Animation self=(UnityEngine.Animation)checkSelf(l);
-			self.Sample();
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int Stop(IntPtr l)
 	{
 		try
@@ -209,38 +145,6 @@ public class Lua_UnityEngine_Animation : LuaObject
 				return 0;
 			}
 			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_animatePhysics(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Animation self=(UnityEngine.Animation)checkSelf(l);
-			pushValue(l,self.animatePhysics);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_animatePhysics(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Animation self=(UnityEngine.Animation)checkSelf(l);
-			System.Boolean v;
-			checkType(l,2,out v);
-			self.animatePhysics=v;
 			return 0;
 		}
 		catch (Exception e)
@@ -273,53 +177,6 @@ public class Lua_UnityEngine_Animation : LuaObject
 			UnityEngine.AnimationClip v;
 			checkType(l,2,out v);
 			self.clip=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_isPlaying(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Animation self=(UnityEngine.Animation)checkSelf(l);
-			pushValue(l,self.isPlaying);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_playAutomatically(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Animation self=(UnityEngine.Animation)checkSelf(l);
-			pushValue(l,self.playAutomatically);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_playAutomatically(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Animation self=(UnityEngine.Animation)checkSelf(l);
-			System.Boolean v;
-			checkType(l,2,out v);
-			self.playAutomatically=v;
 			return 0;
 		}
 		catch (Exception e)
@@ -364,18 +221,12 @@ public class Lua_UnityEngine_Animation : LuaObject
 	{
 		getTypeTable(l,"UnityEngine.Animation");
 		addMember(l,AddClip);
-		addMember(l,CrossFade);
-		addMember(l,GetClipCount);
 		addMember(l,GetEnumerator);
 		addMember(l,IsPlaying);
 		addMember(l,Play);
 		addMember(l,RemoveClip);
-		addMember(l,Sample);
 		addMember(l,Stop);
-		addMember(l,"animatePhysics",get_animatePhysics,set_animatePhysics,true);
 		addMember(l,"clip",get_clip,set_clip,true);
-		addMember(l,"isPlaying",get_isPlaying,null,true);
-		addMember(l,"playAutomatically",get_playAutomatically,set_playAutomatically,true);
 		addMember(l,"wrapMode",get_wrapMode,set_wrapMode,true);
 		createTypeMetatable(l,null, typeof(UnityEngine.Animation),typeof(UnityEngine.Behaviour));
 	}

@@ -137,34 +137,6 @@ public class Lua_UnityEngine_Application : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_isEditor(IntPtr l)
-	{
-		try
-		{
-			pushValue(l,UnityEngine.Application.isEditor);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_isFocused(IntPtr l)
-	{
-		try
-		{
-			pushValue(l,UnityEngine.Application.isFocused);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_isMobilePlatform(IntPtr l)
 	{
 		try
@@ -251,36 +223,6 @@ public class Lua_UnityEngine_Application : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_runInBackground(IntPtr l)
-	{
-		try
-		{
-			pushValue(l,UnityEngine.Application.runInBackground);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_runInBackground(IntPtr l)
-	{
-		try
-		{
-			System.Boolean v;
-			checkType(l,2,out v);
-			UnityEngine.Application.runInBackground=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_stackTraceLogType(IntPtr l)
 	{
 		try
@@ -355,34 +297,6 @@ public class Lua_UnityEngine_Application : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_temporaryCachePath(IntPtr l)
-	{
-		try
-		{
-			pushValue(l,UnityEngine.Application.temporaryCachePath);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_unityVersion(IntPtr l)
-	{
-		try
-		{
-			pushValue(l,UnityEngine.Application.unityVersion);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_version(IntPtr l)
 	{
 		try
@@ -421,19 +335,14 @@ public class Lua_UnityEngine_Application : LuaObject
 		addMember(l,"dataPath",get_dataPath,null,false);
 		addMember(l,"identifier",get_identifier,set_identifier,false);
 		addMember(l,"internetReachability",get_internetReachability,null,false);
-		addMember(l,"isEditor",get_isEditor,null,false);
-		addMember(l,"isFocused",get_isFocused,null,false);
 		addMember(l,"isMobilePlatform",get_isMobilePlatform,null,false);
 		addMember(l,"isPlaying",get_isPlaying,null,false);
 		addMember(l,"persistentDataPath",get_persistentDataPath,null,false);
 		addMember(l,"platform",get_platform,null,false);
 		addMember(l,"productName",get_productName,set_productName,false);
-		addMember(l,"runInBackground",get_runInBackground,set_runInBackground,false);
 		addMember(l,"stackTraceLogType",get_stackTraceLogType,set_stackTraceLogType,false);
 		addMember(l,"streamingAssetsPath",get_streamingAssetsPath,null,false);
 		addMember(l,"targetFrameRate",get_targetFrameRate,set_targetFrameRate,false);
-		addMember(l,"temporaryCachePath",get_temporaryCachePath,null,false);
-		addMember(l,"unityVersion",get_unityVersion,null,false);
 		addMember(l,"version",get_version,set_version,false);
 		createTypeMetatable(l,constructor, typeof(UnityEngine.Application));
 	}

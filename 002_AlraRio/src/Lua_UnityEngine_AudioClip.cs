@@ -29,74 +29,12 @@ public class Lua_UnityEngine_AudioClip : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int LoadAudioData(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.AudioClip self=(UnityEngine.AudioClip)checkSelf(l);
-			var ret=self.LoadAudioData();
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int UnloadAudioData(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.AudioClip self=(UnityEngine.AudioClip)checkSelf(l);
-			var ret=self.UnloadAudioData();
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_channels(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.AudioClip self=(UnityEngine.AudioClip)checkSelf(l);
-			pushValue(l,self.channels);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_frequency(IntPtr l)
 	{
 		try
 		{
 			UnityEngine.AudioClip self=(UnityEngine.AudioClip)checkSelf(l);
 			pushValue(l,self.frequency);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_isReadyToPlay(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.AudioClip self=(UnityEngine.AudioClip)checkSelf(l);
-			pushValue(l,self.isReadyToPlay);
 			return 1;
 		}
 		catch (Exception e)
@@ -121,21 +59,6 @@ public class Lua_UnityEngine_AudioClip : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_loadInBackground(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.AudioClip self=(UnityEngine.AudioClip)checkSelf(l);
-			pushValue(l,self.loadInBackground);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_loadState(IntPtr l)
 	{
 		try
@@ -150,66 +73,13 @@ public class Lua_UnityEngine_AudioClip : LuaObject
 			return 0;
 		}
 	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_loadType(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.AudioClip self=(UnityEngine.AudioClip)checkSelf(l);
-			pushEnum(l,(int)self.loadType);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_preloadAudioData(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.AudioClip self=(UnityEngine.AudioClip)checkSelf(l);
-			pushValue(l,self.preloadAudioData);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_samples(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.AudioClip self=(UnityEngine.AudioClip)checkSelf(l);
-			pushValue(l,self.samples);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
 	public static void reg(IntPtr l)
 	{
 		getTypeTable(l,"UnityEngine.AudioClip");
 		addMember(l,Create_s);
-		addMember(l,LoadAudioData);
-		addMember(l,UnloadAudioData);
-		addMember(l,"channels",get_channels,null,true);
 		addMember(l,"frequency",get_frequency,null,true);
-		addMember(l,"isReadyToPlay",get_isReadyToPlay,null,true);
 		addMember(l,"length",get_length,null,true);
-		addMember(l,"loadInBackground",get_loadInBackground,null,true);
 		addMember(l,"loadState",get_loadState,null,true);
-		addMember(l,"loadType",get_loadType,null,true);
-		addMember(l,"preloadAudioData",get_preloadAudioData,null,true);
-		addMember(l,"samples",get_samples,null,true);
 		createTypeMetatable(l,null, typeof(UnityEngine.AudioClip),typeof(UnityEngine.Object));
 	}
 }

@@ -8,50 +8,12 @@ public class Lua_UnityEngine_AudioSource : LuaObject
 	{
 		try
 		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,2,typeof(System.Single[]),typeof(System.Int32)))
-			{
-				UnityEngine.AudioSource self=(UnityEngine.AudioSource)checkSelf(l);
-				System.Single[] a1;
-				checkType(l,2,out a1);
-				System.Int32 a2;
-				checkType(l,3,out a2);
-				self.GetOutputData(a1,a2);
-				return 0;
-			}
-			else if(matchType(l,argc,2,typeof(System.Int32),typeof(System.Int32)))
-			{
-				UnityEngine.AudioSource self=(UnityEngine.AudioSource)checkSelf(l);
-				System.Int32 a1;
-				checkType(l,2,out a1);
-				System.Int32 a2;
-				checkType(l,3,out a2);
-				var ret=self.GetOutputData(a1,a2);
-				pushValue(l,ret);
-				return 1;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int GetSpectrumData(IntPtr l)
-	{
-		try
-		{
 			UnityEngine.AudioSource self=(UnityEngine.AudioSource)checkSelf(l);
 			System.Single[] a1;
 			checkType(l,2,out a1);
 			System.Int32 a2;
 			checkType(l,3,out a2);
-			UnityEngine.FFTWindow a3;
-			checkEnum(l,4,out a3);
-			self.GetSpectrumData(a1,a2,a3);
+			self.GetOutputData(a1,a2);
 			return 0;
 		}
 		catch (Exception e)
@@ -122,173 +84,12 @@ public class Lua_UnityEngine_AudioSource : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int PlayOneShot(IntPtr l)
-	{
-		try
-		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,2,typeof(UnityEngine.AudioClip),typeof(System.Single)))
-			{
-				UnityEngine.AudioSource self=(UnityEngine.AudioSource)checkSelf(l);
-				UnityEngine.AudioClip a1;
-				checkType(l,2,out a1);
-				System.Single a2;
-				checkType(l,3,out a2);
-				self.PlayOneShot(a1,a2);
-				return 0;
-			}
-			else if(matchType(l,argc,2,typeof(UnityEngine.AudioClip)))
-			{
-				UnityEngine.AudioSource self=(UnityEngine.AudioSource)checkSelf(l);
-				UnityEngine.AudioClip a1;
-				checkType(l,2,out a1);
-				self.PlayOneShot(a1);
-				return 0;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int PlayScheduled(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.AudioSource self=(UnityEngine.AudioSource)checkSelf(l);
-			System.Double a1;
-			checkType(l,2,out a1);
-			self.PlayScheduled(a1);
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int Stop(IntPtr l)
 	{
 		try
 		{
 			UnityEngine.AudioSource self=(UnityEngine.AudioSource)checkSelf(l);
 			self.Stop();
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int UnPause(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.AudioSource self=(UnityEngine.AudioSource)checkSelf(l);
-			self.UnPause();
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_bypassEffects(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.AudioSource self=(UnityEngine.AudioSource)checkSelf(l);
-			pushValue(l,self.bypassEffects);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_bypassEffects(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.AudioSource self=(UnityEngine.AudioSource)checkSelf(l);
-			System.Boolean v;
-			checkType(l,2,out v);
-			self.bypassEffects=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_bypassListenerEffects(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.AudioSource self=(UnityEngine.AudioSource)checkSelf(l);
-			pushValue(l,self.bypassListenerEffects);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_bypassListenerEffects(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.AudioSource self=(UnityEngine.AudioSource)checkSelf(l);
-			System.Boolean v;
-			checkType(l,2,out v);
-			self.bypassListenerEffects=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_bypassReverbZones(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.AudioSource self=(UnityEngine.AudioSource)checkSelf(l);
-			pushValue(l,self.bypassReverbZones);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_bypassReverbZones(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.AudioSource self=(UnityEngine.AudioSource)checkSelf(l);
-			System.Boolean v;
-			checkType(l,2,out v);
-			self.bypassReverbZones=v;
 			return 0;
 		}
 		catch (Exception e)
@@ -321,38 +122,6 @@ public class Lua_UnityEngine_AudioSource : LuaObject
 			UnityEngine.AudioClip v;
 			checkType(l,2,out v);
 			self.clip=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_dopplerLevel(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.AudioSource self=(UnityEngine.AudioSource)checkSelf(l);
-			pushValue(l,self.dopplerLevel);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_dopplerLevel(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.AudioSource self=(UnityEngine.AudioSource)checkSelf(l);
-			System.Single v;
-			checkType(l,2,out v);
-			self.dopplerLevel=v;
 			return 0;
 		}
 		catch (Exception e)
@@ -473,70 +242,6 @@ public class Lua_UnityEngine_AudioSource : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_maxDistance(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.AudioSource self=(UnityEngine.AudioSource)checkSelf(l);
-			pushValue(l,self.maxDistance);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_maxDistance(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.AudioSource self=(UnityEngine.AudioSource)checkSelf(l);
-			System.Single v;
-			checkType(l,2,out v);
-			self.maxDistance=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_minDistance(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.AudioSource self=(UnityEngine.AudioSource)checkSelf(l);
-			pushValue(l,self.minDistance);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_minDistance(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.AudioSource self=(UnityEngine.AudioSource)checkSelf(l);
-			System.Single v;
-			checkType(l,2,out v);
-			self.minDistance=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_mute(IntPtr l)
 	{
 		try
@@ -592,38 +297,6 @@ public class Lua_UnityEngine_AudioSource : LuaObject
 			UnityEngine.Audio.AudioMixerGroup v;
 			checkType(l,2,out v);
 			self.outputAudioMixerGroup=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_panStereo(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.AudioSource self=(UnityEngine.AudioSource)checkSelf(l);
-			pushValue(l,self.panStereo);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_panStereo(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.AudioSource self=(UnityEngine.AudioSource)checkSelf(l);
-			System.Single v;
-			checkType(l,2,out v);
-			self.panStereo=v;
 			return 0;
 		}
 		catch (Exception e)
@@ -697,102 +370,6 @@ public class Lua_UnityEngine_AudioSource : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_priority(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.AudioSource self=(UnityEngine.AudioSource)checkSelf(l);
-			pushValue(l,self.priority);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_priority(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.AudioSource self=(UnityEngine.AudioSource)checkSelf(l);
-			System.Int32 v;
-			checkType(l,2,out v);
-			self.priority=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_reverbZoneMix(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.AudioSource self=(UnityEngine.AudioSource)checkSelf(l);
-			pushValue(l,self.reverbZoneMix);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_reverbZoneMix(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.AudioSource self=(UnityEngine.AudioSource)checkSelf(l);
-			System.Single v;
-			checkType(l,2,out v);
-			self.reverbZoneMix=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_rolloffMode(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.AudioSource self=(UnityEngine.AudioSource)checkSelf(l);
-			pushEnum(l,(int)self.rolloffMode);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_rolloffMode(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.AudioSource self=(UnityEngine.AudioSource)checkSelf(l);
-			UnityEngine.AudioRolloffMode v;
-			checkEnum(l,2,out v);
-			self.rolloffMode=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_spatialBlend(IntPtr l)
 	{
 		try
@@ -825,38 +402,6 @@ public class Lua_UnityEngine_AudioSource : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_spread(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.AudioSource self=(UnityEngine.AudioSource)checkSelf(l);
-			pushValue(l,self.spread);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_spread(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.AudioSource self=(UnityEngine.AudioSource)checkSelf(l);
-			System.Single v;
-			checkType(l,2,out v);
-			self.spread=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_time(IntPtr l)
 	{
 		try
@@ -880,38 +425,6 @@ public class Lua_UnityEngine_AudioSource : LuaObject
 			System.Single v;
 			checkType(l,2,out v);
 			self.time=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_timeSamples(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.AudioSource self=(UnityEngine.AudioSource)checkSelf(l);
-			pushValue(l,self.timeSamples);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_timeSamples(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.AudioSource self=(UnityEngine.AudioSource)checkSelf(l);
-			System.Int32 v;
-			checkType(l,2,out v);
-			self.timeSamples=v;
 			return 0;
 		}
 		catch (Exception e)
@@ -956,37 +469,21 @@ public class Lua_UnityEngine_AudioSource : LuaObject
 	{
 		getTypeTable(l,"UnityEngine.AudioSource");
 		addMember(l,GetOutputData);
-		addMember(l,GetSpectrumData);
 		addMember(l,Pause);
 		addMember(l,Play);
 		addMember(l,PlayDelayed);
-		addMember(l,PlayOneShot);
-		addMember(l,PlayScheduled);
 		addMember(l,Stop);
-		addMember(l,UnPause);
-		addMember(l,"bypassEffects",get_bypassEffects,set_bypassEffects,true);
-		addMember(l,"bypassListenerEffects",get_bypassListenerEffects,set_bypassListenerEffects,true);
-		addMember(l,"bypassReverbZones",get_bypassReverbZones,set_bypassReverbZones,true);
 		addMember(l,"clip",get_clip,set_clip,true);
-		addMember(l,"dopplerLevel",get_dopplerLevel,set_dopplerLevel,true);
 		addMember(l,"ignoreListenerPause",get_ignoreListenerPause,set_ignoreListenerPause,true);
 		addMember(l,"ignoreListenerVolume",get_ignoreListenerVolume,set_ignoreListenerVolume,true);
 		addMember(l,"isPlaying",get_isPlaying,null,true);
 		addMember(l,"loop",get_loop,set_loop,true);
-		addMember(l,"maxDistance",get_maxDistance,set_maxDistance,true);
-		addMember(l,"minDistance",get_minDistance,set_minDistance,true);
 		addMember(l,"mute",get_mute,set_mute,true);
 		addMember(l,"outputAudioMixerGroup",get_outputAudioMixerGroup,set_outputAudioMixerGroup,true);
-		addMember(l,"panStereo",get_panStereo,set_panStereo,true);
 		addMember(l,"pitch",get_pitch,set_pitch,true);
 		addMember(l,"playOnAwake",get_playOnAwake,set_playOnAwake,true);
-		addMember(l,"priority",get_priority,set_priority,true);
-		addMember(l,"reverbZoneMix",get_reverbZoneMix,set_reverbZoneMix,true);
-		addMember(l,"rolloffMode",get_rolloffMode,set_rolloffMode,true);
 		addMember(l,"spatialBlend",get_spatialBlend,set_spatialBlend,true);
-		addMember(l,"spread",get_spread,set_spread,true);
 		addMember(l,"time",get_time,set_time,true);
-		addMember(l,"timeSamples",get_timeSamples,set_timeSamples,true);
 		addMember(l,"volume",get_volume,set_volume,true);
 		createTypeMetatable(l,null, typeof(UnityEngine.AudioSource),typeof(UnityEngine.Behaviour));
 	}

@@ -4,110 +4,12 @@ using LuaInterface;
 public class Lua_UnityEngine_Camera : LuaObject
 {
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int CopyFrom(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Camera self=(UnityEngine.Camera)checkSelf(l);
-			UnityEngine.Camera a1;
-			checkType(l,2,out a1);
-			self.CopyFrom(a1);
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int GetAllCameras_s(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Camera[] a1;
-			checkType(l,1,out a1);
-			var ret=UnityEngine.Camera.GetAllCameras(a1);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int Render(IntPtr l)
 	{
 		try
 		{
 			UnityEngine.Camera self=(UnityEngine.Camera)checkSelf(l);
 			self.Render();
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int RenderWithShader(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Camera self=(UnityEngine.Camera)checkSelf(l);
-			UnityEngine.Shader a1;
-			checkType(l,2,out a1);
-			System.String a2;
-			checkType(l,3,out a2);
-			self.RenderWithShader(a1,a2);
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int ResetAspect(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Camera self=(UnityEngine.Camera)checkSelf(l);
-			self.ResetAspect();
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int ResetProjectionMatrix(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Camera self=(UnityEngine.Camera)checkSelf(l);
-			self.ResetProjectionMatrix();
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int ResetReplacementShader(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Camera self=(UnityEngine.Camera)checkSelf(l);
-			self.ResetReplacementShader();
 			return 0;
 		}
 		catch (Exception e)
@@ -163,25 +65,6 @@ public class Lua_UnityEngine_Camera : LuaObject
 			var ret=self.ScreenToWorldPoint(a1);
 			pushValue(l,ret);
 			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int SetReplacementShader(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Camera self=(UnityEngine.Camera)checkSelf(l);
-			UnityEngine.Shader a1;
-			checkType(l,2,out a1);
-			System.String a2;
-			checkType(l,3,out a2);
-			self.SetReplacementShader(a1,a2);
-			return 0;
 		}
 		catch (Exception e)
 		{
@@ -294,84 +177,6 @@ public class Lua_UnityEngine_Camera : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_allCamerasCount(IntPtr l)
-	{
-		try
-		{
-			pushValue(l,UnityEngine.Camera.allCamerasCount);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_allowHDR(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Camera self=(UnityEngine.Camera)checkSelf(l);
-			pushValue(l,self.allowHDR);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_allowHDR(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Camera self=(UnityEngine.Camera)checkSelf(l);
-			System.Boolean v;
-			checkType(l,2,out v);
-			self.allowHDR=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_allowMSAA(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Camera self=(UnityEngine.Camera)checkSelf(l);
-			pushValue(l,self.allowMSAA);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_allowMSAA(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Camera self=(UnityEngine.Camera)checkSelf(l);
-			System.Boolean v;
-			checkType(l,2,out v);
-			self.allowMSAA=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_aspect(IntPtr l)
 	{
 		try
@@ -428,21 +233,6 @@ public class Lua_UnityEngine_Camera : LuaObject
 			checkType(l,2,out v);
 			self.backgroundColor=v;
 			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_cameraToWorldMatrix(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Camera self=(UnityEngine.Camera)checkSelf(l);
-			pushValue(l,self.cameraToWorldMatrix);
-			return 1;
 		}
 		catch (Exception e)
 		{
@@ -561,70 +351,6 @@ public class Lua_UnityEngine_Camera : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_depthTextureMode(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Camera self=(UnityEngine.Camera)checkSelf(l);
-			pushEnum(l,(int)self.depthTextureMode);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_depthTextureMode(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Camera self=(UnityEngine.Camera)checkSelf(l);
-			UnityEngine.DepthTextureMode v;
-			checkEnum(l,2,out v);
-			self.depthTextureMode=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_eventMask(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Camera self=(UnityEngine.Camera)checkSelf(l);
-			pushValue(l,self.eventMask);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_eventMask(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Camera self=(UnityEngine.Camera)checkSelf(l);
-			System.Int32 v;
-			checkType(l,2,out v);
-			self.eventMask=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_farClipPlane(IntPtr l)
 	{
 		try
@@ -680,38 +406,6 @@ public class Lua_UnityEngine_Camera : LuaObject
 			System.Single v;
 			checkType(l,2,out v);
 			self.fieldOfView=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_hdr(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Camera self=(UnityEngine.Camera)checkSelf(l);
-			pushValue(l,self.hdr);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_hdr(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Camera self=(UnityEngine.Camera)checkSelf(l);
-			System.Boolean v;
-			checkType(l,2,out v);
-			self.hdr=v;
 			return 0;
 		}
 		catch (Exception e)
@@ -831,21 +525,6 @@ public class Lua_UnityEngine_Camera : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_pixelHeight(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Camera self=(UnityEngine.Camera)checkSelf(l);
-			pushValue(l,self.pixelHeight);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_pixelRect(IntPtr l)
 	{
 		try
@@ -869,53 +548,6 @@ public class Lua_UnityEngine_Camera : LuaObject
 			UnityEngine.Rect v;
 			checkType(l,2,out v);
 			self.pixelRect=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_pixelWidth(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Camera self=(UnityEngine.Camera)checkSelf(l);
-			pushValue(l,self.pixelWidth);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_projectionMatrix(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Camera self=(UnityEngine.Camera)checkSelf(l);
-			pushValue(l,self.projectionMatrix);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_projectionMatrix(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Camera self=(UnityEngine.Camera)checkSelf(l);
-			UnityEngine.Matrix4x4 v;
-			checkType(l,2,out v);
-			self.projectionMatrix=v;
 			return 0;
 		}
 		catch (Exception e)
@@ -989,38 +621,6 @@ public class Lua_UnityEngine_Camera : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_targetDisplay(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Camera self=(UnityEngine.Camera)checkSelf(l);
-			pushValue(l,self.targetDisplay);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_targetDisplay(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Camera self=(UnityEngine.Camera)checkSelf(l);
-			System.Int32 v;
-			checkType(l,2,out v);
-			self.targetDisplay=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_targetTexture(IntPtr l)
 	{
 		try
@@ -1084,119 +684,36 @@ public class Lua_UnityEngine_Camera : LuaObject
 			return 0;
 		}
 	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_useOcclusionCulling(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Camera self=(UnityEngine.Camera)checkSelf(l);
-			pushValue(l,self.useOcclusionCulling);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_useOcclusionCulling(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Camera self=(UnityEngine.Camera)checkSelf(l);
-			System.Boolean v;
-			checkType(l,2,out v);
-			self.useOcclusionCulling=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_velocity(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Camera self=(UnityEngine.Camera)checkSelf(l);
-			pushValue(l,self.velocity);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_worldToCameraMatrix(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Camera self=(UnityEngine.Camera)checkSelf(l);
-			pushValue(l,self.worldToCameraMatrix);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
 	public static void reg(IntPtr l)
 	{
 		getTypeTable(l,"UnityEngine.Camera");
-		addMember(l,CopyFrom);
-		addMember(l,GetAllCameras_s);
 		addMember(l,Render);
-		addMember(l,RenderWithShader);
-		addMember(l,ResetAspect);
-		addMember(l,ResetProjectionMatrix);
-		addMember(l,ResetReplacementShader);
 		addMember(l,ScreenPointToRay);
 		addMember(l,ScreenToViewportPoint);
 		addMember(l,ScreenToWorldPoint);
-		addMember(l,SetReplacementShader);
 		addMember(l,ViewportPointToRay);
 		addMember(l,ViewportToScreenPoint);
 		addMember(l,ViewportToWorldPoint);
 		addMember(l,WorldToScreenPoint);
 		addMember(l,WorldToViewportPoint);
 		addMember(l,"allCameras",get_allCameras,null,false);
-		addMember(l,"allCamerasCount",get_allCamerasCount,null,false);
-		addMember(l,"allowHDR",get_allowHDR,set_allowHDR,true);
-		addMember(l,"allowMSAA",get_allowMSAA,set_allowMSAA,true);
 		addMember(l,"aspect",get_aspect,set_aspect,true);
 		addMember(l,"backgroundColor",get_backgroundColor,set_backgroundColor,true);
-		addMember(l,"cameraToWorldMatrix",get_cameraToWorldMatrix,null,true);
 		addMember(l,"clearFlags",get_clearFlags,set_clearFlags,true);
 		addMember(l,"cullingMask",get_cullingMask,set_cullingMask,true);
 		addMember(l,"current",get_current,null,false);
 		addMember(l,"depth",get_depth,set_depth,true);
-		addMember(l,"depthTextureMode",get_depthTextureMode,set_depthTextureMode,true);
-		addMember(l,"eventMask",get_eventMask,set_eventMask,true);
 		addMember(l,"farClipPlane",get_farClipPlane,set_farClipPlane,true);
 		addMember(l,"fieldOfView",get_fieldOfView,set_fieldOfView,true);
-		addMember(l,"hdr",get_hdr,set_hdr,true);
 		addMember(l,"main",get_main,null,false);
 		addMember(l,"nearClipPlane",get_nearClipPlane,set_nearClipPlane,true);
 		addMember(l,"orthographic",get_orthographic,set_orthographic,true);
 		addMember(l,"orthographicSize",get_orthographicSize,set_orthographicSize,true);
-		addMember(l,"pixelHeight",get_pixelHeight,null,true);
 		addMember(l,"pixelRect",get_pixelRect,set_pixelRect,true);
-		addMember(l,"pixelWidth",get_pixelWidth,null,true);
-		addMember(l,"projectionMatrix",get_projectionMatrix,set_projectionMatrix,true);
 		addMember(l,"rect",get_rect,set_rect,true);
 		addMember(l,"renderingPath",get_renderingPath,set_renderingPath,true);
-		addMember(l,"targetDisplay",get_targetDisplay,set_targetDisplay,true);
 		addMember(l,"targetTexture",get_targetTexture,set_targetTexture,true);
 		addMember(l,"transparencySortMode",get_transparencySortMode,set_transparencySortMode,true);
-		addMember(l,"useOcclusionCulling",get_useOcclusionCulling,set_useOcclusionCulling,true);
-		addMember(l,"velocity",get_velocity,null,true);
-		addMember(l,"worldToCameraMatrix",get_worldToCameraMatrix,null,true);
 		createTypeMetatable(l,null, typeof(UnityEngine.Camera),typeof(UnityEngine.Behaviour));
 	}
 }

@@ -149,57 +149,6 @@ public class Lua_UnityEngine_GameObject : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int FindGameObjectWithTag_s(IntPtr l)
-	{
-		try
-		{
-			System.String a1;
-			checkType(l,1,out a1);
-			var ret=UnityEngine.GameObject.FindGameObjectWithTag(a1);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int FindGameObjectsWithTag_s(IntPtr l)
-	{
-		try
-		{
-			System.String a1;
-			checkType(l,1,out a1);
-			var ret=UnityEngine.GameObject.FindGameObjectsWithTag(a1);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int FindWithTag_s(IntPtr l)
-	{
-		try
-		{
-			System.String a1;
-			checkType(l,1,out a1);
-			var ret=UnityEngine.GameObject.FindWithTag(a1);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int Find_s(IntPtr l)
 	{
 		try
@@ -254,29 +203,14 @@ public class Lua_UnityEngine_GameObject : LuaObject
 	{
 		try
 		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,2,typeof(System.Type),typeof(System.Boolean)))
-			{
-				UnityEngine.GameObject self=(UnityEngine.GameObject)checkSelf(l);
-				System.Type a1;
-				checkType(l,2,out a1);
-				System.Boolean a2;
-				checkType(l,3,out a2);
-				var ret=self.GetComponentInChildren(a1,a2);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,2,typeof(System.Type)))
-			{
-				UnityEngine.GameObject self=(UnityEngine.GameObject)checkSelf(l);
-				System.Type a1;
-				checkType(l,2,out a1);
-				var ret=self.GetComponentInChildren(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
+			UnityEngine.GameObject self=(UnityEngine.GameObject)checkSelf(l);
+			System.Type a1;
+			checkType(l,2,out a1);
+			System.Boolean a2;
+			checkType(l,3,out a2);
+			var ret=self.GetComponentInChildren(a1,a2);
+			pushValue(l,ret);
+			return 1;
 		}
 		catch (Exception e)
 		{
@@ -307,98 +241,12 @@ public class Lua_UnityEngine_GameObject : LuaObject
 	{
 		try
 		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,2,typeof(System.Type),typeof(System.Collections.Generic.List<UnityEngine.Component>)))
-			{
-				UnityEngine.GameObject self=(UnityEngine.GameObject)checkSelf(l);
-				System.Type a1;
-				checkType(l,2,out a1);
-				System.Collections.Generic.List<UnityEngine.Component> a2;
-				checkType(l,3,out a2);
-				self.GetComponents(a1,a2);
-				return 0;
-			}
-			else if(matchType(l,argc,2,typeof(System.Type)))
-			{
-				UnityEngine.GameObject self=(UnityEngine.GameObject)checkSelf(l);
-				System.Type a1;
-				checkType(l,2,out a1);
-				var ret=self.GetComponents(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int GetComponentsInChildren(IntPtr l)
-	{
-		try
-		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,2,typeof(System.Type),typeof(System.Boolean)))
-			{
-				UnityEngine.GameObject self=(UnityEngine.GameObject)checkSelf(l);
-				System.Type a1;
-				checkType(l,2,out a1);
-				System.Boolean a2;
-				checkType(l,3,out a2);
-				var ret=self.GetComponentsInChildren(a1,a2);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,2,typeof(System.Type)))
-			{
-				UnityEngine.GameObject self=(UnityEngine.GameObject)checkSelf(l);
-				System.Type a1;
-				checkType(l,2,out a1);
-				var ret=self.GetComponentsInChildren(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int GetComponentsInParent(IntPtr l)
-	{
-		try
-		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,2,typeof(System.Type),typeof(System.Boolean)))
-			{
-				UnityEngine.GameObject self=(UnityEngine.GameObject)checkSelf(l);
-				System.Type a1;
-				checkType(l,2,out a1);
-				System.Boolean a2;
-				checkType(l,3,out a2);
-				var ret=self.GetComponentsInParent(a1,a2);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,2,typeof(System.Type)))
-			{
-				UnityEngine.GameObject self=(UnityEngine.GameObject)checkSelf(l);
-				System.Type a1;
-				checkType(l,2,out a1);
-				var ret=self.GetComponentsInParent(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
+			UnityEngine.GameObject self=(UnityEngine.GameObject)checkSelf(l);
+			System.Type a1;
+			checkType(l,2,out a1);
+			var ret=self.GetComponents(a1);
+			pushValue(l,ret);
+			return 1;
 		}
 		catch (Exception e)
 		{
@@ -424,16 +272,6 @@ public class Lua_UnityEngine_GameObject : LuaObject
 				self.SendMessage(a1,a2,a3);
 				return 0;
 			}
-			else if(matchType(l,argc,2,typeof(System.String),typeof(System.Object)))
-			{
-				UnityEngine.GameObject self=(UnityEngine.GameObject)checkSelf(l);
-				System.String a1;
-				checkType(l,2,out a1);
-				System.Object a2;
-				checkType(l,3,out a2);
-				self.SendMessage(a1,a2);
-				return 0;
-			}
 			else if(matchType(l,argc,2,typeof(System.String),typeof(UnityEngine.SendMessageOptions)))
 			{
 				UnityEngine.GameObject self=(UnityEngine.GameObject)checkSelf(l);
@@ -442,69 +280,6 @@ public class Lua_UnityEngine_GameObject : LuaObject
 				UnityEngine.SendMessageOptions a2;
 				checkEnum(l,3,out a2);
 				self.SendMessage(a1,a2);
-				return 0;
-			}
-			else if(matchType(l,argc,2,typeof(System.String)))
-			{
-				UnityEngine.GameObject self=(UnityEngine.GameObject)checkSelf(l);
-				System.String a1;
-				checkType(l,2,out a1);
-				self.SendMessage(a1);
-				return 0;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int SendMessageUpwards(IntPtr l)
-	{
-		try
-		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,2,typeof(System.String),typeof(System.Object),typeof(UnityEngine.SendMessageOptions)))
-			{
-				UnityEngine.GameObject self=(UnityEngine.GameObject)checkSelf(l);
-				System.String a1;
-				checkType(l,2,out a1);
-				System.Object a2;
-				checkType(l,3,out a2);
-				UnityEngine.SendMessageOptions a3;
-				checkEnum(l,4,out a3);
-				self.SendMessageUpwards(a1,a2,a3);
-				return 0;
-			}
-			else if(matchType(l,argc,2,typeof(System.String),typeof(System.Object)))
-			{
-				UnityEngine.GameObject self=(UnityEngine.GameObject)checkSelf(l);
-				System.String a1;
-				checkType(l,2,out a1);
-				System.Object a2;
-				checkType(l,3,out a2);
-				self.SendMessageUpwards(a1,a2);
-				return 0;
-			}
-			else if(matchType(l,argc,2,typeof(System.String),typeof(UnityEngine.SendMessageOptions)))
-			{
-				UnityEngine.GameObject self=(UnityEngine.GameObject)checkSelf(l);
-				System.String a1;
-				checkType(l,2,out a1);
-				UnityEngine.SendMessageOptions a2;
-				checkEnum(l,3,out a2);
-				self.SendMessageUpwards(a1,a2);
-				return 0;
-			}
-			else if(matchType(l,argc,2,typeof(System.String)))
-			{
-				UnityEngine.GameObject self=(UnityEngine.GameObject)checkSelf(l);
-				System.String a1;
-				checkType(l,2,out a1);
-				self.SendMessageUpwards(a1);
 				return 0;
 			}
 			LuaDLL.luaL_error(l,"No matched override function to call");
@@ -525,23 +300,6 @@ public class Lua_UnityEngine_GameObject : LuaObject
 			System.Boolean a1;
 			checkType(l,2,out a1);
 			self.SetActive(a1);
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int SetActiveRecursively(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.GameObject self=(UnityEngine.GameObject)checkSelf(l);
-			System.Boolean a1;
-			checkType(l,2,out a1);
-			self.SetActiveRecursively(a1);
 			return 0;
 		}
 		catch (Exception e)
@@ -620,38 +378,6 @@ public class Lua_UnityEngine_GameObject : LuaObject
 			UnityEngine.GameObject self=(UnityEngine.GameObject)checkSelf(l);
 			pushValue(l,self.gameObject);
 			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_isStatic(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.GameObject self=(UnityEngine.GameObject)checkSelf(l);
-			pushValue(l,self.isStatic);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_isStatic(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.GameObject self=(UnityEngine.GameObject)checkSelf(l);
-			System.Boolean v;
-			checkType(l,2,out v);
-			self.isStatic=v;
-			return 0;
 		}
 		catch (Exception e)
 		{
@@ -744,25 +470,17 @@ public class Lua_UnityEngine_GameObject : LuaObject
 		addMember(l,AddComponent);
 		addMember(l,BroadcastMessage);
 		addMember(l,CompareTag);
-		addMember(l,FindGameObjectWithTag_s);
-		addMember(l,FindGameObjectsWithTag_s);
-		addMember(l,FindWithTag_s);
 		addMember(l,Find_s);
 		addMember(l,GetComponent);
 		addMember(l,GetComponentInChildren);
 		addMember(l,GetComponentInParent);
 		addMember(l,GetComponents);
-		addMember(l,GetComponentsInChildren);
-		addMember(l,GetComponentsInParent);
 		addMember(l,SendMessage);
-		addMember(l,SendMessageUpwards);
 		addMember(l,SetActive);
-		addMember(l,SetActiveRecursively);
 		addMember(l,"active",get_active,set_active,true);
 		addMember(l,"activeInHierarchy",get_activeInHierarchy,null,true);
 		addMember(l,"activeSelf",get_activeSelf,null,true);
 		addMember(l,"gameObject",get_gameObject,null,true);
-		addMember(l,"isStatic",get_isStatic,set_isStatic,true);
 		addMember(l,"layer",get_layer,set_layer,true);
 		addMember(l,"tag",get_tag,set_tag,true);
 		addMember(l,"transform",get_transform,null,true);

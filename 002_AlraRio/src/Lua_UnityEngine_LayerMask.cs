@@ -19,40 +19,6 @@ public class Lua_UnityEngine_LayerMask : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int GetMask_s(IntPtr l)
-	{
-		try
-		{
-			System.String[] a1;
-			checkType(l,1,out a1);
-			var ret=UnityEngine.LayerMask.GetMask(a1);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int LayerToName_s(IntPtr l)
-	{
-		try
-		{
-			System.Int32 a1;
-			checkType(l,1,out a1);
-			var ret=UnityEngine.LayerMask.LayerToName(a1);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int NameToLayer_s(IntPtr l)
 	{
 		try
@@ -87,8 +53,6 @@ public class Lua_UnityEngine_LayerMask : LuaObject
 	public static void reg(IntPtr l)
 	{
 		getTypeTable(l,"UnityEngine.LayerMask");
-		addMember(l,GetMask_s);
-		addMember(l,LayerToName_s);
 		addMember(l,NameToLayer_s);
 		addMember(l,"value",get_value,null,true);
 		createTypeMetatable(l,constructor, typeof(UnityEngine.LayerMask));

@@ -25,14 +25,6 @@ public class Lua_UnityEngine_Material : LuaObject
 				pushValue(l,ret);
 				return 1;
 			}
-			else if(matchType(l,argc,2,typeof(System.String)))
-			{
-				System.String a1;
-				checkType(l,2,out a1);
-				var ret=new UnityEngine.Material(a1);
-				pushValue(l,ret);
-				return 1;
-			}
 			LuaDLL.luaL_error(l,"No matched override function to call");
 			return 0;
 		}
@@ -60,164 +52,16 @@ public class Lua_UnityEngine_Material : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int DisableKeyword(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Material self=(UnityEngine.Material)checkSelf(l);
-			System.String a1;
-			checkType(l,2,out a1);
-			self.DisableKeyword(a1);
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int EnableKeyword(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Material self=(UnityEngine.Material)checkSelf(l);
-			System.String a1;
-			checkType(l,2,out a1);
-			self.EnableKeyword(a1);
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int GetColor(IntPtr l)
 	{
 		try
 		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,2,typeof(System.String)))
-			{
-				UnityEngine.Material self=(UnityEngine.Material)checkSelf(l);
-				System.String a1;
-				checkType(l,2,out a1);
-				var ret=self.GetColor(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,2,typeof(System.Int32)))
-			{
-				UnityEngine.Material self=(UnityEngine.Material)checkSelf(l);
-				System.Int32 a1;
-				checkType(l,2,out a1);
-				var ret=self.GetColor(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int GetFloat(IntPtr l)
-	{
-		try
-		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,2,typeof(System.String)))
-			{
-				UnityEngine.Material self=(UnityEngine.Material)checkSelf(l);
-				System.String a1;
-				checkType(l,2,out a1);
-				var ret=self.GetFloat(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,2,typeof(System.Int32)))
-			{
-				UnityEngine.Material self=(UnityEngine.Material)checkSelf(l);
-				System.Int32 a1;
-				checkType(l,2,out a1);
-				var ret=self.GetFloat(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int GetInt(IntPtr l)
-	{
-		try
-		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,2,typeof(System.String)))
-			{
-				UnityEngine.Material self=(UnityEngine.Material)checkSelf(l);
-				System.String a1;
-				checkType(l,2,out a1);
-				var ret=self.GetInt(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,2,typeof(System.Int32)))
-			{
-				UnityEngine.Material self=(UnityEngine.Material)checkSelf(l);
-				System.Int32 a1;
-				checkType(l,2,out a1);
-				var ret=self.GetInt(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int GetMatrix(IntPtr l)
-	{
-		try
-		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,2,typeof(System.String)))
-			{
-				UnityEngine.Material self=(UnityEngine.Material)checkSelf(l);
-				System.String a1;
-				checkType(l,2,out a1);
-				var ret=self.GetMatrix(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,2,typeof(System.Int32)))
-			{
-				UnityEngine.Material self=(UnityEngine.Material)checkSelf(l);
-				System.Int32 a1;
-				checkType(l,2,out a1);
-				var ret=self.GetMatrix(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
+			UnityEngine.Material self=(UnityEngine.Material)checkSelf(l);
+			System.String a1;
+			checkType(l,2,out a1);
+			var ret=self.GetColor(a1);
+			pushValue(l,ret);
+			return 1;
 		}
 		catch (Exception e)
 		{
@@ -230,27 +74,12 @@ public class Lua_UnityEngine_Material : LuaObject
 	{
 		try
 		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,2,typeof(System.String)))
-			{
-				UnityEngine.Material self=(UnityEngine.Material)checkSelf(l);
-				System.String a1;
-				checkType(l,2,out a1);
-				var ret=self.GetTexture(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,2,typeof(System.Int32)))
-			{
-				UnityEngine.Material self=(UnityEngine.Material)checkSelf(l);
-				System.Int32 a1;
-				checkType(l,2,out a1);
-				var ret=self.GetTexture(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
+			UnityEngine.Material self=(UnityEngine.Material)checkSelf(l);
+			System.String a1;
+			checkType(l,2,out a1);
+			var ret=self.GetTexture(a1);
+			pushValue(l,ret);
+			return 1;
 		}
 		catch (Exception e)
 		{
@@ -295,80 +124,14 @@ public class Lua_UnityEngine_Material : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int GetVector(IntPtr l)
-	{
-		try
-		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,2,typeof(System.String)))
-			{
-				UnityEngine.Material self=(UnityEngine.Material)checkSelf(l);
-				System.String a1;
-				checkType(l,2,out a1);
-				var ret=self.GetVector(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,2,typeof(System.Int32)))
-			{
-				UnityEngine.Material self=(UnityEngine.Material)checkSelf(l);
-				System.Int32 a1;
-				checkType(l,2,out a1);
-				var ret=self.GetVector(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int HasProperty(IntPtr l)
-	{
-		try
-		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,2,typeof(System.String)))
-			{
-				UnityEngine.Material self=(UnityEngine.Material)checkSelf(l);
-				System.String a1;
-				checkType(l,2,out a1);
-				var ret=self.HasProperty(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,2,typeof(System.Int32)))
-			{
-				UnityEngine.Material self=(UnityEngine.Material)checkSelf(l);
-				System.Int32 a1;
-				checkType(l,2,out a1);
-				var ret=self.HasProperty(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int IsKeywordEnabled(IntPtr l)
 	{
 		try
 		{
 			UnityEngine.Material self=(UnityEngine.Material)checkSelf(l);
 			System.String a1;
 			checkType(l,2,out a1);
-			var ret=self.IsKeywordEnabled(a1);
+			var ret=self.HasProperty(a1);
 			pushValue(l,ret);
 			return 1;
 		}
@@ -418,117 +181,13 @@ public class Lua_UnityEngine_Material : LuaObject
 	{
 		try
 		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,2,typeof(System.String),typeof(System.Single)))
-			{
-				UnityEngine.Material self=(UnityEngine.Material)checkSelf(l);
-				System.String a1;
-				checkType(l,2,out a1);
-				System.Single a2;
-				checkType(l,3,out a2);
-				self.SetFloat(a1,a2);
-				return 0;
-			}
-			else if(matchType(l,argc,2,typeof(System.Int32),typeof(System.Single)))
-			{
-				UnityEngine.Material self=(UnityEngine.Material)checkSelf(l);
-				System.Int32 a1;
-				checkType(l,2,out a1);
-				System.Single a2;
-				checkType(l,3,out a2);
-				self.SetFloat(a1,a2);
-				return 0;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int SetInt(IntPtr l)
-	{
-		try
-		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,2,typeof(System.String),typeof(System.Int32)))
-			{
-				UnityEngine.Material self=(UnityEngine.Material)checkSelf(l);
-				System.String a1;
-				checkType(l,2,out a1);
-				System.Int32 a2;
-				checkType(l,3,out a2);
-				self.SetInt(a1,a2);
-				return 0;
-			}
-			else if(matchType(l,argc,2,typeof(System.Int32),typeof(System.Int32)))
-			{
-				UnityEngine.Material self=(UnityEngine.Material)checkSelf(l);
-				System.Int32 a1;
-				checkType(l,2,out a1);
-				System.Int32 a2;
-				checkType(l,3,out a2);
-				self.SetInt(a1,a2);
-				return 0;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int SetMatrix(IntPtr l)
-	{
-		try
-		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,2,typeof(System.String),typeof(UnityEngine.Matrix4x4)))
-			{
-				UnityEngine.Material self=(UnityEngine.Material)checkSelf(l);
-				System.String a1;
-				checkType(l,2,out a1);
-				UnityEngine.Matrix4x4 a2;
-				checkType(l,3,out a2);
-				self.SetMatrix(a1,a2);
-				return 0;
-			}
-			else if(matchType(l,argc,2,typeof(System.Int32),typeof(UnityEngine.Matrix4x4)))
-			{
-				UnityEngine.Material self=(UnityEngine.Material)checkSelf(l);
-				System.Int32 a1;
-				checkType(l,2,out a1);
-				UnityEngine.Matrix4x4 a2;
-				checkType(l,3,out a2);
-				self.SetMatrix(a1,a2);
-				return 0;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int SetPass(IntPtr l)
-	{
-		try
-		{
 			UnityEngine.Material self=(UnityEngine.Material)checkSelf(l);
-			System.Int32 a1;
+			System.String a1;
 			checkType(l,2,out a1);
-			var ret=self.SetPass(a1);
-			pushValue(l,ret);
-			return 1;
+			System.Single a2;
+			checkType(l,3,out a2);
+			self.SetFloat(a1,a2);
+			return 0;
 		}
 		catch (Exception e)
 		{
@@ -614,28 +273,12 @@ public class Lua_UnityEngine_Material : LuaObject
 	{
 		try
 		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,2,typeof(System.String),typeof(UnityEngine.Vector4)))
-			{
-				UnityEngine.Material self=(UnityEngine.Material)checkSelf(l);
-				System.String a1;
-				checkType(l,2,out a1);
-				UnityEngine.Vector4 a2;
-				checkType(l,3,out a2);
-				self.SetVector(a1,a2);
-				return 0;
-			}
-			else if(matchType(l,argc,2,typeof(System.Int32),typeof(UnityEngine.Vector4)))
-			{
-				UnityEngine.Material self=(UnityEngine.Material)checkSelf(l);
-				System.Int32 a1;
-				checkType(l,2,out a1);
-				UnityEngine.Vector4 a2;
-				checkType(l,3,out a2);
-				self.SetVector(a1,a2);
-				return 0;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
+			UnityEngine.Material self=(UnityEngine.Material)checkSelf(l);
+			System.String a1;
+			checkType(l,2,out a1);
+			UnityEngine.Vector4 a2;
+			checkType(l,3,out a2);
+			self.SetVector(a1,a2);
 			return 0;
 		}
 		catch (Exception e)
@@ -773,21 +416,6 @@ public class Lua_UnityEngine_Material : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_passCount(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Material self=(UnityEngine.Material)checkSelf(l);
-			pushValue(l,self.passCount);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_renderQueue(IntPtr l)
 	{
 		try
@@ -851,59 +479,17 @@ public class Lua_UnityEngine_Material : LuaObject
 			return 0;
 		}
 	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_shaderKeywords(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Material self=(UnityEngine.Material)checkSelf(l);
-			pushValue(l,self.shaderKeywords);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_shaderKeywords(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Material self=(UnityEngine.Material)checkSelf(l);
-			System.String[] v;
-			checkType(l,2,out v);
-			self.shaderKeywords=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
 	public static void reg(IntPtr l)
 	{
 		getTypeTable(l,"UnityEngine.Material");
 		addMember(l,CopyPropertiesFromMaterial);
-		addMember(l,DisableKeyword);
-		addMember(l,EnableKeyword);
 		addMember(l,GetColor);
-		addMember(l,GetFloat);
-		addMember(l,GetInt);
-		addMember(l,GetMatrix);
 		addMember(l,GetTexture);
 		addMember(l,GetTextureOffset);
 		addMember(l,GetTextureScale);
-		addMember(l,GetVector);
 		addMember(l,HasProperty);
-		addMember(l,IsKeywordEnabled);
 		addMember(l,SetColor);
 		addMember(l,SetFloat);
-		addMember(l,SetInt);
-		addMember(l,SetMatrix);
-		addMember(l,SetPass);
 		addMember(l,SetTexture);
 		addMember(l,SetTextureOffset);
 		addMember(l,SetTextureScale);
@@ -912,10 +498,8 @@ public class Lua_UnityEngine_Material : LuaObject
 		addMember(l,"mainTexture",get_mainTexture,set_mainTexture,true);
 		addMember(l,"mainTextureOffset",get_mainTextureOffset,set_mainTextureOffset,true);
 		addMember(l,"mainTextureScale",get_mainTextureScale,set_mainTextureScale,true);
-		addMember(l,"passCount",get_passCount,null,true);
 		addMember(l,"renderQueue",get_renderQueue,set_renderQueue,true);
 		addMember(l,"shader",get_shader,set_shader,true);
-		addMember(l,"shaderKeywords",get_shaderKeywords,set_shaderKeywords,true);
 		createTypeMetatable(l,constructor, typeof(UnityEngine.Material),typeof(UnityEngine.Object));
 	}
 }

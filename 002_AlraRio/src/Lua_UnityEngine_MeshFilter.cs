@@ -35,43 +35,10 @@ public class Lua_UnityEngine_MeshFilter : LuaObject
 			return 0;
 		}
 	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_sharedMesh(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.MeshFilter self=(UnityEngine.MeshFilter)checkSelf(l);
-			pushValue(l,self.sharedMesh);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_sharedMesh(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.MeshFilter self=(UnityEngine.MeshFilter)checkSelf(l);
-			UnityEngine.Mesh v;
-			checkType(l,2,out v);
-			self.sharedMesh=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
 	public static void reg(IntPtr l)
 	{
 		getTypeTable(l,"UnityEngine.MeshFilter");
 		addMember(l,"mesh",get_mesh,set_mesh,true);
-		addMember(l,"sharedMesh",get_sharedMesh,set_sharedMesh,true);
 		createTypeMetatable(l,null, typeof(UnityEngine.MeshFilter),typeof(UnityEngine.Component));
 	}
 }

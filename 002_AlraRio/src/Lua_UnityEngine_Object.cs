@@ -50,37 +50,6 @@ public class Lua_UnityEngine_Object : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int DestroyObject_s(IntPtr l)
-	{
-		try
-		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,1,typeof(UnityEngine.Object),typeof(System.Single)))
-			{
-				UnityEngine.Object a1;
-				checkType(l,1,out a1);
-				System.Single a2;
-				checkType(l,2,out a2);
-				UnityEngine.Object.DestroyObject(a1,a2);
-				return 0;
-			}
-			else if(matchType(l,argc,1,typeof(UnityEngine.Object)))
-			{
-				UnityEngine.Object a1;
-				checkType(l,1,out a1);
-				UnityEngine.Object.DestroyObject(a1);
-				return 0;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int Destroy_s(IntPtr l)
 	{
 		try
@@ -163,23 +132,6 @@ public class Lua_UnityEngine_Object : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int FindObjectsOfType_s(IntPtr l)
-	{
-		try
-		{
-			System.Type a1;
-			checkType(l,1,out a1);
-			var ret=UnityEngine.Object.FindObjectsOfType(a1);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int GetHashCode(IntPtr l)
 	{
 		try
@@ -216,65 +168,11 @@ public class Lua_UnityEngine_Object : LuaObject
 	{
 		try
 		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,1,typeof(UnityEngine.Object),typeof(UnityEngine.Vector3),typeof(UnityEngine.Quaternion),typeof(UnityEngine.Transform)))
-			{
-				UnityEngine.Object a1;
-				checkType(l,1,out a1);
-				UnityEngine.Vector3 a2;
-				checkType(l,2,out a2);
-				UnityEngine.Quaternion a3;
-				checkType(l,3,out a3);
-				UnityEngine.Transform a4;
-				checkType(l,4,out a4);
-				var ret=UnityEngine.Object.Instantiate(a1,a2,a3,a4);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,1,typeof(UnityEngine.Object),typeof(UnityEngine.Vector3),typeof(UnityEngine.Quaternion)))
-			{
-				UnityEngine.Object a1;
-				checkType(l,1,out a1);
-				UnityEngine.Vector3 a2;
-				checkType(l,2,out a2);
-				UnityEngine.Quaternion a3;
-				checkType(l,3,out a3);
-				var ret=UnityEngine.Object.Instantiate(a1,a2,a3);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,1,typeof(UnityEngine.Object),typeof(UnityEngine.Transform),typeof(System.Boolean)))
-			{
-				UnityEngine.Object a1;
-				checkType(l,1,out a1);
-				UnityEngine.Transform a2;
-				checkType(l,2,out a2);
-				System.Boolean a3;
-				checkType(l,3,out a3);
-				var ret=UnityEngine.Object.Instantiate(a1,a2,a3);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,1,typeof(UnityEngine.Object),typeof(UnityEngine.Transform)))
-			{
-				UnityEngine.Object a1;
-				checkType(l,1,out a1);
-				UnityEngine.Transform a2;
-				checkType(l,2,out a2);
-				var ret=UnityEngine.Object.Instantiate(a1,a2);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,1,typeof(UnityEngine.Object)))
-			{
-				UnityEngine.Object a1;
-				checkType(l,1,out a1);
-				var ret=UnityEngine.Object.Instantiate(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
+			UnityEngine.Object a1;
+			checkType(l,1,out a1);
+			var ret=UnityEngine.Object.Instantiate(a1);
+			pushValue(l,ret);
+			return 1;
 		}
 		catch (Exception e)
 		{
@@ -385,12 +283,10 @@ public class Lua_UnityEngine_Object : LuaObject
 	{
 		getTypeTable(l,"UnityEngine.Object");
 		addMember(l,DestroyImmediate_s);
-		addMember(l,DestroyObject_s);
 		addMember(l,Destroy_s);
 		addMember(l,DontDestroyOnLoad_s);
 		addMember(l,Equals);
 		addMember(l,FindObjectOfType_s);
-		addMember(l,FindObjectsOfType_s);
 		addMember(l,GetHashCode);
 		addMember(l,GetInstanceID);
 		addMember(l,Instantiate_s);

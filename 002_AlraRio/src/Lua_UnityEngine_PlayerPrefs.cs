@@ -19,20 +19,6 @@ public class Lua_UnityEngine_PlayerPrefs : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int DeleteAll_s(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.PlayerPrefs.DeleteAll();
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int DeleteKey_s(IntPtr l)
 	{
 		try
@@ -49,64 +35,17 @@ public class Lua_UnityEngine_PlayerPrefs : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int GetFloat_s(IntPtr l)
-	{
-		try
-		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,1,typeof(System.String),typeof(System.Single)))
-			{
-				System.String a1;
-				checkType(l,1,out a1);
-				System.Single a2;
-				checkType(l,2,out a2);
-				var ret=UnityEngine.PlayerPrefs.GetFloat(a1,a2);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,1,typeof(System.String)))
-			{
-				System.String a1;
-				checkType(l,1,out a1);
-				var ret=UnityEngine.PlayerPrefs.GetFloat(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int GetInt_s(IntPtr l)
 	{
 		try
 		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,1,typeof(System.String),typeof(System.Int32)))
-			{
-				System.String a1;
-				checkType(l,1,out a1);
-				System.Int32 a2;
-				checkType(l,2,out a2);
-				var ret=UnityEngine.PlayerPrefs.GetInt(a1,a2);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,1,typeof(System.String)))
-			{
-				System.String a1;
-				checkType(l,1,out a1);
-				var ret=UnityEngine.PlayerPrefs.GetInt(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
+			System.String a1;
+			checkType(l,1,out a1);
+			System.Int32 a2;
+			checkType(l,2,out a2);
+			var ret=UnityEngine.PlayerPrefs.GetInt(a1,a2);
+			pushValue(l,ret);
+			return 1;
 		}
 		catch (Exception e)
 		{
@@ -179,24 +118,6 @@ public class Lua_UnityEngine_PlayerPrefs : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int SetFloat_s(IntPtr l)
-	{
-		try
-		{
-			System.String a1;
-			checkType(l,1,out a1);
-			System.Single a2;
-			checkType(l,2,out a2);
-			UnityEngine.PlayerPrefs.SetFloat(a1,a2);
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int SetInt_s(IntPtr l)
 	{
 		try
@@ -235,14 +156,11 @@ public class Lua_UnityEngine_PlayerPrefs : LuaObject
 	public static void reg(IntPtr l)
 	{
 		getTypeTable(l,"UnityEngine.PlayerPrefs");
-		addMember(l,DeleteAll_s);
 		addMember(l,DeleteKey_s);
-		addMember(l,GetFloat_s);
 		addMember(l,GetInt_s);
 		addMember(l,GetString_s);
 		addMember(l,HasKey_s);
 		addMember(l,Save_s);
-		addMember(l,SetFloat_s);
 		addMember(l,SetInt_s);
 		addMember(l,SetString_s);
 		createTypeMetatable(l,constructor, typeof(UnityEngine.PlayerPrefs));

@@ -46,25 +46,6 @@ public class Lua_UnityEngine_Quaternion : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int Angle_s(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Quaternion a1;
-			checkType(l,1,out a1);
-			UnityEngine.Quaternion a2;
-			checkType(l,2,out a2);
-			var ret=UnityEngine.Quaternion.Angle(a1,a2);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int Dot_s(IntPtr l)
 	{
 		try
@@ -204,48 +185,6 @@ public class Lua_UnityEngine_Quaternion : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int LerpUnclamped_s(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Quaternion a1;
-			checkType(l,1,out a1);
-			UnityEngine.Quaternion a2;
-			checkType(l,2,out a2);
-			System.Single a3;
-			checkType(l,3,out a3);
-			var ret=UnityEngine.Quaternion.LerpUnclamped(a1,a2,a3);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int Lerp_s(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Quaternion a1;
-			checkType(l,1,out a1);
-			UnityEngine.Quaternion a2;
-			checkType(l,2,out a2);
-			System.Single a3;
-			checkType(l,3,out a3);
-			var ret=UnityEngine.Quaternion.Lerp(a1,a2,a3);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int LookRotation_s(IntPtr l)
 	{
 		try
@@ -279,21 +218,6 @@ public class Lua_UnityEngine_Quaternion : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int Normalize(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Quaternion self=(UnityEngine.Quaternion)checkSelf(l);
-			self.Normalize();
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int Normalize_s(IntPtr l)
 	{
 		try
@@ -311,163 +235,12 @@ public class Lua_UnityEngine_Quaternion : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int Set(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Quaternion self=(UnityEngine.Quaternion)checkSelf(l);
-			System.Single a1;
-			checkType(l,2,out a1);
-			System.Single a2;
-			checkType(l,3,out a2);
-			System.Single a3;
-			checkType(l,4,out a3);
-			System.Single a4;
-			checkType(l,5,out a4);
-			self.Set(a1,a2,a3,a4);
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int SetFromToRotation(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Quaternion self=(UnityEngine.Quaternion)checkSelf(l);
-			UnityEngine.Vector3 a1;
-			checkType(l,2,out a1);
-			UnityEngine.Vector3 a2;
-			checkType(l,3,out a2);
-			self.SetFromToRotation(a1,a2);
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int SetLookRotation(IntPtr l)
-	{
-		try
-		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,2,typeof(UnityEngine.Vector3),typeof(UnityEngine.Vector3)))
-			{
-				UnityEngine.Quaternion self=(UnityEngine.Quaternion)checkSelf(l);
-				UnityEngine.Vector3 a1;
-				checkType(l,2,out a1);
-				UnityEngine.Vector3 a2;
-				checkType(l,3,out a2);
-				self.SetLookRotation(a1,a2);
-				return 0;
-			}
-			else if(matchType(l,argc,2,typeof(UnityEngine.Vector3)))
-			{
-				UnityEngine.Quaternion self=(UnityEngine.Quaternion)checkSelf(l);
-				UnityEngine.Vector3 a1;
-				checkType(l,2,out a1);
-				self.SetLookRotation(a1);
-				return 0;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int SlerpUnclamped_s(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Quaternion a1;
-			checkType(l,1,out a1);
-			UnityEngine.Quaternion a2;
-			checkType(l,2,out a2);
-			System.Single a3;
-			checkType(l,3,out a3);
-			var ret=UnityEngine.Quaternion.SlerpUnclamped(a1,a2,a3);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int Slerp_s(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Quaternion a1;
-			checkType(l,1,out a1);
-			UnityEngine.Quaternion a2;
-			checkType(l,2,out a2);
-			System.Single a3;
-			checkType(l,3,out a3);
-			var ret=UnityEngine.Quaternion.Slerp(a1,a2,a3);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int ToString(IntPtr l)
 	{
 		try
 		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,2,typeof(System.String)))
-			{
-				UnityEngine.Quaternion self=(UnityEngine.Quaternion)checkSelf(l);
-				System.String a1;
-				checkType(l,2,out a1);
-				var ret=self.ToString(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,2))
-			{
-				UnityEngine.Quaternion self=(UnityEngine.Quaternion)checkSelf(l);
-				var ret=self.ToString();
-				pushValue(l,ret);
-				return 1;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int op_Equality(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Quaternion a1;
-			checkType(l,1,out a1);
-			UnityEngine.Quaternion a2;
-			checkType(l,2,out a2);
-			var ret=a1==(a2);
+			UnityEngine.Quaternion self=(UnityEngine.Quaternion)checkSelf(l);
+			var ret=self.ToString();
 			pushValue(l,ret);
 			return 1;
 		}
@@ -533,21 +306,6 @@ public class Lua_UnityEngine_Quaternion : LuaObject
 		try
 		{
 			pushValue(l,UnityEngine.Quaternion.identity);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_normalized(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Quaternion self=(UnityEngine.Quaternion)checkSelf(l);
-			pushValue(l,self.normalized);
 			return 1;
 		}
 		catch (Exception e)
@@ -634,29 +392,18 @@ public class Lua_UnityEngine_Quaternion : LuaObject
 	{
 		getTypeTable(l,"UnityEngine.Quaternion");
 		addMember(l,AngleAxis_s);
-		addMember(l,Angle_s);
 		addMember(l,Dot_s);
 		addMember(l,Equals);
 		addMember(l,Euler_s);
 		addMember(l,FromToRotation_s);
 		addMember(l,GetHashCode);
 		addMember(l,Inverse_s);
-		addMember(l,LerpUnclamped_s);
-		addMember(l,Lerp_s);
 		addMember(l,LookRotation_s);
-		addMember(l,Normalize);
 		addMember(l,Normalize_s);
-		addMember(l,Set);
-		addMember(l,SetFromToRotation);
-		addMember(l,SetLookRotation);
-		addMember(l,SlerpUnclamped_s);
-		addMember(l,Slerp_s);
 		addMember(l,ToString);
-		addMember(l,op_Equality);
 		addMember(l,op_Multiply);
 		addMember(l,"eulerAngles",get_eulerAngles,null,true);
 		addMember(l,"identity",get_identity,null,false);
-		addMember(l,"normalized",get_normalized,null,true);
 		addMember(l,"kEpsilon",get_kEpsilon,null,false);
 		addMember(l,"w",get_w,null,true);
 		addMember(l,"x",get_x,null,true);

@@ -4,21 +4,6 @@ using LuaInterface;
 public class Lua_UnityEngine_Renderer : LuaObject
 {
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_bounds(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Renderer self=(UnityEngine.Renderer)checkSelf(l);
-			pushValue(l,self.bounds);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_enabled(IntPtr l)
 	{
 		try
@@ -42,85 +27,6 @@ public class Lua_UnityEngine_Renderer : LuaObject
 			System.Boolean v;
 			checkType(l,2,out v);
 			self.enabled=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_isVisible(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Renderer self=(UnityEngine.Renderer)checkSelf(l);
-			pushValue(l,self.isVisible);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_lightProbeUsage(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Renderer self=(UnityEngine.Renderer)checkSelf(l);
-			pushEnum(l,(int)self.lightProbeUsage);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_lightProbeUsage(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Renderer self=(UnityEngine.Renderer)checkSelf(l);
-			UnityEngine.Rendering.LightProbeUsage v;
-			checkEnum(l,2,out v);
-			self.lightProbeUsage=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_lightmapIndex(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Renderer self=(UnityEngine.Renderer)checkSelf(l);
-			pushValue(l,self.lightmapIndex);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_lightmapIndex(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Renderer self=(UnityEngine.Renderer)checkSelf(l);
-			System.Int32 v;
-			checkType(l,2,out v);
-			self.lightmapIndex=v;
 			return 0;
 		}
 		catch (Exception e)
@@ -354,102 +260,6 @@ public class Lua_UnityEngine_Renderer : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_sortingLayerID(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Renderer self=(UnityEngine.Renderer)checkSelf(l);
-			pushValue(l,self.sortingLayerID);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_sortingLayerID(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Renderer self=(UnityEngine.Renderer)checkSelf(l);
-			System.Int32 v;
-			checkType(l,2,out v);
-			self.sortingLayerID=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_sortingLayerName(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Renderer self=(UnityEngine.Renderer)checkSelf(l);
-			pushValue(l,self.sortingLayerName);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_sortingLayerName(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Renderer self=(UnityEngine.Renderer)checkSelf(l);
-			System.String v;
-			checkType(l,2,out v);
-			self.sortingLayerName=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_sortingOrder(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Renderer self=(UnityEngine.Renderer)checkSelf(l);
-			pushValue(l,self.sortingOrder);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_sortingOrder(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Renderer self=(UnityEngine.Renderer)checkSelf(l);
-			System.Int32 v;
-			checkType(l,2,out v);
-			self.sortingOrder=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_useLightProbes(IntPtr l)
 	{
 		try
@@ -484,11 +294,7 @@ public class Lua_UnityEngine_Renderer : LuaObject
 	public static void reg(IntPtr l)
 	{
 		getTypeTable(l,"UnityEngine.Renderer");
-		addMember(l,"bounds",get_bounds,null,true);
 		addMember(l,"enabled",get_enabled,set_enabled,true);
-		addMember(l,"isVisible",get_isVisible,null,true);
-		addMember(l,"lightProbeUsage",get_lightProbeUsage,set_lightProbeUsage,true);
-		addMember(l,"lightmapIndex",get_lightmapIndex,set_lightmapIndex,true);
 		addMember(l,"material",get_material,set_material,true);
 		addMember(l,"materials",get_materials,set_materials,true);
 		addMember(l,"receiveShadows",get_receiveShadows,set_receiveShadows,true);
@@ -496,9 +302,6 @@ public class Lua_UnityEngine_Renderer : LuaObject
 		addMember(l,"shadowCastingMode",get_shadowCastingMode,set_shadowCastingMode,true);
 		addMember(l,"sharedMaterial",get_sharedMaterial,set_sharedMaterial,true);
 		addMember(l,"sharedMaterials",get_sharedMaterials,set_sharedMaterials,true);
-		addMember(l,"sortingLayerID",get_sortingLayerID,set_sortingLayerID,true);
-		addMember(l,"sortingLayerName",get_sortingLayerName,set_sortingLayerName,true);
-		addMember(l,"sortingOrder",get_sortingOrder,set_sortingOrder,true);
 		addMember(l,"useLightProbes",get_useLightProbes,set_useLightProbes,true);
 		createTypeMetatable(l,null, typeof(UnityEngine.Renderer),typeof(UnityEngine.Component));
 	}

@@ -4,108 +4,6 @@ using LuaInterface;
 public class Lua_UnityEngine_Resources : LuaObject
 {
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int FindObjectsOfTypeAll_s(IntPtr l)
-	{
-		try
-		{
-			System.Type a1;
-			checkType(l,1,out a1);
-			var ret=UnityEngine.Resources.FindObjectsOfTypeAll(a1);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int GetBuiltinResource_s(IntPtr l)
-	{
-		try
-		{
-			System.Type a1;
-			checkType(l,1,out a1);
-			System.String a2;
-			checkType(l,2,out a2);
-			var ret=UnityEngine.Resources.GetBuiltinResource(a1,a2);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int LoadAll_s(IntPtr l)
-	{
-		try
-		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,1,typeof(System.String),typeof(System.Type)))
-			{
-				System.String a1;
-				checkType(l,1,out a1);
-				System.Type a2;
-				checkType(l,2,out a2);
-				var ret=UnityEngine.Resources.LoadAll(a1,a2);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,1,typeof(System.String)))
-			{
-				System.String a1;
-				checkType(l,1,out a1);
-				var ret=UnityEngine.Resources.LoadAll(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int LoadAsync_s(IntPtr l)
-	{
-		try
-		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,1,typeof(System.String),typeof(System.Type)))
-			{
-				System.String a1;
-				checkType(l,1,out a1);
-				System.Type a2;
-				checkType(l,2,out a2);
-				var ret=UnityEngine.Resources.LoadAsync(a1,a2);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,1,typeof(System.String)))
-			{
-				System.String a1;
-				checkType(l,1,out a1);
-				var ret=UnityEngine.Resources.LoadAsync(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int Load_s(IntPtr l)
 	{
 		try
@@ -172,10 +70,6 @@ public class Lua_UnityEngine_Resources : LuaObject
 	public static void reg(IntPtr l)
 	{
 		getTypeTable(l,"UnityEngine.Resources");
-		addMember(l,FindObjectsOfTypeAll_s);
-		addMember(l,GetBuiltinResource_s);
-		addMember(l,LoadAll_s);
-		addMember(l,LoadAsync_s);
 		addMember(l,Load_s);
 		addMember(l,UnloadAsset_s);
 		addMember(l,UnloadUnusedAssets_s);

@@ -41,30 +41,14 @@ public class Lua_UnityEngine_Rigidbody2D : LuaObject
 	{
 		try
 		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,2,typeof(UnityEngine.Vector2),typeof(UnityEngine.Vector2),typeof(UnityEngine.ForceMode2D)))
-			{
-				UnityEngine.Rigidbody2D self=(UnityEngine.Rigidbody2D)checkSelf(l);
-				UnityEngine.Vector2 a1;
-				checkType(l,2,out a1);
-				UnityEngine.Vector2 a2;
-				checkType(l,3,out a2);
-				UnityEngine.ForceMode2D a3;
-				checkEnum(l,4,out a3);
-				self.AddForceAtPosition(a1,a2,a3);
-				return 0;
-			}
-			else if(matchType(l,argc,2,typeof(UnityEngine.Vector2),typeof(UnityEngine.Vector2)))
-			{
-				UnityEngine.Rigidbody2D self=(UnityEngine.Rigidbody2D)checkSelf(l);
-				UnityEngine.Vector2 a1;
-				checkType(l,2,out a1);
-				UnityEngine.Vector2 a2;
-				checkType(l,3,out a2);
-				self.AddForceAtPosition(a1,a2);
-				return 0;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
+			UnityEngine.Rigidbody2D self=(UnityEngine.Rigidbody2D)checkSelf(l);
+			UnityEngine.Vector2 a1;
+			checkType(l,2,out a1);
+			UnityEngine.Vector2 a2;
+			checkType(l,3,out a2);
+			UnityEngine.ForceMode2D a3;
+			checkEnum(l,4,out a3);
+			self.AddForceAtPosition(a1,a2,a3);
 			return 0;
 		}
 		catch (Exception e)
@@ -78,26 +62,12 @@ public class Lua_UnityEngine_Rigidbody2D : LuaObject
 	{
 		try
 		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,2,typeof(UnityEngine.Vector2),typeof(UnityEngine.ForceMode2D)))
-			{
-				UnityEngine.Rigidbody2D self=(UnityEngine.Rigidbody2D)checkSelf(l);
-				UnityEngine.Vector2 a1;
-				checkType(l,2,out a1);
-				UnityEngine.ForceMode2D a2;
-				checkEnum(l,3,out a2);
-				self.AddRelativeForce(a1,a2);
-				return 0;
-			}
-			else if(matchType(l,argc,2,typeof(UnityEngine.Vector2)))
-			{
-				UnityEngine.Rigidbody2D self=(UnityEngine.Rigidbody2D)checkSelf(l);
-				UnityEngine.Vector2 a1;
-				checkType(l,2,out a1);
-				self.AddRelativeForce(a1);
-				return 0;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
+			UnityEngine.Rigidbody2D self=(UnityEngine.Rigidbody2D)checkSelf(l);
+			UnityEngine.Vector2 a1;
+			checkType(l,2,out a1);
+			UnityEngine.ForceMode2D a2;
+			checkEnum(l,3,out a2);
+			self.AddRelativeForce(a1,a2);
 			return 0;
 		}
 		catch (Exception e)
@@ -111,99 +81,13 @@ public class Lua_UnityEngine_Rigidbody2D : LuaObject
 	{
 		try
 		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,2,typeof(System.Single),typeof(UnityEngine.ForceMode2D)))
-			{
-				UnityEngine.Rigidbody2D self=(UnityEngine.Rigidbody2D)checkSelf(l);
-				System.Single a1;
-				checkType(l,2,out a1);
-				UnityEngine.ForceMode2D a2;
-				checkEnum(l,3,out a2);
-				self.AddTorque(a1,a2);
-				return 0;
-			}
-			else if(matchType(l,argc,2,typeof(System.Single)))
-			{
-				UnityEngine.Rigidbody2D self=(UnityEngine.Rigidbody2D)checkSelf(l);
-				System.Single a1;
-				checkType(l,2,out a1);
-				self.AddTorque(a1);
-				return 0;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int GetPoint(IntPtr l)
-	{
-		try
-		{
 			UnityEngine.Rigidbody2D self=(UnityEngine.Rigidbody2D)checkSelf(l);
-			UnityEngine.Vector2 a1;
+			System.Single a1;
 			checkType(l,2,out a1);
-			var ret=self.GetPoint(a1);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
+			UnityEngine.ForceMode2D a2;
+			checkEnum(l,3,out a2);
+			self.AddTorque(a1,a2);
 			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int GetRelativePoint(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Rigidbody2D self=(UnityEngine.Rigidbody2D)checkSelf(l);
-			UnityEngine.Vector2 a1;
-			checkType(l,2,out a1);
-			var ret=self.GetRelativePoint(a1);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int GetRelativeVector(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Rigidbody2D self=(UnityEngine.Rigidbody2D)checkSelf(l);
-			UnityEngine.Vector2 a1;
-			checkType(l,2,out a1);
-			var ret=self.GetRelativeVector(a1);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int GetVector(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Rigidbody2D self=(UnityEngine.Rigidbody2D)checkSelf(l);
-			UnityEngine.Vector2 a1;
-			checkType(l,2,out a1);
-			var ret=self.GetVector(a1);
-			pushValue(l,ret);
-			return 1;
 		}
 		catch (Exception e)
 		{
@@ -244,24 +128,6 @@ public class Lua_UnityEngine_Rigidbody2D : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int IsTouching(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Rigidbody2D self=(UnityEngine.Rigidbody2D)checkSelf(l);
-			UnityEngine.Collider2D a1;
-			checkType(l,2,out a1);
-			var ret=self.IsTouching(a1);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int MovePosition(IntPtr l)
 	{
 		try
@@ -288,24 +154,6 @@ public class Lua_UnityEngine_Rigidbody2D : LuaObject
 			checkType(l,2,out a1);
 			self.MoveRotation(a1);
 			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int OverlapPoint(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Rigidbody2D self=(UnityEngine.Rigidbody2D)checkSelf(l);
-			UnityEngine.Vector2 a1;
-			checkType(l,2,out a1);
-			var ret=self.OverlapPoint(a1);
-			pushValue(l,ret);
-			return 1;
 		}
 		catch (Exception e)
 		{
@@ -463,38 +311,6 @@ public class Lua_UnityEngine_Rigidbody2D : LuaObject
 			UnityEngine.Vector2 v;
 			checkType(l,2,out v);
 			self.centerOfMass=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_collisionDetectionMode(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Rigidbody2D self=(UnityEngine.Rigidbody2D)checkSelf(l);
-			pushEnum(l,(int)self.collisionDetectionMode);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_collisionDetectionMode(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Rigidbody2D self=(UnityEngine.Rigidbody2D)checkSelf(l);
-			UnityEngine.CollisionDetectionMode2D v;
-			checkEnum(l,2,out v);
-			self.collisionDetectionMode=v;
 			return 0;
 		}
 		catch (Exception e)
@@ -664,38 +480,6 @@ public class Lua_UnityEngine_Rigidbody2D : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_interpolation(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Rigidbody2D self=(UnityEngine.Rigidbody2D)checkSelf(l);
-			pushEnum(l,(int)self.interpolation);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_interpolation(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Rigidbody2D self=(UnityEngine.Rigidbody2D)checkSelf(l);
-			UnityEngine.RigidbodyInterpolation2D v;
-			checkEnum(l,2,out v);
-			self.interpolation=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_isKinematic(IntPtr l)
 	{
 		try
@@ -719,38 +503,6 @@ public class Lua_UnityEngine_Rigidbody2D : LuaObject
 			System.Boolean v;
 			checkType(l,2,out v);
 			self.isKinematic=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_mass(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Rigidbody2D self=(UnityEngine.Rigidbody2D)checkSelf(l);
-			pushValue(l,self.mass);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_mass(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Rigidbody2D self=(UnityEngine.Rigidbody2D)checkSelf(l);
-			System.Single v;
-			checkType(l,2,out v);
-			self.mass=v;
 			return 0;
 		}
 		catch (Exception e)
@@ -888,102 +640,6 @@ public class Lua_UnityEngine_Rigidbody2D : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_sleepMode(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Rigidbody2D self=(UnityEngine.Rigidbody2D)checkSelf(l);
-			pushEnum(l,(int)self.sleepMode);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_sleepMode(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Rigidbody2D self=(UnityEngine.Rigidbody2D)checkSelf(l);
-			UnityEngine.RigidbodySleepMode2D v;
-			checkEnum(l,2,out v);
-			self.sleepMode=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_useAutoMass(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Rigidbody2D self=(UnityEngine.Rigidbody2D)checkSelf(l);
-			pushValue(l,self.useAutoMass);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_useAutoMass(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Rigidbody2D self=(UnityEngine.Rigidbody2D)checkSelf(l);
-			System.Boolean v;
-			checkType(l,2,out v);
-			self.useAutoMass=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_useFullKinematicContacts(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Rigidbody2D self=(UnityEngine.Rigidbody2D)checkSelf(l);
-			pushValue(l,self.useFullKinematicContacts);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_useFullKinematicContacts(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Rigidbody2D self=(UnityEngine.Rigidbody2D)checkSelf(l);
-			System.Boolean v;
-			checkType(l,2,out v);
-			self.useFullKinematicContacts=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_velocity(IntPtr l)
 	{
 		try
@@ -1037,38 +693,26 @@ public class Lua_UnityEngine_Rigidbody2D : LuaObject
 		addMember(l,AddForceAtPosition);
 		addMember(l,AddRelativeForce);
 		addMember(l,AddTorque);
-		addMember(l,GetPoint);
-		addMember(l,GetRelativePoint);
-		addMember(l,GetRelativeVector);
-		addMember(l,GetVector);
 		addMember(l,IsAwake);
 		addMember(l,IsSleeping);
-		addMember(l,IsTouching);
 		addMember(l,MovePosition);
 		addMember(l,MoveRotation);
-		addMember(l,OverlapPoint);
 		addMember(l,Sleep);
 		addMember(l,WakeUp);
 		addMember(l,"angularDrag",get_angularDrag,set_angularDrag,true);
 		addMember(l,"angularVelocity",get_angularVelocity,set_angularVelocity,true);
 		addMember(l,"bodyType",get_bodyType,set_bodyType,true);
 		addMember(l,"centerOfMass",get_centerOfMass,set_centerOfMass,true);
-		addMember(l,"collisionDetectionMode",get_collisionDetectionMode,set_collisionDetectionMode,true);
 		addMember(l,"constraints",get_constraints,set_constraints,true);
 		addMember(l,"drag",get_drag,set_drag,true);
 		addMember(l,"freezeRotation",get_freezeRotation,set_freezeRotation,true);
 		addMember(l,"gravityScale",get_gravityScale,set_gravityScale,true);
 		addMember(l,"inertia",get_inertia,set_inertia,true);
-		addMember(l,"interpolation",get_interpolation,set_interpolation,true);
 		addMember(l,"isKinematic",get_isKinematic,set_isKinematic,true);
-		addMember(l,"mass",get_mass,set_mass,true);
 		addMember(l,"position",get_position,set_position,true);
 		addMember(l,"rotation",get_rotation,set_rotation,true);
 		addMember(l,"sharedMaterial",get_sharedMaterial,set_sharedMaterial,true);
 		addMember(l,"simulated",get_simulated,set_simulated,true);
-		addMember(l,"sleepMode",get_sleepMode,set_sleepMode,true);
-		addMember(l,"useAutoMass",get_useAutoMass,set_useAutoMass,true);
-		addMember(l,"useFullKinematicContacts",get_useFullKinematicContacts,set_useFullKinematicContacts,true);
 		addMember(l,"velocity",get_velocity,set_velocity,true);
 		addMember(l,"worldCenterOfMass",get_worldCenterOfMass,null,true);
 		createTypeMetatable(l,null, typeof(UnityEngine.Rigidbody2D),typeof(UnityEngine.Component));

@@ -23,32 +23,13 @@ public class Lua_UnityEngine_Screen : LuaObject
 	{
 		try
 		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,1,typeof(System.Int32),typeof(System.Int32),typeof(System.Boolean),typeof(System.Int32)))
-			{
-				System.Int32 a1;
-				checkType(l,1,out a1);
-				System.Int32 a2;
-				checkType(l,2,out a2);
-				System.Boolean a3;
-				checkType(l,3,out a3);
-				System.Int32 a4;
-				checkType(l,4,out a4);
-				UnityEngine.Screen.SetResolution(a1,a2,a3,a4);
-				return 0;
-			}
-			else if(matchType(l,argc,1,typeof(System.Int32),typeof(System.Int32),typeof(System.Boolean)))
-			{
-				System.Int32 a1;
-				checkType(l,1,out a1);
-				System.Int32 a2;
-				checkType(l,2,out a2);
-				System.Boolean a3;
-				checkType(l,3,out a3);
-				UnityEngine.Screen.SetResolution(a1,a2,a3);
-				return 0;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
+			System.Int32 a1;
+			checkType(l,1,out a1);
+			System.Int32 a2;
+			checkType(l,2,out a2);
+			System.Boolean a3;
+			checkType(l,3,out a3);
+			UnityEngine.Screen.SetResolution(a1,a2,a3);
 			return 0;
 		}
 		catch (Exception e)
@@ -118,80 +99,6 @@ public class Lua_UnityEngine_Screen : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_autorotateToPortrait(IntPtr l)
-	{
-		try
-		{
-			pushValue(l,UnityEngine.Screen.autorotateToPortrait);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_autorotateToPortrait(IntPtr l)
-	{
-		try
-		{
-			System.Boolean v;
-			checkType(l,2,out v);
-			UnityEngine.Screen.autorotateToPortrait=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_autorotateToPortraitUpsideDown(IntPtr l)
-	{
-		try
-		{
-			pushValue(l,UnityEngine.Screen.autorotateToPortraitUpsideDown);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_autorotateToPortraitUpsideDown(IntPtr l)
-	{
-		try
-		{
-			System.Boolean v;
-			checkType(l,2,out v);
-			UnityEngine.Screen.autorotateToPortraitUpsideDown=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_currentResolution(IntPtr l)
-	{
-		try
-		{
-			pushValue(l,UnityEngine.Screen.currentResolution);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_dpi(IntPtr l)
 	{
 		try
@@ -222,72 +129,12 @@ public class Lua_UnityEngine_Screen : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_fullScreen(IntPtr l)
-	{
-		try
-		{
-			pushValue(l,UnityEngine.Screen.fullScreen);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_fullScreen(IntPtr l)
-	{
-		try
-		{
-			System.Boolean v;
-			checkType(l,2,out v);
-			UnityEngine.Screen.fullScreen=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_height(IntPtr l)
 	{
 		try
 		{
 			pushValue(l,UnityEngine.Screen.height);
 			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_lockCursor(IntPtr l)
-	{
-		try
-		{
-			pushValue(l,UnityEngine.Screen.lockCursor);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_lockCursor(IntPtr l)
-	{
-		try
-		{
-			System.Boolean v;
-			checkType(l,2,out v);
-			UnityEngine.Screen.lockCursor=v;
-			return 0;
 		}
 		catch (Exception e)
 		{
@@ -405,13 +252,8 @@ public class Lua_UnityEngine_Screen : LuaObject
 		addMember(l,SetResolution_s);
 		addMember(l,"autorotateToLandscapeLeft",get_autorotateToLandscapeLeft,set_autorotateToLandscapeLeft,false);
 		addMember(l,"autorotateToLandscapeRight",get_autorotateToLandscapeRight,set_autorotateToLandscapeRight,false);
-		addMember(l,"autorotateToPortrait",get_autorotateToPortrait,set_autorotateToPortrait,false);
-		addMember(l,"autorotateToPortraitUpsideDown",get_autorotateToPortraitUpsideDown,set_autorotateToPortraitUpsideDown,false);
-		addMember(l,"currentResolution",get_currentResolution,null,false);
 		addMember(l,"dpi",get_dpi,set_dpi,false);
-		addMember(l,"fullScreen",get_fullScreen,set_fullScreen,false);
 		addMember(l,"height",get_height,null,false);
-		addMember(l,"lockCursor",get_lockCursor,set_lockCursor,false);
 		addMember(l,"orientation",get_orientation,set_orientation,false);
 		addMember(l,"showCursor",get_showCursor,set_showCursor,false);
 		addMember(l,"sleepTimeout",get_sleepTimeout,set_sleepTimeout,false);

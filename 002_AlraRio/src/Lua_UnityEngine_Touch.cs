@@ -19,36 +19,6 @@ public class Lua_UnityEngine_Touch : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_altitudeAngle(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Touch self=(UnityEngine.Touch)checkSelf(l);
-			pushValue(l,self.altitudeAngle);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_azimuthAngle(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Touch self=(UnityEngine.Touch)checkSelf(l);
-			pushValue(l,self.azimuthAngle);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_deltaPosition(IntPtr l)
 	{
 		try
@@ -169,51 +139,6 @@ public class Lua_UnityEngine_Touch : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_radiusVariance(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Touch self=(UnityEngine.Touch)checkSelf(l);
-			pushValue(l,self.radiusVariance);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_rawPosition(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Touch self=(UnityEngine.Touch)checkSelf(l);
-			pushValue(l,self.rawPosition);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_tapCount(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Touch self=(UnityEngine.Touch)checkSelf(l);
-			pushValue(l,self.tapCount);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_type(IntPtr l)
 	{
 		try
@@ -231,8 +156,6 @@ public class Lua_UnityEngine_Touch : LuaObject
 	public static void reg(IntPtr l)
 	{
 		getTypeTable(l,"UnityEngine.Touch");
-		addMember(l,"altitudeAngle",get_altitudeAngle,null,true);
-		addMember(l,"azimuthAngle",get_azimuthAngle,null,true);
 		addMember(l,"deltaPosition",get_deltaPosition,null,true);
 		addMember(l,"deltaTime",get_deltaTime,null,true);
 		addMember(l,"fingerId",get_fingerId,null,true);
@@ -241,9 +164,6 @@ public class Lua_UnityEngine_Touch : LuaObject
 		addMember(l,"position",get_position,null,true);
 		addMember(l,"pressure",get_pressure,null,true);
 		addMember(l,"radius",get_radius,null,true);
-		addMember(l,"radiusVariance",get_radiusVariance,null,true);
-		addMember(l,"rawPosition",get_rawPosition,null,true);
-		addMember(l,"tapCount",get_tapCount,null,true);
 		addMember(l,"type",get_type,null,true);
 		createTypeMetatable(l,constructor, typeof(UnityEngine.Touch));
 	}

@@ -4,21 +4,6 @@ using LuaInterface;
 public class Lua_UnityEngine_Transform : LuaObject
 {
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int DetachChildren(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Transform self=(UnityEngine.Transform)checkSelf(l);
-			self.DetachChildren();
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int Find(IntPtr l)
 	{
 		try
@@ -73,22 +58,6 @@ public class Lua_UnityEngine_Transform : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int GetChildCount(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Transform self=(UnityEngine.Transform)checkSelf(l);
-			var ret=self.GetChildCount();
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int GetEnumerator(IntPtr l)
 	{
 		try
@@ -105,141 +74,14 @@ public class Lua_UnityEngine_Transform : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int GetSiblingIndex(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Transform self=(UnityEngine.Transform)checkSelf(l);
-			var ret=self.GetSiblingIndex();
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int InverseTransformDirection(IntPtr l)
-	{
-		try
-		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,2,typeof(System.Single),typeof(System.Single),typeof(System.Single)))
-			{
-				UnityEngine.Transform self=(UnityEngine.Transform)checkSelf(l);
-				System.Single a1;
-				checkType(l,2,out a1);
-				System.Single a2;
-				checkType(l,3,out a2);
-				System.Single a3;
-				checkType(l,4,out a3);
-				var ret=self.InverseTransformDirection(a1,a2,a3);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,2,typeof(UnityEngine.Vector3)))
-			{
-				UnityEngine.Transform self=(UnityEngine.Transform)checkSelf(l);
-				UnityEngine.Vector3 a1;
-				checkType(l,2,out a1);
-				var ret=self.InverseTransformDirection(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int InverseTransformPoint(IntPtr l)
 	{
 		try
 		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,2,typeof(System.Single),typeof(System.Single),typeof(System.Single)))
-			{
-				UnityEngine.Transform self=(UnityEngine.Transform)checkSelf(l);
-				System.Single a1;
-				checkType(l,2,out a1);
-				System.Single a2;
-				checkType(l,3,out a2);
-				System.Single a3;
-				checkType(l,4,out a3);
-				var ret=self.InverseTransformPoint(a1,a2,a3);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,2,typeof(UnityEngine.Vector3)))
-			{
-				UnityEngine.Transform self=(UnityEngine.Transform)checkSelf(l);
-				UnityEngine.Vector3 a1;
-				checkType(l,2,out a1);
-				var ret=self.InverseTransformPoint(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int InverseTransformVector(IntPtr l)
-	{
-		try
-		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,2,typeof(System.Single),typeof(System.Single),typeof(System.Single)))
-			{
-				UnityEngine.Transform self=(UnityEngine.Transform)checkSelf(l);
-				System.Single a1;
-				checkType(l,2,out a1);
-				System.Single a2;
-				checkType(l,3,out a2);
-				System.Single a3;
-				checkType(l,4,out a3);
-				var ret=self.InverseTransformVector(a1,a2,a3);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,2,typeof(UnityEngine.Vector3)))
-			{
-				UnityEngine.Transform self=(UnityEngine.Transform)checkSelf(l);
-				UnityEngine.Vector3 a1;
-				checkType(l,2,out a1);
-				var ret=self.InverseTransformVector(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int IsChildOf(IntPtr l)
-	{
-		try
-		{
 			UnityEngine.Transform self=(UnityEngine.Transform)checkSelf(l);
-			UnityEngine.Transform a1;
+			UnityEngine.Vector3 a1;
 			checkType(l,2,out a1);
-			var ret=self.IsChildOf(a1);
+			var ret=self.InverseTransformPoint(a1);
 			pushValue(l,ret);
 			return 1;
 		}
@@ -255,17 +97,7 @@ public class Lua_UnityEngine_Transform : LuaObject
 		try
 		{
 			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,2,typeof(UnityEngine.Transform),typeof(UnityEngine.Vector3)))
-			{
-				UnityEngine.Transform self=(UnityEngine.Transform)checkSelf(l);
-				UnityEngine.Transform a1;
-				checkType(l,2,out a1);
-				UnityEngine.Vector3 a2;
-				checkType(l,3,out a2);
-				self.LookAt(a1,a2);
-				return 0;
-			}
-			else if(matchType(l,argc,2,typeof(UnityEngine.Vector3),typeof(UnityEngine.Vector3)))
+			if(matchType(l,argc,2,typeof(UnityEngine.Vector3),typeof(UnityEngine.Vector3)))
 			{
 				UnityEngine.Transform self=(UnityEngine.Transform)checkSelf(l);
 				UnityEngine.Vector3 a1;
@@ -273,14 +105,6 @@ public class Lua_UnityEngine_Transform : LuaObject
 				UnityEngine.Vector3 a2;
 				checkType(l,3,out a2);
 				self.LookAt(a1,a2);
-				return 0;
-			}
-			else if(matchType(l,argc,2,typeof(UnityEngine.Transform)))
-			{
-				UnityEngine.Transform self=(UnityEngine.Transform)checkSelf(l);
-				UnityEngine.Transform a1;
-				checkType(l,2,out a1);
-				self.LookAt(a1);
 				return 0;
 			}
 			else if(matchType(l,argc,2,typeof(UnityEngine.Vector3)))
@@ -292,36 +116,6 @@ public class Lua_UnityEngine_Transform : LuaObject
 				return 0;
 			}
 			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int SetAsFirstSibling(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Transform self=(UnityEngine.Transform)checkSelf(l);
-			self.SetAsFirstSibling();
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int SetAsLastSibling(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Transform self=(UnityEngine.Transform)checkSelf(l);
-			self.SetAsLastSibling();
 			return 0;
 		}
 		catch (Exception e)
@@ -364,71 +158,16 @@ public class Lua_UnityEngine_Transform : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int SetPositionAndRotation(IntPtr l)
+	static public int TransformDirection(IntPtr l)
 	{
 		try
 		{
 			UnityEngine.Transform self=(UnityEngine.Transform)checkSelf(l);
 			UnityEngine.Vector3 a1;
 			checkType(l,2,out a1);
-			UnityEngine.Quaternion a2;
-			checkType(l,3,out a2);
-			self.SetPositionAndRotation(a1,a2);
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int SetSiblingIndex(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Transform self=(UnityEngine.Transform)checkSelf(l);
-			System.Int32 a1;
-			checkType(l,2,out a1);
-			self.SetSiblingIndex(a1);
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int TransformDirection(IntPtr l)
-	{
-		try
-		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,2,typeof(System.Single),typeof(System.Single),typeof(System.Single)))
-			{
-				UnityEngine.Transform self=(UnityEngine.Transform)checkSelf(l);
-				System.Single a1;
-				checkType(l,2,out a1);
-				System.Single a2;
-				checkType(l,3,out a2);
-				System.Single a3;
-				checkType(l,4,out a3);
-				var ret=self.TransformDirection(a1,a2,a3);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,2,typeof(UnityEngine.Vector3)))
-			{
-				UnityEngine.Transform self=(UnityEngine.Transform)checkSelf(l);
-				UnityEngine.Vector3 a1;
-				checkType(l,2,out a1);
-				var ret=self.TransformDirection(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
+			var ret=self.TransformDirection(a1);
+			pushValue(l,ret);
+			return 1;
 		}
 		catch (Exception e)
 		{
@@ -461,43 +200,6 @@ public class Lua_UnityEngine_Transform : LuaObject
 				UnityEngine.Vector3 a1;
 				checkType(l,2,out a1);
 				var ret=self.TransformPoint(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int TransformVector(IntPtr l)
-	{
-		try
-		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,2,typeof(System.Single),typeof(System.Single),typeof(System.Single)))
-			{
-				UnityEngine.Transform self=(UnityEngine.Transform)checkSelf(l);
-				System.Single a1;
-				checkType(l,2,out a1);
-				System.Single a2;
-				checkType(l,3,out a2);
-				System.Single a3;
-				checkType(l,4,out a3);
-				var ret=self.TransformVector(a1,a2,a3);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,2,typeof(UnityEngine.Vector3)))
-			{
-				UnityEngine.Transform self=(UnityEngine.Transform)checkSelf(l);
-				UnityEngine.Vector3 a1;
-				checkType(l,2,out a1);
-				var ret=self.TransformVector(a1);
 				pushValue(l,ret);
 				return 1;
 			}
@@ -844,38 +546,6 @@ public class Lua_UnityEngine_Transform : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_right(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Transform self=(UnityEngine.Transform)checkSelf(l);
-			pushValue(l,self.right);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_right(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Transform self=(UnityEngine.Transform)checkSelf(l);
-			UnityEngine.Vector3 v;
-			checkType(l,2,out v);
-			self.right=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_root(IntPtr l)
 	{
 		try
@@ -923,38 +593,6 @@ public class Lua_UnityEngine_Transform : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_up(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Transform self=(UnityEngine.Transform)checkSelf(l);
-			pushValue(l,self.up);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int set_up(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Transform self=(UnityEngine.Transform)checkSelf(l);
-			UnityEngine.Vector3 v;
-			checkType(l,2,out v);
-			self.up=v;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_worldToLocalMatrix(IntPtr l)
 	{
 		try
@@ -972,26 +610,15 @@ public class Lua_UnityEngine_Transform : LuaObject
 	public static void reg(IntPtr l)
 	{
 		getTypeTable(l,"UnityEngine.Transform");
-		addMember(l,DetachChildren);
 		addMember(l,Find);
 		addMember(l,FindChild);
 		addMember(l,GetChild);
-		addMember(l,GetChildCount);
 		addMember(l,GetEnumerator);
-		addMember(l,GetSiblingIndex);
-		addMember(l,InverseTransformDirection);
 		addMember(l,InverseTransformPoint);
-		addMember(l,InverseTransformVector);
-		addMember(l,IsChildOf);
 		addMember(l,LookAt);
-		addMember(l,SetAsFirstSibling);
-		addMember(l,SetAsLastSibling);
 		addMember(l,SetParent);
-		addMember(l,SetPositionAndRotation);
-		addMember(l,SetSiblingIndex);
 		addMember(l,TransformDirection);
 		addMember(l,TransformPoint);
-		addMember(l,TransformVector);
 		addMember(l,"childCount",get_childCount,null,true);
 		addMember(l,"eulerAngles",get_eulerAngles,set_eulerAngles,true);
 		addMember(l,"forward",get_forward,set_forward,true);
@@ -1004,10 +631,8 @@ public class Lua_UnityEngine_Transform : LuaObject
 		addMember(l,"lossyScale",get_lossyScale,null,true);
 		addMember(l,"parent",get_parent,set_parent,true);
 		addMember(l,"position",get_position,set_position,true);
-		addMember(l,"right",get_right,set_right,true);
 		addMember(l,"root",get_root,null,true);
 		addMember(l,"rotation",get_rotation,set_rotation,true);
-		addMember(l,"up",get_up,set_up,true);
 		addMember(l,"worldToLocalMatrix",get_worldToLocalMatrix,null,true);
 		createTypeMetatable(l,null, typeof(UnityEngine.Transform),typeof(UnityEngine.Component));
 	}

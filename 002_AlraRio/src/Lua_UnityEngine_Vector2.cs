@@ -23,44 +23,6 @@ public class Lua_UnityEngine_Vector2 : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int Angle_s(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector2 a1;
-			checkType(l,1,out a1);
-			UnityEngine.Vector2 a2;
-			checkType(l,2,out a2);
-			var ret=UnityEngine.Vector2.Angle(a1,a2);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int ClampMagnitude_s(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector2 a1;
-			checkType(l,1,out a1);
-			System.Single a2;
-			checkType(l,2,out a2);
-			var ret=UnityEngine.Vector2.ClampMagnitude(a1,a2);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int Distance_s(IntPtr l)
 	{
 		try
@@ -70,25 +32,6 @@ public class Lua_UnityEngine_Vector2 : LuaObject
 			UnityEngine.Vector2 a2;
 			checkType(l,2,out a2);
 			var ret=UnityEngine.Vector2.Distance(a1,a2);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int Dot_s(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector2 a1;
-			checkType(l,1,out a1);
-			UnityEngine.Vector2 a2;
-			checkType(l,2,out a2);
-			var ret=UnityEngine.Vector2.Dot(a1,a2);
 			pushValue(l,ret);
 			return 1;
 		}
@@ -190,65 +133,6 @@ public class Lua_UnityEngine_Vector2 : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int Max_s(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector2 a1;
-			checkType(l,1,out a1);
-			UnityEngine.Vector2 a2;
-			checkType(l,2,out a2);
-			var ret=UnityEngine.Vector2.Max(a1,a2);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int Min_s(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector2 a1;
-			checkType(l,1,out a1);
-			UnityEngine.Vector2 a2;
-			checkType(l,2,out a2);
-			var ret=UnityEngine.Vector2.Min(a1,a2);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int MoveTowards_s(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector2 a1;
-			checkType(l,1,out a1);
-			UnityEngine.Vector2 a2;
-			checkType(l,2,out a2);
-			System.Single a3;
-			checkType(l,3,out a3);
-			var ret=UnityEngine.Vector2.MoveTowards(a1,a2,a3);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int Normalize(IntPtr l)
 	{
 		try
@@ -264,84 +148,14 @@ public class Lua_UnityEngine_Vector2 : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int Scale(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector2 self=(UnityEngine.Vector2)checkSelf(l);
-			UnityEngine.Vector2 a1;
-			checkType(l,2,out a1);
-			self.Scale(a1);
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int Scale_s(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector2 a1;
-			checkType(l,1,out a1);
-			UnityEngine.Vector2 a2;
-			checkType(l,2,out a2);
-			var ret=UnityEngine.Vector2.Scale(a1,a2);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int Set(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector2 self=(UnityEngine.Vector2)checkSelf(l);
-			System.Single a1;
-			checkType(l,2,out a1);
-			System.Single a2;
-			checkType(l,3,out a2);
-			self.Set(a1,a2);
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int ToString(IntPtr l)
 	{
 		try
 		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,2,typeof(System.String)))
-			{
-				UnityEngine.Vector2 self=(UnityEngine.Vector2)checkSelf(l);
-				System.String a1;
-				checkType(l,2,out a1);
-				var ret=self.ToString(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,2))
-			{
-				UnityEngine.Vector2 self=(UnityEngine.Vector2)checkSelf(l);
-				var ret=self.ToString();
-				pushValue(l,ret);
-				return 1;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
+			UnityEngine.Vector2 self=(UnityEngine.Vector2)checkSelf(l);
+			var ret=self.ToString();
+			pushValue(l,ret);
+			return 1;
 		}
 		catch (Exception e)
 		{
@@ -373,29 +187,13 @@ public class Lua_UnityEngine_Vector2 : LuaObject
 	{
 		try
 		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,1,typeof(UnityEngine.Vector2),typeof(UnityEngine.Vector2)))
-			{
-				UnityEngine.Vector2 a1;
-				checkType(l,1,out a1);
-				UnityEngine.Vector2 a2;
-				checkType(l,2,out a2);
-				var ret=a1/(a2);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,1,typeof(UnityEngine.Vector2),typeof(System.Single)))
-			{
-				UnityEngine.Vector2 a1;
-				checkType(l,1,out a1);
-				System.Single a2;
-				checkType(l,2,out a2);
-				var ret=a1/(a2);
-				pushValue(l,ret);
-				return 1;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
+			UnityEngine.Vector2 a1;
+			checkType(l,1,out a1);
+			System.Single a2;
+			checkType(l,2,out a2);
+			var ret=a1/(a2);
+			pushValue(l,ret);
+			return 1;
 		}
 		catch (Exception e)
 		{
@@ -427,39 +225,13 @@ public class Lua_UnityEngine_Vector2 : LuaObject
 	{
 		try
 		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,1,typeof(UnityEngine.Vector2),typeof(UnityEngine.Vector2)))
-			{
-				UnityEngine.Vector2 a1;
-				checkType(l,1,out a1);
-				UnityEngine.Vector2 a2;
-				checkType(l,2,out a2);
-				var ret=a1*(a2);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,1,typeof(UnityEngine.Vector2),typeof(System.Single)))
-			{
-				UnityEngine.Vector2 a1;
-				checkType(l,1,out a1);
-				System.Single a2;
-				checkType(l,2,out a2);
-				var ret=a1*(a2);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,1,typeof(System.Single),typeof(UnityEngine.Vector2)))
-			{
-				System.Single a1;
-				checkType(l,1,out a1);
-				UnityEngine.Vector2 a2;
-				checkType(l,2,out a2);
-				var ret=a1*(a2);
-				pushValue(l,ret);
-				return 1;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
+			UnityEngine.Vector2 a1;
+			checkType(l,1,out a1);
+			System.Single a2;
+			checkType(l,2,out a2);
+			var ret=a1*(a2);
+			pushValue(l,ret);
+			return 1;
 		}
 		catch (Exception e)
 		{
@@ -487,42 +259,11 @@ public class Lua_UnityEngine_Vector2 : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int op_UnaryNegation(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector2 a1;
-			checkType(l,1,out a1);
-			var ret=-(a1);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_down(IntPtr l)
 	{
 		try
 		{
 			pushValue(l,UnityEngine.Vector2.down);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_left(IntPtr l)
-	{
-		try
-		{
-			pushValue(l,UnityEngine.Vector2.left);
 			return 1;
 		}
 		catch (Exception e)
@@ -576,40 +317,12 @@ public class Lua_UnityEngine_Vector2 : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_right(IntPtr l)
-	{
-		try
-		{
-			pushValue(l,UnityEngine.Vector2.right);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_sqrMagnitude(IntPtr l)
 	{
 		try
 		{
 			UnityEngine.Vector2 self=(UnityEngine.Vector2)checkSelf(l);
 			pushValue(l,self.sqrMagnitude);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_up(IntPtr l)
-	{
-		try
-		{
-			pushValue(l,UnityEngine.Vector2.up);
 			return 1;
 		}
 		catch (Exception e)
@@ -679,36 +392,23 @@ public class Lua_UnityEngine_Vector2 : LuaObject
 	public static void reg(IntPtr l)
 	{
 		getTypeTable(l,"UnityEngine.Vector2");
-		addMember(l,Angle_s);
-		addMember(l,ClampMagnitude_s);
 		addMember(l,Distance_s);
-		addMember(l,Dot_s);
 		addMember(l,Equals);
 		addMember(l,GetHashCode);
 		addMember(l,LerpUnclamped_s);
 		addMember(l,Lerp_s);
-		addMember(l,Max_s);
-		addMember(l,Min_s);
-		addMember(l,MoveTowards_s);
 		addMember(l,Normalize);
-		addMember(l,Scale);
-		addMember(l,Scale_s);
-		addMember(l,Set);
 		addMember(l,ToString);
 		addMember(l,op_Addition);
 		addMember(l,op_Division);
 		addMember(l,op_Equality);
 		addMember(l,op_Multiply);
 		addMember(l,op_Subtraction);
-		addMember(l,op_UnaryNegation);
 		addMember(l,"down",get_down,null,false);
-		addMember(l,"left",get_left,null,false);
 		addMember(l,"magnitude",get_magnitude,null,true);
 		addMember(l,"normalized",get_normalized,null,true);
 		addMember(l,"one",get_one,null,false);
-		addMember(l,"right",get_right,null,false);
 		addMember(l,"sqrMagnitude",get_sqrMagnitude,null,true);
-		addMember(l,"up",get_up,null,false);
 		addMember(l,"zero",get_zero,null,false);
 		addMember(l,"kEpsilon",get_kEpsilon,null,false);
 		addMember(l,"x",get_x,null,true);

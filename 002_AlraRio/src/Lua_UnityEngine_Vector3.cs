@@ -41,44 +41,6 @@ public class Lua_UnityEngine_Vector3 : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int Angle_s(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector3 a1;
-			checkType(l,1,out a1);
-			UnityEngine.Vector3 a2;
-			checkType(l,2,out a2);
-			var ret=UnityEngine.Vector3.Angle(a1,a2);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int ClampMagnitude_s(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector3 a1;
-			checkType(l,1,out a1);
-			System.Single a2;
-			checkType(l,2,out a2);
-			var ret=UnityEngine.Vector3.ClampMagnitude(a1,a2);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int Cross_s(IntPtr l)
 	{
 		try
@@ -227,23 +189,6 @@ public class Lua_UnityEngine_Vector3 : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int Magnitude_s(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector3 a1;
-			checkType(l,1,out a1);
-			var ret=UnityEngine.Vector3.Magnitude(a1);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int Max_s(IntPtr l)
 	{
 		try
@@ -282,42 +227,6 @@ public class Lua_UnityEngine_Vector3 : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int MoveTowards_s(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector3 a1;
-			checkType(l,1,out a1);
-			UnityEngine.Vector3 a2;
-			checkType(l,2,out a2);
-			System.Single a3;
-			checkType(l,3,out a3);
-			var ret=UnityEngine.Vector3.MoveTowards(a1,a2,a3);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int Normalize(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector3 self=(UnityEngine.Vector3)checkSelf(l);
-			self.Normalize();
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int Normalize_s(IntPtr l)
 	{
 		try
@@ -327,80 +236,6 @@ public class Lua_UnityEngine_Vector3 : LuaObject
 			var ret=UnityEngine.Vector3.Normalize(a1);
 			pushValue(l,ret);
 			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int ProjectOnPlane_s(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector3 a1;
-			checkType(l,1,out a1);
-			UnityEngine.Vector3 a2;
-			checkType(l,2,out a2);
-			var ret=UnityEngine.Vector3.ProjectOnPlane(a1,a2);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int Project_s(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector3 a1;
-			checkType(l,1,out a1);
-			UnityEngine.Vector3 a2;
-			checkType(l,2,out a2);
-			var ret=UnityEngine.Vector3.Project(a1,a2);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int Reflect_s(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector3 a1;
-			checkType(l,1,out a1);
-			UnityEngine.Vector3 a2;
-			checkType(l,2,out a2);
-			var ret=UnityEngine.Vector3.Reflect(a1,a2);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int Scale(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector3 self=(UnityEngine.Vector3)checkSelf(l);
-			UnityEngine.Vector3 a1;
-			checkType(l,2,out a1);
-			self.Scale(a1);
-			return 0;
 		}
 		catch (Exception e)
 		{
@@ -428,67 +263,14 @@ public class Lua_UnityEngine_Vector3 : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int Set(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector3 self=(UnityEngine.Vector3)checkSelf(l);
-			System.Single a1;
-			checkType(l,2,out a1);
-			System.Single a2;
-			checkType(l,3,out a2);
-			System.Single a3;
-			checkType(l,4,out a3);
-			self.Set(a1,a2,a3);
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int SqrMagnitude_s(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector3 a1;
-			checkType(l,1,out a1);
-			var ret=UnityEngine.Vector3.SqrMagnitude(a1);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int ToString(IntPtr l)
 	{
 		try
 		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,2,typeof(System.String)))
-			{
-				UnityEngine.Vector3 self=(UnityEngine.Vector3)checkSelf(l);
-				System.String a1;
-				checkType(l,2,out a1);
-				var ret=self.ToString(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,2))
-			{
-				UnityEngine.Vector3 self=(UnityEngine.Vector3)checkSelf(l);
-				var ret=self.ToString();
-				pushValue(l,ret);
-				return 1;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
+			UnityEngine.Vector3 self=(UnityEngine.Vector3)checkSelf(l);
+			var ret=self.ToString();
+			pushValue(l,ret);
+			return 1;
 		}
 		catch (Exception e)
 		{
@@ -608,23 +390,6 @@ public class Lua_UnityEngine_Vector3 : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int op_UnaryNegation(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector3 a1;
-			checkType(l,1,out a1);
-			var ret=-(a1);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_back(IntPtr l)
 	{
 		try
@@ -658,20 +423,6 @@ public class Lua_UnityEngine_Vector3 : LuaObject
 		try
 		{
 			pushValue(l,UnityEngine.Vector3.forward);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_left(IntPtr l)
-	{
-		try
-		{
-			pushValue(l,UnityEngine.Vector3.left);
 			return 1;
 		}
 		catch (Exception e)
@@ -843,8 +594,6 @@ public class Lua_UnityEngine_Vector3 : LuaObject
 	public static void reg(IntPtr l)
 	{
 		getTypeTable(l,"UnityEngine.Vector3");
-		addMember(l,Angle_s);
-		addMember(l,ClampMagnitude_s);
 		addMember(l,Cross_s);
 		addMember(l,Distance_s);
 		addMember(l,Dot_s);
@@ -852,30 +601,19 @@ public class Lua_UnityEngine_Vector3 : LuaObject
 		addMember(l,GetHashCode);
 		addMember(l,LerpUnclamped_s);
 		addMember(l,Lerp_s);
-		addMember(l,Magnitude_s);
 		addMember(l,Max_s);
 		addMember(l,Min_s);
-		addMember(l,MoveTowards_s);
-		addMember(l,Normalize);
 		addMember(l,Normalize_s);
-		addMember(l,ProjectOnPlane_s);
-		addMember(l,Project_s);
-		addMember(l,Reflect_s);
-		addMember(l,Scale);
 		addMember(l,Scale_s);
-		addMember(l,Set);
-		addMember(l,SqrMagnitude_s);
 		addMember(l,ToString);
 		addMember(l,op_Addition);
 		addMember(l,op_Division);
 		addMember(l,op_Equality);
 		addMember(l,op_Multiply);
 		addMember(l,op_Subtraction);
-		addMember(l,op_UnaryNegation);
 		addMember(l,"back",get_back,null,false);
 		addMember(l,"down",get_down,null,false);
 		addMember(l,"forward",get_forward,null,false);
-		addMember(l,"left",get_left,null,false);
 		addMember(l,"magnitude",get_magnitude,null,true);
 		addMember(l,"normalized",get_normalized,null,true);
 		addMember(l,"one",get_one,null,false);

@@ -8,62 +8,15 @@ public class Lua_UnityEngine_Vector4 : LuaObject
 	{
 		try
 		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,2,typeof(System.Single),typeof(System.Single),typeof(System.Single),typeof(System.Single)))
-			{
-				System.Single a1;
-				checkType(l,2,out a1);
-				System.Single a2;
-				checkType(l,3,out a2);
-				System.Single a3;
-				checkType(l,4,out a3);
-				System.Single a4;
-				checkType(l,5,out a4);
-				var ret=new UnityEngine.Vector4(a1,a2,a3,a4);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,2,typeof(System.Single),typeof(System.Single),typeof(System.Single)))
-			{
-				System.Single a1;
-				checkType(l,2,out a1);
-				System.Single a2;
-				checkType(l,3,out a2);
-				System.Single a3;
-				checkType(l,4,out a3);
-				var ret=new UnityEngine.Vector4(a1,a2,a3);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,2,typeof(System.Single),typeof(System.Single)))
-			{
-				System.Single a1;
-				checkType(l,2,out a1);
-				System.Single a2;
-				checkType(l,3,out a2);
-				var ret=new UnityEngine.Vector4(a1,a2);
-				pushValue(l,ret);
-				return 1;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int Distance_s(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector4 a1;
-			checkType(l,1,out a1);
-			UnityEngine.Vector4 a2;
-			checkType(l,2,out a2);
-			var ret=UnityEngine.Vector4.Distance(a1,a2);
+			System.Single a1;
+			checkType(l,2,out a1);
+			System.Single a2;
+			checkType(l,3,out a2);
+			System.Single a3;
+			checkType(l,4,out a3);
+			System.Single a4;
+			checkType(l,5,out a4);
+			var ret=new UnityEngine.Vector4(a1,a2,a3,a4);
 			pushValue(l,ret);
 			return 1;
 		}
@@ -142,240 +95,12 @@ public class Lua_UnityEngine_Vector4 : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int LerpUnclamped_s(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector4 a1;
-			checkType(l,1,out a1);
-			UnityEngine.Vector4 a2;
-			checkType(l,2,out a2);
-			System.Single a3;
-			checkType(l,3,out a3);
-			var ret=UnityEngine.Vector4.LerpUnclamped(a1,a2,a3);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int Lerp_s(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector4 a1;
-			checkType(l,1,out a1);
-			UnityEngine.Vector4 a2;
-			checkType(l,2,out a2);
-			System.Single a3;
-			checkType(l,3,out a3);
-			var ret=UnityEngine.Vector4.Lerp(a1,a2,a3);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int Max_s(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector4 a1;
-			checkType(l,1,out a1);
-			UnityEngine.Vector4 a2;
-			checkType(l,2,out a2);
-			var ret=UnityEngine.Vector4.Max(a1,a2);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int Min_s(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector4 a1;
-			checkType(l,1,out a1);
-			UnityEngine.Vector4 a2;
-			checkType(l,2,out a2);
-			var ret=UnityEngine.Vector4.Min(a1,a2);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int MoveTowards_s(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector4 a1;
-			checkType(l,1,out a1);
-			UnityEngine.Vector4 a2;
-			checkType(l,2,out a2);
-			System.Single a3;
-			checkType(l,3,out a3);
-			var ret=UnityEngine.Vector4.MoveTowards(a1,a2,a3);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int Normalize(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector4 self=(UnityEngine.Vector4)checkSelf(l);
-			self.Normalize();
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int Scale(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector4 self=(UnityEngine.Vector4)checkSelf(l);
-			UnityEngine.Vector4 a1;
-			checkType(l,2,out a1);
-			self.Scale(a1);
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int Scale_s(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector4 a1;
-			checkType(l,1,out a1);
-			UnityEngine.Vector4 a2;
-			checkType(l,2,out a2);
-			var ret=UnityEngine.Vector4.Scale(a1,a2);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int Set(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector4 self=(UnityEngine.Vector4)checkSelf(l);
-			System.Single a1;
-			checkType(l,2,out a1);
-			System.Single a2;
-			checkType(l,3,out a2);
-			System.Single a3;
-			checkType(l,4,out a3);
-			System.Single a4;
-			checkType(l,5,out a4);
-			self.Set(a1,a2,a3,a4);
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int ToString(IntPtr l)
 	{
 		try
 		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,2,typeof(System.String)))
-			{
-				UnityEngine.Vector4 self=(UnityEngine.Vector4)checkSelf(l);
-				System.String a1;
-				checkType(l,2,out a1);
-				var ret=self.ToString(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,2))
-			{
-				UnityEngine.Vector4 self=(UnityEngine.Vector4)checkSelf(l);
-				var ret=self.ToString();
-				pushValue(l,ret);
-				return 1;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int op_Addition(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector4 a1;
-			checkType(l,1,out a1);
-			UnityEngine.Vector4 a2;
-			checkType(l,2,out a2);
-			var ret=a1+(a2);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int op_Division(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector4 a1;
-			checkType(l,1,out a1);
-			System.Single a2;
-			checkType(l,2,out a2);
-			var ret=a1/(a2);
+			UnityEngine.Vector4 self=(UnityEngine.Vector4)checkSelf(l);
+			var ret=self.ToString();
 			pushValue(l,ret);
 			return 1;
 		}
@@ -405,41 +130,6 @@ public class Lua_UnityEngine_Vector4 : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int op_Multiply(IntPtr l)
-	{
-		try
-		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,1,typeof(UnityEngine.Vector4),typeof(System.Single)))
-			{
-				UnityEngine.Vector4 a1;
-				checkType(l,1,out a1);
-				System.Single a2;
-				checkType(l,2,out a2);
-				var ret=a1*(a2);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,1,typeof(System.Single),typeof(UnityEngine.Vector4)))
-			{
-				System.Single a1;
-				checkType(l,1,out a1);
-				UnityEngine.Vector4 a2;
-				checkType(l,2,out a2);
-				var ret=a1*(a2);
-				pushValue(l,ret);
-				return 1;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int op_Subtraction(IntPtr l)
 	{
 		try
@@ -450,53 +140,6 @@ public class Lua_UnityEngine_Vector4 : LuaObject
 			checkType(l,2,out a2);
 			var ret=a1-(a2);
 			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int op_UnaryNegation(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector4 a1;
-			checkType(l,1,out a1);
-			var ret=-(a1);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_magnitude(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector4 self=(UnityEngine.Vector4)checkSelf(l);
-			pushValue(l,self.magnitude);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_normalized(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.Vector4 self=(UnityEngine.Vector4)checkSelf(l);
-			pushValue(l,self.normalized);
 			return 1;
 		}
 		catch (Exception e)
@@ -625,28 +268,12 @@ public class Lua_UnityEngine_Vector4 : LuaObject
 	public static void reg(IntPtr l)
 	{
 		getTypeTable(l,"UnityEngine.Vector4");
-		addMember(l,Distance_s);
 		addMember(l,Dot_s);
 		addMember(l,Equals);
 		addMember(l,GetHashCode);
-		addMember(l,LerpUnclamped_s);
-		addMember(l,Lerp_s);
-		addMember(l,Max_s);
-		addMember(l,Min_s);
-		addMember(l,MoveTowards_s);
-		addMember(l,Normalize);
-		addMember(l,Scale);
-		addMember(l,Scale_s);
-		addMember(l,Set);
 		addMember(l,ToString);
-		addMember(l,op_Addition);
-		addMember(l,op_Division);
 		addMember(l,op_Equality);
-		addMember(l,op_Multiply);
 		addMember(l,op_Subtraction);
-		addMember(l,op_UnaryNegation);
-		addMember(l,"magnitude",get_magnitude,null,true);
-		addMember(l,"normalized",get_normalized,null,true);
 		addMember(l,"one",get_one,null,false);
 		addMember(l,"sqrMagnitude",get_sqrMagnitude,null,true);
 		addMember(l,"zero",get_zero,null,false);

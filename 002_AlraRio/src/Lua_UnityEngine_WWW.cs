@@ -21,26 +21,6 @@ public class Lua_UnityEngine_WWW : LuaObject
 				pushValue(l,ret);
 				return 1;
 			}
-			else if(matchType(l,argc,2,typeof(System.String),typeof(System.Byte[])))
-			{
-				System.String a1;
-				checkType(l,2,out a1);
-				System.Byte[] a2;
-				checkType(l,3,out a2);
-				var ret=new UnityEngine.WWW(a1,a2);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,2,typeof(System.String),typeof(UnityEngine.WWWForm)))
-			{
-				System.String a1;
-				checkType(l,2,out a1);
-				UnityEngine.WWWForm a2;
-				checkType(l,3,out a2);
-				var ret=new UnityEngine.WWW(a1,a2);
-				pushValue(l,ret);
-				return 1;
-			}
 			else if(matchType(l,argc,2,typeof(System.String)))
 			{
 				System.String a1;
@@ -136,65 +116,6 @@ public class Lua_UnityEngine_WWW : LuaObject
 				pushValue(l,ret);
 				return 1;
 			}
-			else if(matchType(l,argc,2,typeof(System.Boolean)))
-			{
-				UnityEngine.WWW self=(UnityEngine.WWW)checkSelf(l);
-				System.Boolean a1;
-				checkType(l,2,out a1);
-				var ret=self.GetAudioClip(a1);
-				pushValue(l,ret);
-				return 1;
-			}
-			LuaDLL.luaL_error(l,"No matched override function to call");
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int LoadImageIntoTexture(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.WWW self=(UnityEngine.WWW)checkSelf(l);
-			UnityEngine.Texture2D a1;
-			checkType(l,2,out a1);
-			self.LoadImageIntoTexture(a1);
-			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int UnEscapeURL_s(IntPtr l)
-	{
-		try
-		{
-			int argc=LuaDLL.lua_gettop(l);
-			if(matchType(l,argc,1,typeof(System.String),typeof(System.Text.Encoding)))
-			{
-				System.String a1;
-				checkType(l,1,out a1);
-				System.Text.Encoding a2;
-				checkType(l,2,out a2);
-				var ret=UnityEngine.WWW.UnEscapeURL(a1,a2);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,1,typeof(System.String)))
-			{
-				System.String a1;
-				checkType(l,1,out a1);
-				var ret=UnityEngine.WWW.UnEscapeURL(a1);
-				pushValue(l,ret);
-				return 1;
-			}
 			LuaDLL.luaL_error(l,"No matched override function to call");
 			return 0;
 		}
@@ -211,21 +132,6 @@ public class Lua_UnityEngine_WWW : LuaObject
 		{
 			UnityEngine.WWW self=(UnityEngine.WWW)checkSelf(l);
 			pushValue(l,self.assetBundle);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_audioClip(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.WWW self=(UnityEngine.WWW)checkSelf(l);
-			pushValue(l,self.audioClip);
 			return 1;
 		}
 		catch (Exception e)
@@ -286,21 +192,6 @@ public class Lua_UnityEngine_WWW : LuaObject
 		{
 			UnityEngine.WWW self=(UnityEngine.WWW)checkSelf(l);
 			pushValue(l,self.isDone);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_keepWaiting(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.WWW self=(UnityEngine.WWW)checkSelf(l);
-			pushValue(l,self.keepWaiting);
 			return 1;
 		}
 		catch (Exception e)
@@ -385,36 +276,6 @@ public class Lua_UnityEngine_WWW : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_textureNonReadable(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.WWW self=(UnityEngine.WWW)checkSelf(l);
-			pushValue(l,self.textureNonReadable);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_uploadProgress(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.WWW self=(UnityEngine.WWW)checkSelf(l);
-			pushValue(l,self.uploadProgress);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_url(IntPtr l)
 	{
 		try
@@ -435,22 +296,16 @@ public class Lua_UnityEngine_WWW : LuaObject
 		addMember(l,Dispose);
 		addMember(l,EscapeURL_s);
 		addMember(l,GetAudioClip);
-		addMember(l,LoadImageIntoTexture);
-		addMember(l,UnEscapeURL_s);
 		addMember(l,"assetBundle",get_assetBundle,null,true);
-		addMember(l,"audioClip",get_audioClip,null,true);
 		addMember(l,"bytes",get_bytes,null,true);
 		addMember(l,"bytesDownloaded",get_bytesDownloaded,null,true);
 		addMember(l,"error",get_error,null,true);
 		addMember(l,"isDone",get_isDone,null,true);
-		addMember(l,"keepWaiting",get_keepWaiting,null,true);
 		addMember(l,"progress",get_progress,null,true);
 		addMember(l,"responseHeaders",get_responseHeaders,null,true);
 		addMember(l,"size",get_size,null,true);
 		addMember(l,"text",get_text,null,true);
 		addMember(l,"texture",get_texture,null,true);
-		addMember(l,"textureNonReadable",get_textureNonReadable,null,true);
-		addMember(l,"uploadProgress",get_uploadProgress,null,true);
 		addMember(l,"url",get_url,null,true);
 		createTypeMetatable(l,constructor, typeof(UnityEngine.WWW));
 	}

@@ -19,21 +19,6 @@ public class Lua_UnityEngine_WebCamDevice : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_isFrontFacing(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.WebCamDevice self=(UnityEngine.WebCamDevice)checkSelf(l);
-			pushValue(l,self.isFrontFacing);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_name(IntPtr l)
 	{
 		try
@@ -51,7 +36,6 @@ public class Lua_UnityEngine_WebCamDevice : LuaObject
 	public static void reg(IntPtr l)
 	{
 		getTypeTable(l,"UnityEngine.WebCamDevice");
-		addMember(l,"isFrontFacing",get_isFrontFacing,null,true);
 		addMember(l,"name",get_name,null,true);
 		createTypeMetatable(l,constructor, typeof(UnityEngine.WebCamDevice));
 	}

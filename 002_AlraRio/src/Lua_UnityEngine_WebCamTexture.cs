@@ -23,28 +23,6 @@ public class Lua_UnityEngine_WebCamTexture : LuaObject
 				pushValue(l,ret);
 				return 1;
 			}
-			else if(matchType(l,argc,2,typeof(System.String),typeof(System.Int32),typeof(System.Int32)))
-			{
-				System.String a1;
-				checkType(l,2,out a1);
-				System.Int32 a2;
-				checkType(l,3,out a2);
-				System.Int32 a3;
-				checkType(l,4,out a3);
-				var ret=new UnityEngine.WebCamTexture(a1,a2,a3);
-				pushValue(l,ret);
-				return 1;
-			}
-			else if(matchType(l,argc,2,typeof(System.Int32),typeof(System.Int32)))
-			{
-				System.Int32 a1;
-				checkType(l,2,out a1);
-				System.Int32 a2;
-				checkType(l,3,out a2);
-				var ret=new UnityEngine.WebCamTexture(a1,a2);
-				pushValue(l,ret);
-				return 1;
-			}
 			else if(matchType(l,argc,2,typeof(System.String)))
 			{
 				System.String a1;
@@ -61,38 +39,6 @@ public class Lua_UnityEngine_WebCamTexture : LuaObject
 			}
 			LuaDLL.luaL_error(l,"No matched override function to call");
 			return 0;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int GetPixels(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.WebCamTexture self=(UnityEngine.WebCamTexture)checkSelf(l);
-			var ret=self.GetPixels();
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int GetPixels32(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.WebCamTexture self=(UnityEngine.WebCamTexture)checkSelf(l);
-			var ret=self.GetPixels32();
-			pushValue(l,ret);
-			return 1;
 		}
 		catch (Exception e)
 		{
@@ -183,21 +129,6 @@ public class Lua_UnityEngine_WebCamTexture : LuaObject
 		try
 		{
 			pushValue(l,UnityEngine.WebCamTexture.devices);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_didUpdateThisFrame(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.WebCamTexture self=(UnityEngine.WebCamTexture)checkSelf(l);
-			pushValue(l,self.didUpdateThisFrame);
 			return 1;
 		}
 		catch (Exception e)
@@ -317,53 +248,18 @@ public class Lua_UnityEngine_WebCamTexture : LuaObject
 			return 0;
 		}
 	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_videoRotationAngle(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.WebCamTexture self=(UnityEngine.WebCamTexture)checkSelf(l);
-			pushValue(l,self.videoRotationAngle);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int get_videoVerticallyMirrored(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.WebCamTexture self=(UnityEngine.WebCamTexture)checkSelf(l);
-			pushValue(l,self.videoVerticallyMirrored);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
 	public static void reg(IntPtr l)
 	{
 		getTypeTable(l,"UnityEngine.WebCamTexture");
-		addMember(l,GetPixels);
-		addMember(l,GetPixels32);
 		addMember(l,Pause);
 		addMember(l,Play);
 		addMember(l,Stop);
 		addMember(l,"deviceName",get_deviceName,set_deviceName,true);
 		addMember(l,"devices",get_devices,null,false);
-		addMember(l,"didUpdateThisFrame",get_didUpdateThisFrame,null,true);
 		addMember(l,"isPlaying",get_isPlaying,null,true);
 		addMember(l,"requestedFPS",get_requestedFPS,set_requestedFPS,true);
 		addMember(l,"requestedHeight",get_requestedHeight,set_requestedHeight,true);
 		addMember(l,"requestedWidth",get_requestedWidth,set_requestedWidth,true);
-		addMember(l,"videoRotationAngle",get_videoRotationAngle,null,true);
-		addMember(l,"videoVerticallyMirrored",get_videoVerticallyMirrored,null,true);
 		createTypeMetatable(l,constructor, typeof(UnityEngine.WebCamTexture),typeof(UnityEngine.Object));
 	}
 }

@@ -22,35 +22,6 @@ namespace UnityEngine
 
     public sealed class WaitForFixedUpdate : YieldInstruction { }
 
-    public abstract class CustomYieldInstruction : IEnumerator
-    {
-        public abstract bool keepWaiting { get; }
-        public object Current { get { return null; } }
-        public bool MoveNext() { return keepWaiting; }
-        public void Reset() { }
-    }
-
-    public sealed class WaitForSecondsRealtime : CustomYieldInstruction
-    {
-        float m_Until;
-        public WaitForSecondsRealtime(float time) { m_Until = Time.realtimeSinceStartup + time; }
-        public override bool keepWaiting { get { return Time.realtimeSinceStartup < m_Until; } }
-    }
-
-    public sealed class WaitUntil : CustomYieldInstruction
-    {
-        readonly Func<bool> m_Predicate;
-        public WaitUntil(Func<bool> predicate) { m_Predicate = predicate; }
-        public override bool keepWaiting { get { return !m_Predicate(); } }
-    }
-
-    public sealed class WaitWhile : CustomYieldInstruction
-    {
-        readonly Func<bool> m_Predicate;
-        public WaitWhile(Func<bool> predicate) { m_Predicate = predicate; }
-        public override bool keepWaiting { get { return m_Predicate(); } }
-    }
-
     public sealed class Coroutine : YieldInstruction
     {
         internal enum Wait { None, Frame, Seconds, EndOfFrame, Fixed, Child, Poll }
@@ -219,21 +190,9 @@ namespace UnityEngine
             }
         }
 
-        internal static void Stop(MonoBehaviour owner, IEnumerator routine)
-        {
-            foreach (Coroutine c in s_Running.ToArray())
-                if (c.m_Owner == (object)owner && c.m_Routine == routine) Finish(c, false);
-        }
-
         internal static void Stop(MonoBehaviour owner, Coroutine routine)
         {
             if (routine != null && !routine.m_Done && routine.m_Owner == (object)owner) Finish(routine, false);
-        }
-
-        internal static void Stop(MonoBehaviour owner, string methodName)
-        {
-            foreach (Coroutine c in s_Running.ToArray())
-                if (c.m_Owner == (object)owner && c.m_MethodName == methodName) Finish(c, false);
         }
 
         internal static void StopAll(MonoBehaviour owner)
@@ -247,8 +206,6 @@ namespace UnityEngine
             foreach (Coroutine c in s_Running.ToArray())
                 if (c.m_Owner.m_GameObject == (object)go) Finish(c, false);
         }
-
-        internal static int Count { get { return s_Running.Count; } }
 
         internal static void Clear()
         {

@@ -11,9 +11,6 @@ namespace UnityEngine
     {
         static readonly List<string[]> s_Pending = new List<string[]>();
 
-        public static bool isDebugBuild { get { return true; } }
-        public static bool developerConsoleVisible { get; set; }
-
         static string Text(object message) { return message == null ? "Null" : message.ToString(); }
 
         static void Write(LogType type, string message, string stackTrace)
@@ -65,36 +62,16 @@ namespace UnityEngine
         public static void Log(object message) { Write(LogType.Log, Text(message), null); }
         public static void Log(object message, Object context) { Write(LogType.Log, Text(message), null); }
         public static void LogFormat(string format, params object[] args) { Format(LogType.Log, format, args); }
-        public static void LogFormat(Object context, string format, params object[] args) { Format(LogType.Log, format, args); }
         public static void LogWarning(object message) { Write(LogType.Warning, Text(message), null); }
         public static void LogWarning(object message, Object context) { Write(LogType.Warning, Text(message), null); }
         public static void LogWarningFormat(string format, params object[] args) { Format(LogType.Warning, format, args); }
-        public static void LogWarningFormat(Object context, string format, params object[] args) { Format(LogType.Warning, format, args); }
         public static void LogError(object message) { Write(LogType.Error, Text(message), null); }
         public static void LogError(object message, Object context) { Write(LogType.Error, Text(message), null); }
         public static void LogErrorFormat(string format, params object[] args) { Format(LogType.Error, format, args); }
-        public static void LogErrorFormat(Object context, string format, params object[] args) { Format(LogType.Error, format, args); }
         public static void LogException(Exception exception) { LogException(exception, null); }
         public static void LogException(Exception exception, Object context)
         {
             Write(LogType.Exception, exception.GetType().Name + ": " + exception.Message, exception.ToString());
         }
-        public static void Assert(bool condition) { if (!condition) Write(LogType.Assert, "Assertion failed", null); }
-        public static void Assert(bool condition, object message) { if (!condition) Write(LogType.Assert, Text(message), null); }
-        public static void Assert(bool condition, string message) { if (!condition) Write(LogType.Assert, message, null); }
-        public static void Assert(bool condition, object message, Object context) { if (!condition) Write(LogType.Assert, Text(message), null); }
-        public static void AssertFormat(bool condition, string format, params object[] args) { if (!condition) Format(LogType.Assert, format, args); }
-
-        public static void Break() { }
-        public static void ClearDeveloperConsole() { }
-        public static void DebugBreak() { }
-        public static void DrawLine(Vector3 start, Vector3 end) { }
-        public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
-        public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration) { }
-        public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration, bool depthTest) { }
-        public static void DrawRay(Vector3 start, Vector3 dir) { }
-        public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
-        public static void DrawRay(Vector3 start, Vector3 dir, Color color, float duration) { }
-        public static void DrawRay(Vector3 start, Vector3 dir, Color color, float duration, bool depthTest) { }
     }
 }

@@ -529,13 +529,6 @@ namespace UnityEngine
             s_Invokes.RemoveAll(e => e.Removed);
         }
 
-        internal static bool IsInvoking(MonoBehaviour owner, string name)
-        {
-            foreach (InvokeEntry e in s_Invokes)
-                if (!e.Removed && e.Owner == (object)owner && (name == null || e.Name == name)) return true;
-            return false;
-        }
-
         static void RemoveInvokes(Component c)
         {
             foreach (InvokeEntry e in s_Invokes)
@@ -576,15 +569,6 @@ namespace UnityEngine
                     if (!c.m_Destroyed && c.m_Awoken) r.Add(c);
             }
             return r;
-        }
-
-        public static void SendApplicationFocus(bool focus)
-        {
-            foreach (Component c in ActiveComponents())
-            {
-                MethodInfo m = c.MessageMethods.OnApplicationFocus;
-                if (m != null && !c.m_Destroyed) Messages.CallWithArg(c, m, focus);
-            }
         }
 
         public static void SendApplicationPause(bool pause)

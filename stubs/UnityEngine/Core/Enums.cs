@@ -23,8 +23,6 @@ namespace UnityEngine
         DontUnloadUnusedAsset = 32, DontSave = 52, HideAndDontSave = 61
     }
 
-    public enum Space { World = 0, Self = 1 }
-
     public enum LogType { Error = 0, Assert = 1, Warning = 2, Log = 3, Exception = 4 }
 
     public enum StackTraceLogType { None = 0, ScriptOnly = 1, Full = 2 }
@@ -35,12 +33,4 @@ namespace UnityEngine
     {
         Unknown = 0, Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, Landscape = 3, LandscapeRight = 4, AutoRotation = 5
     }
-
-    public enum DeviceOrientation { Unknown = 0, Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, LandscapeRight = 4, FaceUp = 5, FaceDown = 6 }
-
-    public enum DeviceType { Unknown = 0, Handheld = 1, Console = 2, Desktop = 3 }
-
-    public enum OperatingSystemFamily { Other = 0, MacOSX = 1, Windows = 2, Linux = 3 }
-
-    public enum IMECompositionMode { Auto = 0, On = 1, Off = 2 }
 }

@@ -34,10 +34,6 @@ namespace UnityEngine
             if (!isAsset) ObjectRegistry.AddRoot(m_Transform);
         }
 
-        // engine2's names for the asset (template) form.
-        internal static GameObject CreateTemplate(string name) { return new GameObject(name, true); }
-        internal bool IsTemplate { get { return m_IsAsset; } }
-
         public Transform transform { get { return m_Transform; } }
         public GameObject gameObject { get { return this; } }
 
@@ -74,8 +70,6 @@ namespace UnityEngine
 
         public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
 
-        public bool isStatic { get; set; }
-
         public void SetActive(bool value)
         {
             if (m_ActiveSelf == value || m_Destroyed) return;
@@ -83,12 +77,6 @@ namespace UnityEngine
             m_ActiveSelf = value;
             bool now = IsLive;
             if (was != now) EngineHost.ChangeActive(this, now);
-        }
-
-        public void SetActiveRecursively(bool state)
-        {
-            foreach (Transform c in m_Transform.m_Children.ToArray()) c.gameObject.SetActiveRecursively(state);
-            SetActive(state);
         }
 
         public bool CompareTag(string tag) { return m_Tag == tag; }
@@ -156,15 +144,6 @@ namespace UnityEngine
                 if (!c.m_Destroyed && c is T) results.Add((T)(object)c);
         }
 
-        public void GetComponents(Type type, List<Component> results)
-        {
-            results.Clear();
-            foreach (Component c in m_Components)
-                if (!c.m_Destroyed && type.IsInstanceOfType(c)) results.Add(c);
-        }
-
-        public Component GetComponentInChildren(Type type) { return GetComponentInChildren(type, false); }
-
         public Component GetComponentInChildren(Type type, bool includeInactive)
         {
             List<Component> r = new List<Component>();
@@ -175,15 +154,6 @@ namespace UnityEngine
         public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
         public T GetComponentInChildren<T>(bool includeInactive) { return (T)(object)GetComponentInChildren(typeof(T), includeInactive); }
 
-        public Component[] GetComponentsInChildren(Type type) { return GetComponentsInChildren(type, false); }
-
-        public Component[] GetComponentsInChildren(Type type, bool includeInactive)
-        {
-            List<Component> r = new List<Component>();
-            CollectInChildren(m_Transform, type, includeInactive, r, false);
-            return r.ToArray();
-        }
-
         public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
 
         public T[] GetComponentsInChildren<T>(bool includeInactive)
@@ -192,8 +162,6 @@ namespace UnityEngine
             GetComponentsInChildren(includeInactive, r);
             return r.ToArray();
         }
-
-        public void GetComponentsInChildren<T>(List<T> results) { GetComponentsInChildren(false, results); }
 
         public void GetComponentsInChildren<T>(bool includeInactive, List<T> results)
         {
@@ -235,58 +203,13 @@ namespace UnityEngine
 
         public T GetComponentInParent<T>() { return (T)(object)GetComponentInParent(typeof(T)); }
 
-        public Component[] GetComponentsInParent(Type type) { return GetComponentsInParent(type, false); }
-
-        public Component[] GetComponentsInParent(Type type, bool includeInactive)
-        {
-            List<Component> r = new List<Component>();
-            for (Transform t = m_Transform; t != null; t = t.m_Parent)
-            {
-                if (!includeInactive && !t.m_GameObject.activeInHierarchy) continue;
-                foreach (Component c in t.m_GameObject.m_Components)
-                    if (!c.m_Destroyed && type.IsInstanceOfType(c)) r.Add(c);
-            }
-            return r.ToArray();
-        }
-
-        public T[] GetComponentsInParent<T>() { return GetComponentsInParent<T>(false); }
-
-        public T[] GetComponentsInParent<T>(bool includeInactive)
-        {
-            Component[] cs = GetComponentsInParent(typeof(T), includeInactive);
-            T[] r = new T[cs.Length];
-            for (int i = 0; i < r.Length; i++) r[i] = (T)(object)cs[i];
-            return r;
-        }
-
-        public void GetComponentsInParent<T>(bool includeInactive, List<T> results)
-        {
-            results.Clear();
-            results.AddRange(GetComponentsInParent<T>(includeInactive));
-        }
-
         // ---- Messages ----
 
-        public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-        public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
         public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
 
         public void SendMessage(string methodName, object value, SendMessageOptions options)
         {
             bool received = Messages.Send(this, methodName, value);
-            if (!received && options == SendMessageOptions.RequireReceiver)
-                Debug.LogError("SendMessage " + methodName + " has no receiver!");
-        }
-
-        public void SendMessageUpwards(string methodName) { SendMessageUpwards(methodName, null, SendMessageOptions.RequireReceiver); }
-        public void SendMessageUpwards(string methodName, object value) { SendMessageUpwards(methodName, value, SendMessageOptions.RequireReceiver); }
-        public void SendMessageUpwards(string methodName, SendMessageOptions options) { SendMessageUpwards(methodName, null, options); }
-
-        public void SendMessageUpwards(string methodName, object value, SendMessageOptions options)
-        {
-            bool received = false;
-            for (Transform t = m_Transform; t != null; t = t.m_Parent)
-                received |= Messages.Send(t.m_GameObject, methodName, value);
             if (!received && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
         }
@@ -313,21 +236,5 @@ namespace UnityEngine
         // ---- Find ----
 
         public static GameObject Find(string name) { return ObjectRegistry.FindGameObject(name); }
-
-        public static GameObject FindWithTag(string tag)
-        {
-            GameObject[] all = FindGameObjectsWithTag(tag);
-            return all.Length > 0 ? all[0] : null;
-        }
-
-        public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
-
-        public static GameObject[] FindGameObjectsWithTag(string tag)
-        {
-            List<GameObject> r = new List<GameObject>();
-            foreach (GameObject go in ObjectRegistry.SceneObjects())
-                if (go.activeInHierarchy && go.m_Tag == tag) r.Add(go);
-            return r.ToArray();
-        }
     }
 }

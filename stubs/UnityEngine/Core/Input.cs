@@ -21,18 +21,13 @@ namespace UnityEngine
     {
         public int fingerId { get; set; }
         public Vector2 position { get; set; }
-        public Vector2 rawPosition { get; set; }
         public Vector2 deltaPosition { get; set; }
         public float deltaTime { get; set; }
-        public int tapCount { get; set; }
         public TouchPhase phase { get; set; }
         public float pressure { get; set; }
         public float maximumPossiblePressure { get; set; }
         public TouchType type { get; set; }
         public float radius { get; set; }
-        public float radiusVariance { get; set; }
-        public float altitudeAngle { get; set; }
-        public float azimuthAngle { get; set; }
     }
 
     public sealed class Input
@@ -62,8 +57,6 @@ namespace UnityEngine
             SetKey(key, false);
         }
 
-        public static void SetMouseButton(int button, bool down) { SetKey(KeyCode.Mouse0 + button, down); }
-
         public static void SetMousePosition(Vector3 position)
         {
             lock (s_Lock) s_PendingMouse = position;
@@ -85,23 +78,6 @@ namespace UnityEngine
             return held;
         }
 
-        public static void SetTouch(int fingerId, Vector2 position, TouchPhase phase)
-        {
-            lock (s_Lock)
-            {
-                Touch t = new Touch();
-                t.fingerId = fingerId;
-                t.position = position;
-                t.rawPosition = position;
-                t.phase = phase;
-                t.pressure = phase == TouchPhase.Ended || phase == TouchPhase.Canceled ? 0f : 1f;
-                t.maximumPossiblePressure = 1f;
-                t.tapCount = 1;
-                t.type = TouchType.Direct;
-                s_PendingTouches[fingerId] = t;
-            }
-        }
-
         public static void ClearTouches()
         {
             lock (s_Lock)
@@ -109,16 +85,6 @@ namespace UnityEngine
                 s_PendingTouches.Clear();
                 s_LastTouchPos.Clear();
             }
-        }
-
-        public static void SetInputString(string text)
-        {
-            lock (s_Lock) s_PendingString = (s_PendingString ?? "") + (text ?? "");
-        }
-
-        public static void SetAxis(string axisName, float value)
-        {
-            lock (s_Lock) s_Axes[axisName] = value;
         }
 
         // ---- Frame ----
@@ -185,29 +151,10 @@ namespace UnityEngine
         public static bool GetKey(KeyCode key) { lock (s_Lock) return s_Held.Contains(key); }
         public static bool GetKeyDown(KeyCode key) { lock (s_Lock) return s_Down.Contains(key); }
         public static bool GetKeyUp(KeyCode key) { lock (s_Lock) return s_Up.Contains(key); }
-        public static bool GetKey(string name) { return GetKey(KeyFromName(name)); }
-        public static bool GetKeyDown(string name) { return GetKeyDown(KeyFromName(name)); }
-        public static bool GetKeyUp(string name) { return GetKeyUp(KeyFromName(name)); }
-
-        static KeyCode KeyFromName(string name)
-        {
-            if (string.IsNullOrEmpty(name)) return KeyCode.None;
-            string n = name.Replace(" ", "");
-            if (n.Length == 1 && char.IsDigit(n[0])) n = "Alpha" + n;
-            if (n == "enter") n = "Return";
-            try { return (KeyCode)Enum.Parse(typeof(KeyCode), n, true); }
-            catch (ArgumentException) { throw new ArgumentException("Input Key named: " + name + " is unknown"); }
-        }
 
         public static bool GetMouseButton(int button) { return GetKey(KeyCode.Mouse0 + button); }
         public static bool GetMouseButtonDown(int button) { return GetKeyDown(KeyCode.Mouse0 + button); }
         public static bool GetMouseButtonUp(int button) { return GetKeyUp(KeyCode.Mouse0 + button); }
-
-        public static bool GetButton(string buttonName) { return GetAxisRaw(buttonName) != 0f; }
-        public static bool GetButtonDown(string buttonName) { return false; }
-        public static bool GetButtonUp(string buttonName) { return false; }
-
-        public static float GetAxis(string axisName) { return GetAxisRaw(axisName); }
 
         public static float GetAxisRaw(string axisName)
         {
@@ -215,20 +162,8 @@ namespace UnityEngine
             lock (s_Lock) return s_Axes.TryGetValue(axisName, out v) ? v : 0f;
         }
 
-        public static void ResetInputAxes()
-        {
-            lock (s_Lock)
-            {
-                s_Axes.Clear();
-                s_Held.Clear();
-            }
-        }
-
         public static Vector3 mousePosition { get { lock (s_Lock) return s_Mouse; } }
         public static Vector2 mouseScrollDelta { get { return new Vector2(0f, GetAxisRaw("Mouse ScrollWheel")); } }
-        public static bool mousePresent { get { return true; } }
-        public static bool anyKey { get { lock (s_Lock) return s_Held.Count > 0; } }
-        public static bool anyKeyDown { get { lock (s_Lock) return s_Down.Count > 0; } }
         public static string inputString { get { lock (s_Lock) return s_InputString; } }
 
         public static int touchCount { get { lock (s_Lock) return s_Touches.Length; } }
@@ -243,14 +178,6 @@ namespace UnityEngine
         }
 
         public static bool multiTouchEnabled { get; set; }
-        public static bool simulateMouseWithTouches { get; set; }
-        public static bool touchSupported { get { return false; } }
         public static bool touchPressureSupported { get { return false; } }
-        public static bool backButtonLeavesApp { get; set; }
-
-        public static IMECompositionMode imeCompositionMode { get; set; }
-        public static string compositionString { get { return ""; } }
-        public static bool imeIsSelected { get { return false; } }
-        public static Vector2 compositionCursorPos { get; set; }
     }
 }

@@ -112,9 +112,6 @@ namespace UnityEngine
             return true;
         }
 
-        public static void DestroyObject(Object obj) { Destroy(obj, 0f); }
-        public static void DestroyObject(Object obj, float t) { Destroy(obj, t); }
-
         // There is only one scene, which is never unloaded.
         public static void DontDestroyOnLoad(Object target) { }
 
@@ -126,8 +123,6 @@ namespace UnityEngine
         }
 
         public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
-
-        public static Object[] FindObjectsOfType(Type type) { return ObjectRegistry.FindObjectsOfType(type, false).ToArray(); }
 
         public static T[] FindObjectsOfType<T>() where T : Object
         {
@@ -143,31 +138,7 @@ namespace UnityEngine
             return Cloner.Instantiate(original, null, false, false, Vector3.zero, Quaternion.identity);
         }
 
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-        {
-            CheckOriginal(original);
-            return Cloner.Instantiate(original, null, false, true, position, rotation);
-        }
-
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation, Transform parent)
-        {
-            CheckOriginal(original);
-            return Cloner.Instantiate(original, parent, true, true, position, rotation);
-        }
-
-        public static Object Instantiate(Object original, Transform parent) { return Instantiate(original, parent, false); }
-
-        public static Object Instantiate(Object original, Transform parent, bool instantiateInWorldSpace)
-        {
-            CheckOriginal(original);
-            return Cloner.Instantiate(original, parent, instantiateInWorldSpace, false, Vector3.zero, Quaternion.identity);
-        }
-
         public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original); }
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Instantiate((Object)original, position, rotation); }
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object { return (T)Instantiate((Object)original, position, rotation, parent); }
-        public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)Instantiate((Object)original, parent, false); }
-        public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object { return (T)Instantiate((Object)original, parent, worldPositionStays); }
 
         static void CheckOriginal(Object original)
         {
@@ -178,17 +149,6 @@ namespace UnityEngine
     public class ScriptableObject : Object
     {
         public ScriptableObject() { }
-
-        public static ScriptableObject CreateInstance(string className)
-        {
-            Type t = TypeFinder.Find(className);
-            if (t == null || !typeof(ScriptableObject).IsAssignableFrom(t))
-            {
-                Debug.LogError("Instance of " + className + " couldn't be created because there is no script with that name.");
-                return null;
-            }
-            return CreateInstance(t);
-        }
 
         public static ScriptableObject CreateInstance(Type type)
         {

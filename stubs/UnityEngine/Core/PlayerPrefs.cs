@@ -8,11 +8,6 @@ using System.Text;
 
 namespace UnityEngine
 {
-    public class PlayerPrefsException : Exception
-    {
-        public PlayerPrefsException(string error) : base(error) { }
-    }
-
     public sealed class PlayerPrefs
     {
         static readonly object s_Lock = new object();
@@ -85,12 +80,8 @@ namespace UnityEngine
         }
 
         public static void SetInt(string key, int value) { Set(key, value); }
-        public static void SetFloat(string key, float value) { Set(key, value); }
         public static void SetString(string key, string value) { Set(key, value ?? ""); }
-        public static int GetInt(string key) { return Get(key, 0); }
         public static int GetInt(string key, int defaultValue) { return Get(key, defaultValue); }
-        public static float GetFloat(string key) { return Get(key, 0f); }
-        public static float GetFloat(string key, float defaultValue) { return Get(key, defaultValue); }
         public static string GetString(string key) { return Get(key, ""); }
         public static string GetString(string key, string defaultValue) { return Get(key, defaultValue); }
 
@@ -104,11 +95,6 @@ namespace UnityEngine
         {
             if (key == null) return;
             lock (s_Lock) Values.Remove(key);
-        }
-
-        public static void DeleteAll()
-        {
-            lock (s_Lock) Values.Clear();
         }
 
         public static void Save()

@@ -19,8 +19,6 @@ namespace UnityEngine
 
         internal static void RemoveRoot(Transform t) { s_Roots.Remove(t); }
 
-        internal static List<Transform> RootList(GameObject go) { return go.m_IsAsset ? null : s_Roots; }
-
         internal static Transform[] Roots() { return s_Roots.ToArray(); }
 
         internal static void AddAsset(Object o)

@@ -15,15 +15,8 @@ namespace UnityEngine
         // Game-time clocks; inside FixedUpdate, time/deltaTime answer the fixed step's values (like Unity).
         public static float time { get { return s_InFixedStep ? s_FixedTime : s_Time; } }
         public static float deltaTime { get { return s_InFixedStep ? s_FixedDeltaTime : s_DeltaTime; } }
-        public static float unscaledTime { get { return s_UnscaledTime; } }
         public static float unscaledDeltaTime { get { return s_UnscaledDeltaTime; } }
-        public static float smoothDeltaTime { get { return s_DeltaTime; } }
-        public static float timeSinceLevelLoad { get { return s_Time; } }
-        public static float fixedTime { get { return s_FixedTime; } }
-        public static float fixedUnscaledTime { get { return s_FixedTime; } }
-        public static float fixedUnscaledDeltaTime { get { return s_FixedDeltaTime; } }
         public static int frameCount { get { return s_FrameCount; } }
-        public static bool inFixedTimeStep { get { return s_InFixedStep; } }
 
         // With EngineHost.UseRealTime the wall clock since start; otherwise the unscaled game clock, so that
         // waits written against it follow the frames.

@@ -26,11 +26,6 @@ namespace UnityEngine
             _ClassName = className;
         }
 
-        internal string ClassName
-        {
-            get { return _ClassName; }
-        }
-
         private T Answer<T>(string member)
         {
             if (typeof(AndroidJavaObject).IsAssignableFrom(typeof(T)))
@@ -63,27 +58,9 @@ namespace UnityEngine
             return Answer<T>(fieldName);
         }
 
-        public void Set<T>(string fieldName, T val)
-        {
-        }
-
         public T GetStatic<T>(string fieldName)
         {
             return Answer<T>(fieldName);
-        }
-
-        public void SetStatic<T>(string fieldName, T val)
-        {
-        }
-
-        public IntPtr GetRawObject()
-        {
-            return IntPtr.Zero;
-        }
-
-        public IntPtr GetRawClass()
-        {
-            return IntPtr.Zero;
         }
 
         public void Dispose()
@@ -111,61 +88,13 @@ namespace UnityEngine
         {
             this.javaInterface = javaInterface;
         }
-
-        public virtual AndroidJavaObject Invoke(string methodName, object[] args)
-        {
-            args = args ?? new object[0];
-            foreach (MethodInfo m in GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
-            {
-                if (m.Name == methodName && m.GetParameters().Length == args.Length)
-                {
-                    object result = m.Invoke(this, args);
-                    return result as AndroidJavaObject;
-                }
-            }
-            throw new AndroidJavaException("No such proxy method: " + GetType().Name + "." + methodName);
-        }
-
-        public virtual AndroidJavaObject Invoke(string methodName, AndroidJavaObject[] javaArgs)
-        {
-            return Invoke(methodName, (object[])javaArgs);
-        }
-
-        public virtual bool equals(AndroidJavaObject obj)
-        {
-            return false;
-        }
-
-        public virtual int hashCode()
-        {
-            return GetHashCode();
-        }
-
-        public virtual string toString()
-        {
-            return GetType().Name + " <c# proxy java object>";
-        }
     }
 
     /// <summary>JNI entry points: answer success (0) and null handles.</summary>
     public static class AndroidJNI
     {
         public static int AttachCurrentThread() { return 0; }
-        public static int DetachCurrentThread() { return 0; }
-        public static int GetVersion() { return 0x00010006; }
         public static int PushLocalFrame(int capacity) { return 0; }
         public static IntPtr PopLocalFrame(IntPtr ptr) { return IntPtr.Zero; }
-        public static IntPtr FindClass(string name) { return IntPtr.Zero; }
-        public static IntPtr ExceptionOccurred() { return IntPtr.Zero; }
-        public static void ExceptionClear() { }
-        public static void DeleteLocalRef(IntPtr obj) { }
-        public static void DeleteGlobalRef(IntPtr obj) { }
-        public static IntPtr NewStringUTF(string bytes) { return IntPtr.Zero; }
-        public static string GetStringUTFChars(IntPtr str) { return null; }
-    }
-
-    public static class AndroidJNIHelper
-    {
-        public static bool debug { get; set; }
     }
 }

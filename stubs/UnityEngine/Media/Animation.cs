@@ -68,23 +68,12 @@ namespace UnityEngine
         public bool loop { get; set; } = true;
         public float startDelay { get; set; }
         public float startLifetime { get; set; } = 5f;
-        public float startSpeed { get; set; } = 5f;
-        public float startSize { get; set; } = 1f;
-        public Color startColor { get; set; } = Color.white;
-        public float startRotation { get; set; }
-        public float gravityModifier { get; set; }
         public float playbackSpeed { get; set; } = 1f;
         public bool playOnAwake { get; set; } = true;
         public int maxParticles { get; set; } = 1000;
         public float emissionRate { get; set; } = 10f;
         public bool enableEmission { get; set; } = true;
-        public uint randomSeed { get; set; }
-
-        public bool isPlaying { get { return _Playing && !_Paused; } }
         public bool isPaused { get { return _Paused; } }
-        public bool isStopped { get { return !_Playing && !_Paused; } }
-        public bool isEmitting { get { return isPlaying && enableEmission; } }
-        public int particleCount { get { return _ParticleCount; } }
 
         public float time
         {
@@ -93,7 +82,6 @@ namespace UnityEngine
         }
 
         public MainModule main { get { return new MainModule(this); } }
-        public EmissionModule emission { get { return new EmissionModule(this); } }
 
         private void Start()
         {
@@ -167,47 +155,6 @@ namespace UnityEngine
             }
         }
 
-        public bool IsAlive() { return IsAlive(true); }
-
-        public bool IsAlive(bool withChildren)
-        {
-            foreach (ParticleSystem ps in Systems(withChildren))
-            {
-                if (ps._Playing || ps._ParticleCount > 0)
-                {
-                    return true;
-                }
-            }
-            return false;
-        }
-
-        public void Emit(int count)
-        {
-            _ParticleCount = Math.Min(maxParticles, _ParticleCount + Math.Max(0, count));
-            MediaClock.Register(this);
-        }
-
-        public void Simulate(float t)
-        {
-            Simulate(t, true, true);
-        }
-
-        public void Simulate(float t, bool withChildren, bool restart)
-        {
-            foreach (ParticleSystem ps in Systems(withChildren))
-            {
-                if (restart)
-                {
-                    ps._Time = 0f;
-                }
-                ps._Playing = true;
-                ps._Paused = true;
-                ps._Paused = false;
-                ((MediaClock.ITicker)ps).Tick(t / Math.Max(ps.playbackSpeed, 1e-6f));
-                ps._Paused = true;
-            }
-        }
-
         internal override void OnAfterClone()
         {
             _Playing = false;
@@ -253,28 +200,7 @@ namespace UnityEngine
             private readonly ParticleSystem _System;
 
             internal MainModule(ParticleSystem system) { _System = system; }
-
-            public float duration { get { return _System.duration; } set { _System.duration = value; } }
             public bool loop { get { return _System.loop; } set { _System.loop = value; } }
-            public float startDelay { get { return _System.startDelay; } set { _System.startDelay = value; } }
-            public float startLifetime { get { return _System.startLifetime; } set { _System.startLifetime = value; } }
-            public float startSpeed { get { return _System.startSpeed; } set { _System.startSpeed = value; } }
-            public float startSize { get { return _System.startSize; } set { _System.startSize = value; } }
-            public Color startColor { get { return _System.startColor; } set { _System.startColor = value; } }
-            public float simulationSpeed { get { return _System.playbackSpeed; } set { _System.playbackSpeed = value; } }
-            public bool playOnAwake { get { return _System.playOnAwake; } set { _System.playOnAwake = value; } }
-            public int maxParticles { get { return _System.maxParticles; } set { _System.maxParticles = value; } }
-        }
-
-        public struct EmissionModule
-        {
-            private readonly ParticleSystem _System;
-
-            internal EmissionModule(ParticleSystem system) { _System = system; }
-
-            public bool enabled { get { return _System.enableEmission; } set { _System.enableEmission = value; } }
-            public float rate { get { return _System.emissionRate; } set { _System.emissionRate = value; } }
-            public float rateOverTime { get { return _System.emissionRate; } set { _System.emissionRate = value; } }
         }
     }
 
@@ -283,9 +209,7 @@ namespace UnityEngine
     public class AnimationClip : Object
     {
         public float length { get; set; } = 1f;
-        public float frameRate { get; set; } = 60f;
         public WrapMode wrapMode { get; set; }
-        public bool legacy { get; set; }
     }
 
     public class RuntimeAnimatorController : Object
@@ -295,21 +219,6 @@ namespace UnityEngine
 
     public class AnimatorOverrideController : RuntimeAnimatorController
     {
-        private readonly Dictionary<string, AnimationClip> _Overrides = new Dictionary<string, AnimationClip>();
-
-        public RuntimeAnimatorController runtimeAnimatorController { get; set; }
-
-        public AnimationClip this[string name]
-        {
-            get { AnimationClip c; return _Overrides.TryGetValue(name, out c) ? c : null; }
-            set { _Overrides[name] = value; }
-        }
-
-        public AnimationClip this[AnimationClip clip]
-        {
-            get { return clip != null ? this[clip.name] : null; }
-            set { if (clip != null) { this[clip.name] = value; } }
-        }
     }
 
     public struct AnimatorStateInfo
@@ -318,11 +227,6 @@ namespace UnityEngine
         internal float Time;
         internal float Length;
         internal bool Looping;
-
-        public int fullPathHash { get { return Animator.StringToHash("Base Layer." + StateName); } }
-        public int shortNameHash { get { return Animator.StringToHash(StateName ?? ""); } }
-        public int nameHash { get { return fullPathHash; } }
-        public float normalizedTime { get { return Length > 0f ? Time / Length : 0f; } }
         public float length { get { return Length; } }
         public bool loop { get { return Looping; } }
 
@@ -343,22 +247,6 @@ namespace UnityEngine
 
         public float speed { get; set; } = 1f;
         public RuntimeAnimatorController runtimeAnimatorController { get; set; }
-        public bool applyRootMotion { get; set; }
-        public AnimatorCullingMode cullingMode { get; set; }
-        public AnimatorUpdateMode updateMode { get; set; }
-
-        public static int StringToHash(string name)
-        {
-            unchecked
-            {
-                int h = (int)2166136261;
-                foreach (char c in name ?? "")
-                {
-                    h = (h ^ c) * 16777619;
-                }
-                return h;
-            }
-        }
 
         public void Play(string stateName) { Play(stateName, -1, float.NegativeInfinity); }
         public void Play(string stateName, int layer) { Play(stateName, layer, float.NegativeInfinity); }
@@ -385,9 +273,6 @@ namespace UnityEngine
             MediaClock.Register(this);
         }
 
-        public void CrossFade(string stateName, float transitionDuration) { Play(stateName); }
-        public void CrossFade(string stateName, float transitionDuration, int layer) { Play(stateName, layer); }
-
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
         {
             AnimatorStateInfo info;
@@ -395,18 +280,6 @@ namespace UnityEngine
         }
 
         public void SetTrigger(string name) { _Parameters[name] = true; }
-        public void ResetTrigger(string name) { _Parameters[name] = false; }
-        public void SetBool(string name, bool value) { _Parameters[name] = value; }
-        public bool GetBool(string name) { object v; return _Parameters.TryGetValue(name, out v) && v is bool && (bool)v; }
-        public void SetFloat(string name, float value) { _Parameters[name] = value; }
-        public float GetFloat(string name) { object v; return _Parameters.TryGetValue(name, out v) && v is float ? (float)v : 0f; }
-        public void SetInteger(string name, int value) { _Parameters[name] = value; }
-        public int GetInteger(string name) { object v; return _Parameters.TryGetValue(name, out v) && v is int ? (int)v : 0; }
-
-        public void Rebind()
-        {
-            _States.Clear();
-        }
 
         internal override void OnAfterClone()
         {
@@ -429,10 +302,6 @@ namespace UnityEngine
         }
     }
 
-    public enum AnimatorCullingMode { AlwaysAnimate = 0, CullUpdateTransforms = 1, CullCompletely = 2 }
-
-    public enum AnimatorUpdateMode { Normal = 0, AnimatePhysics = 1, UnscaledTime = 2 }
-
     public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
 
     public sealed class AnimationState
@@ -454,12 +323,6 @@ namespace UnityEngine
         public float weight { get; set; }
         public bool enabled { get; set; }
         public WrapMode wrapMode { get; set; }
-
-        public float normalizedTime
-        {
-            get { return length > 0f ? time / length : 0f; }
-            set { time = value * length; }
-        }
     }
 
     /// <summary>Legacy clip player: Play by name, IsPlaying until a non-looping clip's length has passed.</summary>
@@ -468,9 +331,7 @@ namespace UnityEngine
         private readonly List<AnimationState> _States = new List<AnimationState>();
 
         public AnimationClip clip { get; set; }
-        public bool playAutomatically { get; set; } = true;
         public WrapMode wrapMode { get; set; }
-        public bool animatePhysics { get; set; }
 
         public AnimationState this[string name]
         {
@@ -486,11 +347,6 @@ namespace UnityEngine
         public void RemoveClip(string clipName)
         {
             _States.RemoveAll(s => s.name == clipName);
-        }
-
-        public int GetClipCount()
-        {
-            return _States.Count;
         }
 
         public bool Play() { return clip != null && Play(clip.name); }
@@ -519,9 +375,6 @@ namespace UnityEngine
             return true;
         }
 
-        public void CrossFade(string animation) { Play(animation); }
-        public void CrossFade(string animation, float fadeLength) { Play(animation); }
-
         public void Stop()
         {
             foreach (AnimationState s in _States)
@@ -541,19 +394,10 @@ namespace UnityEngine
             }
         }
 
-        public bool isPlaying
-        {
-            get { return _States.Exists(s => s.enabled); }
-        }
-
         public bool IsPlaying(string name)
         {
             AnimationState s = this[name];
             return s != null && s.enabled;
-        }
-
-        public void Sample()
-        {
         }
 
         internal override void OnAfterClone()

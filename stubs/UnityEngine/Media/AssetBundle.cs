@@ -101,70 +101,9 @@ namespace UnityEngine
             return "";
         }
 
-        public static AssetBundle LoadFromFile(string path)
-        {
-            return LoadFromFile(path, 0u, 0UL);
-        }
-
-        public static AssetBundle LoadFromFile(string path, uint crc)
-        {
-            return LoadFromFile(path, crc, 0UL);
-        }
-
-        public static AssetBundle LoadFromFile(string path, uint crc, ulong offset)
-        {
-            if (!File.Exists(path))
-            {
-                Debug.LogError("Unable to open archive file: " + path);
-                return null;
-            }
-            byte[] data = File.ReadAllBytes(path);
-            if (offset > 0)
-            {
-                if ((long)offset >= data.Length)
-                {
-                    return null;
-                }
-                var rest = new byte[data.Length - (long)offset];
-                Buffer.BlockCopy(data, (int)offset, rest, 0, rest.Length);
-                data = rest;
-            }
-            return LoadFromMemory(data, crc);
-        }
-
-        public static AssetBundle CreateFromFile(string path)
-        {
-            return LoadFromFile(path);
-        }
-
-        public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary)
-        {
-            return new AssetBundleCreateRequest(LoadFromMemory(binary));
-        }
-
-        public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary, uint crc)
-        {
-            return new AssetBundleCreateRequest(LoadFromMemory(binary, crc));
-        }
-
-        public static AssetBundleCreateRequest CreateFromMemory(byte[] binary)
-        {
-            return LoadFromMemoryAsync(binary);
-        }
-
-        public static AssetBundleCreateRequest LoadFromFileAsync(string path)
-        {
-            return new AssetBundleCreateRequest(LoadFromFile(path));
-        }
-
         public Object mainAsset
         {
             get { return _Unloaded || _Entries.Count == 0 ? null : AssetOf(_Entries[0]); }
-        }
-
-        public bool isStreamedSceneAssetBundle
-        {
-            get { return false; }
         }
 
         private Object AssetOf(Entry e)
@@ -218,29 +157,9 @@ namespace UnityEngine
                 || string.Equals(e.Name + e.Ext, name, StringComparison.OrdinalIgnoreCase);
         }
 
-        public bool Contains(string name)
-        {
-            return !_Unloaded && _Entries.Exists(e => Matches(e, name));
-        }
-
-        public string[] GetAllAssetNames()
-        {
-            return _Unloaded ? new string[0] : _Entries.ConvertAll(e => e.Path.ToLowerInvariant()).ToArray();
-        }
-
-        public string[] GetAllScenePaths()
-        {
-            return new string[0];
-        }
-
         public Object LoadAsset(string name)
         {
             return LoadAsset(name, typeof(Object));
-        }
-
-        public T LoadAsset<T>(string name) where T : Object
-        {
-            return LoadAsset(name, typeof(T)) as T;
         }
 
         public Object LoadAsset(string name, Type type)
@@ -268,46 +187,9 @@ namespace UnityEngine
             return null;
         }
 
-        public Object Load(string name)
-        {
-            return LoadAsset(name);
-        }
-
-        public Object Load(string name, Type type)
-        {
-            return LoadAsset(name, type);
-        }
-
-        public AssetBundleRequest LoadAssetAsync(string name)
-        {
-            return LoadAssetAsync(name, typeof(Object));
-        }
-
-        public AssetBundleRequest LoadAssetAsync<T>(string name) where T : Object
-        {
-            return LoadAssetAsync(name, typeof(T));
-        }
-
-        public AssetBundleRequest LoadAssetAsync(string name, Type type)
-        {
-            Object asset = LoadAsset(name, type);
-            return new AssetBundleRequest(asset, asset != null ? new[] { asset } : new Object[0]);
-        }
-
         public Object[] LoadAllAssets()
         {
             return LoadAllAssets(typeof(Object));
-        }
-
-        public T[] LoadAllAssets<T>() where T : Object
-        {
-            Object[] all = LoadAllAssets(typeof(T));
-            var result = new T[all.Length];
-            for (int i = 0; i < all.Length; i++)
-            {
-                result[i] = (T)all[i];
-            }
-            return result;
         }
 
         public Object[] LoadAllAssets(Type type)
@@ -330,27 +212,6 @@ namespace UnityEngine
                 }
             }
             return result.ToArray();
-        }
-
-        public Object[] LoadAll()
-        {
-            return LoadAllAssets();
-        }
-
-        public Object[] LoadAll(Type type)
-        {
-            return LoadAllAssets(type);
-        }
-
-        public AssetBundleRequest LoadAllAssetsAsync()
-        {
-            return LoadAllAssetsAsync(typeof(Object));
-        }
-
-        public AssetBundleRequest LoadAllAssetsAsync(Type type)
-        {
-            Object[] all = LoadAllAssets(type);
-            return new AssetBundleRequest(all.Length > 0 ? all[0] : null, all);
         }
 
         /// <summary>Frees the bundle; with true the objects it loaded are destroyed too (they then equal null).</summary>
@@ -388,43 +249,6 @@ namespace UnityEngine
         Object IAssetSource.LoadFromSource(string name, Type type)
         {
             return LoadAsset(name, type);
-        }
-    }
-
-    public class AssetBundleCreateRequest : AsyncOperation
-    {
-        private readonly AssetBundle _Bundle;
-
-        internal AssetBundleCreateRequest(AssetBundle bundle)
-        {
-            _Bundle = bundle;
-        }
-
-        public AssetBundle assetBundle
-        {
-            get { return _Bundle; }
-        }
-    }
-
-    public class AssetBundleRequest : AsyncOperation
-    {
-        private readonly Object _Asset;
-        private readonly Object[] _All;
-
-        internal AssetBundleRequest(Object asset, Object[] all)
-        {
-            _Asset = asset;
-            _All = all;
-        }
-
-        public Object asset
-        {
-            get { return _Asset; }
-        }
-
-        public Object[] allAssets
-        {
-            get { return _All; }
         }
     }
 }

@@ -199,8 +199,6 @@ namespace UnityEngine
     {
         private bool _IsDone = true;
 
-        public event Action<AsyncOperation> completed;
-
         public bool isDone
         {
             get { return _IsDone; }
@@ -210,28 +208,6 @@ namespace UnityEngine
         public float progress
         {
             get { return _IsDone ? 1f : 0f; }
-        }
-
-        public int priority { get; set; }
-        public bool allowSceneActivation { get; set; } = true;
-
-        internal void RaiseCompleted()
-        {
-            Action<AsyncOperation> handler = completed;
-            if (handler != null)
-            {
-                handler(this);
-            }
-        }
-    }
-
-    public class ResourceRequest : AsyncOperation
-    {
-        internal Object Asset;
-
-        public Object asset
-        {
-            get { return Asset; }
         }
     }
 
@@ -424,95 +400,6 @@ namespace UnityEngine
             return asset;
         }
 
-        public static Object[] LoadAll(string path)
-        {
-            return LoadAll(path, typeof(Object));
-        }
-
-        public static T[] LoadAll<T>(string path) where T : Object
-        {
-            Object[] all = LoadAll(path, typeof(T));
-            var result = new T[all.Length];
-            for (int i = 0; i < all.Length; i++)
-            {
-                result[i] = (T)all[i];
-            }
-            return result;
-        }
-
-        /// <summary>Every asset in the folder path (sub-folders included), or the file path names.</summary>
-        public static Object[] LoadAll(string path, Type systemTypeInstance)
-        {
-            var result = new List<Object>();
-            if (string.IsNullOrEmpty(Root))
-            {
-                return result.ToArray();
-            }
-            Type type = systemTypeInstance ?? typeof(Object);
-            string rel = (path ?? "").Replace('\\', '/').Trim('/');
-            string dir = FindDirIgnoreCase(Root, rel);
-            if (dir == null)
-            {
-                Object single = Load(rel, type);
-                if (single != null)
-                {
-                    result.Add(single);
-                }
-                return result.ToArray();
-            }
-            var files = new List<string>(Directory.GetFiles(dir, "*", SearchOption.AllDirectories));
-            files.Sort(StringComparer.Ordinal);
-            foreach (string file in files)
-            {
-                if (!AssetFiles.Fits(Path.GetExtension(file), type))
-                {
-                    continue;
-                }
-                Object asset = Fit(LoadFile(file), type);
-                if (asset != null)
-                {
-                    result.Add(asset);
-                }
-            }
-            return result.ToArray();
-        }
-
-        public static ResourceRequest LoadAsync(string path)
-        {
-            return LoadAsync(path, typeof(Object));
-        }
-
-        public static ResourceRequest LoadAsync<T>(string path) where T : Object
-        {
-            return LoadAsync(path, typeof(T));
-        }
-
-        public static ResourceRequest LoadAsync(string path, Type type)
-        {
-            var request = new ResourceRequest();
-            request.Asset = Load(path, type);
-            return request;
-        }
-
-        public static T GetBuiltinResource<T>(string path) where T : Object
-        {
-            return GetBuiltinResource(typeof(T), path) as T;
-        }
-
-        public static Object GetBuiltinResource(Type type, string path)
-        {
-            string assetName = Path.GetFileNameWithoutExtension(path ?? "");
-            if (type == typeof(Font))
-            {
-                return new Font(assetName);
-            }
-            if (type == typeof(Shader))
-            {
-                return Shader.Find(assetName);
-            }
-            return null;
-        }
-
         /// <summary>Forgets the asset (a later Load reads the file again); scene objects are refused.</summary>
         public static void UnloadAsset(Object assetToUnload)
         {
@@ -550,22 +437,6 @@ namespace UnityEngine
                 _Cache.Remove(k);
             }
             return new AsyncOperation();
-        }
-
-        public static Object[] FindObjectsOfTypeAll(Type type)
-        {
-            return ObjectRegistry.FindObjectsOfType(type, true).ToArray();
-        }
-
-        public static T[] FindObjectsOfTypeAll<T>() where T : Object
-        {
-            Object[] all = FindObjectsOfTypeAll(typeof(T));
-            var result = new T[all.Length];
-            for (int i = 0; i < all.Length; i++)
-            {
-                result[i] = (T)all[i];
-            }
-            return result;
         }
 
         private static void ResetAll()

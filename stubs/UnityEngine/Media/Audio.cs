@@ -7,13 +7,7 @@ namespace UnityEngine
 {
     public enum AudioDataLoadState { Unloaded = 0, Loading = 1, Loaded = 2, Failed = 3 }
 
-    public enum AudioClipLoadType { DecompressOnLoad = 0, CompressedInMemory = 1, Streaming = 2 }
-
     public enum AudioSpeakerMode { Raw = 0, Mono = 1, Stereo = 2, Quad = 3, Surround = 4, Mode5point1 = 5, Mode7point1 = 6, Prologic = 7 }
-
-    public enum AudioRolloffMode { Logarithmic = 0, Linear = 1, Custom = 2 }
-
-    public enum FFTWindow { Rectangular = 0, Triangle = 1, Hamming = 2, Hanning = 3, Blackman = 4, BlackmanHarris = 5 }
 
     /// <summary>A clip's format as read from its file header (WAV or Ogg Vorbis); the samples themselves are not kept.</summary>
     public sealed class AudioClip : Object
@@ -58,18 +52,8 @@ namespace UnityEngine
         {
             get { return _Frequency > 0 ? (float)_Samples / _Frequency : 0f; }
         }
-
-        public int samples { get { return _Samples; } }
         public int frequency { get { return _Frequency; } }
-        public int channels { get { return _Channels; } }
         public AudioDataLoadState loadState { get; private set; } = AudioDataLoadState.Loaded;
-        public AudioClipLoadType loadType { get { return AudioClipLoadType.DecompressOnLoad; } }
-        public bool preloadAudioData { get { return true; } }
-        public bool loadInBackground { get { return false; } }
-        public bool isReadyToPlay { get { return loadState == AudioDataLoadState.Loaded; } }
-
-        public bool LoadAudioData() { return loadState != AudioDataLoadState.Failed; }
-        public bool UnloadAudioData() { return true; }
     }
 
     /// <summary>
@@ -96,17 +80,6 @@ namespace UnityEngine
         public bool mute { get; set; }
         public bool playOnAwake { get; set; } = true;
         public float spatialBlend { get; set; }
-        public int priority { get; set; } = 128;
-        public float panStereo { get; set; }
-        public float minDistance { get; set; } = 1f;
-        public float maxDistance { get; set; } = 500f;
-        public float dopplerLevel { get; set; } = 1f;
-        public float spread { get; set; }
-        public float reverbZoneMix { get; set; } = 1f;
-        public AudioRolloffMode rolloffMode { get; set; }
-        public bool bypassEffects { get; set; }
-        public bool bypassListenerEffects { get; set; }
-        public bool bypassReverbZones { get; set; }
         public bool ignoreListenerVolume { get; set; }
         public bool ignoreListenerPause { get; set; }
         public AudioMixerGroup outputAudioMixerGroup { get; set; }
@@ -147,12 +120,6 @@ namespace UnityEngine
             }
         }
 
-        public int timeSamples
-        {
-            get { return _Clip != null ? (int)(_Time * _Clip.frequency) : 0; }
-            set { time = _Clip != null && _Clip.frequency > 0 ? (float)value / _Clip.frequency : 0f; }
-        }
-
         public void Play()
         {
             Play(0UL);
@@ -166,11 +133,6 @@ namespace UnityEngine
         public void PlayDelayed(float delay)
         {
             StartPlaying(delay);
-        }
-
-        public void PlayScheduled(double time)
-        {
-            StartPlaying((float)Math.Max(0.0, time - AudioSettings.dspTime));
         }
 
         private void StartPlaying(float delay)
@@ -188,34 +150,12 @@ namespace UnityEngine
             MediaClock.Register(this);
         }
 
-        public void PlayOneShot(AudioClip clip)
-        {
-            PlayOneShot(clip, 1f);
-        }
-
-        public void PlayOneShot(AudioClip clip, float volumeScale)
-        {
-            if (clip != null)
-            {
-                _OneShotsLeft.Add(clip.length);
-                MediaClock.Register(this);
-            }
-        }
-
         public void Pause()
         {
             if (_State == PlayState.Playing || _State == PlayState.Delayed)
             {
                 _PausedFrom = _State;
                 _State = PlayState.Paused;
-            }
-        }
-
-        public void UnPause()
-        {
-            if (_State == PlayState.Paused)
-            {
-                _State = _PausedFrom;
             }
         }
 
@@ -238,22 +178,6 @@ namespace UnityEngine
             for (int i = 0; i < samples.Length; i++)
             {
                 samples[i] = ((_OutputPhase + i) & 1) == 0 ? amplitude : -amplitude;
-            }
-        }
-
-        public float[] GetOutputData(int numSamples, int channel)
-        {
-            var samples = new float[numSamples];
-            GetOutputData(samples, channel);
-            return samples;
-        }
-
-        public void GetSpectrumData(float[] samples, int channel, FFTWindow window)
-        {
-            float level = Heard ? 0.25f * _Volume : 0f;
-            for (int i = 0; i < samples.Length; i++)
-            {
-                samples[i] = i == samples.Length - 1 ? level : 0f;
             }
         }
 
@@ -354,11 +278,6 @@ namespace UnityEngine
 
         public static bool pause { get; set; }
 
-        public static void GetOutputData(float[] samples, int channel)
-        {
-            Array.Clear(samples, 0, samples.Length);
-        }
-
         internal static void ResetAll()
         {
             _Volume = 1f;
@@ -378,7 +297,6 @@ namespace UnityEngine
     public sealed class AudioSettings
     {
         private static AudioConfiguration _Config = DefaultConfig();
-        private static readonly System.Diagnostics.Stopwatch _Clock = System.Diagnostics.Stopwatch.StartNew();
 
         static AudioSettings()
         {
@@ -416,28 +334,6 @@ namespace UnityEngine
             set { _Config.sampleRate = value; }
         }
 
-        public static AudioSpeakerMode speakerMode
-        {
-            get { return _Config.speakerMode; }
-            set { _Config.speakerMode = value; }
-        }
-
-        public static AudioSpeakerMode driverCapabilities
-        {
-            get { return AudioSpeakerMode.Stereo; }
-        }
-
-        public static double dspTime
-        {
-            get { return _Clock.Elapsed.TotalSeconds; }
-        }
-
-        public static void GetDSPBufferSize(out int bufferLength, out int numBuffers)
-        {
-            bufferLength = _Config.dspBufferSize;
-            numBuffers = 4;
-        }
-
         internal static void ResetAll()
         {
             _Config = DefaultConfig();
@@ -459,21 +355,6 @@ namespace UnityEngine.Audio
         public AudioMixer audioMixer { get; private set; }
 
         internal string Path { get; private set; }
-    }
-
-    public class AudioMixerSnapshot : Object
-    {
-        internal AudioMixerSnapshot(AudioMixer mixer, string snapshotName)
-        {
-            audioMixer = mixer;
-            name = snapshotName;
-        }
-
-        public AudioMixer audioMixer { get; private set; }
-
-        public void TransitionTo(float timeToReach)
-        {
-        }
     }
 
     /// <summary>
@@ -524,9 +405,6 @@ namespace UnityEngine.Audio
             return mixer;
         }
 
-        public AudioMixerGroup outputAudioMixerGroup { get; set; }
-        public AudioMixerUpdateMode updateMode { get; set; }
-
         /// <summary>Groups whose name or path matches subPath (case-insensitive): exact names first, then paths containing it.</summary>
         public AudioMixerGroup[] FindMatchingGroups(string subPath)
         {
@@ -551,28 +429,5 @@ namespace UnityEngine.Audio
             }
             return result.ToArray();
         }
-
-        public AudioMixerSnapshot FindSnapshot(string snapshotName)
-        {
-            return new AudioMixerSnapshot(this, snapshotName);
-        }
-
-        public bool SetFloat(string name, float value)
-        {
-            _Floats[name] = value;
-            return true;
-        }
-
-        public bool GetFloat(string name, out float value)
-        {
-            return _Floats.TryGetValue(name, out value);
-        }
-
-        public bool ClearFloat(string name)
-        {
-            return _Floats.Remove(name);
-        }
     }
-
-    public enum AudioMixerUpdateMode { Normal = 0, UnscaledTime = 1 }
 }

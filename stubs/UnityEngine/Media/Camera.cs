@@ -7,8 +7,6 @@ namespace UnityEngine
 {
     public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }
 
-    public enum DepthTextureMode { None = 0, Depth = 1, DepthNormals = 2 }
-
     public enum RenderingPath { UsePlayerSettings = -1, VertexLit = 0, Forward = 1, DeferredLighting = 2, DeferredShading = 3 }
 
     /// <summary>
@@ -36,7 +34,6 @@ namespace UnityEngine
         public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
         public Color backgroundColor { get; set; } = new Color(0.192f, 0.302f, 0.475f, 0f);
         public int cullingMask { get; set; } = -1;
-        public int eventMask { get; set; } = -1;
         public bool orthographic { get; set; }
         public float orthographicSize { get; set; } = 5f;
         public float nearClipPlane { get; set; } = 0.3f;
@@ -44,14 +41,8 @@ namespace UnityEngine
         public float fieldOfView { get; set; } = 60f;
         public float depth { get; set; }
         public RenderTexture targetTexture { get; set; }
-        public bool useOcclusionCulling { get; set; } = true;
-        public bool allowHDR { get; set; }
-        public bool hdr { get; set; }
-        public bool allowMSAA { get; set; } = true;
-        public DepthTextureMode depthTextureMode { get; set; }
         public RenderingPath renderingPath { get; set; } = RenderingPath.UsePlayerSettings;
         public TransparencySortMode transparencySortMode { get; set; }
-        public int targetDisplay { get; set; }
 
         public static Camera current
         {
@@ -77,22 +68,6 @@ namespace UnityEngine
         public static Camera[] allCameras
         {
             get { return SceneCameras().ToArray(); }
-        }
-
-        public static int allCamerasCount
-        {
-            get { return SceneCameras().Count; }
-        }
-
-        public static int GetAllCameras(Camera[] cameras)
-        {
-            List<Camera> all = SceneCameras();
-            int n = Math.Min(all.Count, cameras.Length);
-            for (int i = 0; i < n; i++)
-            {
-                cameras[i] = all[i];
-            }
-            return n;
         }
 
         private static List<Camera> SceneCameras()
@@ -140,16 +115,6 @@ namespace UnityEngine
             }
         }
 
-        public int pixelWidth
-        {
-            get { return (int)pixelRect.width; }
-        }
-
-        public int pixelHeight
-        {
-            get { return (int)pixelRect.height; }
-        }
-
         public float aspect
         {
             get
@@ -162,48 +127,6 @@ namespace UnityEngine
                 return r.height > 0f ? r.width / r.height : 1f;
             }
             set { _Aspect = value; }
-        }
-
-        public void ResetAspect()
-        {
-            _Aspect = -1f;
-        }
-
-        public Vector3 velocity
-        {
-            get { return Vector3.zero; }
-        }
-
-        public Matrix4x4 worldToCameraMatrix
-        {
-            get
-            {
-                Matrix4x4 view = Matrix4x4.TRS(transform.position, transform.rotation, Vector3.one).inverse;
-                return Matrix4x4.Scale(new Vector3(1f, 1f, -1f)) * view;
-            }
-        }
-
-        public Matrix4x4 cameraToWorldMatrix
-        {
-            get { return worldToCameraMatrix.inverse; }
-        }
-
-        public Matrix4x4 projectionMatrix
-        {
-            get
-            {
-                if (orthographic)
-                {
-                    float h = orthographicSize, w = h * aspect;
-                    return Matrix4x4.Ortho(-w, w, -h, h, nearClipPlane, farClipPlane);
-                }
-                return Matrix4x4.Perspective(fieldOfView, aspect, nearClipPlane, farClipPlane);
-            }
-            set { }
-        }
-
-        public void ResetProjectionMatrix()
-        {
         }
 
         // Camera space here: x right, y up, z forward (distance in front of the camera).
@@ -325,41 +248,6 @@ namespace UnityEngine
             }
         }
 
-        public void RenderWithShader(Shader shader, string replacementTag)
-        {
-            Render();
-        }
-
-        public void SetReplacementShader(Shader shader, string replacementTag)
-        {
-        }
-
-        public void ResetReplacementShader()
-        {
-        }
-
-        public void CopyFrom(Camera other)
-        {
-            if (other == null)
-            {
-                return;
-            }
-            clearFlags = other.clearFlags;
-            backgroundColor = other.backgroundColor;
-            cullingMask = other.cullingMask;
-            orthographic = other.orthographic;
-            orthographicSize = other.orthographicSize;
-            nearClipPlane = other.nearClipPlane;
-            farClipPlane = other.farClipPlane;
-            fieldOfView = other.fieldOfView;
-            depth = other.depth;
-            _Rect = other._Rect;
-            _Aspect = other._Aspect;
-            targetTexture = other.targetTexture;
-            transform.position = other.transform.position;
-            transform.rotation = other.transform.rotation;
-        }
-
         private static void SendToEnabled(GameObject go, string message)
         {
             foreach (Component c in go.GetComponents<MonoBehaviour>())
@@ -394,7 +282,6 @@ namespace UnityEngine
     public struct WebCamDevice
     {
         public string name { get; internal set; }
-        public bool isFrontFacing { get; internal set; }
     }
 
     /// <summary>No camera devices exist here: devices is empty and Play never starts.</summary>
@@ -405,14 +292,6 @@ namespace UnityEngine
         }
 
         public WebCamTexture(string deviceName) : this(deviceName, 0, 0, 0)
-        {
-        }
-
-        public WebCamTexture(int requestedWidth, int requestedHeight) : this("", requestedWidth, requestedHeight, 0)
-        {
-        }
-
-        public WebCamTexture(string deviceName, int requestedWidth, int requestedHeight) : this(deviceName, requestedWidth, requestedHeight, 0)
         {
         }
 
@@ -436,9 +315,6 @@ namespace UnityEngine
         public int requestedHeight { get; set; }
         public float requestedFPS { get; set; }
         public bool isPlaying { get { return false; } }
-        public bool didUpdateThisFrame { get { return false; } }
-        public int videoRotationAngle { get { return 0; } }
-        public bool videoVerticallyMirrored { get { return false; } }
 
         public void Play()
         {
@@ -451,16 +327,6 @@ namespace UnityEngine
 
         public void Stop()
         {
-        }
-
-        public Color32[] GetPixels32()
-        {
-            return new Color32[_Width * _Height];
-        }
-
-        public Color[] GetPixels()
-        {
-            return new Color[_Width * _Height];
         }
     }
 }

@@ -46,9 +46,7 @@ namespace UnityEngine
     public sealed class Shader : Object
     {
         private static readonly Dictionary<string, Shader> _ByName = new Dictionary<string, Shader>();
-        private static readonly Dictionary<string, int> _PropertyIds = new Dictionary<string, int>();
         private static readonly List<string> _PropertyNames = new List<string>();
-        private static readonly Dictionary<string, object> _Globals = new Dictionary<string, object>();
 
         internal Shader(string shaderName)
         {
@@ -87,40 +85,11 @@ namespace UnityEngine
             return Find(shaderName);
         }
 
-        public static int PropertyToID(string name)
-        {
-            int id;
-            if (!_PropertyIds.TryGetValue(name, out id))
-            {
-                id = _PropertyNames.Count + 1;
-                _PropertyIds[name] = id;
-                _PropertyNames.Add(name);
-            }
-            return id;
-        }
-
         internal static string NameOfId(int id)
         {
             return id >= 1 && id <= _PropertyNames.Count ? _PropertyNames[id - 1] : "#" + id;
         }
-
-        public bool isSupported
-        {
-            get { return true; }
-        }
-
-        public int maximumLOD { get; set; } = -1;
-        public static int globalMaximumLOD { get; set; } = -1;
         public int renderQueue { get; internal set; } = 2000;
-
-        public static void SetGlobalFloat(string name, float value) { _Globals[name] = value; }
-        public static void SetGlobalColor(string name, Color value) { _Globals[name] = value; }
-        public static void SetGlobalVector(string name, Vector4 value) { _Globals[name] = value; }
-        public static void SetGlobalTexture(string name, Texture value) { _Globals[name] = value; }
-        public static void SetGlobalMatrix(string name, Matrix4x4 value) { _Globals[name] = value; }
-        public static void EnableKeyword(string keyword) { _Globals["keyword:" + keyword] = true; }
-        public static void DisableKeyword(string keyword) { _Globals.Remove("keyword:" + keyword); }
-        public static bool IsKeywordEnabled(string keyword) { return _Globals.ContainsKey("keyword:" + keyword); }
     }
 
     /// <summary>Keeps every named value set on it; mainTexture is "_MainTex", color "_Color".</summary>
@@ -146,11 +115,6 @@ namespace UnityEngine
                 CopyPropertiesFromMaterial(source);
                 _RenderQueue = source._RenderQueue;
             }
-        }
-
-        public Material(string contents)
-        {
-            _Shader = Shader.FromSource("", contents ?? "");
         }
 
         public Shader shader
@@ -189,36 +153,9 @@ namespace UnityEngine
             set { _RenderQueue = value; }
         }
 
-        public int passCount
-        {
-            get { return 1; }
-        }
-
-        public string[] shaderKeywords
-        {
-            get { return new List<string>(_Keywords).ToArray(); }
-            set
-            {
-                _Keywords.Clear();
-                if (value != null)
-                {
-                    _Keywords.UnionWith(value);
-                }
-            }
-        }
-
-        public void EnableKeyword(string keyword) { _Keywords.Add(keyword); }
-        public void DisableKeyword(string keyword) { _Keywords.Remove(keyword); }
-        public bool IsKeywordEnabled(string keyword) { return _Keywords.Contains(keyword); }
-
         public bool HasProperty(string propertyName)
         {
             return _Values.ContainsKey(propertyName);
-        }
-
-        public bool HasProperty(int nameID)
-        {
-            return HasProperty(Shader.NameOfId(nameID));
         }
 
         private T Get<T>(string key, T fallback)
@@ -228,29 +165,13 @@ namespace UnityEngine
         }
 
         public void SetFloat(string name, float value) { _Values[name] = value; }
-        public void SetFloat(int nameID, float value) { SetFloat(Shader.NameOfId(nameID), value); }
-        public float GetFloat(string name) { object v; return _Values.TryGetValue(name, out v) ? (v is int ? (int)v : Get(name, 0f)) : 0f; }
-        public float GetFloat(int nameID) { return GetFloat(Shader.NameOfId(nameID)); }
-        public void SetInt(string name, int value) { _Values[name] = (float)value; }
-        public void SetInt(int nameID, int value) { SetInt(Shader.NameOfId(nameID), value); }
-        public int GetInt(string name) { return (int)GetFloat(name); }
-        public int GetInt(int nameID) { return GetInt(Shader.NameOfId(nameID)); }
         public void SetColor(string name, Color value) { _Values[name] = value; }
         public void SetColor(int nameID, Color value) { SetColor(Shader.NameOfId(nameID), value); }
         public Color GetColor(string name) { object v; return _Values.TryGetValue(name, out v) && v is Vector4 ? (Color)(Vector4)v : Get(name, new Color(0, 0, 0, 0)); }
-        public Color GetColor(int nameID) { return GetColor(Shader.NameOfId(nameID)); }
         public void SetVector(string name, Vector4 value) { _Values[name] = value; }
-        public void SetVector(int nameID, Vector4 value) { SetVector(Shader.NameOfId(nameID), value); }
-        public Vector4 GetVector(string name) { object v; return _Values.TryGetValue(name, out v) && v is Color ? (Vector4)(Color)v : Get(name, Vector4.zero); }
-        public Vector4 GetVector(int nameID) { return GetVector(Shader.NameOfId(nameID)); }
-        public void SetMatrix(string name, Matrix4x4 value) { _Values[name] = value; }
-        public void SetMatrix(int nameID, Matrix4x4 value) { SetMatrix(Shader.NameOfId(nameID), value); }
-        public Matrix4x4 GetMatrix(string name) { return Get(name, Matrix4x4.identity); }
-        public Matrix4x4 GetMatrix(int nameID) { return GetMatrix(Shader.NameOfId(nameID)); }
         public void SetTexture(string name, Texture value) { _Values[name] = new TextureSlot(value); }
         public void SetTexture(int nameID, Texture value) { SetTexture(Shader.NameOfId(nameID), value); }
         public Texture GetTexture(string name) { TextureSlot s = Get<TextureSlot>(name, null); return s != null && s.Texture != null ? s.Texture : null; }
-        public Texture GetTexture(int nameID) { return GetTexture(Shader.NameOfId(nameID)); }
         public void SetTextureOffset(string name, Vector2 value) { _Values[name + "_ST.offset"] = value; }
         public Vector2 GetTextureOffset(string name) { return Get(name + "_ST.offset", Vector2.zero); }
         public void SetTextureScale(string name, Vector2 value) { _Values[name + "_ST.scale"] = value; }
@@ -267,11 +188,6 @@ namespace UnityEngine
                 _Values[pair.Key] = pair.Value;
             }
             _Keywords.UnionWith(mat._Keywords);
-        }
-
-        public bool SetPass(int pass)
-        {
-            return pass >= 0 && pass < passCount;
         }
 
         internal override Object CloneAsset()
@@ -296,18 +212,6 @@ namespace UnityEngine
     {
         public int index;
         public int size;
-        public FontStyle style;
-        public int advance;
-        public int glyphWidth;
-        public int glyphHeight;
-        public int minX;
-        public int maxX;
-        public int minY;
-        public int maxY;
-        public Vector2 uvBottomLeft;
-        public Vector2 uvBottomRight;
-        public Vector2 uvTopLeft;
-        public Vector2 uvTopRight;
     }
 
     /// <summary>
@@ -318,16 +222,8 @@ namespace UnityEngine
     {
         private readonly byte[] _Data;
 
-        public static event Action<Font> textureRebuilt;
-
         public Font()
         {
-            dynamic = true;
-        }
-
-        public Font(string name)
-        {
-            this.name = name;
             dynamic = true;
         }
 
@@ -342,8 +238,6 @@ namespace UnityEngine
         public string[] fontNames { get; set; } = new string[0];
         public Material material { get; set; }
         public int fontSize { get { return 0; } }
-        public int ascent { get { return 0; } }
-        public int lineHeight { get { return 0; } }
         public CharacterInfo[] characterInfo { get; set; } = new CharacterInfo[0];
 
         internal byte[] Data
@@ -351,80 +245,9 @@ namespace UnityEngine
             get { return _Data; }
         }
 
-        internal static void RaiseTextureRebuilt(Font font)
-        {
-            Action<Font> handler = textureRebuilt;
-            if (handler != null)
-            {
-                handler(font);
-            }
-        }
-
         public bool HasCharacter(char c)
         {
             return dynamic || Array.Exists(characterInfo, ci => ci.index == c);
-        }
-
-        public void RequestCharactersInTexture(string characters)
-        {
-        }
-
-        public void RequestCharactersInTexture(string characters, int size)
-        {
-        }
-
-        public void RequestCharactersInTexture(string characters, int size, FontStyle style)
-        {
-        }
-
-        public bool GetCharacterInfo(char ch, out CharacterInfo info)
-        {
-            return GetCharacterInfo(ch, out info, 0, FontStyle.Normal);
-        }
-
-        public bool GetCharacterInfo(char ch, out CharacterInfo info, int size)
-        {
-            return GetCharacterInfo(ch, out info, size, FontStyle.Normal);
-        }
-
-        public bool GetCharacterInfo(char ch, out CharacterInfo info, int size, FontStyle style)
-        {
-            info = new CharacterInfo();
-            if (!dynamic)
-            {
-                foreach (CharacterInfo ci in characterInfo)
-                {
-                    if (ci.index == ch)
-                    {
-                        info = ci;
-                        return true;
-                    }
-                }
-                return false;
-            }
-            int px = size > 0 ? size : 16;
-            int w = ch < 0x2E80 ? (px + 1) / 2 : px;
-            info.index = ch;
-            info.size = size;
-            info.style = style;
-            info.advance = char.IsWhiteSpace(ch) && ch != '\u3000' ? (px + 3) / 4 : w;
-            info.glyphWidth = info.advance;
-            info.glyphHeight = px;
-            info.minX = 0;
-            info.maxX = info.advance;
-            info.minY = -px / 5;
-            info.maxY = px - px / 5;
-            return true;
-        }
-
-        public static string[] GetOSInstalledFontNames()
-        {
-            return new string[0];
-        }
-
-        public static Font CreateDynamicFontFromOSFont(string fontname, int size)
-        {
-            return new Font(fontname);
         }
     }
 }

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum MeshTopology { Triangles = 0, Quads = 2, Lines = 3, LineStrip = 4, Points = 5 }
-
     public struct CombineInstance
     {
         public Mesh mesh { get; set; }
@@ -41,34 +39,10 @@ namespace UnityEngine
             set { _Normals = value != null ? (Vector3[])value.Clone() : new Vector3[0]; }
         }
 
-        public Vector4[] tangents
-        {
-            get { return (Vector4[])_Tangents.Clone(); }
-            set { _Tangents = value != null ? (Vector4[])value.Clone() : new Vector4[0]; }
-        }
-
         public Vector2[] uv
         {
             get { return (Vector2[])_Uv.Clone(); }
             set { _Uv = value != null ? (Vector2[])value.Clone() : new Vector2[0]; }
-        }
-
-        public Vector2[] uv2
-        {
-            get { return (Vector2[])_Uv2.Clone(); }
-            set { _Uv2 = value != null ? (Vector2[])value.Clone() : new Vector2[0]; }
-        }
-
-        public Color[] colors
-        {
-            get { return (Color[])_Colors.Clone(); }
-            set { _Colors = value != null ? (Color[])value.Clone() : new Color[0]; }
-        }
-
-        public Color32[] colors32
-        {
-            get { return Array.ConvertAll(_Colors, c => (Color32)c); }
-            set { _Colors = value != null ? Array.ConvertAll(value, c => (Color)c) : new Color[0]; }
         }
 
         public int[] triangles
@@ -88,64 +62,10 @@ namespace UnityEngine
             }
         }
 
-        public int vertexCount
-        {
-            get { return _Vertices.Length; }
-        }
-
-        public int subMeshCount
-        {
-            get { return _SubMeshes.Count; }
-            set
-            {
-                while (_SubMeshes.Count < value)
-                {
-                    _SubMeshes.Add(new int[0]);
-                }
-                if (value >= 1 && _SubMeshes.Count > value)
-                {
-                    _SubMeshes.RemoveRange(value, _SubMeshes.Count - value);
-                }
-            }
-        }
-
         public Bounds bounds
         {
             get { return _Bounds; }
             set { _Bounds = value; }
-        }
-
-        public bool isReadable
-        {
-            get { return true; }
-        }
-
-        public void SetVertices(List<Vector3> inVertices) { vertices = inVertices.ToArray(); }
-        public void SetUVs(int channel, List<Vector2> uvs) { if (channel == 0) { uv = uvs.ToArray(); } else { uv2 = uvs.ToArray(); } }
-        public void SetColors(List<Color> inColors) { colors = inColors.ToArray(); }
-        public void SetColors(List<Color32> inColors) { colors32 = inColors.ToArray(); }
-        public void SetNormals(List<Vector3> inNormals) { normals = inNormals.ToArray(); }
-        public void SetTriangles(List<int> inTriangles, int submesh) { SetTriangles(inTriangles.ToArray(), submesh); }
-
-        public void SetTriangles(int[] inTriangles, int submesh)
-        {
-            subMeshCount = Math.Max(subMeshCount, submesh + 1);
-            _SubMeshes[submesh] = inTriangles != null ? (int[])inTriangles.Clone() : new int[0];
-        }
-
-        public void SetIndices(int[] indices, MeshTopology topology, int submesh)
-        {
-            SetTriangles(indices, submesh);
-        }
-
-        public int[] GetTriangles(int submesh)
-        {
-            return (int[])_SubMeshes[submesh].Clone();
-        }
-
-        public int[] GetIndices(int submesh)
-        {
-            return GetTriangles(submesh);
         }
 
         public void Clear()
@@ -178,46 +98,6 @@ namespace UnityEngine
                 b.Encapsulate(_Vertices[i]);
             }
             _Bounds = b;
-        }
-
-        public void RecalculateNormals()
-        {
-            var n = new Vector3[_Vertices.Length];
-            int[] tris = triangles;
-            for (int i = 0; i + 2 < tris.Length; i += 3)
-            {
-                Vector3 face = Vector3.Cross(_Vertices[tris[i + 1]] - _Vertices[tris[i]], _Vertices[tris[i + 2]] - _Vertices[tris[i]]);
-                n[tris[i]] += face;
-                n[tris[i + 1]] += face;
-                n[tris[i + 2]] += face;
-            }
-            for (int i = 0; i < n.Length; i++)
-            {
-                n[i] = n[i].normalized;
-            }
-            _Normals = n;
-        }
-
-        public void MarkDynamic()
-        {
-        }
-
-        public void UploadMeshData(bool markNoLogerReadable)
-        {
-        }
-
-        public void Optimize()
-        {
-        }
-
-        public void CombineMeshes(CombineInstance[] combine)
-        {
-            CombineMeshes(combine, true, true);
-        }
-
-        public void CombineMeshes(CombineInstance[] combine, bool mergeSubMeshes)
-        {
-            CombineMeshes(combine, mergeSubMeshes, true);
         }
 
         public void CombineMeshes(CombineInstance[] combine, bool mergeSubMeshes, bool useMatrices)
@@ -263,12 +143,6 @@ namespace UnityEngine
     {
         private Mesh _SharedMesh;
         private bool _OwnsMesh;
-
-        public Mesh sharedMesh
-        {
-            get { return _SharedMesh; }
-            set { _SharedMesh = value; _OwnsMesh = false; }
-        }
 
         internal override void OnAfterClone()
         {
@@ -316,20 +190,9 @@ namespace UnityEngine
             get { return _Enabled; }
             set { _Enabled = value; }
         }
-
-        public bool isVisible
-        {
-            get { return _Enabled && gameObject.activeInHierarchy; }
-        }
-
-        public int sortingOrder { get; set; }
-        public string sortingLayerName { get; set; } = "Default";
-        public int sortingLayerID { get; set; }
         public bool receiveShadows { get; set; }
         public UnityEngine.Rendering.ShadowCastingMode shadowCastingMode { get; set; }
-        public int lightmapIndex { get; set; } = -1;
         public bool useLightProbes { get; set; }
-        public UnityEngine.Rendering.LightProbeUsage lightProbeUsage { get; set; }
         public UnityEngine.Rendering.ReflectionProbeUsage reflectionProbeUsage { get; set; }
 
         public Material sharedMaterial
@@ -413,20 +276,6 @@ namespace UnityEngine
             _Instanced = new bool[_SharedMaterials.Length];
         }
 
-        protected virtual Bounds LocalBounds
-        {
-            get
-            {
-                MeshFilter filter = GetComponent<MeshFilter>();
-                return filter != null && filter.sharedMesh != null ? filter.sharedMesh.bounds : new Bounds();
-            }
-        }
-
-        public Bounds bounds
-        {
-            get { return WorldBounds(transform, LocalBounds); }
-        }
-
         internal static Bounds WorldBounds(Transform t, Bounds local)
         {
             Vector3 c = local.center, e = local.extents;
@@ -444,28 +293,12 @@ namespace UnityEngine
     {
     }
 
-    public class SkinnedMeshRenderer : Renderer
-    {
-        public Mesh sharedMesh { get; set; }
-        public Bounds localBounds { get; set; }
-
-        protected override Bounds LocalBounds
-        {
-            get { return localBounds; }
-        }
-    }
-
-    public class ParticleSystemRenderer : Renderer
-    {
-    }
-
     public class TrailRenderer : Renderer
     {
         public float time { get; set; } = 5f;
         public float startWidth { get; set; } = 1f;
         public float endWidth { get; set; } = 1f;
         public bool autodestruct { get; set; }
-        public float minVertexDistance { get; set; } = 0.1f;
 
         public void Clear()
         {
@@ -487,11 +320,6 @@ namespace UnityEngine
             return Create(texture, rect, pivot, 100f, 0, SpriteMeshType.Tight, Vector4.zero);
         }
 
-        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit)
-        {
-            return Create(texture, rect, pivot, pixelsPerUnit, 0, SpriteMeshType.Tight, Vector4.zero);
-        }
-
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit, uint extrude, SpriteMeshType meshType, Vector4 border)
         {
             var s = new Sprite();
@@ -505,33 +333,11 @@ namespace UnityEngine
         }
 
         public Texture2D texture { get { return _Texture; } }
-        public Rect rect { get { return _Rect; } }
-        public Rect textureRect { get { return _Rect; } }
         public Vector2 pivot { get { return _Pivot; } }
-        public Vector4 border { get { return _Border; } }
-        public float pixelsPerUnit { get { return _PixelsPerUnit; } }
-
-        public Bounds bounds
-        {
-            get
-            {
-                var size = new Vector3(_Rect.width / _PixelsPerUnit, _Rect.height / _PixelsPerUnit, 0f);
-                var center = new Vector3((_Rect.width * 0.5f - _Pivot.x) / _PixelsPerUnit, (_Rect.height * 0.5f - _Pivot.y) / _PixelsPerUnit, 0f);
-                return new Bounds(center, size);
-            }
-        }
     }
 
     public class SpriteRenderer : Renderer
     {
-        public Sprite sprite { get; set; }
         public Color color { get; set; } = Color.white;
-        public bool flipX { get; set; }
-        public bool flipY { get; set; }
-
-        protected override Bounds LocalBounds
-        {
-            get { return sprite != null ? sprite.bounds : new Bounds(); }
-        }
     }
 }

@@ -4,20 +4,12 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum ForceMode { Force = 0, Impulse = 1, VelocityChange = 2, Acceleration = 5 }
-
     public enum ForceMode2D { Force = 0, Impulse = 1 }
 
     public enum RigidbodyType2D { Dynamic = 0, Kinematic = 1, Static = 2 }
 
     [Flags]
     public enum RigidbodyConstraints2D { None = 0, FreezePositionX = 1, FreezePositionY = 2, FreezePosition = 3, FreezeRotation = 4, FreezeAll = 7 }
-
-    public enum RigidbodyInterpolation2D { None = 0, Interpolate = 1, Extrapolate = 2 }
-
-    public enum RigidbodySleepMode2D { NeverSleep = 0, StartAwake = 1, StartAsleep = 2 }
-
-    public enum CollisionDetectionMode2D { None = 0, Discrete = 0, Continuous = 1 }
 
     public enum QueryTriggerInteraction { UseGlobal = 0, Ignore = 1, Collide = 2 }
 
@@ -34,12 +26,6 @@ namespace UnityEngine
         }
 
         public bool isTrigger { get; set; }
-        public float contactOffset { get; set; } = 0.01f;
-
-        public Rigidbody attachedRigidbody
-        {
-            get { return GetComponentInParent<Rigidbody>(); }
-        }
 
         protected virtual Bounds LocalBounds
         {
@@ -50,11 +36,6 @@ namespace UnityEngine
         public Bounds bounds
         {
             get { return Renderer.WorldBounds(transform, LocalBounds); }
-        }
-
-        public Vector3 ClosestPointOnBounds(Vector3 position)
-        {
-            return bounds.ClosestPoint(position);
         }
 
         public bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
@@ -92,16 +73,6 @@ namespace UnityEngine
         }
     }
 
-    public class Rigidbody : Component
-    {
-        public Vector3 velocity { get; set; }
-        public Vector3 angularVelocity { get; set; }
-        public float mass { get; set; } = 1f;
-        public bool isKinematic { get; set; }
-        public bool useGravity { get; set; } = true;
-        public bool detectCollisions { get; set; } = true;
-    }
-
     public struct RaycastHit
     {
         private Collider _Collider;
@@ -119,22 +90,12 @@ namespace UnityEngine
         public float distance { get; set; }
         public Collider collider { get { return _Collider; } }
         public Transform transform { get { return _Collider != null ? _Collider.transform : null; } }
-        public Rigidbody rigidbody { get { return _Collider != null ? _Collider.attachedRigidbody : null; } }
     }
 
     /// <summary>Raycasts test the world-space bounds of enabled colliders on active objects.</summary>
     public static class Physics
     {
-        public const int IgnoreRaycastLayer = 4;
-        public const int DefaultRaycastLayers = -5;
-        public const int AllLayers = -1;
-
-        public static Vector3 gravity { get; set; } = new Vector3(0f, -9.81f, 0f);
         public static bool queriesHitTriggers { get; set; } = true;
-        public static bool raycastsHitTriggers { get { return queriesHitTriggers; } set { queriesHitTriggers = value; } }
-
-        public static RaycastHit[] RaycastAll(Ray ray) { return RaycastAll(ray, float.PositiveInfinity, DefaultRaycastLayers); }
-        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance) { return RaycastAll(ray, maxDistance, DefaultRaycastLayers); }
 
         public static RaycastHit[] RaycastAll(Ray ray, float maxDistance, int layerMask)
         {
@@ -165,54 +126,12 @@ namespace UnityEngine
             return hits.ToArray();
         }
 
-        public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float maxDistance, int layerMask)
-        {
-            return RaycastAll(new Ray(origin, direction), maxDistance, layerMask);
-        }
-
-        public static bool Raycast(Ray ray) { RaycastHit h; return Raycast(ray, out h, float.PositiveInfinity, DefaultRaycastLayers); }
-        public static bool Raycast(Ray ray, float maxDistance) { RaycastHit h; return Raycast(ray, out h, maxDistance, DefaultRaycastLayers); }
-        public static bool Raycast(Ray ray, float maxDistance, int layerMask) { RaycastHit h; return Raycast(ray, out h, maxDistance, layerMask); }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo) { return Raycast(ray, out hitInfo, float.PositiveInfinity, DefaultRaycastLayers); }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { return Raycast(ray, out hitInfo, maxDistance, DefaultRaycastLayers); }
-
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask)
         {
             RaycastHit[] hits = RaycastAll(ray, maxDistance, layerMask);
             hitInfo = hits.Length > 0 ? hits[0] : new RaycastHit();
             return hits.Length > 0;
         }
-
-        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance, int layerMask)
-        {
-            return Raycast(new Ray(origin, direction), maxDistance, layerMask);
-        }
-
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask)
-        {
-            return Raycast(new Ray(origin, direction), out hitInfo, maxDistance, layerMask);
-        }
-
-        public static Collider[] OverlapSphere(Vector3 position, float radius) { return OverlapSphere(position, radius, AllLayers); }
-
-        public static Collider[] OverlapSphere(Vector3 position, float radius, int layerMask)
-        {
-            var result = new List<Collider>();
-            foreach (Object o in ObjectRegistry.FindObjectsOfType(typeof(Collider), false))
-            {
-                var c = (Collider)o;
-                if (c.enabled && (layerMask & (1 << c.gameObject.layer)) != 0 && c.bounds.SqrDistance(position) <= radius * radius)
-                {
-                    result.Add(c);
-                }
-            }
-            return result.ToArray();
-        }
-
-        public static void IgnoreLayerCollision(int layer1, int layer2) { IgnoreLayerCollision(layer1, layer2, true); }
-        public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore) { }
-        public static void IgnoreCollision(Collider collider1, Collider collider2) { }
-        public static void IgnoreCollision(Collider collider1, Collider collider2, bool ignore) { }
     }
 
     internal static class PhysicsMath
@@ -257,8 +176,6 @@ namespace UnityEngine
 
     public class PhysicsMaterial2D : Object
     {
-        public float bounciness { get; set; }
-        public float friction { get; set; } = 0.4f;
     }
 
     /// <summary>
@@ -274,18 +191,11 @@ namespace UnityEngine
 
         public bool isTrigger { get; set; }
         public Vector2 offset { get; set; }
-        public float density { get; set; } = 1f;
-        public bool usedByEffector { get; set; }
         public PhysicsMaterial2D sharedMaterial { get; set; }
 
         public Rigidbody2D attachedRigidbody
         {
             get { return GetComponentInParent<Rigidbody2D>(); }
-        }
-
-        public int shapeCount
-        {
-            get { return 1; }
         }
 
         internal virtual Bounds LocalBounds
@@ -312,50 +222,12 @@ namespace UnityEngine
         {
             get { return 0f; }
         }
-
-        public bool OverlapPoint(Vector2 point)
-        {
-            if (IsCircle)
-            {
-                return (point - WorldCenter).sqrMagnitude <= WorldRadius * WorldRadius;
-            }
-            Bounds b = bounds;
-            return point.x >= b.min.x && point.x <= b.max.x && point.y >= b.min.y && point.y <= b.max.y;
-        }
-
-        public bool IsTouching(Collider2D collider)
-        {
-            return collider != null && Physics2D.Overlaps(this, collider);
-        }
-
-        public bool IsTouchingLayers()
-        {
-            return IsTouchingLayers(Physics2D.AllLayers);
-        }
-
-        public bool IsTouchingLayers(int layerMask)
-        {
-            foreach (Collider2D other in Physics2D.LiveColliders())
-            {
-                if (other != this && (layerMask & (1 << other.gameObject.layer)) != 0 && Physics2D.Overlaps(this, other))
-                {
-                    return true;
-                }
-            }
-            return false;
-        }
-
-        public RaycastHit2D Raycast(Vector2 direction, float distance)
-        {
-            return Physics2D.RaycastFrom(this, WorldCenter, direction, distance, Physics2D.AllLayers);
-        }
     }
 
     public class BoxCollider2D : Collider2D
     {
         public Vector2 size { get; set; } = Vector2.one;
         public float edgeRadius { get; set; }
-        public bool autoTiling { get; set; }
 
         internal override Bounds LocalBounds
         {
@@ -393,7 +265,6 @@ namespace UnityEngine
         public Vector2 normal { get; internal set; }
         public Collider2D collider { get; internal set; }
         public Collider2D otherCollider { get; internal set; }
-        public float separation { get; internal set; }
     }
 
     /// <summary>What OnCollision*2D receives: collider is the other object's collider, otherCollider this one's.</summary>
@@ -412,8 +283,6 @@ namespace UnityEngine
 
         public Collider2D collider { get; private set; }
         public Collider2D otherCollider { get; private set; }
-        public Rigidbody2D rigidbody { get { return collider != null ? collider.attachedRigidbody : null; } }
-        public Rigidbody2D otherRigidbody { get { return otherCollider != null ? otherCollider.attachedRigidbody : null; } }
         public GameObject gameObject { get { return collider != null ? collider.gameObject : null; } }
         public Transform transform { get { return collider != null ? collider.transform : null; } }
         public ContactPoint2D[] contacts { get; private set; }
@@ -450,19 +319,8 @@ namespace UnityEngine
         public bool simulated { get; set; } = true;
         public bool freezeRotation { get; set; }
         public RigidbodyConstraints2D constraints { get; set; }
-        public RigidbodyInterpolation2D interpolation { get; set; }
-        public RigidbodySleepMode2D sleepMode { get; set; } = RigidbodySleepMode2D.StartAwake;
-        public CollisionDetectionMode2D collisionDetectionMode { get; set; }
-        public bool useFullKinematicContacts { get; set; }
-        public bool useAutoMass { get; set; }
         public Vector2 centerOfMass { get; set; }
         public PhysicsMaterial2D sharedMaterial { get; set; }
-
-        public float mass
-        {
-            get { return _Mass; }
-            set { _Mass = Math.Max(0.0001f, value); }
-        }
 
         public float inertia
         {
@@ -512,14 +370,10 @@ namespace UnityEngine
             _Sleeping = false;
         }
 
-        public void AddRelativeForce(Vector2 relativeForce) { AddRelativeForce(relativeForce, ForceMode2D.Force); }
-
         public void AddRelativeForce(Vector2 relativeForce, ForceMode2D mode)
         {
             AddForce(transform.TransformDirection(relativeForce), mode);
         }
-
-        public void AddForceAtPosition(Vector2 force, Vector2 position) { AddForceAtPosition(force, position, ForceMode2D.Force); }
 
         public void AddForceAtPosition(Vector2 force, Vector2 position, ForceMode2D mode)
         {
@@ -527,8 +381,6 @@ namespace UnityEngine
             Vector2 arm = position - worldCenterOfMass;
             AddTorque(arm.x * force.y - arm.y * force.x, mode);
         }
-
-        public void AddTorque(float torque) { AddTorque(torque, ForceMode2D.Force); }
 
         public void AddTorque(float torque, ForceMode2D mode)
         {
@@ -572,35 +424,6 @@ namespace UnityEngine
         public void WakeUp() { _Sleeping = false; }
         public bool IsSleeping() { return _Sleeping; }
         public bool IsAwake() { return !_Sleeping; }
-
-        public Vector2 GetPoint(Vector2 point) { return transform.InverseTransformPoint(point); }
-        public Vector2 GetRelativePoint(Vector2 relativePoint) { return transform.TransformPoint(relativePoint); }
-        public Vector2 GetVector(Vector2 vector) { return transform.InverseTransformDirection(vector); }
-        public Vector2 GetRelativeVector(Vector2 relativeVector) { return transform.TransformDirection(relativeVector); }
-
-        public bool IsTouching(Collider2D collider)
-        {
-            foreach (Collider2D own in GetComponentsInChildren<Collider2D>())
-            {
-                if (own.IsTouching(collider))
-                {
-                    return true;
-                }
-            }
-            return false;
-        }
-
-        public bool OverlapPoint(Vector2 point)
-        {
-            foreach (Collider2D own in GetComponentsInChildren<Collider2D>())
-            {
-                if (own.enabled && own.OverlapPoint(point))
-                {
-                    return true;
-                }
-            }
-            return false;
-        }
 
         internal void Step(float dt)
         {
@@ -657,35 +480,6 @@ namespace UnityEngine
         }
     }
 
-    public struct RaycastHit2D
-    {
-        private Collider2D _Collider;
-
-        internal RaycastHit2D(Collider2D collider, Vector2 point, Vector2 normal, float distance, float fraction)
-        {
-            _Collider = collider;
-            this.point = point;
-            this.normal = normal;
-            this.distance = distance;
-            this.fraction = fraction;
-            centroid = point;
-        }
-
-        public Vector2 point { get; set; }
-        public Vector2 normal { get; set; }
-        public Vector2 centroid { get; set; }
-        public float distance { get; set; }
-        public float fraction { get; set; }
-        public Collider2D collider { get { return _Collider; } }
-        public Rigidbody2D rigidbody { get { return _Collider != null ? _Collider.attachedRigidbody : null; } }
-        public Transform transform { get { return _Collider != null ? _Collider.transform : null; } }
-
-        public static implicit operator bool(RaycastHit2D hit)
-        {
-            return hit._Collider != null;
-        }
-    }
-
     /// <summary>
     /// Queries over the enabled 2D colliders of active scene objects, and the fixed-step pass: bodies are
     /// integrated, then every overlapping pair of colliders on different objects gets
@@ -693,10 +487,6 @@ namespace UnityEngine
     /// </summary>
     public static class Physics2D
     {
-        public const int IgnoreRaycastLayer = 4;
-        public const int DefaultRaycastLayers = -5;
-        public const int AllLayers = -1;
-
         private static bool _Hooked;
         private static readonly Dictionary<long, Contact> _Contacts = new Dictionary<long, Contact>();
         private static readonly int[] _IgnoredLayers = new int[32];
@@ -710,12 +500,6 @@ namespace UnityEngine
         }
 
         public static Vector2 gravity { get; set; } = new Vector2(0f, -9.81f);
-        public static bool queriesHitTriggers { get; set; } = true;
-        public static bool queriesStartInColliders { get; set; } = true;
-        public static bool raycastsHitTriggers { get { return queriesHitTriggers; } set { queriesHitTriggers = value; } }
-        public static bool raycastsStartInColliders { get { return queriesStartInColliders; } set { queriesStartInColliders = value; } }
-        public static int velocityIterations { get; set; } = 8;
-        public static int positionIterations { get; set; } = 3;
 
         internal static void EnsureHooked()
         {
@@ -742,45 +526,9 @@ namespace UnityEngine
             return result;
         }
 
-        public static void IgnoreLayerCollision(int layer1, int layer2) { IgnoreLayerCollision(layer1, layer2, true); }
-
-        public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore)
-        {
-            if (ignore)
-            {
-                _IgnoredLayers[layer1] |= 1 << layer2;
-                _IgnoredLayers[layer2] |= 1 << layer1;
-            }
-            else
-            {
-                _IgnoredLayers[layer1] &= ~(1 << layer2);
-                _IgnoredLayers[layer2] &= ~(1 << layer1);
-            }
-        }
-
         public static bool GetIgnoreLayerCollision(int layer1, int layer2)
         {
             return (_IgnoredLayers[layer1] & (1 << layer2)) != 0;
-        }
-
-        public static void IgnoreCollision(Collider2D collider1, Collider2D collider2) { IgnoreCollision(collider1, collider2, true); }
-
-        public static void IgnoreCollision(Collider2D collider1, Collider2D collider2, bool ignore)
-        {
-            long key = PairKey(collider1, collider2);
-            if (ignore)
-            {
-                _IgnoredPairs.Add(key);
-            }
-            else
-            {
-                _IgnoredPairs.Remove(key);
-            }
-        }
-
-        public static bool GetIgnoreCollision(Collider2D collider1, Collider2D collider2)
-        {
-            return _IgnoredPairs.Contains(PairKey(collider1, collider2));
         }
 
         private static long PairKey(Collider2D a, Collider2D b)
@@ -894,165 +642,6 @@ namespace UnityEngine
             _Contacts.Clear();
             _IgnoredPairs.Clear();
             Array.Clear(_IgnoredLayers, 0, _IgnoredLayers.Length);
-        }
-
-        // ---- queries
-
-        private static bool Queryable(Collider2D c, int layerMask)
-        {
-            return (layerMask & (1 << c.gameObject.layer)) != 0 && (!c.isTrigger || queriesHitTriggers);
-        }
-
-        public static Collider2D OverlapPoint(Vector2 point) { return OverlapPoint(point, DefaultRaycastLayers); }
-
-        public static Collider2D OverlapPoint(Vector2 point, int layerMask)
-        {
-            Collider2D[] all = OverlapPointAll(point, layerMask);
-            return all.Length > 0 ? all[0] : null;
-        }
-
-        public static Collider2D[] OverlapPointAll(Vector2 point) { return OverlapPointAll(point, DefaultRaycastLayers); }
-
-        public static Collider2D[] OverlapPointAll(Vector2 point, int layerMask)
-        {
-            var result = new List<Collider2D>();
-            foreach (Collider2D c in LiveColliders())
-            {
-                if (Queryable(c, layerMask) && c.OverlapPoint(point))
-                {
-                    result.Add(c);
-                }
-            }
-            return result.ToArray();
-        }
-
-        public static Collider2D OverlapCircle(Vector2 point, float radius) { return OverlapCircle(point, radius, DefaultRaycastLayers); }
-
-        public static Collider2D OverlapCircle(Vector2 point, float radius, int layerMask)
-        {
-            Collider2D[] all = OverlapCircleAll(point, radius, layerMask);
-            return all.Length > 0 ? all[0] : null;
-        }
-
-        public static Collider2D[] OverlapCircleAll(Vector2 point, float radius) { return OverlapCircleAll(point, radius, DefaultRaycastLayers); }
-
-        public static Collider2D[] OverlapCircleAll(Vector2 point, float radius, int layerMask)
-        {
-            var result = new List<Collider2D>();
-            foreach (Collider2D c in LiveColliders())
-            {
-                if (!Queryable(c, layerMask))
-                {
-                    continue;
-                }
-                Bounds b = c.bounds;
-                var closest = new Vector2(Mathf.Clamp(point.x, b.min.x, b.max.x), Mathf.Clamp(point.y, b.min.y, b.max.y));
-                if ((closest - point).sqrMagnitude <= radius * radius)
-                {
-                    result.Add(c);
-                }
-            }
-            return result.ToArray();
-        }
-
-        public static Collider2D OverlapArea(Vector2 pointA, Vector2 pointB) { return OverlapArea(pointA, pointB, DefaultRaycastLayers); }
-
-        public static Collider2D OverlapArea(Vector2 pointA, Vector2 pointB, int layerMask)
-        {
-            var area = new Bounds();
-            area.SetMinMax(Vector2.Min(pointA, pointB), Vector2.Max(pointA, pointB));
-            foreach (Collider2D c in LiveColliders())
-            {
-                Bounds b = c.bounds;
-                if (Queryable(c, layerMask) && b.min.x <= area.max.x && b.max.x >= area.min.x && b.min.y <= area.max.y && b.max.y >= area.min.y)
-                {
-                    return c;
-                }
-            }
-            return null;
-        }
-
-        public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction) { return Raycast(origin, direction, float.PositiveInfinity, DefaultRaycastLayers); }
-        public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance) { return Raycast(origin, direction, distance, DefaultRaycastLayers); }
-
-        public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance, int layerMask)
-        {
-            RaycastHit2D[] all = RaycastAll(origin, direction, distance, layerMask);
-            return all.Length > 0 ? all[0] : new RaycastHit2D();
-        }
-
-        public static RaycastHit2D[] RaycastAll(Vector2 origin, Vector2 direction) { return RaycastAll(origin, direction, float.PositiveInfinity, DefaultRaycastLayers); }
-        public static RaycastHit2D[] RaycastAll(Vector2 origin, Vector2 direction, float distance) { return RaycastAll(origin, direction, distance, DefaultRaycastLayers); }
-
-        public static RaycastHit2D[] RaycastAll(Vector2 origin, Vector2 direction, float distance, int layerMask)
-        {
-            var hits = new List<RaycastHit2D>();
-            foreach (Collider2D c in LiveColliders())
-            {
-                if (!Queryable(c, layerMask))
-                {
-                    continue;
-                }
-                RaycastHit2D hit = RaycastFrom(c, origin, direction, distance, layerMask);
-                if (hit)
-                {
-                    hits.Add(hit);
-                }
-            }
-            hits.Sort((a, b) => a.distance.CompareTo(b.distance));
-            return hits.ToArray();
-        }
-
-        internal static RaycastHit2D RaycastFrom(Collider2D c, Vector2 origin, Vector2 direction, float distance, int layerMask)
-        {
-            Bounds b = c.bounds;
-            b.extents = new Vector3(b.extents.x, b.extents.y, 1f);
-            var ray = new Ray(new Vector3(origin.x, origin.y, b.center.z), new Vector3(direction.x, direction.y, 0f));
-            float d;
-            if (direction == Vector2.zero || !PhysicsMath.RayBox(ray, b, out d) || d > distance)
-            {
-                return new RaycastHit2D();
-            }
-            Vector2 point = origin + direction.normalized * d;
-            return new RaycastHit2D(c, point, -direction.normalized, d, float.IsInfinity(distance) ? 0f : d / distance);
-        }
-
-        /// <summary>The colliders a 3D ray crosses (where it meets each collider's z plane).</summary>
-        public static RaycastHit2D GetRayIntersection(Ray ray) { return GetRayIntersection(ray, float.PositiveInfinity, DefaultRaycastLayers); }
-        public static RaycastHit2D GetRayIntersection(Ray ray, float distance) { return GetRayIntersection(ray, distance, DefaultRaycastLayers); }
-
-        public static RaycastHit2D GetRayIntersection(Ray ray, float distance, int layerMask)
-        {
-            RaycastHit2D[] all = GetRayIntersectionAll(ray, distance, layerMask);
-            return all.Length > 0 ? all[0] : new RaycastHit2D();
-        }
-
-        public static RaycastHit2D[] GetRayIntersectionAll(Ray ray) { return GetRayIntersectionAll(ray, float.PositiveInfinity, DefaultRaycastLayers); }
-        public static RaycastHit2D[] GetRayIntersectionAll(Ray ray, float distance) { return GetRayIntersectionAll(ray, distance, DefaultRaycastLayers); }
-
-        public static RaycastHit2D[] GetRayIntersectionAll(Ray ray, float distance, int layerMask)
-        {
-            var hits = new List<RaycastHit2D>();
-            foreach (Collider2D c in LiveColliders())
-            {
-                if (!Queryable(c, layerMask))
-                {
-                    continue;
-                }
-                float z = c.transform.position.z;
-                float t = Math.Abs(ray.direction.z) > 1e-9f ? (z - ray.origin.z) / ray.direction.z : 0f;
-                if (t < 0f || t > distance)
-                {
-                    continue;
-                }
-                Vector3 p = ray.GetPoint(t);
-                if (c.OverlapPoint(p))
-                {
-                    hits.Add(new RaycastHit2D(c, p, -(Vector2)ray.direction, t, 0f));
-                }
-            }
-            hits.Sort((a, b) => a.distance.CompareTo(b.distance));
-            return hits.ToArray();
         }
     }
 }

@@ -12,10 +12,6 @@ namespace UnityEngine
         ATC_RGBA8 = 36, EAC_R = 41, ETC2_RGB = 45, ETC2_RGBA1 = 46, ETC2_RGBA8 = 47, ASTC_RGB_4x4 = 48,
     }
 
-    public enum FilterMode { Point = 0, Bilinear = 1, Trilinear = 2 }
-
-    public enum TextureWrapMode { Repeat = 0, Clamp = 1 }
-
     public enum RenderTextureFormat { ARGB32 = 0, Depth = 1, ARGBHalf = 2, Shadowmap = 3, RGB565 = 4, ARGB4444 = 5, ARGB1555 = 6, Default = 7, DefaultHDR = 9, ARGBFloat = 11, RFloat = 14, RHalf = 15, R8 = 16 }
 
     public enum RenderTextureReadWrite { Default = 0, Linear = 1, sRGB = 2 }
@@ -35,21 +31,6 @@ namespace UnityEngine
         {
             get { return _Height; }
             set { _Height = value; }
-        }
-
-        public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
-        public TextureWrapMode wrapMode { get; set; } = TextureWrapMode.Repeat;
-        public int anisoLevel { get; set; } = 1;
-        public float mipMapBias { get; set; }
-
-        public Vector2 texelSize
-        {
-            get { return new Vector2(_Width > 0 ? 1f / _Width : 0f, _Height > 0 ? 1f / _Height : 0f); }
-        }
-
-        public IntPtr GetNativeTexturePtr()
-        {
-            return new IntPtr(GetInstanceID());
         }
     }
 
@@ -83,43 +64,6 @@ namespace UnityEngine
         public TextureFormat format
         {
             get { return _Format; }
-        }
-
-        public int mipmapCount
-        {
-            get
-            {
-                if (!_MipChain)
-                {
-                    return 1;
-                }
-                int n = 1;
-                for (int s = Math.Max(_Width, _Height); s > 1; s >>= 1)
-                {
-                    n++;
-                }
-                return n;
-            }
-        }
-
-        public static Texture2D whiteTexture
-        {
-            get { return Filled(new Color32(255, 255, 255, 255)); }
-        }
-
-        public static Texture2D blackTexture
-        {
-            get { return Filled(new Color32(0, 0, 0, 255)); }
-        }
-
-        private static Texture2D Filled(Color32 c)
-        {
-            var t = new Texture2D(4, 4, TextureFormat.ARGB32, false);
-            for (int i = 0; i < t._Pixels.Length; i++)
-            {
-                t._Pixels[i] = c;
-            }
-            return t;
         }
 
         private bool HasAlpha
@@ -189,48 +133,9 @@ namespace UnityEngine
             return ImageCodec.EncodePng(_Width, _Height, Rgba(), HasAlpha);
         }
 
-        public byte[] EncodeToJPG()
-        {
-            return EncodeToJPG(75);
-        }
-
         public byte[] EncodeToJPG(int quality)
         {
             return ImageCodec.EncodeJpeg(_Width, _Height, Rgba(), quality);
-        }
-
-        private int Index(int x, int y)
-        {
-            if (wrapMode == TextureWrapMode.Repeat)
-            {
-                x = ((x % _Width) + _Width) % _Width;
-                y = ((y % _Height) + _Height) % _Height;
-            }
-            else
-            {
-                x = Mathf.Clamp(x, 0, _Width - 1);
-                y = Mathf.Clamp(y, 0, _Height - 1);
-            }
-            return y * _Width + x;
-        }
-
-        public Color GetPixel(int x, int y)
-        {
-            return _Pixels.Length == 0 ? new Color(0, 0, 0, 0) : (Color)_Pixels[Index(x, y)];
-        }
-
-        public Color GetPixelBilinear(float u, float v)
-        {
-            if (_Pixels.Length == 0)
-            {
-                return new Color(0, 0, 0, 0);
-            }
-            float fx = u * _Width - 0.5f, fy = v * _Height - 0.5f;
-            int x0 = (int)Math.Floor(fx), y0 = (int)Math.Floor(fy);
-            float tx = fx - x0, ty = fy - y0;
-            Color bottom = Color.Lerp(GetPixel(x0, y0), GetPixel(x0 + 1, y0), tx);
-            Color top = Color.Lerp(GetPixel(x0, y0 + 1), GetPixel(x0 + 1, y0 + 1), tx);
-            return Color.Lerp(bottom, top, ty);
         }
 
         public void SetPixel(int x, int y, Color color)
@@ -241,62 +146,9 @@ namespace UnityEngine
             }
         }
 
-        public Color[] GetPixels()
-        {
-            return GetPixels(0, 0, _Width, _Height);
-        }
-
-        public Color[] GetPixels(int miplevel)
-        {
-            return GetPixels();
-        }
-
-        public Color[] GetPixels(int x, int y, int blockWidth, int blockHeight)
-        {
-            var result = new Color[blockWidth * blockHeight];
-            for (int j = 0; j < blockHeight; j++)
-            {
-                for (int i = 0; i < blockWidth; i++)
-                {
-                    result[j * blockWidth + i] = GetPixel(x + i, y + j);
-                }
-            }
-            return result;
-        }
-
-        public void SetPixels(Color[] colors)
-        {
-            SetPixels(0, 0, _Width, _Height, colors);
-        }
-
-        public void SetPixels(Color[] colors, int miplevel)
-        {
-            SetPixels(colors);
-        }
-
-        public void SetPixels(int x, int y, int blockWidth, int blockHeight, Color[] colors)
-        {
-            if (colors == null || colors.Length < blockWidth * blockHeight)
-            {
-                throw new ArgumentException("Array size must be at least width*height");
-            }
-            for (int j = 0; j < blockHeight; j++)
-            {
-                for (int i = 0; i < blockWidth; i++)
-                {
-                    SetPixel(x + i, y + j, colors[j * blockWidth + i]);
-                }
-            }
-        }
-
         public Color32[] GetPixels32()
         {
             return (Color32[])_Pixels.Clone();
-        }
-
-        public Color32[] GetPixels32(int miplevel)
-        {
-            return GetPixels32();
         }
 
         public void SetPixels32(Color32[] colors)
@@ -306,11 +158,6 @@ namespace UnityEngine
                 throw new ArgumentException("Array size must be at least width*height");
             }
             Array.Copy(colors, _Pixels, _Pixels.Length);
-        }
-
-        public void SetPixels32(Color32[] colors, int miplevel)
-        {
-            SetPixels32(colors);
         }
 
         /// <summary>Copies pixels of RenderTexture.active (what the last Camera.Render left there).</summary>
@@ -334,31 +181,6 @@ namespace UnityEngine
         }
 
         public void Apply()
-        {
-        }
-
-        public void Apply(bool updateMipmaps)
-        {
-        }
-
-        public void Apply(bool updateMipmaps, bool makeNoLongerReadable)
-        {
-        }
-
-        public bool Resize(int width, int height)
-        {
-            SetSize(width, height, _Format);
-            return true;
-        }
-
-        public bool Resize(int width, int height, TextureFormat format, bool hasMipMap)
-        {
-            SetSize(width, height, format);
-            _MipChain = hasMipMap;
-            return true;
-        }
-
-        public void Compress(bool highQuality)
         {
         }
     }
@@ -397,8 +219,6 @@ namespace UnityEngine
         public int depth { get; set; }
         public RenderTextureFormat format { get; set; }
         public int antiAliasing { get; set; } = 1;
-        public bool useMipMap { get; set; }
-        public bool autoGenerateMips { get; set; }
         internal bool IsTemporaryInUse { get; set; }
 
         public override int width
@@ -422,11 +242,6 @@ namespace UnityEngine
         public static RenderTexture GetTemporary(int width, int height)
         {
             return GetTemporary(width, height, 0, RenderTextureFormat.Default);
-        }
-
-        public static RenderTexture GetTemporary(int width, int height, int depthBuffer)
-        {
-            return GetTemporary(width, height, depthBuffer, RenderTextureFormat.Default);
         }
 
         public static RenderTexture GetTemporary(int width, int height, int depthBuffer, RenderTextureFormat format)
@@ -471,28 +286,7 @@ namespace UnityEngine
             _TemporaryPool.Clear();
         }
 
-        public bool Create()
-        {
-            _Created = true;
-            return true;
-        }
-
-        public void Release()
-        {
-            _Created = false;
-            _Pixels = null;
-        }
-
-        public bool IsCreated()
-        {
-            return _Created;
-        }
-
         public void DiscardContents()
-        {
-        }
-
-        public void MarkRestoreExpected()
         {
         }
 

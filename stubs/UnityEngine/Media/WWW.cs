@@ -35,14 +35,6 @@ namespace UnityEngine
         {
         }
 
-        public WWW(string url, byte[] postData) : this(url, postData, null)
-        {
-        }
-
-        public WWW(string url, WWWForm form) : this(url, form != null ? form.data : null, form != null ? form.headers : null)
-        {
-        }
-
         public WWW(string url, byte[] postData, Dictionary<string, string> headers)
         {
             _Url = url;
@@ -64,12 +56,6 @@ namespace UnityEngine
             get { return _IsDone; }
         }
 
-        /// <summary>True while the request is in flight (the shape newer Unity coroutines look for).</summary>
-        public bool keepWaiting
-        {
-            get { return !_IsDone; }
-        }
-
         public float progress
         {
             get
@@ -81,11 +67,6 @@ namespace UnityEngine
                 long total = Interlocked.Read(ref _ContentLength);
                 return total > 0 ? Mathf.Clamp01((float)Interlocked.Read(ref _BytesDownloaded) / total) : 0f;
             }
-        }
-
-        public float uploadProgress
-        {
-            get { return _IsDone ? 1f : 0f; }
         }
 
         public int bytesDownloaded
@@ -150,29 +131,6 @@ namespace UnityEngine
                 tex.LoadImage(bytes);
                 return tex;
             }
-        }
-
-        public Texture2D textureNonReadable
-        {
-            get { return texture; }
-        }
-
-        public void LoadImageIntoTexture(Texture2D tex)
-        {
-            if (tex != null)
-            {
-                tex.LoadImage(bytes);
-            }
-        }
-
-        public AudioClip audioClip
-        {
-            get { return GetAudioClip(false); }
-        }
-
-        public AudioClip GetAudioClip(bool threeD)
-        {
-            return GetAudioClip(threeD, false);
         }
 
         public AudioClip GetAudioClip(bool threeD, bool stream)
@@ -241,38 +199,6 @@ namespace UnityEngine
                 }
             }
             return sb.ToString();
-        }
-
-        public static string UnEscapeURL(string s)
-        {
-            return UnEscapeURL(s, Encoding.UTF8);
-        }
-
-        public static string UnEscapeURL(string s, Encoding e)
-        {
-            if (s == null)
-            {
-                return null;
-            }
-            var bytes = new List<byte>();
-            for (int i = 0; i < s.Length; i++)
-            {
-                char c = s[i];
-                if (c == '+')
-                {
-                    bytes.Add((byte)' ');
-                }
-                else if (c == '%' && i + 2 < s.Length && Uri.IsHexDigit(s[i + 1]) && Uri.IsHexDigit(s[i + 2]))
-                {
-                    bytes.Add(Convert.ToByte(s.Substring(i + 1, 2), 16));
-                    i += 2;
-                }
-                else
-                {
-                    bytes.AddRange(e.GetBytes(c.ToString()));
-                }
-            }
-            return e.GetString(bytes.ToArray());
         }
 
         // ---------------------------------------------------------------- worker
@@ -523,107 +449,6 @@ namespace UnityEngine
                 case SocketError.HostNotFound: return "could not resolve host";
                 default: return code.ToString();
             }
-        }
-    }
-
-    /// <summary>Form data for a POST: url-encoded fields, multipart when binary data is added.</summary>
-    public class WWWForm
-    {
-        private readonly List<KeyValuePair<string, byte[]>> _Fields = new List<KeyValuePair<string, byte[]>>();
-        private readonly List<string> _FileNames = new List<string>();
-        private readonly List<string> _MimeTypes = new List<string>();
-        private readonly string _Boundary = "stand-in-" + Guid.NewGuid().ToString("N");
-        private bool _Multipart;
-
-        public void AddField(string fieldName, string value)
-        {
-            AddField(fieldName, value, Encoding.UTF8);
-        }
-
-        public void AddField(string fieldName, string value, Encoding e)
-        {
-            Add(fieldName, e.GetBytes(value ?? ""), null, null);
-        }
-
-        public void AddField(string fieldName, int i)
-        {
-            AddField(fieldName, i.ToString(System.Globalization.CultureInfo.InvariantCulture));
-        }
-
-        public void AddBinaryData(string fieldName, byte[] contents)
-        {
-            AddBinaryData(fieldName, contents, null, null);
-        }
-
-        public void AddBinaryData(string fieldName, byte[] contents, string fileName)
-        {
-            AddBinaryData(fieldName, contents, fileName, null);
-        }
-
-        public void AddBinaryData(string fieldName, byte[] contents, string fileName, string mimeType)
-        {
-            _Multipart = true;
-            Add(fieldName, contents ?? new byte[0], fileName ?? fieldName + ".dat", mimeType ?? "application/octet-stream");
-        }
-
-        private void Add(string name, byte[] value, string fileName, string mime)
-        {
-            _Fields.Add(new KeyValuePair<string, byte[]>(name, value));
-            _FileNames.Add(fileName);
-            _MimeTypes.Add(mime);
-        }
-
-        public Dictionary<string, string> headers
-        {
-            get
-            {
-                var result = new Dictionary<string, string>();
-                result["Content-Type"] = _Multipart ? "multipart/form-data; boundary=\"" + _Boundary + "\"" : "application/x-www-form-urlencoded";
-                return result;
-            }
-        }
-
-        public byte[] data
-        {
-            get
-            {
-                var output = new MemoryStream();
-                for (int i = 0; i < _Fields.Count; i++)
-                {
-                    if (_Multipart)
-                    {
-                        var head = new StringBuilder();
-                        head.Append("--").Append(_Boundary).Append("\r\n");
-                        head.Append("Content-Disposition: form-data; name=\"").Append(_Fields[i].Key).Append('"');
-                        if (_FileNames[i] != null)
-                        {
-                            head.Append("; filename=\"").Append(_FileNames[i]).Append("\"\r\nContent-Type: ").Append(_MimeTypes[i]);
-                        }
-                        head.Append("\r\n\r\n");
-                        Write(output, Encoding.UTF8.GetBytes(head.ToString()));
-                        Write(output, _Fields[i].Value);
-                        Write(output, Encoding.UTF8.GetBytes("\r\n"));
-                    }
-                    else
-                    {
-                        if (i > 0)
-                        {
-                            output.WriteByte((byte)'&');
-                        }
-                        Write(output, Encoding.ASCII.GetBytes(WWW.EscapeURL(_Fields[i].Key) + "=" + WWW.EscapeURL(Encoding.UTF8.GetString(_Fields[i].Value))));
-                    }
-                }
-                if (_Multipart)
-                {
-                    Write(output, Encoding.UTF8.GetBytes("--" + _Boundary + "--\r\n"));
-                }
-                return output.ToArray();
-            }
-        }
-
-        private static void Write(Stream s, byte[] b)
-        {
-            s.Write(b, 0, b.Length);
         }
     }
 
