@@ -120,26 +120,6 @@ public class JSONObject
         Add(name, new JValue(value));
     }
 
-    public void AddField(string name, int value)
-    {
-        Add(name, new JValue(value));
-    }
-
-    public void AddField(string name, long value)
-    {
-        Add(name, new JValue(value));
-    }
-
-    public void AddField(string name, float value)
-    {
-        Add(name, new JValue(value));
-    }
-
-    public void AddField(string name, JSONObject value)
-    {
-        Add(name, value == null ? JValue.CreateNull() : value._Token.DeepClone());
-    }
-
     private void Add(string name, JToken value)
     {
         var obj = _Token as JObject;

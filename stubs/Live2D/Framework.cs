@@ -35,13 +35,6 @@ namespace live2d.framework
             _Tr[5] = -s;
         }
 
-        public void setHeight(float h)
-        {
-            float s = _Height == 0f ? 0f : h / _Height;
-            _Tr[0] = s;
-            _Tr[5] = -s;
-        }
-
         public void multScale(float x, float y, float z)
         {
             for (int i = 0; i < 4; i++)
@@ -64,16 +57,6 @@ namespace live2d.framework
         public float[] getArray()
         {
             return (float[])_Tr.Clone();
-        }
-
-        public float transformX(float x)
-        {
-            return _Tr[0] * x + _Tr[12];
-        }
-
-        public float transformY(float y)
-        {
-            return _Tr[5] * y + _Tr[13];
         }
 
         public float invertTransformX(float x)
@@ -137,16 +120,6 @@ namespace live2d.framework
         public void setReservePriority(int priority)
         {
             _ReservePriority = priority;
-        }
-
-        public int getReservePriority()
-        {
-            return _ReservePriority;
-        }
-
-        public int getCurrentPriority()
-        {
-            return _CurrentPriority;
         }
 
         /// <summary>

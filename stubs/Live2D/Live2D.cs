@@ -64,7 +64,6 @@ namespace live2d
     public static class Live2D
     {
         public const int L2D_RENDER_DRAW_MESH_NOW = 0;
-        public const int L2D_RENDER_DRAW_MESH = 1;
 
         public static bool IsInitialized { get; private set; }
 
@@ -326,11 +325,6 @@ namespace live2d
         {
             int index = ParamIndexFor(id);
             Store(index, _Values[index] * (1f - weight) + value * weight);
-        }
-
-        public void addToParamFloat(string id, float value)
-        {
-            addToParamFloat(id, value, 1f);
         }
 
         public void addToParamFloat(string id, float value, float weight)

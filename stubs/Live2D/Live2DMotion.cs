@@ -38,11 +38,6 @@ namespace live2d
             return _FadeOutMSec;
         }
 
-        public void setWeight(float weight)
-        {
-            _Weight = weight;
-        }
-
         public float getWeight()
         {
             return _Weight;
@@ -123,16 +118,6 @@ namespace live2d
                 }
             }
             return motion;
-        }
-
-        public float Fps
-        {
-            get { return _Fps; }
-        }
-
-        public int FrameCount
-        {
-            get { return _FrameCount; }
         }
 
         public override int getDurationMSec()

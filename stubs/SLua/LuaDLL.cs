@@ -57,7 +57,6 @@ namespace LuaInterface
         public const int LUA_REGISTRYINDEX = -1001000;
         public const int LUA_RIDX_MAINTHREAD = 1;
         public const int LUA_MULTRET = -1;
-        public const int LUA_OK = 0;
 
         // Every delegate handed to native code stays here, one per method and target, so its thunk
         // lives as long as the process and a method group converted on each call costs nothing.
@@ -117,8 +116,6 @@ namespace LuaInterface
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
         public static extern void lua_rotate(IntPtr l, int idx, int n);
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
-        public static extern void lua_copy(IntPtr l, int from, int to);
-        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
         public static extern int lua_absindex(IntPtr l, int idx);
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
         public static extern int lua_checkstack(IntPtr l, int n);
@@ -126,7 +123,6 @@ namespace LuaInterface
         public static void lua_pop(IntPtr l, int n) { lua_settop(l, -n - 1); }
         public static void lua_insert(IntPtr l, int idx) { lua_rotate(l, idx, 1); }
         public static void lua_remove(IntPtr l, int idx) { lua_rotate(l, idx, -1); lua_pop(l, 1); }
-        public static void lua_replace(IntPtr l, int idx) { lua_copy(l, -1, idx); lua_pop(l, 1); }
         public static int lua_upvalueindex(int i) { return LUA_REGISTRYINDEX - i; }
 
         // Reading
@@ -150,14 +146,8 @@ namespace LuaInterface
         public static extern IntPtr lua_touserdata(IntPtr l, int idx);
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
         public static extern UIntPtr lua_rawlen(IntPtr l, int idx);
-        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int lua_rawequal(IntPtr l, int a, int b);
-
-        public static bool lua_isnil(IntPtr l, int idx) { return lua_type(l, idx) == (int)LuaTypes.LUA_TNIL; }
-        public static bool lua_isnoneornil(IntPtr l, int idx) { return lua_type(l, idx) <= 0; }
         public static bool lua_isfunction(IntPtr l, int idx) { return lua_type(l, idx) == (int)LuaTypes.LUA_TFUNCTION; }
         public static bool lua_istable(IntPtr l, int idx) { return lua_type(l, idx) == (int)LuaTypes.LUA_TTABLE; }
-        public static bool lua_isboolean(IntPtr l, int idx) { return lua_type(l, idx) == (int)LuaTypes.LUA_TBOOLEAN; }
         public static double lua_tonumber(IntPtr l, int idx) { return lua_tonumberx(l, idx, IntPtr.Zero); }
         public static int lua_tointeger(IntPtr l, int idx) { return (int)lua_tointegerx(l, idx, IntPtr.Zero); }
         public static long lua_tolong(IntPtr l, int idx) { return lua_tointegerx(l, idx, IntPtr.Zero); }
@@ -233,8 +223,6 @@ namespace LuaInterface
         // Tables
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
         public static extern void lua_createtable(IntPtr l, int narr, int nrec);
-        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int lua_getglobal(IntPtr l, string name);
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
         public static extern void lua_setglobal(IntPtr l, string name);
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
@@ -322,11 +310,6 @@ namespace LuaInterface
             lua_concat(l, 2);
             slua_raise();
             return 0;
-        }
-
-        public static int luaL_error(IntPtr l, string format, params object[] args)
-        {
-            return luaL_error(l, string.Format(format, args));
         }
     }
 }

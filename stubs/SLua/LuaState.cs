@@ -181,11 +181,6 @@ namespace SLua
             return this[path] as LuaTable;
         }
 
-        public LuaFunction getFunction(string path)
-        {
-            return this[path] as LuaFunction;
-        }
-
         public void Dispose()
         {
             if (L != IntPtr.Zero)

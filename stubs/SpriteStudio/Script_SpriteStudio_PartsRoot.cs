@@ -95,11 +95,6 @@ public class Script_SpriteStudio_PartsRoot : MonoBehaviour
         return Player.Play(ListInformationPlay, no, timesPlay, frameInitial, rateTime, labelStart, frameOffsetStart, labelEnd, frameOffsetEnd);
     }
 
-    public void AnimationStop()
-    {
-        Player.Stop();
-    }
-
     public bool AnimationCheckPlay()
     {
         return Player.Playing;
@@ -124,11 +119,6 @@ public class Script_SpriteStudio_PartsRoot : MonoBehaviour
     public int FrameNo
     {
         get { return Player.Frame; }
-    }
-
-    public float RateTime
-    {
-        get { return Player.Rate; }
     }
 
     void LateUpdate()
@@ -168,11 +158,6 @@ public class Script_SpriteStudio_AnimationReferenced : ScriptableObject
     private int _RefCount;
     [NonSerialized]
     private Dictionary<int, AnimationData> _Nodes;
-
-    public int RefCount
-    {
-        get { return _RefCount; }
-    }
 
     /// <summary>
     /// Counts ResetMeshCache calls; no meshes are cached here.

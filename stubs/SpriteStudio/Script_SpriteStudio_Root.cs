@@ -45,15 +45,6 @@ public class Script_SpriteStudio_Root : MonoBehaviour
         return Player.Play(ListInformationPlay, indexAnimation, timesPlay, frameInitial, rateTime, labelStart, frameOffsetStart, labelEnd, frameOffsetEnd);
     }
 
-    /// <summary>
-    /// Stops without calling FunctionPlayEnd, which is cleared.
-    /// </summary>
-    public void AnimationStop()
-    {
-        Player.Stop();
-        FunctionPlayEnd = null;
-    }
-
     public bool AnimationCheckPlay()
     {
         return Player.Playing;
@@ -68,21 +59,6 @@ public class Script_SpriteStudio_Root : MonoBehaviour
     {
         Player.Paused = flagSwitch;
         return true;
-    }
-
-    public int IndexAnimation
-    {
-        get { return Player.Index; }
-    }
-
-    public int FrameNo
-    {
-        get { return Player.Frame; }
-    }
-
-    public float RateTime
-    {
-        get { return Player.Rate; }
     }
 
     public int CountGetTextureTableMaterial()
@@ -161,18 +137,6 @@ public class Script_SpriteStudio_ManagerDraw : MonoBehaviour
 
     [NonSerialized]
     public readonly List<Script_SpriteStudio_Root> DrawnRoots = new List<Script_SpriteStudio_Root>();
-
-    /// <summary>
-    /// Render queue of the drawn roots; -1 when the shaders decide.
-    /// </summary>
-    public int RenderQueue
-    {
-        get
-        {
-            int value = ManagerDraw.ValueKindDrawQueue[(int)KindRenderQueueBase];
-            return value < 0 ? -1 : value + OffsetDrawQueue;
-        }
-    }
 
     public void Clear()
     {

@@ -56,11 +56,6 @@ public abstract class TweenVec2 : Tween
 /// </summary>
 public class TweenX : TweenVec1
 {
-    public static TweenX Add(GameObject g, float duration, float to)
-    {
-        return Add<TweenX>(g, duration, to);
-    }
-
     public override float value
     {
         get { return transform.localPosition.x; }
@@ -100,11 +95,6 @@ public class TweenSXY : TweenVec2
         return Add<TweenSXY>(g, duration, new Vector2(to, to));
     }
 
-    public static TweenSXY Add(GameObject g, float duration, Vector2 to)
-    {
-        return Add<TweenSXY>(g, duration, to);
-    }
-
     public override Vector2 value
     {
         get { return transform.localScale; }
@@ -117,11 +107,6 @@ public class TweenSXY : TweenVec2
 /// </summary>
 public class TweenCA : TweenVec1
 {
-    public static TweenCA Add(GameObject g, float duration, float to)
-    {
-        return Add<TweenCA>(g, duration, to);
-    }
-
     public override float value
     {
         get
