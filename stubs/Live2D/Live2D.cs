@@ -5,12 +5,12 @@
 //
 // API summary (namespace live2d; the motion and framework types are in Live2DMotion.cs and
 // Framework.cs):
-//   Live2D.init(); Live2D.L2D_RENDER_DRAW_MESH_NOW (0), L2D_RENDER_DRAW_MESH (1).
+//   Live2D.init(); Live2D.L2D_RENDER_DRAW_MESH_NOW (0).
 //   UtSystem.getUserTimeMSec(): the engine clock, Time.time in milliseconds.
 //   Live2DModelUnity.loadModel(byte[] moc) (null when the text is not a moc), releaseModel(), init()
 //     (setup needed again), setRenderMode/getRenderMode(int), setTexture(int no, Texture2D),
 //     getCanvasWidth/getCanvasHeight(), getParamFloat(id) (0 for an unknown id),
-//     setParamFloat(id, v[, w = 1]) = old*(1-w)+v*w, addToParamFloat(id, v[, w = 1]) = old+v*w,
+//     setParamFloat(id, v[, w = 1]) = old*(1-w)+v*w, addToParamFloat(id, v, w) = old+v*w,
 //     both clamped to the parameter's min/max (an unknown id becomes a new unbounded parameter
 //     with default 0), saveParam() snapshots the values, loadParam() restores the snapshot (the
 //     first snapshot is the defaults), setPartsOpacity/getPartsOpacity(partsId),
@@ -22,7 +22,7 @@
 //     whose texture is set and whose part opacity is above 0), IsReleased.
 //   AvatarPartsItem.loadAvatarParts(byte[]) (null when not parts text), getTextureCount(),
 //     setTextureIndex(int slot, int modelTextureNo).
-//   AMotion: setFadeIn/setFadeOut(ms), getFadeIn/getFadeOut, setWeight/getWeight,
+//   AMotion: setFadeIn/setFadeOut(ms), getFadeIn/getFadeOut, getWeight,
 //     getDurationMSec() (-1 = endless), abstract Apply(model, elapsedMSec, weight).
 //   Live2DMotion.loadMotion(byte[] mtn) (live2d.Live2DMotion : AMotion).
 //   live2d.framework: L2DModelMatrix(w, h) (setWidth, multScale, setCenterPosition, getArray

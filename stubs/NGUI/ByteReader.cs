@@ -1,7 +1,6 @@
 // Stand-in for NGUI (ByteReader): reads UTF-8 text lines, "key = value" dictionaries and CSV rows from bytes.
 using System.Collections.Generic;
 using System.Text;
-using UnityEngine;
 
 public class ByteReader
 {

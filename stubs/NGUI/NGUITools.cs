@@ -1,5 +1,4 @@
 // Stand-in for NGUI (NGUITools): child creation, destruction, activation and lookups used by the game.
-using System.Collections.Generic;
 using UnityEngine;
 
 public static class NGUITools

@@ -29,11 +29,6 @@ public class UIDrawCall
         _Active.Add(this);
     }
 
-    public static int count
-    {
-        get { return _Active.Count; }
-    }
-
     /// <summary>
     /// The material the draw call renders with: a copy of the widget's material (or one made from its
     /// shader and texture), made again when the widget's material changes.

@@ -109,10 +109,9 @@ namespace LuaWrapGen
         /// <summary>The engine stand-in's own input and network setters, which the start uses and Unity has not.</summary>
         private static readonly HashSet<string> _HostOnly = new HashSet<string>
         {
-            "UnityEngine.Input.SetKey", "UnityEngine.Input.PressKey", "UnityEngine.Input.SetMouseButton",
-            "UnityEngine.Input.SetMouse", "UnityEngine.Input.SetMousePosition", "UnityEngine.Input.SetTouch",
-            "UnityEngine.Input.ClearTouches", "UnityEngine.Input.SetInputString", "UnityEngine.Input.SetAxis",
-            "UnityEngine.Application.SetInternetReachability",
+            "UnityEngine.Input.SetKey", "UnityEngine.Input.PressKey",
+            "UnityEngine.Input.SetMouse", "UnityEngine.Input.SetMousePosition",
+            "UnityEngine.Input.ClearTouches",
         };
 
         /// <summary>The operators the SLua layer turns into metamethods, with their C# symbols.</summary>

@@ -1,7 +1,6 @@
 // Stand-in for UnityEngine (Component, Behaviour, MonoBehaviour): component access, enabled state, coroutines, Invoke.
 using System;
 using System.Collections;
-using System.Collections.Generic;
 
 namespace UnityEngine
 {

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine (coroutines): YieldInstruction, Coroutine, WaitFor*, CustomYieldInstruction and the scheduler.
+// Stand-in for UnityEngine (coroutines): YieldInstruction, Coroutine, WaitFor* and the scheduler.
 // A coroutine runs at once up to its first yield; then it resumes after Update (yield null: next frame;
 // WaitForSeconds: scaled time; an object with a bool isDone property, e.g. WWW or AsyncOperation: when
 // isDone), at the end of the frame (WaitForEndOfFrame), after a fixed step (WaitForFixedUpdate), or as

@@ -9,7 +9,7 @@
 //   FixedFrameTime         game time per frame when UseRealTime is false (default 1/60 s)
 //   UseRealTime            time follows the wall clock (capped at Time.maximumDeltaTime per frame);
 //                          with Application.targetFrameRate > 0 RunFrame then sleeps to keep that rate
-//   SendApplicationFocus(bool), SendApplicationPause(bool)   OnApplicationFocus/Pause to every active component
+//   SendApplicationPause(bool)   OnApplicationPause to every active component
 //   LogToConsole           Debug output to the console (default true)
 //
 // One frame: time advance, Input edges; pending Starts; fixed steps (FixedUpdate, OnFixedStep, WaitForFixedUpdate
@@ -19,7 +19,7 @@
 //
 // Internal, for engine2 (same assembly):
 //   events OnBeforeUpdate, OnAfterLateUpdate, OnFixedStep (after FixedUpdate), OnEndOfFrame, OnReset
-//   GameObject.CreateTemplate(name) / new GameObject(name, true), go.IsTemplate   a prefab (asset) GameObject:
+//   new GameObject(name, true)        a prefab (asset) GameObject:
 //                                     components added to it get no messages; not in the scene (Find and
 //                                     FindObjectsOfType skip it); children parented to it stay templates.
 //                                     Object.Instantiate(template[, parent]) copies it into the scene and runs

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine (Rect, RectOffset, Bounds, Ray, Plane, LayerMask): plain geometry value types.
+// Stand-in for UnityEngine (Rect, RectOffset, Bounds, Ray, LayerMask): plain geometry value types.
 using System;
 
 namespace UnityEngine
@@ -9,8 +9,6 @@ namespace UnityEngine
         float m_XMin, m_YMin, m_Width, m_Height;
 
         public Rect(float x, float y, float width, float height) { m_XMin = x; m_YMin = y; m_Width = width; m_Height = height; }
-
-        public static Rect zero { get { return new Rect(0, 0, 0, 0); } }
 
         public float x { get { return m_XMin; } set { m_XMin = value; } }
         public float y { get { return m_YMin; } set { m_YMin = value; } }

@@ -3,14 +3,9 @@
 // Setters (ours, not Unity's), taking effect at the next EngineHost.RunFrame:
 //   Input.SetKey(KeyCode key, bool down)              press / release a key (mouse buttons are KeyCode.Mouse0..6)
 //   Input.PressKey(KeyCode key)                       down and up within the next frame (GetKeyDown and GetKeyUp true)
-//   Input.SetMouseButton(int button, bool down)       mouse button 0..6
 //   Input.SetMouse(Vector3 position, bool button0)    mouse position and the left button
 //   Input.SetMousePosition(Vector3 position)
-//   Input.SetTouch(int fingerId, Vector2 position, TouchPhase phase)   one finger; after the frame that reports it,
-//                                                     Began/Moved become Stationary, Ended/Canceled are removed
 //   Input.ClearTouches()
-//   Input.SetInputString(string text)                 inputString for the next frame only
-//   Input.SetAxis(string axisName, float value)       GetAxis/GetAxisRaw answer
 // Edge states (GetKeyDown/Up, GetMouseButtonDown/Up) hold for exactly one frame.
 using System;
 using System.Collections.Generic;

@@ -1,10 +1,7 @@
-// Stand-in for UnityEngine (Application, Screen, Resolution, SystemInfo, SleepTimeout): a Linux desktop player.
-// The start sets the paths through EngineHost.Configure, the screen through Screen.SetResolution / Screen.dpi,
-// and the network state through Application.SetInternetReachability (ours, not Unity's).
+// Stand-in for UnityEngine (Application, Screen, SystemInfo, SleepTimeout): a Linux desktop player.
+// The start sets the paths through EngineHost.Configure, the screen through Screen.SetResolution / Screen.dpi.
 using System;
 using System.IO;
-using System.Security.Cryptography;
-using System.Text;
 
 namespace UnityEngine
 {

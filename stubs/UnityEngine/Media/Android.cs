@@ -1,6 +1,5 @@
 // Stand-in for UnityEngine's Android bridge (AndroidJavaObject/Class/Proxy/Runnable, AndroidJNI): behaves as off Android.
 using System;
-using System.Reflection;
 
 namespace UnityEngine
 {

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine's immediate-mode GUI, Gizmos, Network, Handheld, QualitySettings and SceneManager: no screen, plain state.
+// Stand-in for UnityEngine's immediate-mode GUI, Network and Scene: no screen, plain state.
 using System;
 using System.Net;
 using System.Net.Sockets;
@@ -8,10 +8,6 @@ namespace UnityEngine
     /// <summary>Nothing is shown and nothing can be pressed: buttons answer false, fields hand back their text.</summary>
     public class GUI
     {
-        public static Color color { get; set; } = Color.white;
-        public static bool enabled { get; set; } = true;
-        public static int depth { get; set; }
-
         public static bool Button(Rect position, string text) { return false; }
     }
 

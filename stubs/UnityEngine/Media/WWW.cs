@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.WWW and WWWForm: real HTTP on a worker thread (HttpWebRequest) and file:// reads.
+// Stand-in for UnityEngine.WWW: real HTTP on a worker thread (HttpWebRequest) and file:// reads.
 using System;
 using System.Collections.Generic;
 using System.IO;
