@@ -23,12 +23,9 @@ namespace UnityEngine
         public static event LogCallback logMessageReceived;
         public static event LogCallback logMessageReceivedThreaded;
 
-        // Unity 4 style registration; one handler at a time.
-        static LogCallback s_Registered;
-
         internal static bool HasLogHandlers
         {
-            get { return logMessageReceived != null || logMessageReceivedThreaded != null || s_Registered != null; }
+            get { return logMessageReceived != null || logMessageReceivedThreaded != null; }
         }
 
         internal static void RaiseLog(string condition, string stackTrace, LogType type, bool raiseThreaded, bool raiseMain)
@@ -38,8 +35,6 @@ namespace UnityEngine
             if (!raiseMain) return;
             LogCallback h = logMessageReceived;
             if (h != null) h(condition, stackTrace, type);
-            LogCallback r = s_Registered;
-            if (r != null) r(condition, stackTrace, type);
         }
 
         public static string dataPath { get { return s_DataPath ?? Path.GetFullPath("Data"); } }

@@ -193,7 +193,6 @@ namespace UnityEngine
         private static RenderTexture _Active;
         private static readonly List<RenderTexture> _TemporaryPool = new List<RenderTexture>();
         private Color32[] _Pixels;
-        private bool _Created;
 
         static RenderTexture()
         {
@@ -292,7 +291,6 @@ namespace UnityEngine
 
         internal void Clear(Color color)
         {
-            _Created = true;
             if (_Pixels == null || _Pixels.Length != _Width * _Height)
             {
                 _Pixels = new Color32[Math.Max(0, _Width * _Height)];
