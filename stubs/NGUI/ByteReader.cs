@@ -1,7 +1,6 @@
 // Stand-in for NGUI (ByteReader): reads UTF-8 text lines, "key = value" dictionaries and CSV rows from bytes.
 using System.Collections.Generic;
 using System.Text;
-using UnityEngine;
 
 public class ByteReader
 {
@@ -16,10 +15,6 @@ public class ByteReader
         {
             _Offset = 3;
         }
-    }
-
-    public ByteReader(TextAsset asset) : this(asset != null ? asset.bytes : null)
-    {
     }
 
     public bool canRead
