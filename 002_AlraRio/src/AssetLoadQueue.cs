@@ -281,8 +281,7 @@ public class AssetLoadQueue
 		_IsLoading = false;
 		if(_FinishCallBack != null)
 		{
-			if(curCmdID == _StartCmdID)
-				_FinishCallBack();
+			_FinishCallBack();
 			_FinishCallBack = null;
 		}
 	}

@@ -47,11 +47,11 @@ public class GKTabManager : MonoBehaviour {
 			// Every content object needs a SwipeEventListener. As with SimpleScrollDragListener,
 			// swiping left brings the next tab and swiping right the previous one.
 			swipe.AddHorizontalEvent(
-				onSwipeLeft:()=>{
-					Next();
-				},
 				onSwipeRight:()=>{
 					Prev();
+				},
+				onSwipeLeft:()=>{
+					Next();
 				});	
 		}
 		// Only BtnNext is checked, so BtnPrev must be set whenever BtnNext is.

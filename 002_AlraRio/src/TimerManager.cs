@@ -56,9 +56,11 @@ public class TimerManager : MonoBehaviour {
 
     void Update()
     {
-        // A copy: a Lua tick may create a timer for this window, which adds to the list.
-        foreach (int handle in TimerList.ToArray())
+        // Up to the count at the start: a Lua tick may create a timer for this window, which
+        // appends to the list.
+        for (int i = 0, n = TimerList.Count; i < n; i++)
         {
+            int handle = TimerList[i];
             Timer t;
             if (TimerDic.TryGetValue(handle, out t))
             {
