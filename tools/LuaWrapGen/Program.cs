@@ -16,7 +16,6 @@ namespace LuaWrapGen
     /// </summary>
     public static class Program
     {
-        private static readonly Dictionary<string, Type> _Registered = new Dictionary<string, Type>();
         private static readonly HashSet<Type> _RegisteredTypes = new HashSet<Type>();
 
         public static int Main(string[] args)
@@ -54,7 +53,6 @@ namespace LuaWrapGen
                     File.WriteAllText(path, type.IsEnum ? EnumWrapper(name, type) : ClassWrapper(name, type));
                     written++;
                 }
-                _Registered[name] = type;
                 _RegisteredTypes.Add(type);
             }
             Console.WriteLine("wrote " + written + " wrappers");
