@@ -283,8 +283,8 @@ namespace Library_SpriteStudio
             AnimationInformationPlay info = list[index];
             int first = Math.Min(info.FrameStart, info.FrameEnd);
             int last = Math.Max(info.FrameStart, info.FrameEnd);
-            _Start = Clamp(info.FrameOfLabel(labelStart, true) + Offset(offsetStart), first, last);
-            _End = Clamp(info.FrameOfLabel(labelEnd, false) + Offset(offsetEnd), _Start, last);
+            _Start = Mathf.Clamp(info.FrameOfLabel(labelStart, true) + Offset(offsetStart), first, last);
+            _End = Mathf.Clamp(info.FrameOfLabel(labelEnd, false) + Offset(offsetEnd), _Start, last);
             Info = info;
             Index = index;
             _Remaining = Math.Max(0, times);
@@ -292,7 +292,7 @@ namespace Library_SpriteStudio
             {
                 Rate = rate;
             }
-            _Frame = _Start + Clamp(frameInit, 0, _End - _Start);
+            _Frame = _Start + Mathf.Clamp(frameInit, 0, _End - _Start);
             _NextUserFrame = (int)_Frame;
             Playing = true;
             Paused = false;
@@ -374,11 +374,6 @@ namespace Library_SpriteStudio
         private static int Offset(int offset)
         {
             return offset == int.MinValue || offset == int.MaxValue ? 0 : offset;
-        }
-
-        private static int Clamp(int v, int min, int max)
-        {
-            return v < min ? min : (v > max ? max : v);
         }
 
         public static int IndexOf(AnimationInformationPlay[] list, string name)

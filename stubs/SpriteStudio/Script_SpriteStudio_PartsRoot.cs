@@ -148,38 +148,28 @@ public class Script_SpriteStudio_PartsRoot : MonoBehaviour
 }
 
 /// <summary>
-/// An animation set shared by the roots made from one prefab, with the game's reference count.
+/// An animation set shared by the roots made from one prefab.
 /// </summary>
 public class Script_SpriteStudio_AnimationReferenced : ScriptableObject
 {
     public AnimationInformationPlay[] ListInformationAnimation;
 
     [NonSerialized]
-    private int _RefCount;
-    [NonSerialized]
     private Dictionary<int, AnimationData> _Nodes;
-
-    /// <summary>
-    /// Counts ResetMeshCache calls; no meshes are cached here.
-    /// </summary>
-    public int MeshCacheResetCount { get; private set; }
 
     public void AddRef()
     {
-        _RefCount++;
     }
 
     public void ReleaseRef()
     {
-        if (_RefCount > 0)
-        {
-            _RefCount--;
-        }
     }
 
+    /// <summary>
+    /// No meshes are cached here.
+    /// </summary>
     public void ResetMeshCache()
     {
-        MeshCacheResetCount++;
     }
 
     public AnimationData DataGetNode(int id)

@@ -4,7 +4,6 @@
 // Library_SpriteStudio.cs. A material table holds one material per texture and color operation:
 // TableMaterial[texture * count of operations + (int)operation].
 using System;
-using System.Collections.Generic;
 using Library_SpriteStudio;
 using UnityEngine;
 
@@ -128,31 +127,15 @@ public class Script_SpriteStudio_RootEffect : MonoBehaviour
 }
 
 /// <summary>
-/// Draws the roots that name it; each frame it records them and the render queue they get.
+/// The draw manager the roots name; the game sets the render queue it draws them at.
 /// </summary>
 public class Script_SpriteStudio_ManagerDraw : MonoBehaviour
 {
     public ManagerDraw.KindDrawQueue KindRenderQueueBase = ManagerDraw.KindDrawQueue.SHADER_SETTING;
     public int OffsetDrawQueue;
 
-    [NonSerialized]
-    public readonly List<Script_SpriteStudio_Root> DrawnRoots = new List<Script_SpriteStudio_Root>();
-
     public void Clear()
     {
-        DrawnRoots.Clear();
-    }
-
-    void LateUpdate()
-    {
-        DrawnRoots.Clear();
-        foreach (Script_SpriteStudio_Root root in GetComponentsInChildren<Script_SpriteStudio_Root>())
-        {
-            if (root.InstanceManagerDraw == this)
-            {
-                DrawnRoots.Add(root);
-            }
-        }
     }
 }
 
