@@ -85,16 +85,9 @@ namespace live2d.framework
         }
 
         private readonly List<Entry> _Entries = new List<Entry>();
-        private int _CurrentPriority;
-        private int _ReservePriority;
 
         public int startMotionPrio(AMotion motion, int priority)
         {
-            if (priority == _ReservePriority)
-            {
-                _ReservePriority = 0;
-            }
-            _CurrentPriority = priority;
             return startMotion(motion);
         }
 
@@ -119,7 +112,6 @@ namespace live2d.framework
 
         public void setReservePriority(int priority)
         {
-            _ReservePriority = priority;
         }
 
         /// <summary>
@@ -140,10 +132,6 @@ namespace live2d.framework
                 }
                 e.Motion.Apply(model, now - e.Start, weight);
                 updated = true;
-            }
-            if (_Entries.Count == 0)
-            {
-                _CurrentPriority = 0;
             }
             return updated;
         }

@@ -18,8 +18,7 @@
 //     the box, x,y interleaved, canvas coordinates (x right, y down, origin top left),
 //     setAvatarParts(partsId, AvatarPartsItem), setMatrix(Matrix4x4), update() (clears the model
 //     context's requireSetup), draw() (counts when not released), getModelContext().requireSetup().
-//     Ours, to read back: DrawCount, UpdateCount, LastDrawMatrix, LastDrawnMeshCount (draw data
-//     whose texture is set and whose part opacity is above 0), IsReleased.
+//     Ours, to read back: DrawCount, UpdateCount, LastDrawMatrix, IsReleased.
 //   AvatarPartsItem.loadAvatarParts(byte[]) (null when not parts text), getTextureCount(),
 //     setTextureIndex(int slot, int modelTextureNo).
 //   AMotion: setFadeIn/setFadeOut(ms), getFadeIn/getFadeOut, getWeight,
@@ -65,11 +64,8 @@ namespace live2d
     {
         public const int L2D_RENDER_DRAW_MESH_NOW = 0;
 
-        public static bool IsInitialized { get; private set; }
-
         public static void init()
         {
-            IsInitialized = true;
         }
     }
 
@@ -173,14 +169,12 @@ namespace live2d
         private float[] _Saved;
         private readonly Dictionary<string, float> _PartsOpacity = new Dictionary<string, float>();
         private readonly List<L2DDrawData> _DrawData = new List<L2DDrawData>();
-        private readonly Dictionary<int, Texture2D> _Textures = new Dictionary<int, Texture2D>();
         private readonly ModelContext _Context = new ModelContext();
         private int _RenderMode = Live2D.L2D_RENDER_DRAW_MESH_NOW;
         private Matrix4x4 _Matrix = Matrix4x4.identity;
 
         public int DrawCount { get; private set; }
         public int UpdateCount { get; private set; }
-        public int LastDrawnMeshCount { get; private set; }
         public Matrix4x4 LastDrawMatrix { get; private set; }
         public bool IsReleased { get; private set; }
 
@@ -272,7 +266,6 @@ namespace live2d
         public void releaseModel()
         {
             IsReleased = true;
-            _Textures.Clear();
         }
 
         public void init()
@@ -297,7 +290,6 @@ namespace live2d
 
         public void setTexture(int no, Texture2D texture)
         {
-            _Textures[no] = texture;
         }
 
         public float getCanvasWidth()
@@ -423,15 +415,6 @@ namespace live2d
             {
                 return;
             }
-            int drawn = 0;
-            foreach (L2DDrawData d in _DrawData)
-            {
-                if (_Textures.ContainsKey(d.Texture) && _Textures[d.Texture] != null && getPartsOpacity(d.Part) > 0f)
-                {
-                    drawn++;
-                }
-            }
-            LastDrawnMeshCount = drawn;
             LastDrawMatrix = _Matrix;
             DrawCount++;
         }
