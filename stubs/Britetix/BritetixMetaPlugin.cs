@@ -3,8 +3,6 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Net.NetworkInformation;
-using System.Security.Cryptography;
-using System.Text;
 using UnityEngine;
 
 /// <summary>
@@ -54,11 +52,7 @@ public static class BritetixMetaPlugin
             {
                 source = Environment.MachineName;
             }
-            using (MD5 md5 = MD5.Create())
-            {
-                byte[] hash = md5.ComputeHash(Encoding.UTF8.GetBytes(source.Trim()));
-                _DeviceId = BitConverter.ToString(hash).Replace("-", string.Empty).ToLower();
-            }
+            _DeviceId = MathWrap.Md5(source.Trim());
         }
         return _DeviceId;
     }
