@@ -1,5 +1,4 @@
 // The start: the host's part of Unity's boot (paths, StreamingAssets, the boot scene's objects), shared with the tests.
-using System;
 using System.IO;
 using System.Reflection;
 using System.Runtime.InteropServices;
@@ -60,15 +59,7 @@ namespace AlraRio.Player
             Directory.CreateDirectory(Path.Combine(runDir, "App", "Data"));
             EngineHost.Configure(Path.Combine(runDir, "App", "Data"), streaming, runDir, Path.Combine(gameRoot, "Resources"));
 
-            Environment.SetEnvironmentVariable("ALRARIO_STREAMING_ASSETS", streaming);
-            try
-            {
-                Native_SetStreamingAssetsPath(streaming);
-            }
-            catch (Exception e)
-            {
-                Debug.LogWarning("Native_SetStreamingAssetsPath: " + e.Message);
-            }
+            Native_SetStreamingAssetsPath(streaming);
         }
 
         /// <summary>
@@ -93,7 +84,7 @@ namespace AlraRio.Player
             GameObject cameraObject = Child(root, "Camera");
             Camera uiCamera = cameraObject.AddComponent<Camera>();
             uiCamera.orthographic = true;
-            uiCamera.cullingMask = (1 << 25) | (1 << 26);
+            uiCamera.cullingMask = (1 << UILayer) | (1 << 26);
             cameraObject.AddComponent<UICamera>();
 
             GameObject preloader = Child(root, "PreloaderWindow");
