@@ -95,7 +95,6 @@ public class iTween : MonoBehaviour
     private float _Delay;
     private Easings _Easing;
     private LoopType _Loop;
-    private bool _Reverse;
     private bool _IsLocal;
     private Vector3 _From;
     private Vector3 _To;
@@ -280,6 +279,7 @@ public class iTween : MonoBehaviour
         }
         float elapsed = _Time - _Delay;
         bool done = false;
+        bool reverse = false;
         float ratio;
         if (_Duration <= 0f)
         {
@@ -295,9 +295,9 @@ public class iTween : MonoBehaviour
         {
             int pass = (int)(elapsed / _Duration);
             ratio = (elapsed - pass * _Duration) / _Duration;
-            _Reverse = _Loop == LoopType.pingPong && pass % 2 == 1;
+            reverse = _Loop == LoopType.pingPong && pass % 2 == 1;
         }
-        Apply(_Reverse ? 1f - ratio : ratio, done);
+        Apply(reverse ? 1f - ratio : ratio, done);
         if (done)
         {
             _Stopped = true;
