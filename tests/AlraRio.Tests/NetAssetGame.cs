@@ -19,6 +19,7 @@ namespace AlraRio.Tests
         public readonly string Words = "words " + Guid.NewGuid().ToString("N");
         public readonly string Title = "title " + Guid.NewGuid().ToString("N");
         public int PreloadSessions;
+        private GameServer.Content _Content;
 
         public NetAssetGame()
         {
@@ -65,9 +66,13 @@ namespace AlraRio.Tests
             }
         }
 
+        /// <summary>
+        /// A bundle as the server packs it; the data folder does not change after the boot, so it is
+        /// packed once.
+        /// </summary>
         public GameServer.Bundle Bundle(string name)
         {
-            return new GameServer.Content(Data, Port).Bundles[name];
+            return (_Content ?? (_Content = new GameServer.Content(Data, Port))).Bundles[name];
         }
 
         private static byte[] Random(int length, int seed)
