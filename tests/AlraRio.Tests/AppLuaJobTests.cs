@@ -200,7 +200,7 @@ namespace AlraRio.Tests
                     jsonResult = table.concat({ t.title, #t.levels, tostring(t.none), tostring(ref:LoadJsonAsLuaObject('absent')),
                         Json4Lua.Serialize(t.levels), Json4Lua.Deserialize('{""a"":[true]}').a[1] and 'yes' }, ';')
                 end)");
-            Assert.True(RunFor(() => Lua("jsonResult") != null));
+            Assert.True(RunFor("jsonResult ~= nil"));
 
             Assert.Equal("Alra;2;nil;nil;[10,20];yes", Lua("jsonResult"));
         }
@@ -295,7 +295,7 @@ namespace AlraRio.Tests
             sdk.onSelectedAlbum("{\"success\":true,\"path\":\"/p.png\",\"msg\":\"ok\"}");
             sdk.onSelectedAlbum("not json");
             sdk.onRequestPermissionsResult("{\"permission\":\"camera\",\"result\":1}");
-            Assert.True(RunFor(() => Lua("shot") != null));
+            Assert.True(RunFor("shot ~= nil"));
 
             // No SD card off a handset: saving answers a share failure at once.
             Assert.Equal("exit;shareFailure,Save;firstOpen,true;firstOpen,false,WiFi;login,u9,Alra,tk,;album,true,/p.png,ok;album,false,nil,nil;permission,camera,1;", Lua("sdk"));

@@ -28,7 +28,7 @@ namespace AlraRio.Tests
             _Game.StartServer();
             _Game.Boot();
 
-            Assert.True(RunFor(() => Number("BootMain and BootMain.frames or 0") >= 1, 60), _Game.Log());
+            Assert.True(RunFor("(BootMain and BootMain.frames or 0) >= 1", 60), _Game.Log());
             Assert.Equal(true, Lua("BootMain.started"));
             Assert.Equal("http://127.0.0.1:" + _Game.Port + "/", AppMain.Instance.GetAppConfigValue("static"));
             Assert.Contains(_Game.ServerLines(), l => l.StartsWith("GET /appInfo?") && l.EndsWith("-> 200"));

@@ -21,7 +21,7 @@ namespace AlraRio.Tests
             Start(() =>
             {
                 Run("media = {} function media:__OnNativeShow(h) self.shown = h end wnd = GameWindowWrap.AsyncShowWindow('wnd/media', 'media', media, false)");
-                Assert.True(RunFor(() => Lua("media.shown") != null), "no window");
+                Assert.True(RunFor("media.shown ~= nil"), "no window");
                 Run("stage = GameWindowWrap.GetControlByKey(wnd, 'Stage')");
             });
         }

@@ -201,7 +201,7 @@ namespace AlraRio.Tests
         private Live2DAvatar ShowAvatar(string name)
         {
             Run("AssetManager.AsyncLoadAssetBundle('live2d/hiyori', function(r) r:ManualGrab() " + name + "Ref = r " + name + " = Live2DAvatar.Create(r) end)");
-            Assert.True(RunFor(() => Lua(name) != null));
+            Assert.True(RunFor(name + " ~= nil"));
             Run(name + "Widget = Live2DUIWidgetWrap.CreateAsChild(wnd, stage, '" + name + "') Live2DUIWidgetWrap.AddAvatar(wnd, " + name + "Widget, " + name + ")");
             EngineHost.RunFrame();
             return (Live2DAvatar)Lua(name);
@@ -372,7 +372,7 @@ namespace AlraRio.Tests
                 starQueue:Add1('uiss/star', AssetResourceType.GameObject, function(r) r:ManualGrab() r:PrecacheGameObject('star', 2, 1) starRef = r end)
                 starQueue:AsyncLoadAll(function() starReady = true end)
             end");
-            Assert.True(RunFor(() => Lua("starReady") != null));
+            Assert.True(RunFor("starReady ~= nil"));
             Run(name + " = SSUIWidgetWrap.CreateAsChild(wnd, stage, '" + name + "') ok = SSUIWidgetWrap.SetSS(wnd, " + name + ", starRef, 'star')");
             Assert.Equal(true, Lua("ok"));
             return GameWindow.GetObject(Convert.ToInt32(Lua(name))).GetComponent<SSUIWidget>().PartsRoot;
@@ -516,11 +516,11 @@ namespace AlraRio.Tests
             Run(@"async = SSUIWidgetWrap.CreateAsChild(wnd, stage, 'async')
                 SSUIWidgetWrap.AsyncLoadAndSetSS(wnd, async, 'uiss/star', 'star', function() ready = 1 end)
                 SSUIWidgetWrap.PlayOnce(wnd, async, 'appear', function(interrupted) ended = interrupted end)");
-            Assert.True(RunFor(() => Lua("ready") != null));
+            Assert.True(RunFor("ready ~= nil"));
             Assert.Equal(true, Lua("SSUIWidgetWrap.IsPlaying(wnd, async)"));
 
             Run("ready = nil SSUIWidgetWrap.AsyncLoadAndSetSS(wnd, async, 'uiss/star', 'nothing', function() ready = 2 end)");
-            Assert.True(RunFor(() => Lua("ready") != null, 5));
+            Assert.True(RunFor("ready ~= nil", 5));
             Assert.Equal(2.0, Number("ready"));
             Assert.Equal(false, Lua("SSUIWidgetWrap.IsPlaying(wnd, async)"));
             Assert.Equal(true, Lua("ended"));
@@ -528,14 +528,14 @@ namespace AlraRio.Tests
             // The new family: the same with Script_SpriteStudio_Root.
             Run(@"nova = SSNewUIWidgetWrap.CreateAsChild(wnd, stage, 'nova') ready = nil
                 SSNewUIWidgetWrap.AsyncLoadAndSetSS(wnd, nova, 'uiss/nova', 'none', function() ready = 3 end)");
-            Assert.True(RunFor(() => Lua("ready") != null, 5));
+            Assert.True(RunFor("ready ~= nil", 5));
         }
 
         [Fact]
         public void SpriteStudioNew_LuaPlaysAndReplacesTextures()
         {
             Run(@"AssetManager.AsyncLoadAssetBundle('uiss/nova', function(r) r:ManualGrab() novaRef = r end)");
-            Assert.True(RunFor(() => Lua("novaRef") != null));
+            Assert.True(RunFor("novaRef ~= nil"));
             Run(@"log = {}
                 shine = SSNewUIWidgetWrap.CreateAsChild(wnd, stage, 'shine')
                 SSNewUIWidgetWrap.SetSSAndPlayOnce(wnd, shine, novaRef, 'nova', 'shine', function(interrupted) log[#log + 1] = 'end:' .. tostring(interrupted) end)
@@ -557,7 +557,7 @@ namespace AlraRio.Tests
         public void Render_LuaBuildsASceneWithMeshCameraRayCastsAndSS()
         {
             Run(@"AssetManager.AsyncLoadAssetBundle('uiss/star', function(r) r:ManualGrab() sceneStar = r end)");
-            Assert.True(RunFor(() => Lua("sceneStar") != null));
+            Assert.True(RunFor("sceneStar ~= nil"));
             Run(@"scene = RenderWrap.CreateObject('scene3d')
                 cam = RenderWrap.CreateAsChild(scene, 'cam', 17)
                 RenderWrap.AddType(cam, 'UnityEngine.Camera')
@@ -638,7 +638,7 @@ namespace AlraRio.Tests
         {
             Run(@"physWin = {} function physWin:__OnNativeShow(h) self.shown = h end
                 phys = GameWindowWrap.AsyncShowWindow('wnd/physics', 'physics', physWin, false)");
-            Assert.True(RunFor(() => Lua("physWin.shown") != null));
+            Assert.True(RunFor("physWin.shown ~= nil"));
             Run(@"log = {}
                 local function key(k) return GameWindowWrap.GetControlByKey(phys, k) end
                 ball, paw, floor, zone = key('Ball'), key('Ball/Paw'), key('Floor'), key('Zone')

@@ -516,7 +516,7 @@ namespace AlraRio.Tests
                     UILabelWrap.SetTextKey(H, C('Title'), 'NONE')
                     Got.hi = GameLocalizationWrap.Format('HI', 'Ann')
                 end)");
-            Assert.True(RunFor(() => Lua("Got.hi") != null));
+            Assert.True(RunFor("Got.hi ~= nil"));
             // The game is the traditional-Chinese build: labels show the traditional characters.
             Assert.Equal("簡體 絛帶 絳紅", w.Find("Label").GetComponent<UILabel>().text);
             Assert.Equal(BootStringTable.Get("BtnRetry"), Lua("Got.boot"));
