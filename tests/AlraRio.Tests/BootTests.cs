@@ -62,10 +62,5 @@ namespace AlraRio.Tests
             Assert.True(RunFor(() => window == null && GameObject.Find(path) != null && _Game.Requests("GET /appInfo?") == 2), _Game.Log());
             Assert.Null(AppMain.LuaServer);
         }
-
-        private static string Label(GameObject window, string path)
-        {
-            return window.transform.Find(path).GetComponent<UILabel>().text;
-        }
     }
 }

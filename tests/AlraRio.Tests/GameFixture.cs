@@ -275,6 +275,14 @@ namespace AlraRio.Tests
         }
 
         /// <summary>
+        /// The text of the label at the path under a window.
+        /// </summary>
+        public static string Label(GameObject window, string path)
+        {
+            return window.transform.Find(path).GetComponent<UILabel>().text;
+        }
+
+        /// <summary>
         /// A WAV file of 8-bit mono samples at 1000 Hz lasting the given seconds.
         /// </summary>
         public static byte[] Wav(double seconds)

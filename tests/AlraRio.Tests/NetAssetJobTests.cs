@@ -441,10 +441,5 @@ namespace AlraRio.Tests
             Assert.Equal(1, one);
             Assert.Equal(0, three);
         }
-
-        private static string Label(GameObject window, string path)
-        {
-            return window.transform.Find(path).GetComponent<UILabel>().text;
-        }
     }
 }

@@ -572,11 +572,6 @@ namespace AlraRio.Tests
             return found;
         }
 
-        private static string Label(GameObject window, string path)
-        {
-            return window.transform.Find(path).GetComponent<UILabel>().text;
-        }
-
         /// <summary>
         /// Opens a window of the bundle from Lua, with a table that logs the native calls, and runs
         /// until it is shown; returns its handle.
