@@ -33,20 +33,6 @@ namespace AlraRio.Tests
             return Encoding.UTF8.GetBytes("# asset_info\r\n" + string.Join("\r\n", lines) + "\r\n");
         }
 
-        private static uint Crc32(byte[] data)
-        {
-            uint crc = 0xFFFFFFFF;
-            foreach (byte b in data)
-            {
-                crc ^= b;
-                for (int k = 0; k < 8; k++)
-                {
-                    crc = (crc & 1) != 0 ? (crc >> 1) ^ 0xEDB88320 : crc >> 1;
-                }
-            }
-            return ~crc;
-        }
-
         [Fact]
         public void AssetInfoTable_LoadsIndexTextLooksUpAndMergesLocations()
         {
@@ -107,7 +93,7 @@ namespace AlraRio.Tests
 
                 byte[] bundle = Encoding.UTF8.GetBytes("bundle bytes of chara/c001");
                 string name = "chara/c001";
-                AssetCache.SetAssetInfo(name, new AssetInfo { ver = "v1", crc = Crc32(bundle), len = (uint)bundle.Length, loc = (byte)AssetLocation.Server });
+                AssetCache.SetAssetInfo(name, new AssetInfo { ver = "v1", crc = Crc32.CalCrc32(bundle, 0u, (uint)bundle.Length), len = (uint)bundle.Length, loc = (byte)AssetLocation.Server });
                 Assert.True(AssetManager.NeedDownload(name));
 
                 AssetCache.SaveFile(name, bundle, (uint)bundle.Length);
