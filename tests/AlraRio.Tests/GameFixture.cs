@@ -192,7 +192,10 @@ namespace AlraRio.Tests
             Delete(Root);
         }
 
-        private static void Delete(string folder)
+        /// <summary>
+        /// Deletes a folder with what is in it; one that is gone or still in use is left as it is.
+        /// </summary>
+        internal static void Delete(string folder)
         {
             try
             {
@@ -360,13 +363,7 @@ namespace AlraRio.Tests
             Input.ClearTouches();
             Input.SetMouse(Vector3.zero, false);
             EngineHost.Reset();
-            try
-            {
-                Directory.Delete(_Run, true);
-            }
-            catch (IOException)
-            {
-            }
+            GameFixture.Delete(_Run);
         }
 
         /// <summary>

@@ -116,13 +116,7 @@ namespace AlraRio.Tests
             finally
             {
                 AssetCache.Shutdown();
-                try
-                {
-                    Directory.Delete(persist, true);
-                }
-                catch (IOException)
-                {
-                }
+                GameFixture.Delete(persist);
             }
         }
 
