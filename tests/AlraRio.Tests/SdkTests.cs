@@ -49,10 +49,10 @@ return bridge
             return Convert.ToInt32(_Lua[key]);
         }
 
-        private void RunUntilPayAnswered()
+        private void RunUntilPayAnswered(int answers = 1)
         {
-            EngineHost.RunUntil(() => Count("failures") + Count("aborts") + Count("successes") > 0, 30);
-            // A few frames more, so that a late second answer would be seen too.
+            EngineHost.RunUntil(() => Count("failures") + Count("aborts") + Count("successes") >= answers, 30);
+            // A few frames more, so that a late extra answer would be seen too.
             EngineHost.RunFrames(5);
         }
 
@@ -76,8 +76,7 @@ return bridge
         {
             SdkPlatformManager.instance.CallPay("gem_60", 60, string.Empty);
             SdkPlatformManager.instance.CallPayNew("7", "gem_300", 300, string.Empty);
-            EngineHost.RunUntil(() => Count("failures") + Count("aborts") >= 2, 30);
-            EngineHost.RunFrames(5);
+            RunUntilPayAnswered(2);
 
             Assert.Equal(0, Count("successes"));
             Assert.Equal(2, Count("failures") + Count("aborts"));
