@@ -348,6 +348,18 @@ namespace AlraRio.Tests
         }
 
         [Fact]
+        public void RemoveNullElement_CompactsAndCountsTheFilledHoles()
+        {
+            string a = "a", b = "b";
+            var values = new[] { a, null, b };
+            Assert.Equal(2, Util.RemoveNullElement(values));
+            Assert.Equal(new[] { a, b, null }, values);
+            Assert.Equal(1, Util.RemoveNullElement(new[] { null, a }));
+            Assert.Equal(2, Util.RemoveNullElement(new[] { null, a, null, null, b }));
+            Assert.Equal(0, Util.RemoveNullElement(new string[] { null, null }));
+        }
+
+        [Fact]
         public void Base64Util_RoundTrips()
         {
             byte[] data = { 0, 1, 2, 250, 251, 252 };
