@@ -28,7 +28,7 @@ namespace AlraRio.Tests
             _Game.StartServer();
             _Game.Boot();
 
-            Assert.True(RunFor(() => Number("BootMain and BootMain.frames or 0") >= 1, 60), _Game.Log());
+            Assert.True(RunFor("(BootMain and BootMain.frames or 0) >= 1", 60), _Game.Log());
             Assert.Equal(true, Lua("BootMain.started"));
             Assert.Equal("http://127.0.0.1:" + _Game.Port + "/", AppMain.Instance.GetAppConfigValue("static"));
             Assert.Contains(_Game.ServerLines(), l => l.StartsWith("GET /appInfo?") && l.EndsWith("-> 200"));
@@ -61,11 +61,6 @@ namespace AlraRio.Tests
             Assert.True(BootScene.Tap(path + "/BtnConfirm"));
             Assert.True(RunFor(() => window == null && GameObject.Find(path) != null && _Game.Requests("GET /appInfo?") == 2), _Game.Log());
             Assert.Null(AppMain.LuaServer);
-        }
-
-        private static string Label(GameObject window, string path)
-        {
-            return window.transform.Find(path).GetComponent<UILabel>().text;
         }
     }
 }

@@ -192,7 +192,10 @@ namespace AlraRio.Tests
             Delete(Root);
         }
 
-        private static void Delete(string folder)
+        /// <summary>
+        /// Deletes a folder with what is in it; one that is gone or still in use is left as it is.
+        /// </summary>
+        internal static void Delete(string folder)
         {
             try
             {
@@ -275,6 +278,14 @@ namespace AlraRio.Tests
         }
 
         /// <summary>
+        /// The text of the label at the path under a window.
+        /// </summary>
+        public static string Label(GameObject window, string path)
+        {
+            return window.transform.Find(path).GetComponent<UILabel>().text;
+        }
+
+        /// <summary>
         /// A WAV file of 8-bit mono samples at 1000 Hz lasting the given seconds.
         /// </summary>
         public static byte[] Wav(double seconds)
@@ -352,13 +363,7 @@ namespace AlraRio.Tests
             Input.ClearTouches();
             Input.SetMouse(Vector3.zero, false);
             EngineHost.Reset();
-            try
-            {
-                Directory.Delete(_Run, true);
-            }
-            catch (IOException)
-            {
-            }
+            GameFixture.Delete(_Run);
         }
 
         /// <summary>
