@@ -128,13 +128,9 @@ namespace SLua
             {
                 LuaObject.pushVar(L, args[i]);
             }
-            if (LuaDLL.lua_pcall(L, n, LuaDLL.LUA_MULTRET, top + 1) != 0)
-            {
-                LuaDLL.lua_settop(L, top);
-                return null;
-            }
-            LuaDLL.lua_remove(L, top + 1);
-            return state.topObjects(top);
+            object ret;
+            state.pcall(top, n, out ret);
+            return ret;
         }
     }
 

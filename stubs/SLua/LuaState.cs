@@ -102,16 +102,31 @@ namespace SLua
             LuaVar.releasePending(this);
             int top = LuaDLL.lua_gettop(L);
             LuaDLL.lua_pushcfunction(L, errorReport);
-            if (LuaDLL.luaL_loadbuffer(L, bytes, "@" + fn) == 0 && LuaDLL.lua_pcall(L, 0, LuaDLL.LUA_MULTRET, top + 1) == 0)
+            if (LuaDLL.luaL_loadbuffer(L, bytes, "@" + fn) != 0)
             {
-                LuaDLL.lua_remove(L, top + 1);
-                ret = topObjects(top);
-                return true;
+                Debug.LogError(LuaDLL.lua_tostring(L, -1));
+                LuaDLL.lua_settop(L, top);
+                ret = null;
+                return false;
             }
-            Debug.LogError(LuaDLL.lua_tostring(L, -1));
-            LuaDLL.lua_settop(L, top);
-            ret = null;
-            return false;
+            return pcall(top, 0, out ret);
+        }
+
+        /// <summary>
+        /// Calls the function above errorReport (at top + 1) with the nargs values above it; an error
+        /// was logged by errorReport and gives false. The stack is back at top either way.
+        /// </summary>
+        internal bool pcall(int top, int nargs, out object ret)
+        {
+            if (LuaDLL.lua_pcall(L, nargs, LuaDLL.LUA_MULTRET, top + 1) != 0)
+            {
+                LuaDLL.lua_settop(L, top);
+                ret = null;
+                return false;
+            }
+            LuaDLL.lua_remove(L, top + 1);
+            ret = topObjects(top);
+            return true;
         }
 
         public object doString(string str)
