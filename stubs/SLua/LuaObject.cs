@@ -71,6 +71,9 @@ return index, newindex";
             { "op_LessThan", "__lt" }, { "op_LessThanOrEqual", "__le" },
         };
 
+        // The value types that cross as tables of their fields.
+        static readonly Type[] ValueTypes = { typeof(Vector2), typeof(Vector3), typeof(Vector4), typeof(Quaternion), typeof(Color) };
+
         static readonly LuaCSFunction GcFunction = gc;
         static readonly LuaCSFunction ToStringFunction = toString;
 
@@ -506,8 +509,7 @@ return index, newindex";
 
         static bool isValueType(Type t)
         {
-            return t == typeof(Vector2) || t == typeof(Vector3) || t == typeof(Vector4)
-                || t == typeof(Quaternion) || t == typeof(Color);
+            return Array.IndexOf(ValueTypes, t) >= 0;
         }
 
         /// <summary>
@@ -721,7 +723,7 @@ return index, newindex";
                 LuaDLL.lua_rawgetfield(l, -1, "__name");
                 string name = LuaDLL.lua_tostring(l, -1);
                 LuaDLL.lua_pop(l, 2);
-                foreach (Type t in new[] { typeof(Vector2), typeof(Vector3), typeof(Vector4), typeof(Quaternion), typeof(Color) })
+                foreach (Type t in ValueTypes)
                 {
                     if (t.FullName == name)
                     {
