@@ -266,8 +266,12 @@ return index, newindex";
             }
             LuaDLL.lua_pushboolean(l, true);
             LuaDLL.lua_rawsetfield(l, -2, "__slua");
-            LuaDLL.lua_pushcfunction(l, GcFunction);
-            LuaDLL.lua_rawsetfield(l, -2, "__gc");
+            if (!isValueType(self))
+            {
+                // Value types cross as tables, never userdata: without __gc Lua does not finalize each one.
+                LuaDLL.lua_pushcfunction(l, GcFunction);
+                LuaDLL.lua_rawsetfield(l, -2, "__gc");
+            }
             LuaDLL.lua_pushcfunction(l, ToStringFunction);
             LuaDLL.lua_rawsetfield(l, -2, "__tostring");
 
