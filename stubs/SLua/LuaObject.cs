@@ -538,6 +538,23 @@ return index, newindex";
             throw argError(l, p, t.Name);
         }
 
+        static double checkNumber(IntPtr l, int p)
+        {
+            if (LuaDLL.lua_isnumber(l, p) == 0)
+            {
+                throw argError(l, p, "number");
+            }
+            return LuaDLL.lua_tonumber(l, p);
+        }
+
+        /// <summary>
+        /// A Lua integer as it is, any other number (or numeric string) truncated.
+        /// </summary>
+        static long checkInteger(IntPtr l, int p)
+        {
+            return LuaDLL.lua_isinteger(l, p) != 0 ? LuaDLL.lua_tolong(l, p) : (long)checkNumber(l, p);
+        }
+
         /// <summary>
         /// The value at p converted to t, or an exception naming what was expected.
         /// </summary>
@@ -583,17 +600,12 @@ return index, newindex";
             }
             if (t.IsPrimitive)
             {
-                if (LuaDLL.lua_isnumber(l, p) == 0)
-                {
-                    throw argError(l, p, "number");
-                }
                 if (t == typeof(long) || t == typeof(ulong) || t == typeof(int) || t == typeof(uint)
                     || t == typeof(short) || t == typeof(ushort) || t == typeof(byte) || t == typeof(sbyte))
                 {
-                    return Convert.ChangeType(LuaDLL.lua_isinteger(l, p) != 0 ? LuaDLL.lua_tolong(l, p)
-                        : (long)LuaDLL.lua_tonumber(l, p), t);
+                    return Convert.ChangeType(checkInteger(l, p), t);
                 }
-                return Convert.ChangeType(LuaDLL.lua_tonumber(l, p), t);
+                return Convert.ChangeType(checkNumber(l, p), t);
             }
             if (t == typeof(LuaTable))
             {
@@ -650,45 +662,10 @@ return index, newindex";
             throw argError(l, p, t.Name);
         }
 
-        public static bool checkType(IntPtr l, int p, out int v)
-        {
-            if (LuaDLL.lua_isnumber(l, p) == 0)
-            {
-                throw argError(l, p, "number");
-            }
-            v = LuaDLL.lua_isinteger(l, p) != 0 ? (int)LuaDLL.lua_tolong(l, p) : (int)LuaDLL.lua_tonumber(l, p);
-            return true;
-        }
-
-        public static bool checkType(IntPtr l, int p, out long v)
-        {
-            if (LuaDLL.lua_isnumber(l, p) == 0)
-            {
-                throw argError(l, p, "number");
-            }
-            v = LuaDLL.lua_isinteger(l, p) != 0 ? LuaDLL.lua_tolong(l, p) : (long)LuaDLL.lua_tonumber(l, p);
-            return true;
-        }
-
-        public static bool checkType(IntPtr l, int p, out float v)
-        {
-            if (LuaDLL.lua_isnumber(l, p) == 0)
-            {
-                throw argError(l, p, "number");
-            }
-            v = (float)LuaDLL.lua_tonumber(l, p);
-            return true;
-        }
-
-        public static bool checkType(IntPtr l, int p, out double v)
-        {
-            if (LuaDLL.lua_isnumber(l, p) == 0)
-            {
-                throw argError(l, p, "number");
-            }
-            v = LuaDLL.lua_tonumber(l, p);
-            return true;
-        }
+        public static bool checkType(IntPtr l, int p, out int v) { v = (int)checkInteger(l, p); return true; }
+        public static bool checkType(IntPtr l, int p, out long v) { v = checkInteger(l, p); return true; }
+        public static bool checkType(IntPtr l, int p, out float v) { v = (float)checkNumber(l, p); return true; }
+        public static bool checkType(IntPtr l, int p, out double v) { v = checkNumber(l, p); return true; }
 
         public static bool checkType(IntPtr l, int p, out bool v) { v = (bool)checkVar(l, p, typeof(bool)); return true; }
         public static bool checkType(IntPtr l, int p, out string v) { v = (string)checkVar(l, p, typeof(string)); return true; }
