@@ -777,13 +777,15 @@ return index, newindex";
             }
         }
 
-        static void pushFields(IntPtr l, Type t, string names, params float[] values)
+        static readonly string[] XY = { "x", "y" }, XYZ = { "x", "y", "z" }, XYZW = { "x", "y", "z", "w" }, RGBA = { "r", "g", "b", "a" };
+
+        static void pushFields(IntPtr l, Type t, string[] names, params float[] values)
         {
             LuaDLL.lua_createtable(l, 0, values.Length);
             for (int i = 0; i < values.Length; i++)
             {
                 LuaDLL.lua_pushnumber(l, values[i]);
-                LuaDLL.lua_rawsetfield(l, -2, names[i].ToString());
+                LuaDLL.lua_rawsetfield(l, -2, names[i]);
             }
             LuaDLL.lua_getfield(l, LuaDLL.LUA_REGISTRYINDEX, TypesKey);
             LuaDLL.lua_rawgetfield(l, -1, t.FullName);
@@ -798,11 +800,11 @@ return index, newindex";
             }
         }
 
-        public static void pushValue(IntPtr l, Vector2 v) { pushFields(l, typeof(Vector2), "xy", v.x, v.y); }
-        public static void pushValue(IntPtr l, Vector3 v) { pushFields(l, typeof(Vector3), "xyz", v.x, v.y, v.z); }
-        public static void pushValue(IntPtr l, Vector4 v) { pushFields(l, typeof(Vector4), "xyzw", v.x, v.y, v.z, v.w); }
-        public static void pushValue(IntPtr l, Quaternion v) { pushFields(l, typeof(Quaternion), "xyzw", v.x, v.y, v.z, v.w); }
-        public static void pushValue(IntPtr l, Color v) { pushFields(l, typeof(Color), "rgba", v.r, v.g, v.b, v.a); }
+        public static void pushValue(IntPtr l, Vector2 v) { pushFields(l, typeof(Vector2), XY, v.x, v.y); }
+        public static void pushValue(IntPtr l, Vector3 v) { pushFields(l, typeof(Vector3), XYZ, v.x, v.y, v.z); }
+        public static void pushValue(IntPtr l, Vector4 v) { pushFields(l, typeof(Vector4), XYZW, v.x, v.y, v.z, v.w); }
+        public static void pushValue(IntPtr l, Quaternion v) { pushFields(l, typeof(Quaternion), XYZW, v.x, v.y, v.z, v.w); }
+        public static void pushValue(IntPtr l, Color v) { pushFields(l, typeof(Color), RGBA, v.r, v.g, v.b, v.a); }
 
         public static void pushValue(IntPtr l, object o) { pushVar(l, o); }
 
