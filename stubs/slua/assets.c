@@ -26,8 +26,7 @@ typedef void (*ForeachFunc)(void *ctx, const char *key, AssetInfoNative v);
 static char *g_dir;           /* the cache folder, as the game gives it (ends with '/') */
 static Table *g_ui, *g_q, *g_all;
 static Table *g_stream;       /* StreamingAssets unity/asset_info.txt, read once */
-
-EXPORT void AssetCache_Shutdown(void);
+#define LINE_FMT "%s:%s:%u:%u:%d\n" /* an entry of .asset_info and .asset_log */
 
 static const char *qdir(int q) { return q == 1 ? "high" : q == 2 ? "normal" : q == 3 ? "low" : "ui"; }
 
@@ -167,7 +166,7 @@ static void compact(Table *t)
     for (int i = -1; i < t->n; i++) {
         char line[600];
         int n = i < 0 ? snprintf(line, sizeof line, "%s\n", t->appver)
-                      : snprintf(line, sizeof line, "%s:%s:%u:%u:%d\n", t->items[i].key, t->items[i].v.ver,
+                      : snprintf(line, sizeof line, LINE_FMT, t->items[i].key, t->items[i].v.ver,
                                  t->items[i].v.crc, t->items[i].v.len, t->items[i].v.loc);
         int at = m.size;
         msg_resize(&m, at + n);
@@ -186,7 +185,7 @@ static void journal(Table *t, const char *key)
     log = path_of(t->quality, ".asset_log", "");
     mkdirs(log);
     if ((f = fopen(log, "ab"))) {
-        fprintf(f, "%s:%s:%u:%u:%d\n", key, v->ver, v->crc, v->len, v->loc);
+        fprintf(f, LINE_FMT, key, v->ver, v->crc, v->len, v->loc);
         fclose(f);
     }
     free(log);
@@ -303,14 +302,12 @@ typedef struct { Table *t; Table *stream; } Merge;
 static void line_merge(void *ctx, char *name, char *ver, uint32_t crc, uint32_t len, int loc)
 {
     Merge *m = ctx;
-    AssetInfoNative *old = get(m->t, name), *s = get(m->stream, name), *v;
+    AssetInfoNative *old = get(m->t, name), *s = get(m->stream, name);
     int newloc = LOC_SERVER;
     (void)loc;
     if (old && old->loc == LOC_CACHED && strcmp(old->ver, ver) == 0) newloc = LOC_CACHED;
     else if (s && strcmp(s->ver, ver) == 0) newloc = LOC_STREAM;
-    v = put(m->t, name);
-    v->crc = crc; v->len = len; v->loc = (uint8_t)newloc;
-    set_ver(v, ver, strlen(ver));
+    line_put(m->t, name, ver, crc, len, newloc);
 }
 
 /* Merges the index text into the table (listed keys updated, others kept); NULL keeps it as is. */
