@@ -175,7 +175,7 @@ EXPORT int HeProtocol_ProcessResponse(lua_State *L, int type, const unsigned cha
 EXPORT int LuaArchive_Json4lua_DeserializeMsg(lua_State *L, const char *msg)
 {
     lua_checkstack(L, 4);
-    if (!msg || !json_push(L, msg, strlen(msg), NULL)) lua_pushnil(L);
+    slua_json_decode(L, msg, -1);
     return lua_gettop(L);
 }
 

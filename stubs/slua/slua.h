@@ -18,6 +18,8 @@ int json_push(lua_State *L, const char *s, size_t n, const char **err);
 /* Span of each value of a top-level object (keys) or array (keys "1", "2", ...); for MetaTable. */
 typedef struct { char *key; size_t off, len; } JsonSpan;
 int json_spans(const char *s, size_t n, JsonSpan **out, int *count);
+/* Pushes the value of the JSON text (n < 0: up to its NUL), or nil and returns 0 when it is not JSON. */
+EXPORT int slua_json_decode(lua_State *L, const char *s, int n);
 /* zlib helpers: 1 on success. */
 int z_deflate(const unsigned char *p, size_t n, HeMsgData *out);
 int z_inflate(const unsigned char *p, size_t n, HeMsgData *out);
