@@ -10,24 +10,11 @@ public class NetCrypt {
 
 	public static unsafe byte[] ProcessData(int type, string msg)
 	{
-		byte[] input = Encoding.UTF8.GetBytes(msg ?? string.Empty);
-		using (HeMsgData output = new HeMsgData())
-		{
-			fixed (byte* p = input)
-			{
-				return FennoRel.HeProtocol_ProcessData(type, p, input.Length, output.Ptr) ? output.Data : null;
-			}
-		}
+		return FennoRel.CallWithBuffer(Encoding.UTF8.GetBytes(msg ?? string.Empty), (p, n, output) => FennoRel.HeProtocol_ProcessData(type, p, n, output));
 	}
 
 	public static unsafe byte[] ProcessSimpleData(int type, byte[] data)
 	{
-		using (HeMsgData output = new HeMsgData())
-		{
-			fixed (byte* p = data)
-			{
-				return FennoRel.HeProtocol_SimpleData(type, p, data == null ? 0 : data.Length, output.Ptr) ? output.Data : null;
-			}
-		}
+		return FennoRel.CallWithBuffer(data, (p, n, output) => FennoRel.HeProtocol_SimpleData(type, p, n, output));
 	}
 }

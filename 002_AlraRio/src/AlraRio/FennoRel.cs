@@ -60,11 +60,22 @@ namespace AlraRio
         /// </summary>
         public static unsafe byte[] DecryptAssetBundle(byte[] data)
         {
+            return CallWithBuffer(data, AssetBundle_Decrypt);
+        }
+
+        internal unsafe delegate bool BufferCall(byte* data, Int32 len, HandleRef output);
+
+        /// <summary>
+        /// Calls a native function on the pinned data with a new output buffer: the output's bytes,
+        /// or null when the function answers false.
+        /// </summary>
+        internal static unsafe byte[] CallWithBuffer(byte[] data, BufferCall call)
+        {
             using (HeMsgData output = new HeMsgData())
             {
                 fixed (byte* p = data)
                 {
-                    return AssetBundle_Decrypt(p, data == null ? 0 : data.Length, output.Ptr) ? output.Data : null;
+                    return call(p, data == null ? 0 : data.Length, output.Ptr) ? output.Data : null;
                 }
             }
         }
