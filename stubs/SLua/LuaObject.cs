@@ -71,6 +71,9 @@ return index, newindex";
             { "op_LessThan", "__lt" }, { "op_LessThanOrEqual", "__le" },
         };
 
+        // The value types that cross as tables of their fields.
+        static readonly Type[] ValueTypes = { typeof(Vector2), typeof(Vector3), typeof(Vector4), typeof(Quaternion), typeof(Color) };
+
         static readonly LuaCSFunction GcFunction = gc;
         static readonly LuaCSFunction ToStringFunction = toString;
 
@@ -263,8 +266,12 @@ return index, newindex";
             }
             LuaDLL.lua_pushboolean(l, true);
             LuaDLL.lua_rawsetfield(l, -2, "__slua");
-            LuaDLL.lua_pushcfunction(l, GcFunction);
-            LuaDLL.lua_rawsetfield(l, -2, "__gc");
+            if (!isValueType(self))
+            {
+                // Value types cross as tables, never userdata: without __gc Lua does not finalize each one.
+                LuaDLL.lua_pushcfunction(l, GcFunction);
+                LuaDLL.lua_rawsetfield(l, -2, "__gc");
+            }
             LuaDLL.lua_pushcfunction(l, ToStringFunction);
             LuaDLL.lua_rawsetfield(l, -2, "__tostring");
 
@@ -506,8 +513,7 @@ return index, newindex";
 
         static bool isValueType(Type t)
         {
-            return t == typeof(Vector2) || t == typeof(Vector3) || t == typeof(Vector4)
-                || t == typeof(Quaternion) || t == typeof(Color);
+            return Array.IndexOf(ValueTypes, t) >= 0;
         }
 
         /// <summary>
@@ -530,6 +536,23 @@ return index, newindex";
                 return o;
             }
             throw argError(l, p, t.Name);
+        }
+
+        static double checkNumber(IntPtr l, int p)
+        {
+            if (LuaDLL.lua_isnumber(l, p) == 0)
+            {
+                throw argError(l, p, "number");
+            }
+            return LuaDLL.lua_tonumber(l, p);
+        }
+
+        /// <summary>
+        /// A Lua integer as it is, any other number (or numeric string) truncated.
+        /// </summary>
+        static long checkInteger(IntPtr l, int p)
+        {
+            return LuaDLL.lua_isinteger(l, p) != 0 ? LuaDLL.lua_tolong(l, p) : (long)checkNumber(l, p);
         }
 
         /// <summary>
@@ -577,17 +600,12 @@ return index, newindex";
             }
             if (t.IsPrimitive)
             {
-                if (LuaDLL.lua_isnumber(l, p) == 0)
-                {
-                    throw argError(l, p, "number");
-                }
                 if (t == typeof(long) || t == typeof(ulong) || t == typeof(int) || t == typeof(uint)
                     || t == typeof(short) || t == typeof(ushort) || t == typeof(byte) || t == typeof(sbyte))
                 {
-                    return Convert.ChangeType(LuaDLL.lua_isinteger(l, p) != 0 ? LuaDLL.lua_tolong(l, p)
-                        : (long)LuaDLL.lua_tonumber(l, p), t);
+                    return Convert.ChangeType(checkInteger(l, p), t);
                 }
-                return Convert.ChangeType(LuaDLL.lua_tonumber(l, p), t);
+                return Convert.ChangeType(checkNumber(l, p), t);
             }
             if (t == typeof(LuaTable))
             {
@@ -644,45 +662,10 @@ return index, newindex";
             throw argError(l, p, t.Name);
         }
 
-        public static bool checkType(IntPtr l, int p, out int v)
-        {
-            if (LuaDLL.lua_isnumber(l, p) == 0)
-            {
-                throw argError(l, p, "number");
-            }
-            v = LuaDLL.lua_isinteger(l, p) != 0 ? (int)LuaDLL.lua_tolong(l, p) : (int)LuaDLL.lua_tonumber(l, p);
-            return true;
-        }
-
-        public static bool checkType(IntPtr l, int p, out long v)
-        {
-            if (LuaDLL.lua_isnumber(l, p) == 0)
-            {
-                throw argError(l, p, "number");
-            }
-            v = LuaDLL.lua_isinteger(l, p) != 0 ? LuaDLL.lua_tolong(l, p) : (long)LuaDLL.lua_tonumber(l, p);
-            return true;
-        }
-
-        public static bool checkType(IntPtr l, int p, out float v)
-        {
-            if (LuaDLL.lua_isnumber(l, p) == 0)
-            {
-                throw argError(l, p, "number");
-            }
-            v = (float)LuaDLL.lua_tonumber(l, p);
-            return true;
-        }
-
-        public static bool checkType(IntPtr l, int p, out double v)
-        {
-            if (LuaDLL.lua_isnumber(l, p) == 0)
-            {
-                throw argError(l, p, "number");
-            }
-            v = LuaDLL.lua_tonumber(l, p);
-            return true;
-        }
+        public static bool checkType(IntPtr l, int p, out int v) { v = (int)checkInteger(l, p); return true; }
+        public static bool checkType(IntPtr l, int p, out long v) { v = checkInteger(l, p); return true; }
+        public static bool checkType(IntPtr l, int p, out float v) { v = (float)checkNumber(l, p); return true; }
+        public static bool checkType(IntPtr l, int p, out double v) { v = checkNumber(l, p); return true; }
 
         public static bool checkType(IntPtr l, int p, out bool v) { v = (bool)checkVar(l, p, typeof(bool)); return true; }
         public static bool checkType(IntPtr l, int p, out string v) { v = (string)checkVar(l, p, typeof(string)); return true; }
@@ -721,7 +704,7 @@ return index, newindex";
                 LuaDLL.lua_rawgetfield(l, -1, "__name");
                 string name = LuaDLL.lua_tostring(l, -1);
                 LuaDLL.lua_pop(l, 2);
-                foreach (Type t in new[] { typeof(Vector2), typeof(Vector3), typeof(Vector4), typeof(Quaternion), typeof(Color) })
+                foreach (Type t in ValueTypes)
                 {
                     if (t.FullName == name)
                     {
@@ -794,13 +777,15 @@ return index, newindex";
             }
         }
 
-        static void pushFields(IntPtr l, Type t, string names, params float[] values)
+        static readonly string[] XY = { "x", "y" }, XYZ = { "x", "y", "z" }, XYZW = { "x", "y", "z", "w" }, RGBA = { "r", "g", "b", "a" };
+
+        static void pushFields(IntPtr l, Type t, string[] names, params float[] values)
         {
             LuaDLL.lua_createtable(l, 0, values.Length);
             for (int i = 0; i < values.Length; i++)
             {
                 LuaDLL.lua_pushnumber(l, values[i]);
-                LuaDLL.lua_rawsetfield(l, -2, names[i].ToString());
+                LuaDLL.lua_rawsetfield(l, -2, names[i]);
             }
             LuaDLL.lua_getfield(l, LuaDLL.LUA_REGISTRYINDEX, TypesKey);
             LuaDLL.lua_rawgetfield(l, -1, t.FullName);
@@ -815,11 +800,11 @@ return index, newindex";
             }
         }
 
-        public static void pushValue(IntPtr l, Vector2 v) { pushFields(l, typeof(Vector2), "xy", v.x, v.y); }
-        public static void pushValue(IntPtr l, Vector3 v) { pushFields(l, typeof(Vector3), "xyz", v.x, v.y, v.z); }
-        public static void pushValue(IntPtr l, Vector4 v) { pushFields(l, typeof(Vector4), "xyzw", v.x, v.y, v.z, v.w); }
-        public static void pushValue(IntPtr l, Quaternion v) { pushFields(l, typeof(Quaternion), "xyzw", v.x, v.y, v.z, v.w); }
-        public static void pushValue(IntPtr l, Color v) { pushFields(l, typeof(Color), "rgba", v.r, v.g, v.b, v.a); }
+        public static void pushValue(IntPtr l, Vector2 v) { pushFields(l, typeof(Vector2), XY, v.x, v.y); }
+        public static void pushValue(IntPtr l, Vector3 v) { pushFields(l, typeof(Vector3), XYZ, v.x, v.y, v.z); }
+        public static void pushValue(IntPtr l, Vector4 v) { pushFields(l, typeof(Vector4), XYZW, v.x, v.y, v.z, v.w); }
+        public static void pushValue(IntPtr l, Quaternion v) { pushFields(l, typeof(Quaternion), XYZW, v.x, v.y, v.z, v.w); }
+        public static void pushValue(IntPtr l, Color v) { pushFields(l, typeof(Color), RGBA, v.r, v.g, v.b, v.a); }
 
         public static void pushValue(IntPtr l, object o) { pushVar(l, o); }
 
