@@ -15,10 +15,10 @@
 // One frame: time advance, Input edges; pending Starts; fixed steps (FixedUpdate, OnFixedStep, WaitForFixedUpdate
 // coroutines) at Time.fixedDeltaTime; pending Starts; OnBeforeUpdate; Update; Invoke/InvokeRepeating;
 // coroutines (null, WaitForSeconds, isDone polling); pending Starts; LateUpdate; OnAfterLateUpdate;
-// WaitForEndOfFrame coroutines; OnEndOfFrame; deferred Destroy (OnDisable, then OnDestroy).
+// WaitForEndOfFrame coroutines; deferred Destroy (OnDisable, then OnDestroy).
 //
 // Internal, for engine2 (same assembly):
-//   events OnBeforeUpdate, OnAfterLateUpdate, OnFixedStep (after FixedUpdate), OnEndOfFrame, OnReset
+//   events OnBeforeUpdate, OnAfterLateUpdate, OnFixedStep (after FixedUpdate), OnReset
 //   new GameObject(name, true)        a prefab (asset) GameObject:
 //                                     components added to it get no messages; not in the scene (Find and
 //                                     FindObjectsOfType skip it); children parented to it stay templates.
@@ -48,7 +48,6 @@ namespace UnityEngine
         internal static event Action OnBeforeUpdate;
         internal static event Action OnAfterLateUpdate;
         internal static event Action OnFixedStep;
-        internal static event Action OnEndOfFrame;
         internal static event Action OnReset;
 
         // Raised by Reset after every object is destroyed, for stand-ins outside this assembly (NGUI's static state).
@@ -130,7 +129,6 @@ namespace UnityEngine
                 InEndOfFrame = true;
                 CoroutineRunner.Resume(Coroutine.Wait.EndOfFrame);
                 InEndOfFrame = false;
-                Raise(OnEndOfFrame);
                 RunDestroys();
                 s_Loop.RemoveAll(c => c.m_Destroyed);
             }

@@ -5,7 +5,7 @@
 //   Input.PressKey(KeyCode key)                       down and up within the next frame (GetKeyDown and GetKeyUp true)
 //   Input.SetMouse(Vector3 position, bool button0)    mouse position and the left button
 //   Input.SetMousePosition(Vector3 position)
-//   Input.ClearTouches()
+//   Input.ClearTouches()                             (no touches are fed: touchCount stays 0)
 // Edge states (GetKeyDown/Up, GetMouseButtonDown/Up) hold for exactly one frame.
 using System;
 using System.Collections.Generic;
@@ -32,12 +32,8 @@ namespace UnityEngine
         static readonly HashSet<KeyCode> s_Held = new HashSet<KeyCode>();
         static readonly HashSet<KeyCode> s_Down = new HashSet<KeyCode>();
         static readonly HashSet<KeyCode> s_Up = new HashSet<KeyCode>();
-        static readonly Dictionary<string, float> s_Axes = new Dictionary<string, float>();
-        static readonly SortedDictionary<int, Touch> s_PendingTouches = new SortedDictionary<int, Touch>();
-        static readonly Dictionary<int, Vector2> s_LastTouchPos = new Dictionary<int, Vector2>();
-        static Touch[] s_Touches = new Touch[0];
+        static readonly Touch[] s_Touches = new Touch[0];
         static Vector3 s_PendingMouse, s_Mouse;
-        static string s_PendingString = "", s_InputString = "";
 
         // ---- Setters (the start, tests) ----
 
@@ -75,11 +71,6 @@ namespace UnityEngine
 
         public static void ClearTouches()
         {
-            lock (s_Lock)
-            {
-                s_PendingTouches.Clear();
-                s_LastTouchPos.Clear();
-            }
         }
 
         // ---- Frame ----
@@ -97,30 +88,6 @@ namespace UnityEngine
                 }
                 s_Events.Clear();
                 s_Mouse = s_PendingMouse;
-                s_InputString = s_PendingString ?? "";
-                s_PendingString = "";
-
-                List<Touch> now = new List<Touch>();
-                foreach (int id in new List<int>(s_PendingTouches.Keys))
-                {
-                    Touch t = s_PendingTouches[id];
-                    Vector2 last;
-                    t.deltaPosition = s_LastTouchPos.TryGetValue(id, out last) && t.phase != TouchPhase.Began ? t.position - last : Vector2.zero;
-                    t.deltaTime = Time.unscaledDeltaTime;
-                    now.Add(t);
-                    s_LastTouchPos[id] = t.position;
-                    if (t.phase == TouchPhase.Ended || t.phase == TouchPhase.Canceled)
-                    {
-                        s_PendingTouches.Remove(id);
-                        s_LastTouchPos.Remove(id);
-                    }
-                    else
-                    {
-                        t.phase = TouchPhase.Stationary;
-                        s_PendingTouches[id] = t;
-                    }
-                }
-                s_Touches = now.ToArray();
             }
         }
 
@@ -132,12 +99,7 @@ namespace UnityEngine
                 s_Held.Clear();
                 s_Down.Clear();
                 s_Up.Clear();
-                s_Axes.Clear();
-                s_PendingTouches.Clear();
-                s_LastTouchPos.Clear();
-                s_Touches = new Touch[0];
                 s_PendingMouse = s_Mouse = Vector3.zero;
-                s_PendingString = s_InputString = "";
             }
         }
 
@@ -151,25 +113,18 @@ namespace UnityEngine
         public static bool GetMouseButtonDown(int button) { return GetKeyDown(KeyCode.Mouse0 + button); }
         public static bool GetMouseButtonUp(int button) { return GetKeyUp(KeyCode.Mouse0 + button); }
 
-        public static float GetAxisRaw(string axisName)
-        {
-            float v;
-            lock (s_Lock) return s_Axes.TryGetValue(axisName, out v) ? v : 0f;
-        }
+        public static float GetAxisRaw(string axisName) { return 0f; }
 
         public static Vector3 mousePosition { get { lock (s_Lock) return s_Mouse; } }
         public static Vector2 mouseScrollDelta { get { return new Vector2(0f, GetAxisRaw("Mouse ScrollWheel")); } }
-        public static string inputString { get { lock (s_Lock) return s_InputString; } }
+        public static string inputString { get { return ""; } }
 
-        public static int touchCount { get { lock (s_Lock) return s_Touches.Length; } }
-        public static Touch[] touches { get { lock (s_Lock) return (Touch[])s_Touches.Clone(); } }
+        public static int touchCount { get { return s_Touches.Length; } }
+        public static Touch[] touches { get { return (Touch[])s_Touches.Clone(); } }
         public static Touch GetTouch(int index)
         {
-            lock (s_Lock)
-            {
-                if (index < 0 || index >= s_Touches.Length) throw new ArgumentException("Index out of bounds.");
-                return s_Touches[index];
-            }
+            if (index < 0 || index >= s_Touches.Length) throw new ArgumentException("Index out of bounds.");
+            return s_Touches[index];
         }
 
         public static bool multiTouchEnabled { get; set; }

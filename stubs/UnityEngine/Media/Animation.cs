@@ -54,24 +54,20 @@ namespace UnityEngine
     public enum ParticleSystemStopBehavior { StopEmittingAndClear = 0, StopEmitting = 1 }
 
     /// <summary>
-    /// Play/Pause/Stop state and time as data. A non-looping system stops playing once its duration
-    /// and start lifetime have passed.
+    /// Play/Pause/Stop state and time as data. A non-looping system stops playing once startDelay plus
+    /// its duration have passed.
     /// </summary>
     public class ParticleSystem : Component, MediaClock.ITicker
     {
         private bool _Playing;
         private bool _Paused;
         private float _Time;
-        private int _ParticleCount;
 
         public float duration { get; set; } = 5f;
         public bool loop { get; set; } = true;
         public float startDelay { get; set; }
-        public float startLifetime { get; set; } = 5f;
         public float playbackSpeed { get; set; } = 1f;
         public bool playOnAwake { get; set; } = true;
-        public int maxParticles { get; set; } = 1000;
-        public float emissionRate { get; set; } = 10f;
         public bool enableEmission { get; set; } = true;
         public bool isPaused { get { return _Paused; } }
 
@@ -138,10 +134,6 @@ namespace UnityEngine
             {
                 ps._Playing = false;
                 ps._Paused = false;
-                if (stopBehavior == ParticleSystemStopBehavior.StopEmittingAndClear)
-                {
-                    ps._ParticleCount = 0;
-                }
             }
         }
 
@@ -149,10 +141,6 @@ namespace UnityEngine
 
         public void Clear(bool withChildren)
         {
-            foreach (ParticleSystem ps in Systems(withChildren))
-            {
-                ps._ParticleCount = 0;
-            }
         }
 
         internal override void OnAfterClone()
@@ -160,7 +148,6 @@ namespace UnityEngine
             _Playing = false;
             _Paused = false;
             _Time = 0f;
-            _ParticleCount = 0;
         }
 
         void MediaClock.ITicker.Tick(float deltaTime)
@@ -173,12 +160,6 @@ namespace UnityEngine
             if (_Playing)
             {
                 _Time += dt;
-                float active = _Time - startDelay;
-                if (active > 0f && enableEmission)
-                {
-                    int alive = (int)(emissionRate * Math.Min(active, startLifetime));
-                    _ParticleCount = Math.Min(maxParticles, Math.Max(_ParticleCount, alive));
-                }
                 if (loop && duration > 0f && _Time >= startDelay + duration)
                 {
                     _Time -= duration;
@@ -188,10 +169,6 @@ namespace UnityEngine
                     _Time = startDelay + duration;
                     _Playing = false;
                 }
-            }
-            else if (_ParticleCount > 0)
-            {
-                _ParticleCount = Math.Max(0, _ParticleCount - (int)Math.Ceiling(_ParticleCount * dt / Math.Max(startLifetime, 1e-3f)));
             }
         }
 
@@ -224,7 +201,6 @@ namespace UnityEngine
     public struct AnimatorStateInfo
     {
         internal string StateName;
-        internal float Time;
         internal float Length;
         internal bool Looping;
         public float length { get { return Length; } }
@@ -237,13 +213,11 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// Keeps the state Play chose per layer, the parameters set on it and the state time advancing with
-    /// frames at <see cref="speed"/>. Triggers are remembered until reset (no state machine is evaluated).
+    /// Keeps the state Play chose per layer (no state machine is evaluated; triggers change nothing).
     /// </summary>
-    public class Animator : Behaviour, MediaClock.ITicker
+    public class Animator : Behaviour
     {
         private readonly Dictionary<int, AnimatorStateInfo> _States = new Dictionary<int, AnimatorStateInfo>();
-        private readonly Dictionary<string, object> _Parameters = new Dictionary<string, object>();
 
         public float speed { get; set; } = 1f;
         public RuntimeAnimatorController runtimeAnimatorController { get; set; }
@@ -267,10 +241,7 @@ namespace UnityEngine
                     }
                 }
             }
-            AnimatorStateInfo info = new AnimatorStateInfo { StateName = stateName, Length = length, Looping = looping };
-            info.Time = float.IsNegativeInfinity(normalizedTime) ? 0f : normalizedTime * length;
-            _States[l] = info;
-            MediaClock.Register(this);
+            _States[l] = new AnimatorStateInfo { StateName = stateName, Length = length, Looping = looping };
         }
 
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
@@ -279,26 +250,11 @@ namespace UnityEngine
             return _States.TryGetValue(layerIndex, out info) ? info : new AnimatorStateInfo();
         }
 
-        public void SetTrigger(string name) { _Parameters[name] = true; }
+        public void SetTrigger(string name) { }
 
         internal override void OnAfterClone()
         {
             _States.Clear();
-        }
-
-        void MediaClock.ITicker.Tick(float deltaTime)
-        {
-            if (!enabled || !gameObject.activeInHierarchy)
-            {
-                return;
-            }
-            var keys = new List<int>(_States.Keys);
-            foreach (int k in keys)
-            {
-                AnimatorStateInfo info = _States[k];
-                info.Time += deltaTime * speed;
-                _States[k] = info;
-            }
         }
     }
 

@@ -72,7 +72,6 @@ namespace UnityEngine
         private float _Time;
         private float _Delay;
         private float _Volume = 1f;
-        private readonly List<float> _OneShotsLeft = new List<float>();
         private long _OutputPhase;
 
         public float pitch { get; set; } = 1f;
@@ -164,12 +163,11 @@ namespace UnityEngine
             _State = PlayState.Stopped;
             _Time = 0f;
             _Delay = 0f;
-            _OneShotsLeft.Clear();
         }
 
         private bool Heard
         {
-            get { return !mute && (_State == PlayState.Playing || _OneShotsLeft.Count > 0) && !(AudioListener.pause && !ignoreListenerPause); }
+            get { return !mute && _State == PlayState.Playing && !(AudioListener.pause && !ignoreListenerPause); }
         }
 
         public void GetOutputData(float[] samples, int channel)
@@ -198,14 +196,6 @@ namespace UnityEngine
                 return;
             }
             _OutputPhase += (long)(deltaTime * AudioSettings.outputSampleRate);
-            for (int i = _OneShotsLeft.Count - 1; i >= 0; i--)
-            {
-                _OneShotsLeft[i] -= deltaTime * pitch;
-                if (_OneShotsLeft[i] <= 0f)
-                {
-                    _OneShotsLeft.RemoveAt(i);
-                }
-            }
             float dt = deltaTime;
             if (_State == PlayState.Delayed)
             {
@@ -257,7 +247,6 @@ namespace UnityEngine
             _State = PlayState.Stopped;
             _Time = 0f;
             _Delay = 0f;
-            _OneShotsLeft.Clear();
         }
     }
 

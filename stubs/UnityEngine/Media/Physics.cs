@@ -303,7 +303,7 @@ namespace UnityEngine
         private bool _HasMoveRotation;
         private float _MoveRotation;
         private bool _Sleeping;
-        private float _Mass = 1f;
+        private const float _Mass = 1f;
 
         public Rigidbody2D()
         {
@@ -489,8 +489,6 @@ namespace UnityEngine
     {
         private static bool _Hooked;
         private static readonly Dictionary<long, Contact> _Contacts = new Dictionary<long, Contact>();
-        private static readonly int[] _IgnoredLayers = new int[32];
-        private static readonly HashSet<long> _IgnoredPairs = new HashSet<long>();
 
         private sealed class Contact
         {
@@ -528,7 +526,7 @@ namespace UnityEngine
 
         public static bool GetIgnoreLayerCollision(int layer1, int layer2)
         {
-            return (_IgnoredLayers[layer1] & (1 << layer2)) != 0;
+            return false;
         }
 
         private static long PairKey(Collider2D a, Collider2D b)
@@ -589,11 +587,7 @@ namespace UnityEngine
                 for (int j = i + 1; j < live.Count; j++)
                 {
                     Collider2D a = live[i], b = live[j];
-                    if (SameBody(a, b) || GetIgnoreLayerCollision(a.gameObject.layer, b.gameObject.layer) || _IgnoredPairs.Contains(PairKey(a, b)))
-                    {
-                        continue;
-                    }
-                    if (Overlaps(a, b))
+                    if (!SameBody(a, b) && Overlaps(a, b))
                     {
                         current[PairKey(a, b)] = new Contact { A = a, B = b, Trigger = a.isTrigger || b.isTrigger };
                     }
@@ -640,8 +634,6 @@ namespace UnityEngine
         internal static void ResetAll()
         {
             _Contacts.Clear();
-            _IgnoredPairs.Clear();
-            Array.Clear(_IgnoredLayers, 0, _IgnoredLayers.Length);
         }
     }
 }
