@@ -77,7 +77,7 @@ namespace UnityEngine
         public Coroutine StartCoroutine(IEnumerator routine)
         {
             if (routine == null) throw new NullReferenceException("routine is null");
-            return CoroutineRunner.Start(this, routine, null);
+            return CoroutineRunner.Start(this, routine);
         }
         public void StopCoroutine(Coroutine routine) { CoroutineRunner.Stop(this, routine); }
         public void StopAllCoroutines() { CoroutineRunner.StopAll(this); }

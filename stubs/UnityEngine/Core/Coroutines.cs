@@ -28,7 +28,6 @@ namespace UnityEngine
 
         internal readonly MonoBehaviour m_Owner;
         internal readonly IEnumerator m_Routine;
-        internal readonly string m_MethodName;
         internal bool m_Done;
         internal Coroutine m_Waiter;
         internal Wait m_Wait;
@@ -37,11 +36,10 @@ namespace UnityEngine
         internal object m_PollTarget;    // object whose isDone is polled
         internal PropertyInfo m_PollProperty;
 
-        internal Coroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
+        internal Coroutine(MonoBehaviour owner, IEnumerator routine)
         {
             m_Owner = owner;
             m_Routine = routine;
-            m_MethodName = methodName;
         }
     }
 
@@ -50,7 +48,7 @@ namespace UnityEngine
         static readonly List<Coroutine> s_Running = new List<Coroutine>();
         static readonly Dictionary<Type, PropertyInfo> s_IsDone = new Dictionary<Type, PropertyInfo>();
 
-        internal static Coroutine Start(MonoBehaviour owner, IEnumerator routine, string methodName)
+        internal static Coroutine Start(MonoBehaviour owner, IEnumerator routine)
         {
             GameObject go = owner.gameObject;
             if (owner.m_Destroyed || go == null || !go.IsLive)
@@ -58,7 +56,7 @@ namespace UnityEngine
                 Debug.LogError("Coroutine couldn't be started because the the game object '" + owner.name + "' is inactive!");
                 return null;
             }
-            Coroutine c = new Coroutine(owner, routine, methodName);
+            Coroutine c = new Coroutine(owner, routine);
             s_Running.Add(c);
             Step(c);
             return c;
@@ -108,7 +106,7 @@ namespace UnityEngine
                 IEnumerator nested = y as IEnumerator;
                 if (nested != null)
                 {
-                    Coroutine n = new Coroutine(c.m_Owner, nested, null);
+                    Coroutine n = new Coroutine(c.m_Owner, nested);
                     n.m_Waiter = c;
                     c.m_Wait = Coroutine.Wait.Child;
                     s_Running.Add(n);

@@ -79,7 +79,6 @@ namespace UnityEngine
             Application.s_DataPath = Full(dataPath);
             Application.s_StreamingAssetsPath = Full(streamingAssetsPath);
             Application.s_PersistentDataPath = Full(persistentDataPath);
-            Application.s_TemporaryCachePath = Application.s_PersistentDataPath != null ? Path.Combine(Application.s_PersistentDataPath, "Cache") : null;
             ResourcesPath = Full(resourcesPath);
             if (Application.s_PersistentDataPath != null) Directory.CreateDirectory(Application.s_PersistentDataPath);
             PlayerPrefs.Unload();
@@ -221,7 +220,7 @@ namespace UnityEngine
             MonoBehaviour mb = target as MonoBehaviour;
             System.Collections.IEnumerator routine = r as System.Collections.IEnumerator;
             if (mb != null && routine != null && m.ReturnType != typeof(void) && !mb.m_Destroyed && mb.gameObject != null && mb.gameObject.IsLive)
-                CoroutineRunner.Start(mb, routine, null);
+                CoroutineRunner.Start(mb, routine);
             return r;
         }
 
@@ -247,8 +246,8 @@ namespace UnityEngine
             }
             foreach (RequireComponent rc in type.GetCustomAttributes(typeof(RequireComponent), true))
             {
-                foreach (Type req in new[] { rc.m_Type0, rc.m_Type1, rc.m_Type2 })
-                    if (req != null && req != typeof(Transform) && go.GetComponent(req) == null) AddComponent(go, req);
+                Type req = rc.m_Type0;
+                if (req != null && req != typeof(Transform) && go.GetComponent(req) == null) AddComponent(go, req);
             }
             Component c;
             try

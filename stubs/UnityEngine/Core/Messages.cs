@@ -10,7 +10,7 @@ namespace UnityEngine
     internal sealed class MessageTable
     {
         public MethodInfo Awake, OnEnable, OnDisable, Start, Update, LateUpdate, FixedUpdate, OnDestroy;
-        public MethodInfo OnApplicationQuit, OnApplicationFocus, OnApplicationPause;
+        public MethodInfo OnApplicationQuit, OnApplicationPause;
 
         static readonly Dictionary<Type, MessageTable> s_Tables = new Dictionary<Type, MessageTable>();
 
@@ -35,7 +35,6 @@ namespace UnityEngine
                 m.FixedUpdate = Messages.FindNoArg(t, "FixedUpdate");
                 m.OnDestroy = Messages.FindNoArg(t, "OnDestroy");
                 m.OnApplicationQuit = Messages.FindNoArg(t, "OnApplicationQuit");
-                m.OnApplicationFocus = Messages.Find(t, "OnApplicationFocus", true);
                 m.OnApplicationPause = Messages.Find(t, "OnApplicationPause", true);
             }
             lock (s_Tables) s_Tables[t] = m;

@@ -7,7 +7,7 @@ namespace UnityEngine
 {
     public sealed class Application
     {
-        internal static string s_DataPath, s_StreamingAssetsPath, s_PersistentDataPath, s_TemporaryCachePath;
+        internal static string s_DataPath, s_StreamingAssetsPath, s_PersistentDataPath;
         static NetworkReachability s_Reachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 
         static Application()
@@ -67,7 +67,6 @@ namespace UnityEngine
     public sealed class Screen
     {
         static int s_Width = 1280, s_Height = 720;
-        static bool s_FullScreen;
 
         public static int width { get { return s_Width; } }
         public static int height { get { return s_Height; } }
@@ -93,7 +92,6 @@ namespace UnityEngine
         {
             s_Width = Math.Max(1, width);
             s_Height = Math.Max(1, height);
-            s_FullScreen = fullscreen;
         }
     }
 

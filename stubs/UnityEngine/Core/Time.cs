@@ -5,7 +5,7 @@ namespace UnityEngine
 {
     public sealed class Time
     {
-        internal static float s_Time, s_UnscaledTime, s_DeltaTime, s_UnscaledDeltaTime, s_FixedTime, s_Realtime;
+        internal static float s_Time, s_DeltaTime, s_UnscaledDeltaTime, s_FixedTime, s_Realtime;
         internal static int s_FrameCount;
         internal static bool s_InFixedStep;
         static float s_TimeScale = 1f;
@@ -50,13 +50,12 @@ namespace UnityEngine
             s_UnscaledDeltaTime = unscaledDelta;
             s_DeltaTime = unscaledDelta * s_TimeScale;
             s_Time += s_DeltaTime;
-            s_UnscaledTime += unscaledDelta;
             s_Realtime = wall >= 0f ? wall : s_Realtime + unscaledDelta;
         }
 
         internal static void ResetClock()
         {
-            s_Time = s_UnscaledTime = s_DeltaTime = s_UnscaledDeltaTime = s_FixedTime = s_Realtime = 0f;
+            s_Time = s_DeltaTime = s_UnscaledDeltaTime = s_FixedTime = s_Realtime = 0f;
             s_FrameCount = 0;
             s_InFixedStep = false;
             s_TimeScale = 1f;

@@ -105,7 +105,7 @@ namespace UnityEngine
                     return AudioClip.FromFileBytes(assetName, data);
                 case ".ttf":
                 case ".otf":
-                    return new Font(assetName, data);
+                    return new Font(assetName);
                 case ".prefab":
                     return PrefabReader.Read(assetName, Utf8(data), source);
                 case ".mat":

@@ -14,7 +14,6 @@ namespace UnityEngine
     {
         private int _Samples;
         private int _Frequency;
-        private int _Channels;
 
         private AudioClip()
         {
@@ -29,7 +28,6 @@ namespace UnityEngine
             {
                 clip._Samples = header.Samples;
                 clip._Frequency = header.Frequency;
-                clip._Channels = header.Channels;
             }
             else
             {
@@ -43,7 +41,6 @@ namespace UnityEngine
             var clip = new AudioClip();
             clip.name = name;
             clip._Samples = lengthSamples;
-            clip._Channels = channels;
             clip._Frequency = frequency;
             return clip;
         }
@@ -348,12 +345,11 @@ namespace UnityEngine.Audio
 
     /// <summary>
     /// A mixer from a .mixer file (JSON {"groups": ["BGM","SE","Voice"]}): a "Master" group with the
-    /// listed groups under it, and exposed float parameters.
+    /// listed groups under it.
     /// </summary>
     public class AudioMixer : Object
     {
         private readonly List<AudioMixerGroup> _Groups = new List<AudioMixerGroup>();
-        private readonly Dictionary<string, float> _Floats = new Dictionary<string, float>();
 
         internal AudioMixer(string mixerName, IEnumerable<string> groupNames)
         {
@@ -382,16 +378,7 @@ namespace UnityEngine.Audio
                     names.Add(Convert.ToString(g, System.Globalization.CultureInfo.InvariantCulture));
                 }
             }
-            var mixer = new AudioMixer(mixerName, names);
-            object exposed;
-            if (root != null && root.TryGetValue("parameters", out exposed) && exposed is Dictionary<string, object>)
-            {
-                foreach (KeyValuePair<string, object> p in (Dictionary<string, object>)exposed)
-                {
-                    mixer._Floats[p.Key] = Convert.ToSingle(p.Value, System.Globalization.CultureInfo.InvariantCulture);
-                }
-            }
-            return mixer;
+            return new AudioMixer(mixerName, names);
         }
 
         /// <summary>Groups whose name or path matches subPath (case-insensitive): exact names first, then paths containing it.</summary>

@@ -46,7 +46,6 @@ namespace UnityEngine
     public sealed class Shader : Object
     {
         private static readonly Dictionary<string, Shader> _ByName = new Dictionary<string, Shader>();
-        private static readonly List<string> _PropertyNames = new List<string>();
 
         internal Shader(string shaderName)
         {
@@ -87,7 +86,7 @@ namespace UnityEngine
 
         internal static string NameOfId(int id)
         {
-            return id >= 1 && id <= _PropertyNames.Count ? _PropertyNames[id - 1] : "#" + id;
+            return "#" + id;
         }
         public int renderQueue { get; internal set; } = 2000;
     }
@@ -97,7 +96,6 @@ namespace UnityEngine
     {
         private Shader _Shader;
         private readonly Dictionary<string, object> _Values = new Dictionary<string, object>();
-        private readonly HashSet<string> _Keywords = new HashSet<string>();
         private int _RenderQueue = -1;
 
         public Material(Shader shader)
@@ -187,7 +185,6 @@ namespace UnityEngine
             {
                 _Values[pair.Key] = pair.Value;
             }
-            _Keywords.UnionWith(mat._Keywords);
         }
 
         internal override Object CloneAsset()
@@ -215,22 +212,19 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// A font asset. A TTF/OTF from a bundle or Resources keeps its bytes and is dynamic; glyph queries
+    /// A font asset. A TTF/OTF from a bundle or Resources is dynamic; glyph queries
     /// answer a simple box per character (size wide for wide characters, half for narrow ones).
     /// </summary>
     public sealed class Font : Object
     {
-        private readonly byte[] _Data;
-
         public Font()
         {
             dynamic = true;
         }
 
-        internal Font(string name, byte[] data)
+        internal Font(string name)
         {
             this.name = name;
-            _Data = data;
             dynamic = true;
         }
 
@@ -239,11 +233,6 @@ namespace UnityEngine
         public Material material { get; set; }
         public int fontSize { get { return 0; } }
         public CharacterInfo[] characterInfo { get; set; } = new CharacterInfo[0];
-
-        internal byte[] Data
-        {
-            get { return _Data; }
-        }
 
         public bool HasCharacter(char c)
         {

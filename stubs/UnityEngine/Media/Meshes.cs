@@ -16,10 +16,7 @@ namespace UnityEngine
     {
         private Vector3[] _Vertices = new Vector3[0];
         private Vector3[] _Normals = new Vector3[0];
-        private Vector4[] _Tangents = new Vector4[0];
         private Vector2[] _Uv = new Vector2[0];
-        private Vector2[] _Uv2 = new Vector2[0];
-        private Color[] _Colors = new Color[0];
         private List<int[]> _SubMeshes = new List<int[]> { new int[0] };
         private Bounds _Bounds;
 
@@ -77,10 +74,7 @@ namespace UnityEngine
         {
             _Vertices = new Vector3[0];
             _Normals = new Vector3[0];
-            _Tangents = new Vector4[0];
             _Uv = new Vector2[0];
-            _Uv2 = new Vector2[0];
-            _Colors = new Color[0];
             _SubMeshes = new List<int[]> { new int[0] };
             _Bounds = new Bounds();
         }
@@ -104,7 +98,6 @@ namespace UnityEngine
         {
             var verts = new List<Vector3>();
             var uvs = new List<Vector2>();
-            var cols = new List<Color>();
             var subs = new List<int[]>();
             var merged = new List<int>();
             foreach (CombineInstance ci in combine)
@@ -119,7 +112,6 @@ namespace UnityEngine
                     verts.Add(useMatrices ? ci.transform.MultiplyPoint3x4(v) : v);
                 }
                 uvs.AddRange(ci.mesh._Uv.Length == ci.mesh._Vertices.Length ? ci.mesh._Uv : new Vector2[ci.mesh._Vertices.Length]);
-                cols.AddRange(ci.mesh._Colors.Length == ci.mesh._Vertices.Length ? ci.mesh._Colors : new Color[ci.mesh._Vertices.Length]);
                 int[] tris = ci.mesh._SubMeshes[Math.Min(ci.subMeshIndex, ci.mesh._SubMeshes.Count - 1)];
                 var shifted = Array.ConvertAll(tris, t => t + baseIndex);
                 if (mergeSubMeshes)
@@ -134,7 +126,6 @@ namespace UnityEngine
             Clear();
             vertices = verts.ToArray();
             _Uv = uvs.ToArray();
-            _Colors = cols.ToArray();
             _SubMeshes = mergeSubMeshes ? new List<int[]> { merged.ToArray() } : (subs.Count > 0 ? subs : new List<int[]> { new int[0] });
         }
     }
@@ -310,10 +301,7 @@ namespace UnityEngine
     public sealed class Sprite : Object
     {
         private Texture2D _Texture;
-        private Rect _Rect;
         private Vector2 _Pivot;
-        private float _PixelsPerUnit;
-        private Vector4 _Border;
 
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
         {
@@ -324,10 +312,7 @@ namespace UnityEngine
         {
             var s = new Sprite();
             s._Texture = texture;
-            s._Rect = rect;
             s._Pivot = new Vector2(pivot.x * rect.width, pivot.y * rect.height);
-            s._PixelsPerUnit = pixelsPerUnit;
-            s._Border = border;
             s.name = texture != null ? texture.name : "";
             return s;
         }

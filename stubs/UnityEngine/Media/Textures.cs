@@ -41,7 +41,6 @@ namespace UnityEngine
     public class Texture2D : Texture
     {
         private TextureFormat _Format;
-        private bool _MipChain;
         private Color32[] _Pixels;
 
         public Texture2D(int width, int height) : this(width, height, TextureFormat.ARGB32, true)
@@ -57,7 +56,6 @@ namespace UnityEngine
             _Width = Math.Max(0, width);
             _Height = Math.Max(0, height);
             _Format = format;
-            _MipChain = mipmap;
             _Pixels = new Color32[_Width * _Height];
         }
 
