@@ -11,6 +11,7 @@ namespace UnityEngine
     {
         public MethodInfo Awake, OnEnable, OnDisable, Start, Update, LateUpdate, FixedUpdate, OnDestroy;
         public MethodInfo OnApplicationQuit, OnApplicationPause;
+        public MethodInfo OnPreRender, OnRenderObject, OnPostRender;   // parameterless only (Camera.Render)
 
         static readonly Dictionary<Type, MessageTable> s_Tables = new Dictionary<Type, MessageTable>();
 
@@ -36,10 +37,15 @@ namespace UnityEngine
                 m.OnDestroy = Messages.FindNoArg(t, "OnDestroy");
                 m.OnApplicationQuit = Messages.FindNoArg(t, "OnApplicationQuit");
                 m.OnApplicationPause = Messages.Find(t, "OnApplicationPause", true);
+                m.OnPreRender = NoArg(Messages.Find(t, "OnPreRender", false));
+                m.OnRenderObject = NoArg(Messages.Find(t, "OnRenderObject", false));
+                m.OnPostRender = NoArg(Messages.Find(t, "OnPostRender", false));
             }
             lock (s_Tables) s_Tables[t] = m;
             return m;
         }
+
+        static MethodInfo NoArg(MethodInfo m) { return m != null && m.GetParameters().Length == 0 ? m : null; }
     }
 
     internal static class Messages

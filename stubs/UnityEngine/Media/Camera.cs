@@ -222,24 +222,20 @@ namespace UnityEngine
                 {
                     targetTexture.Clear(backgroundColor);
                 }
-                else if (targetTexture == null && RenderTexture.active == null)
-                {
-                    // Rendering to the screen: nothing to keep.
-                }
                 if (gameObject != null)
                 {
-                    SendToEnabled(gameObject, "OnPreRender");
+                    SendToEnabled(gameObject, t => t.OnPreRender);
                 }
                 foreach (GameObject go in ObjectRegistry.SceneObjects())
                 {
                     if (go.activeInHierarchy && (cullingMask & (1 << go.layer)) != 0)
                     {
-                        SendToEnabled(go, "OnRenderObject");
+                        SendToEnabled(go, t => t.OnRenderObject);
                     }
                 }
                 if (gameObject != null)
                 {
-                    SendToEnabled(gameObject, "OnPostRender");
+                    SendToEnabled(gameObject, t => t.OnPostRender);
                 }
             }
             finally
@@ -248,7 +244,7 @@ namespace UnityEngine
             }
         }
 
-        private static void SendToEnabled(GameObject go, string message)
+        private static void SendToEnabled(GameObject go, Func<MessageTable, MethodInfo> message)
         {
             foreach (Component c in go.GetComponents<MonoBehaviour>())
             {
@@ -257,8 +253,8 @@ namespace UnityEngine
                 {
                     continue;
                 }
-                MethodInfo m = Messages.Find(mb.GetType(), message, false);
-                if (m != null && m.GetParameters().Length == 0)
+                MethodInfo m = message(mb.MessageMethods);
+                if (m != null)
                 {
                     EngineHost.Invoke(mb, m, null);
                 }
