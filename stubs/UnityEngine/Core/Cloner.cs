@@ -31,7 +31,7 @@ namespace UnityEngine
             public int GetHashCode(object o) { return RuntimeHelpers.GetHashCode(o); }
         }
 
-        internal static Object Instantiate(Object original, Transform parent, bool worldSpace, bool hasPose, Vector3 position, Quaternion rotation)
+        internal static Object Instantiate(Object original)
         {
             GameObject srcRoot = original as GameObject;
             Component srcComp = original as Component;
@@ -55,30 +55,14 @@ namespace UnityEngine
             }
             root.name = srcRoot.name + "(Clone)";
 
-            Transform rt = root.transform;
+            // A copy of a child keeps the child's world pose.
             Transform st = srcRoot.transform;
-            if (parent != null)
+            if (st.m_Parent != null)
             {
-                rt.m_Parent = parent;
-                parent.m_Children.Add(rt);
-                if (worldSpace && !hasPose)
-                {
-                    rt.position = st.position;
-                    rt.rotation = st.rotation;
-                }
+                root.transform.position = st.position;
+                root.transform.rotation = st.rotation;
             }
-            else if (st.m_Parent != null && !hasPose)
-            {
-                rt.position = st.position;
-                rt.rotation = st.rotation;
-            }
-            if (hasPose)
-            {
-                rt.position = position;
-                rt.rotation = rotation;
-            }
-            if (parent == null || !parent.gameObject.m_IsAsset) EngineHost.MoveToScene(root);
-            if (parent != null) Messages.Send(parent.gameObject, "OnTransformChildrenChanged", null);
+            EngineHost.MoveToScene(root);
             return srcComp != null ? (Object)map[srcComp] : root;
         }
 

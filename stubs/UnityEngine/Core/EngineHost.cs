@@ -22,7 +22,7 @@
 //   new GameObject(name, true)        a prefab (asset) GameObject:
 //                                     components added to it get no messages; not in the scene (Find and
 //                                     FindObjectsOfType skip it); children parented to it stay templates.
-//                                     Object.Instantiate(template[, parent]) copies it into the scene and runs
+//                                     Object.Instantiate(template) copies it into the scene and runs
 //                                     Awake/OnEnable in hierarchy order once the whole copy is built and placed.
 //   EngineHost.MoveToScene(root)      turns a template tree into scene objects in place
 //   Object.DestroyImmediate(asset, true)  destroys an asset or a template tree (Destroy refuses templates, as Unity);

@@ -135,7 +135,7 @@ namespace UnityEngine
         public static Object Instantiate(Object original)
         {
             CheckOriginal(original);
-            return Cloner.Instantiate(original, null, false, false, Vector3.zero, Quaternion.identity);
+            return Cloner.Instantiate(original);
         }
 
         public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original); }
