@@ -24,11 +24,7 @@ namespace UnityEngine
 
         public string text
         {
-            get
-            {
-                int skip = _Bytes.Length >= 3 && _Bytes[0] == 0xEF && _Bytes[1] == 0xBB && _Bytes[2] == 0xBF ? 3 : 0;
-                return Encoding.UTF8.GetString(_Bytes, skip, _Bytes.Length - skip);
-            }
+            get { return AssetFiles.Utf8(_Bytes); }
         }
 
         public byte[] bytes

@@ -91,12 +91,7 @@ namespace UnityEngine
 
         public string text
         {
-            get
-            {
-                byte[] data = bytes;
-                int skip = data.Length >= 3 && data[0] == 0xEF && data[1] == 0xBB && data[2] == 0xBF ? 3 : 0;
-                return Encoding.UTF8.GetString(data, skip, data.Length - skip);
-            }
+            get { return AssetFiles.Utf8(bytes); }
         }
 
         public Dictionary<string, string> responseHeaders
