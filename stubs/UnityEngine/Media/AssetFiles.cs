@@ -81,45 +81,47 @@ namespace UnityEngine
 
         public static Object Create(string assetName, string ext, byte[] data, IAssetSource source)
         {
-            string text;
-            switch ((ext ?? "").ToLowerInvariant())
+            Type t = TypeOf(ext);
+            if (t == typeof(TextAsset))
             {
-                case ".txt":
-                case ".bytes":
-                case ".json":
-                case ".lua":
-                case ".xml":
-                case ".csv":
-                    return Named(new TextAsset(data), assetName);
-                case ".png":
-                case ".jpg":
-                case ".jpeg":
-                {
-                    var tex = new Texture2D(2, 2);
-                    tex.LoadImage(data);
-                    return Named(tex, assetName);
-                }
-                case ".ogg":
-                case ".wav":
-                case ".mp3":
-                    return AudioClip.FromFileBytes(assetName, data);
-                case ".ttf":
-                case ".otf":
-                    return new Font(assetName);
-                case ".prefab":
-                    return PrefabReader.Read(assetName, Utf8(data), source);
-                case ".mat":
-                    return ReadMaterial(assetName, Utf8(data), source);
-                case ".shader":
-                    return Shader.FromSource(assetName, Utf8(data));
-                case ".mixer":
-                    text = Utf8(data);
-                    return AudioMixer.FromJson(assetName, string.IsNullOrEmpty(text.Trim()) ? "{}" : text);
-                case ".asset":
-                    return PrefabReader.ReadScriptableObject(assetName, Utf8(data), source);
-                default:
-                    return null;
+                return Named(new TextAsset(data), assetName);
             }
+            if (t == typeof(Texture2D))
+            {
+                var tex = new Texture2D(2, 2);
+                tex.LoadImage(data);
+                return Named(tex, assetName);
+            }
+            if (t == typeof(AudioClip))
+            {
+                return AudioClip.FromFileBytes(assetName, data);
+            }
+            if (t == typeof(Font))
+            {
+                return new Font(assetName);
+            }
+            if (t == typeof(GameObject))
+            {
+                return PrefabReader.Read(assetName, Utf8(data), source);
+            }
+            if (t == typeof(Material))
+            {
+                return ReadMaterial(assetName, Utf8(data), source);
+            }
+            if (t == typeof(Shader))
+            {
+                return Shader.FromSource(assetName, Utf8(data));
+            }
+            if (t == typeof(AudioMixer))
+            {
+                string text = Utf8(data);
+                return AudioMixer.FromJson(assetName, string.IsNullOrEmpty(text.Trim()) ? "{}" : text);
+            }
+            if (t == typeof(ScriptableObject))
+            {
+                return PrefabReader.ReadScriptableObject(assetName, Utf8(data), source);
+            }
+            return null;
         }
 
         private static Object Named(Object o, string assetName)
