@@ -241,9 +241,7 @@ namespace UnityEngine
 
         internal override void OnAfterClone()
         {
-            _State = PlayState.Stopped;
-            _Time = 0f;
-            _Delay = 0f;
+            Stop();
         }
     }
 
