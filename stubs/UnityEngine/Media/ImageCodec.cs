@@ -34,16 +34,10 @@ namespace UnityEngine
             return data != null && data.Length > 3 && data[0] == 0xFF && data[1] == 0xD8;
         }
 
-        /// <summary>Reads the size of a PNG or JPEG without decoding it.</summary>
+        /// <summary>Reads the size of a JPEG without decoding it.</summary>
         public static bool ReadSize(byte[] data, out int width, out int height)
         {
             width = height = 0;
-            if (IsPng(data) && data.Length >= 24)
-            {
-                width = (int)ReadBE(data, 16);
-                height = (int)ReadBE(data, 20);
-                return true;
-            }
             if (IsJpeg(data))
             {
                 int p = 2;
