@@ -2,7 +2,7 @@
 // field by field following Unity's serialization rules, and references to objects inside the copied tree are
 // remapped to their copies; Awake/OnEnable run once the whole copy is built and placed.
 //
-// Serialized fields (SerializedFields(type), also for engine2's prefab loader): instance fields, not static,
+// Serialized fields (SerializedFields(type)): instance fields, not static,
 // readonly, const or [NonSerialized], that are public or [SerializeField], of a serializable type: primitives,
 // enums, string, structs of UnityEngine, UnityEngine.Object references, [Serializable] classes/structs,
 // arrays and List<T> of those. Unity-like: a null string, array, list or [Serializable] class field becomes

@@ -28,7 +28,6 @@
 //   Object.DestroyImmediate(asset, true)  destroys an asset or a template tree (Destroy refuses templates, as Unity);
 //                                     Object.OnAssetDestroyed() (internal virtual) runs for non-GameObject assets
 //   Object.CloneAsset(), Component.OnAfterClone() (internal virtual)   Instantiate hooks (see Cloner.cs)
-//   Cloner.SerializedFields(type), Cloner.IsSerialized(field)   Unity's serialized-field rule
 //   TypeFinder.Find(name)             a UnityEngine.Object type by short or full name
 //   ObjectRegistry.SceneObjects(), ObjectRegistry.FindObjectsOfType(type, includeInactive)
 //   Messages.Send(go, name, arg)      SendMessage without the receiver check

@@ -14,7 +14,7 @@ namespace UnityEngine
 
     /// <summary>
     /// No Java VM here: constructing succeeds, calls answering a string or a primitive answer its default,
-    /// void calls and Set do nothing, and a call whose answer would be a Java object throws.
+    /// void calls do nothing, and a call whose answer would be a Java object throws.
     /// </summary>
     public class AndroidJavaObject : IDisposable
     {
@@ -74,7 +74,7 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>A C# implementation of a Java interface: Invoke dispatches a Java call to the method of that name.</summary>
+    /// <summary>A C# implementation of a Java interface; with no Java VM nothing calls it.</summary>
     public class AndroidJavaProxy
     {
         public readonly AndroidJavaClass javaInterface;

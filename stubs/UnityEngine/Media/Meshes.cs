@@ -169,7 +169,7 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>Materials, sorting and visibility state; bounds from the mesh (or sprite) in world space.</summary>
+    /// <summary>Materials (shared, or this renderer's own copies) and visibility state.</summary>
     public class Renderer : Component
     {
         private Material[] _SharedMaterials = new Material[0];

@@ -5,7 +5,7 @@ using System.Net.Sockets;
 
 namespace UnityEngine
 {
-    /// <summary>Nothing is shown and nothing can be pressed: buttons answer false, fields hand back their text.</summary>
+    /// <summary>Nothing is shown and nothing can be pressed: Button answers false.</summary>
     public class GUI
     {
         public static bool Button(Rect position, string text) { return false; }
