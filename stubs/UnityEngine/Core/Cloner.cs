@@ -2,7 +2,7 @@
 // field by field following Unity's serialization rules, and references to objects inside the copied tree are
 // remapped to their copies; Awake/OnEnable run once the whole copy is built and placed.
 //
-// Serialized fields (SerializedFields(type), also for engine2's prefab loader): instance fields, not static,
+// Serialized fields (SerializedFields(type)): instance fields, not static,
 // readonly, const or [NonSerialized], that are public or [SerializeField], of a serializable type: primitives,
 // enums, string, structs of UnityEngine, UnityEngine.Object references, [Serializable] classes/structs,
 // arrays and List<T> of those. Unity-like: a null string, array, list or [Serializable] class field becomes
@@ -31,7 +31,7 @@ namespace UnityEngine
             public int GetHashCode(object o) { return RuntimeHelpers.GetHashCode(o); }
         }
 
-        internal static Object Instantiate(Object original, Transform parent, bool worldSpace, bool hasPose, Vector3 position, Quaternion rotation)
+        internal static Object Instantiate(Object original)
         {
             GameObject srcRoot = original as GameObject;
             Component srcComp = original as Component;
@@ -55,30 +55,14 @@ namespace UnityEngine
             }
             root.name = srcRoot.name + "(Clone)";
 
-            Transform rt = root.transform;
+            // A copy of a child keeps the child's world pose.
             Transform st = srcRoot.transform;
-            if (parent != null)
+            if (st.m_Parent != null)
             {
-                rt.m_Parent = parent;
-                parent.m_Children.Add(rt);
-                if (worldSpace && !hasPose)
-                {
-                    rt.position = st.position;
-                    rt.rotation = st.rotation;
-                }
+                root.transform.position = st.position;
+                root.transform.rotation = st.rotation;
             }
-            else if (st.m_Parent != null && !hasPose)
-            {
-                rt.position = st.position;
-                rt.rotation = st.rotation;
-            }
-            if (hasPose)
-            {
-                rt.position = position;
-                rt.rotation = rotation;
-            }
-            if (parent == null || !parent.gameObject.m_IsAsset) EngineHost.MoveToScene(root);
-            if (parent != null) Messages.Send(parent.gameObject, "OnTransformChildrenChanged", null);
+            EngineHost.MoveToScene(root);
             return srcComp != null ? (Object)map[srcComp] : root;
         }
 

@@ -15,20 +15,19 @@
 // One frame: time advance, Input edges; pending Starts; fixed steps (FixedUpdate, OnFixedStep, WaitForFixedUpdate
 // coroutines) at Time.fixedDeltaTime; pending Starts; OnBeforeUpdate; Update; Invoke/InvokeRepeating;
 // coroutines (null, WaitForSeconds, isDone polling); pending Starts; LateUpdate; OnAfterLateUpdate;
-// WaitForEndOfFrame coroutines; OnEndOfFrame; deferred Destroy (OnDisable, then OnDestroy).
+// WaitForEndOfFrame coroutines; deferred Destroy (OnDisable, then OnDestroy).
 //
 // Internal, for engine2 (same assembly):
-//   events OnBeforeUpdate, OnAfterLateUpdate, OnFixedStep (after FixedUpdate), OnEndOfFrame, OnReset
+//   events OnBeforeUpdate, OnAfterLateUpdate, OnFixedStep (after FixedUpdate), OnReset
 //   new GameObject(name, true)        a prefab (asset) GameObject:
 //                                     components added to it get no messages; not in the scene (Find and
 //                                     FindObjectsOfType skip it); children parented to it stay templates.
-//                                     Object.Instantiate(template[, parent]) copies it into the scene and runs
+//                                     Object.Instantiate(template) copies it into the scene and runs
 //                                     Awake/OnEnable in hierarchy order once the whole copy is built and placed.
 //   EngineHost.MoveToScene(root)      turns a template tree into scene objects in place
 //   Object.DestroyImmediate(asset, true)  destroys an asset or a template tree (Destroy refuses templates, as Unity);
 //                                     Object.OnAssetDestroyed() (internal virtual) runs for non-GameObject assets
 //   Object.CloneAsset(), Component.OnAfterClone() (internal virtual)   Instantiate hooks (see Cloner.cs)
-//   Cloner.SerializedFields(type), Cloner.IsSerialized(field)   Unity's serialized-field rule
 //   TypeFinder.Find(name)             a UnityEngine.Object type by short or full name
 //   ObjectRegistry.SceneObjects(), ObjectRegistry.FindObjectsOfType(type, includeInactive)
 //   Messages.Send(go, name, arg)      SendMessage without the receiver check
@@ -48,7 +47,6 @@ namespace UnityEngine
         internal static event Action OnBeforeUpdate;
         internal static event Action OnAfterLateUpdate;
         internal static event Action OnFixedStep;
-        internal static event Action OnEndOfFrame;
         internal static event Action OnReset;
 
         // Raised by Reset after every object is destroyed, for stand-ins outside this assembly (NGUI's static state).
@@ -80,7 +78,6 @@ namespace UnityEngine
             Application.s_DataPath = Full(dataPath);
             Application.s_StreamingAssetsPath = Full(streamingAssetsPath);
             Application.s_PersistentDataPath = Full(persistentDataPath);
-            Application.s_TemporaryCachePath = Application.s_PersistentDataPath != null ? Path.Combine(Application.s_PersistentDataPath, "Cache") : null;
             ResourcesPath = Full(resourcesPath);
             if (Application.s_PersistentDataPath != null) Directory.CreateDirectory(Application.s_PersistentDataPath);
             PlayerPrefs.Unload();
@@ -130,7 +127,6 @@ namespace UnityEngine
                 InEndOfFrame = true;
                 CoroutineRunner.Resume(Coroutine.Wait.EndOfFrame);
                 InEndOfFrame = false;
-                Raise(OnEndOfFrame);
                 RunDestroys();
                 s_Loop.RemoveAll(c => c.m_Destroyed);
             }
@@ -223,7 +219,7 @@ namespace UnityEngine
             MonoBehaviour mb = target as MonoBehaviour;
             System.Collections.IEnumerator routine = r as System.Collections.IEnumerator;
             if (mb != null && routine != null && m.ReturnType != typeof(void) && !mb.m_Destroyed && mb.gameObject != null && mb.gameObject.IsLive)
-                CoroutineRunner.Start(mb, routine, null);
+                CoroutineRunner.Start(mb, routine);
             return r;
         }
 
@@ -249,8 +245,8 @@ namespace UnityEngine
             }
             foreach (RequireComponent rc in type.GetCustomAttributes(typeof(RequireComponent), true))
             {
-                foreach (Type req in new[] { rc.m_Type0, rc.m_Type1, rc.m_Type2 })
-                    if (req != null && req != typeof(Transform) && go.GetComponent(req) == null) AddComponent(go, req);
+                Type req = rc.m_Type0;
+                if (req != null && req != typeof(Transform) && go.GetComponent(req) == null) AddComponent(go, req);
             }
             Component c;
             try

@@ -10,7 +10,8 @@ namespace UnityEngine
     internal sealed class MessageTable
     {
         public MethodInfo Awake, OnEnable, OnDisable, Start, Update, LateUpdate, FixedUpdate, OnDestroy;
-        public MethodInfo OnApplicationQuit, OnApplicationFocus, OnApplicationPause;
+        public MethodInfo OnApplicationQuit, OnApplicationPause;
+        public MethodInfo OnPreRender, OnRenderObject, OnPostRender;   // parameterless only (Camera.Render)
 
         static readonly Dictionary<Type, MessageTable> s_Tables = new Dictionary<Type, MessageTable>();
 
@@ -35,12 +36,16 @@ namespace UnityEngine
                 m.FixedUpdate = Messages.FindNoArg(t, "FixedUpdate");
                 m.OnDestroy = Messages.FindNoArg(t, "OnDestroy");
                 m.OnApplicationQuit = Messages.FindNoArg(t, "OnApplicationQuit");
-                m.OnApplicationFocus = Messages.Find(t, "OnApplicationFocus", true);
                 m.OnApplicationPause = Messages.Find(t, "OnApplicationPause", true);
+                m.OnPreRender = NoArg(Messages.Find(t, "OnPreRender", false));
+                m.OnRenderObject = NoArg(Messages.Find(t, "OnRenderObject", false));
+                m.OnPostRender = NoArg(Messages.Find(t, "OnPostRender", false));
             }
             lock (s_Tables) s_Tables[t] = m;
             return m;
         }
+
+        static MethodInfo NoArg(MethodInfo m) { return m != null && m.GetParameters().Length == 0 ? m : null; }
     }
 
     internal static class Messages
