@@ -51,8 +51,18 @@ public class UIGrid : UIWidgetContainer
     /// </summary>
     public List<Transform> GetChildList()
     {
+        return ChildList(transform, hideInactive, sorting, onCustomSort);
+    }
+
+    internal static readonly Comparison<Transform> ByX = (a, b) => a.localPosition.x.CompareTo(b.localPosition.x);
+    internal static readonly Comparison<Transform> ByY = (a, b) => b.localPosition.y.CompareTo(a.localPosition.y);
+
+    /// <summary>
+    /// The children of t (only the active ones when hideInactive is set), sorted by s.
+    /// </summary>
+    internal static List<Transform> ChildList(Transform t, bool hideInactive, Sorting s, Comparison<Transform> custom)
+    {
         List<Transform> children = new List<Transform>();
-        Transform t = transform;
         for (int i = 0; i < t.childCount; ++i)
         {
             Transform c = t.GetChild(i);
@@ -61,21 +71,21 @@ public class UIGrid : UIWidgetContainer
                 children.Add(c);
             }
         }
-        switch (sorting)
+        switch (s)
         {
             case Sorting.Alphabetic:
                 StableSort(children, (a, b) => string.CompareOrdinal(a.name, b.name));
                 break;
             case Sorting.Horizontal:
-                StableSort(children, (a, b) => a.localPosition.x.CompareTo(b.localPosition.x));
+                StableSort(children, ByX);
                 break;
             case Sorting.Vertical:
-                StableSort(children, (a, b) => b.localPosition.y.CompareTo(a.localPosition.y));
+                StableSort(children, ByY);
                 break;
             case Sorting.Custom:
-                if (onCustomSort != null)
+                if (custom != null)
                 {
-                    StableSort(children, onCustomSort);
+                    StableSort(children, custom);
                 }
                 break;
         }
@@ -227,35 +237,7 @@ public class UITable : UIWidgetContainer
 
     public List<Transform> GetChildList()
     {
-        List<Transform> children = new List<Transform>();
-        Transform t = transform;
-        for (int i = 0; i < t.childCount; ++i)
-        {
-            Transform c = t.GetChild(i);
-            if (!hideInactive || c.gameObject.activeSelf)
-            {
-                children.Add(c);
-            }
-        }
-        switch (sorting)
-        {
-            case Sorting.Alphabetic:
-                UIGrid.StableSort(children, (a, b) => string.CompareOrdinal(a.name, b.name));
-                break;
-            case Sorting.Horizontal:
-                UIGrid.StableSort(children, (a, b) => a.localPosition.x.CompareTo(b.localPosition.x));
-                break;
-            case Sorting.Vertical:
-                UIGrid.StableSort(children, (a, b) => b.localPosition.y.CompareTo(a.localPosition.y));
-                break;
-            case Sorting.Custom:
-                if (onCustomSort != null)
-                {
-                    UIGrid.StableSort(children, onCustomSort);
-                }
-                break;
-        }
-        return children;
+        return UIGrid.ChildList(transform, hideInactive, (UIGrid.Sorting)sorting, onCustomSort);
     }
 
     /// <summary>

@@ -102,11 +102,11 @@ public class UIWrapContent : MonoBehaviour
         CollectChildren();
         if (mHorizontal)
         {
-            UIGrid.StableSort(mChildren, (a, b) => a.localPosition.x.CompareTo(b.localPosition.x));
+            UIGrid.StableSort(mChildren, UIGrid.ByX);
         }
         else
         {
-            UIGrid.StableSort(mChildren, (a, b) => b.localPosition.y.CompareTo(a.localPosition.y));
+            UIGrid.StableSort(mChildren, UIGrid.ByY);
         }
         ResetChildPositions();
     }
