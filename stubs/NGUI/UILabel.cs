@@ -55,9 +55,6 @@ public class UILabel : UIWidget
     [SerializeField] float _FloatSpacingX = 0f;
     [SerializeField] float _FloatSpacingY = 0f;
 
-    [NonSerialized] string _Processed;
-    [NonSerialized] Vector2 _PrintedSize;
-    [NonSerialized] bool _LayoutDirty = true;
     [NonSerialized] bool _InLayout;
 
     /// <summary>
@@ -212,9 +209,14 @@ public class UILabel : UIWidget
         get { return _UseFloatSpacing ? _FloatSpacingX : _SpacingX; }
     }
 
+    float effectiveSpacingY
+    {
+        get { return _UseFloatSpacing ? _FloatSpacingY : _SpacingY; }
+    }
+
     float lineHeight
     {
-        get { return _FontSize + (_UseFloatSpacing ? _FloatSpacingY : _SpacingY); }
+        get { return _FontSize + effectiveSpacingY; }
     }
 
     public override Material material
@@ -242,7 +244,6 @@ public class UILabel : UIWidget
 
     void OnTextLayoutChanged()
     {
-        _LayoutDirty = true;
         MarkAsChanged();
         if (_Overflow == Overflow.ResizeFreely || _Overflow == Overflow.ResizeHeight)
         {
@@ -257,7 +258,6 @@ public class UILabel : UIWidget
         {
             return;
         }
-        _LayoutDirty = true;
         if (_Overflow == Overflow.ResizeHeight)
         {
             UpdateLayout();
@@ -266,11 +266,6 @@ public class UILabel : UIWidget
 
     void UpdateLayout()
     {
-        if (!_LayoutDirty)
-        {
-            return;
-        }
-        _LayoutDirty = false;
         bool freely = _Overflow == Overflow.ResizeFreely;
         List<string> lines = NGUIText.BreakLines(_Text, freely ? 0f : width, _FontSize, effectiveSpacingX, _Encoding);
         int fit = lines.Count;
@@ -278,27 +273,17 @@ public class UILabel : UIWidget
         {
             fit = _MaxLineCount;
         }
-        if (_Overflow == Overflow.ClampContent || _Overflow == Overflow.ShrinkContent)
-        {
-            int byHeight = Math.Max(1, (int)((height + (_UseFloatSpacing ? _FloatSpacingY : _SpacingY)) / Math.Max(1f, lineHeight)));
-            if (fit > byHeight)
-            {
-                fit = byHeight;
-            }
-        }
         float maxWidth = 0f;
         for (int i = 0; i < fit; ++i)
         {
             maxWidth = Math.Max(maxWidth, NGUIText.MeasureWidth(lines[i], _FontSize, effectiveSpacingX, _Encoding));
         }
-        float printedHeight = fit > 0 ? fit * lineHeight - (_UseFloatSpacing ? _FloatSpacingY : _SpacingY) : 0f;
-        _Processed = string.Join("\n", lines.GetRange(0, fit).ToArray());
-        _PrintedSize = new Vector2(maxWidth, printedHeight);
+        float printedHeight = fit > 0 ? fit * lineHeight - effectiveSpacingY : 0f;
         if (freely)
         {
             SetSizeFromText(Mathf.CeilToInt(maxWidth), Mathf.CeilToInt(printedHeight));
         }
-        else if (_Overflow == Overflow.ResizeHeight)
+        else
         {
             SetSizeFromText(width, Mathf.CeilToInt(printedHeight));
         }
@@ -333,7 +318,7 @@ public class UILabel : UIWidget
             _FontSize, effectiveSpacingX, _Encoding);
         int limit = _MaxLineCount > 0 ? _MaxLineCount : int.MaxValue;
         int byHeight = Math.Max(1, (int)((Math.Min(height, fixedHeight ? this.height : height) +
-            (_UseFloatSpacing ? _FloatSpacingY : _SpacingY)) / Math.Max(1f, lineHeight)));
+            effectiveSpacingY) / Math.Max(1f, lineHeight)));
         limit = Math.Min(limit, byHeight);
         int fit = Math.Min(lines.Count, limit);
         final = string.Join("\n", lines.GetRange(0, fit).ToArray());
@@ -369,7 +354,6 @@ public class UILabel : UIWidget
         base.MakePixelPerfect();
         if (_Overflow == Overflow.ResizeFreely)
         {
-            _LayoutDirty = true;
             UpdateLayout();
         }
     }
