@@ -39,11 +39,6 @@ public class UIWidget : UIRect, IGameWindowDestroy
     public float aspectRatio = 1f;
 
     /// <summary>
-    /// When set, a BoxCollider on the widget follows its size and pivot.
-    /// </summary>
-    public bool autoResizeBoxCollider = false;
-
-    /// <summary>
     /// The game's flag for widgets whose drawn size is set by code (kept as data).
     /// </summary>
     public bool useCustomDrawingDimensions = false;
@@ -137,13 +132,13 @@ public class UIWidget : UIRect, IGameWindowDestroy
     public int width
     {
         get { return _Width; }
-        set { SetSize(value, _Height, true, false); }
+        set { SetSize(value, _Height); }
     }
 
     public int height
     {
         get { return _Height; }
-        set { SetSize(_Width, value, false, true); }
+        set { SetSize(_Width, value); }
     }
 
     public AspectRatioSource keepAspectRatio
@@ -160,11 +155,11 @@ public class UIWidget : UIRect, IGameWindowDestroy
                 aspectRatio = (float)_Width / _Height;
             }
             _KeepAspectRatio = value;
-            SetSize(_Width, _Height, value == AspectRatioSource.BasedOnWidth, value == AspectRatioSource.BasedOnHeight);
+            SetSize(_Width, _Height);
         }
     }
 
-    void SetSize(int w, int h, bool widthGiven, bool heightGiven)
+    void SetSize(int w, int h)
     {
         w = Math.Max(w, minWidth);
         h = Math.Max(h, minHeight);
@@ -194,16 +189,12 @@ public class UIWidget : UIRect, IGameWindowDestroy
     /// </summary>
     public void SetDimensions(int w, int h)
     {
-        SetSize(w, h, true, true);
+        SetSize(w, h);
     }
 
     protected virtual void OnSizeChanged()
     {
         MarkAsChanged();
-        if (autoResizeBoxCollider)
-        {
-            ResizeCollider();
-        }
     }
 
     public Vector2 localSize
@@ -409,21 +400,6 @@ public class UIWidget : UIRect, IGameWindowDestroy
             aspectRatio = (float)w / h;
             OnSizeChanged();
         }
-    }
-
-    /// <summary>
-    /// Sizes and centres a BoxCollider on the widget to its rectangle.
-    /// </summary>
-    public void ResizeCollider()
-    {
-        BoxCollider box = GetComponent<BoxCollider>();
-        if (box == null)
-        {
-            return;
-        }
-        Vector4 d = drawingDimensions;
-        box.center = new Vector3((d.x + d.z) * 0.5f, (d.y + d.w) * 0.5f, box.center.z);
-        box.size = new Vector3(d.z - d.x, d.w - d.y, box.size.z);
     }
 
     #region Game window hooks
