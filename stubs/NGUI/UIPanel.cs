@@ -176,20 +176,6 @@ public class UIPanel : UIRect
         }
     }
 
-    public override Vector3[] worldCorners
-    {
-        get
-        {
-            Vector3[] corners = localCorners;
-            Transform t = cachedTransform;
-            for (int i = 0; i < 4; ++i)
-            {
-                corners[i] = t.TransformPoint(corners[i]);
-            }
-            return corners;
-        }
-    }
-
     /// <summary>
     /// Sets the clip region so that its bottom-left corner is at (x, y) with the given size.
     /// </summary>

@@ -67,7 +67,22 @@ public abstract class UIRect : MonoBehaviour
     /// </summary>
     public abstract Vector3[] localCorners { get; }
 
-    public abstract Vector3[] worldCorners { get; }
+    /// <summary>
+    /// localCorners in world space.
+    /// </summary>
+    public Vector3[] worldCorners
+    {
+        get
+        {
+            Vector3[] corners = localCorners;
+            Transform t = cachedTransform;
+            for (int i = 0; i < 4; ++i)
+            {
+                corners[i] = t.TransformPoint(corners[i]);
+            }
+            return corners;
+        }
+    }
 
     /// <summary>
     /// The rects drawn inside this one (widgets below it in the hierarchy and child panels, not the

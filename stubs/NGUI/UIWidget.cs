@@ -231,20 +231,6 @@ public class UIWidget : UIRect, IGameWindowDestroy
         }
     }
 
-    public override Vector3[] worldCorners
-    {
-        get
-        {
-            Vector3[] corners = localCorners;
-            Transform t = cachedTransform;
-            for (int i = 0; i < 4; ++i)
-            {
-                corners[i] = t.TransformPoint(corners[i]);
-            }
-            return corners;
-        }
-    }
-
     public Vector3 localCenter
     {
         get
