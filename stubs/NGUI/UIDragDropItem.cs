@@ -169,20 +169,36 @@ public class UIDragDropItem : MonoBehaviour
     protected virtual void OnDragDropStart()
     {
         Cache();
-        if (mButton != null)
-        {
-            mButton.isEnabled = false;
-        }
-        else if (mCollider != null)
-        {
-            mCollider.enabled = false;
-        }
+        SetTouchable(false);
         if (mDragScrollView != null)
         {
             mDragScrollView.enabled = false;
         }
         mParent = mTrans.parent;
         mRoot = NGUITools.FindInParents<UIRoot>(mParent);
+        Reflow();
+    }
+
+    /// <summary>
+    /// The item's button (or else its collider) takes touches or not.
+    /// </summary>
+    void SetTouchable(bool on)
+    {
+        if (mButton != null)
+        {
+            mButton.isEnabled = on;
+        }
+        else if (mCollider != null)
+        {
+            mCollider.enabled = on;
+        }
+    }
+
+    /// <summary>
+    /// The grid or table above mParent lays its children out again.
+    /// </summary>
+    void Reflow()
+    {
         mGrid = NGUITools.FindInParents<UIGrid>(mParent);
         mTable = NGUITools.FindInParents<UITable>(mParent);
         NGUITools.MarkParentAsChanged(gameObject);
@@ -227,30 +243,13 @@ public class UIDragDropItem : MonoBehaviour
             OnDragDropEnd();
             return;
         }
-        if (mButton != null)
-        {
-            mButton.isEnabled = true;
-        }
-        else if (mCollider != null)
-        {
-            mCollider.enabled = true;
-        }
+        SetTouchable(true);
         mTrans.parent = mParent;
-        mGrid = NGUITools.FindInParents<UIGrid>(mParent);
-        mTable = NGUITools.FindInParents<UITable>(mParent);
         if (mDragScrollView != null)
         {
             StartCoroutine(EnableDragScrollView());
         }
-        NGUITools.MarkParentAsChanged(gameObject);
-        if (mTable != null)
-        {
-            mTable.repositionNow = true;
-        }
-        if (mGrid != null)
-        {
-            mGrid.repositionNow = true;
-        }
+        Reflow();
         OnDragDropEnd();
     }
 
