@@ -139,7 +139,7 @@ public class UIInput : MonoBehaviour
         UpdateLabel();
         if (notify)
         {
-            ExecuteOnChange();
+            Run(onChange);
         }
     }
 
@@ -259,22 +259,13 @@ public class UIInput : MonoBehaviour
 
     public void Submit()
     {
-        if (current != null)
-        {
-            return;
-        }
-        current = this;
-        try
-        {
-            EventDelegate.Execute(onSubmit);
-        }
-        finally
-        {
-            current = null;
-        }
+        Run(onSubmit);
     }
 
-    void ExecuteOnChange()
+    /// <summary>
+    /// Runs the delegates with current set to this field (not while another field's are running).
+    /// </summary>
+    void Run(List<EventDelegate> list)
     {
         if (current != null)
         {
@@ -283,7 +274,7 @@ public class UIInput : MonoBehaviour
         current = this;
         try
         {
-            EventDelegate.Execute(onChange);
+            EventDelegate.Execute(list);
         }
         finally
         {
@@ -373,7 +364,7 @@ public class UIInput : MonoBehaviour
         UpdateLabel();
         if (_Value != before)
         {
-            ExecuteOnChange();
+            Run(onChange);
         }
         if (submit)
         {
