@@ -24,12 +24,7 @@ public static class NGUITools
         GameObject go = new GameObject();
         if (parent != null)
         {
-            Transform t = go.transform;
-            t.parent = parent.transform;
-            t.localPosition = Vector3.zero;
-            t.localRotation = Quaternion.identity;
-            t.localScale = Vector3.one;
-            go.layer = parent.layer;
+            Attach(go, parent);
         }
         return go;
     }
@@ -42,15 +37,23 @@ public static class NGUITools
         GameObject go = Object.Instantiate(prefab) as GameObject;
         if (go != null && parent != null)
         {
-            Transform t = go.transform;
-            t.parent = parent.transform;
-            t.localPosition = Vector3.zero;
-            t.localRotation = Quaternion.identity;
-            t.localScale = Vector3.one;
-            go.layer = parent.layer;
+            Attach(go, parent);
             MarkParentAsChanged(go);
         }
         return go;
+    }
+
+    /// <summary>
+    /// Puts go under parent at its origin, unrotated, at scale one, on the parent's layer.
+    /// </summary>
+    static void Attach(GameObject go, GameObject parent)
+    {
+        Transform t = go.transform;
+        t.parent = parent.transform;
+        t.localPosition = Vector3.zero;
+        t.localRotation = Quaternion.identity;
+        t.localScale = Vector3.one;
+        go.layer = parent.layer;
     }
 
     public static T AddChild<T>(GameObject parent) where T : Component
