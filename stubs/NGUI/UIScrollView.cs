@@ -69,7 +69,6 @@ public class UIScrollView : MonoBehaviour
 
     [NonSerialized] bool _Moving;
     [NonSerialized] bool _IgnoreScrollBars;
-    [NonSerialized] bool _ScrollBarsHooked;
 
     public UIPanel panel
     {
@@ -551,11 +550,6 @@ public class UIScrollView : MonoBehaviour
 
     void HookScrollBars()
     {
-        if (_ScrollBarsHooked)
-        {
-            return;
-        }
-        _ScrollBarsHooked = true;
         if (horizontalScrollBar != null)
         {
             EventDelegate.Add(horizontalScrollBar.onChange, OnScrollBar);
