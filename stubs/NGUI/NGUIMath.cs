@@ -28,10 +28,6 @@ public static class NGUIMath
     {
         bounds = new Bounds();
         bool any = false;
-        if (content == null)
-        {
-            return false;
-        }
         foreach (UIWidget w in content.GetComponentsInChildren<UIWidget>(considerInactive))
         {
             if (!considerInactive && !w.enabled)
@@ -45,7 +41,7 @@ public static class NGUIMath
         {
             if (chat.DataCount > 0)
             {
-                Encapsulate(ref bounds, ref any, (Vector3[])chat.worldCorners.Clone(), relativeTo);
+                Encapsulate(ref bounds, ref any, chat.worldCorners, relativeTo);
             }
         }
         return any;
@@ -55,7 +51,7 @@ public static class NGUIMath
     {
         for (int i = 0; i < 4; ++i)
         {
-            Vector3 v = relativeTo != null ? relativeTo.InverseTransformPoint(corners[i]) : corners[i];
+            Vector3 v = relativeTo.InverseTransformPoint(corners[i]);
             if (!any)
             {
                 bounds = new Bounds(v, Vector3.zero);

@@ -34,7 +34,7 @@ public class UIWrapContent : MonoBehaviour
         WrapContent();
         if (mScroll != null)
         {
-            mScroll.GetComponent<UIPanel>().onClipMove += OnMove;
+            mPanel.onClipMove += OnMove;
         }
     }
 
