@@ -13,14 +13,7 @@ public class UITweenWrap
     public static void Anim_TweenA(int wndHandle, int ctrlHandle, float duration, float delay, float from, float to,
         UTweenEaseType easeType, LuaFunction callback)
     {
-        GameObject obj = GameWindow.GetWindowControl(wndHandle, ctrlHandle);
-        if (obj == null)
-        {
-            return;
-        }
-        var tween = GameKit.TweenA.Add(obj, duration, to);
-        tween.from = from;
-        Setup(tween, delay, easeType, callback);
+        AnimVec1<GameKit.TweenA>(wndHandle, ctrlHandle, duration, delay, from, to, easeType, callback);
     }
 
     /// <summary>
@@ -42,40 +35,19 @@ public class UITweenWrap
     public static void Anim_TweenFillAmount(int wndHandle, int ctrlHandle, float duration, float delay, float from, float to,
         UTweenEaseType easeType, LuaFunction callback)
     {
-        GameObject obj = GameWindow.GetWindowControl(wndHandle, ctrlHandle);
-        if (obj == null)
-        {
-            return;
-        }
-        var tween = GameKit.TweenFillAmount.Add(obj, duration, to);
-        tween.from = from;
-        Setup(tween, delay, easeType, callback);
+        AnimVec1<GameKit.TweenFillAmount>(wndHandle, ctrlHandle, duration, delay, from, to, easeType, callback);
     }
 
     public static void Anim_TweenW(int wndHandle, int ctrlHandle, float duration, float delay, float from, float to,
         UTweenEaseType easeType, LuaFunction callback)
     {
-        GameObject obj = GameWindow.GetWindowControl(wndHandle, ctrlHandle);
-        if (obj == null)
-        {
-            return;
-        }
-        var tween = GameKit.TweenW.Add(obj, duration, to);
-        tween.from = from;
-        Setup(tween, delay, easeType, callback);
+        AnimVec1<GameKit.TweenW>(wndHandle, ctrlHandle, duration, delay, from, to, easeType, callback);
     }
 
     public static void Anim_TweenH(int wndHandle, int ctrlHandle, float duration, float delay, float from, float to,
         UTweenEaseType easeType, LuaFunction callback)
     {
-        GameObject obj = GameWindow.GetWindowControl(wndHandle, ctrlHandle);
-        if (obj == null)
-        {
-            return;
-        }
-        var tween = GameKit.TweenH.Add(obj, duration, to);
-        tween.from = from;
-        Setup(tween, delay, easeType, callback);
+        AnimVec1<GameKit.TweenH>(wndHandle, ctrlHandle, duration, delay, from, to, easeType, callback);
     }
 
     public static void Anim_TweenWH(int wndHandle, int ctrlHandle, float duration, float delay, Vector2 from, Vector2 to,
@@ -102,6 +74,22 @@ public class UITweenWrap
             return;
         }
         UIAnimTypeHelper.StopAnim(obj, UIAnimType.UTWeenAll);
+    }
+
+    /// <summary>
+    /// Starts (or restarts) the float tween T on the control; nothing when the control is missing.
+    /// </summary>
+    internal static void AnimVec1<T>(int wndHandle, int ctrlHandle, float duration, float delay, float from, float to,
+        UTweenEaseType easeType, LuaFunction callback) where T : TweenVec1
+    {
+        GameObject obj = GameWindow.GetWindowControl(wndHandle, ctrlHandle);
+        if (obj == null)
+        {
+            return;
+        }
+        T tween = TweenVec1.Add<T>(obj, duration, to);
+        tween.from = from;
+        Setup(tween, delay, easeType, callback);
     }
 
     private static void Setup(Tween tween, float delay, UTweenEaseType easeType, LuaFunction callback)

@@ -1,4 +1,3 @@
-using UnityEngine;
 using SLua;
 
 /// <summary>
@@ -42,18 +41,6 @@ public class UIWidgetContainerWrap : UIControlWrap
     public static void Anim_TweenValF(int wndHandle, int ctrlHandle, float duration, float delay, float from, float to,
         UTweenEaseType easeType, LuaFunction callback)
     {
-        GameObject obj = GameWindow.GetWindowControl(wndHandle, ctrlHandle);
-        if (obj == null)
-        {
-            return;
-        }
-        var tween = GameKit.TweenValF.Add(obj, duration, to);
-        tween.DelayTime = delay;
-        tween.from = from;
-        tween.Easing = UTweenEraseHelper.GetErasings(easeType);
-        if (callback != null)
-        {
-            tween.OnComplete += () => { callback.call(); };
-        }
+        UITweenWrap.AnimVec1<GameKit.TweenValF>(wndHandle, ctrlHandle, duration, delay, from, to, easeType, callback);
     }
 }
