@@ -18,4 +18,17 @@ public static class ComponentUtil
         }
         return component;
     }
+
+    /// <summary>
+    /// The T on the owner's object, looked up once and kept in cache; while none is found (or the
+    /// one found was destroyed) each call looks again.
+    /// </summary>
+    internal static T Cached<T>(Component owner, ref T cache) where T : Component
+    {
+        if (cache == null)
+        {
+            cache = owner.GetComponent<T>();
+        }
+        return cache;
+    }
 }

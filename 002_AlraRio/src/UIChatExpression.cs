@@ -198,11 +198,7 @@ public class UIChatExpression : MonoBehaviour
 
     private UITexture GetTexture()
     {
-        if (_Texture == null)
-        {
-            _Texture = GetComponent<UITexture>();
-        }
-        return _Texture;
+        return ComponentUtil.Cached(this, ref _Texture);
     }
 
     private void ShowFrame()

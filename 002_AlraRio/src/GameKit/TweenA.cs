@@ -20,24 +20,15 @@ namespace GameKit
         {
             get
             {
-                var r = GetRect();
+                var r = ComponentUtil.Cached(this, ref rect);
                 return r == null ? 0f : r.alpha;
             }
             set
             {
-                var r = GetRect();
+                var r = ComponentUtil.Cached(this, ref rect);
                 if (r != null)
                     r.alpha = value;
             }
-        }
-
-        private UIRect GetRect()
-        {
-            if (rect == null)
-            {
-                rect = GetComponent<UIRect>();
-            }
-            return rect;
         }
     }
 }

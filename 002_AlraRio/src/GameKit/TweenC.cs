@@ -25,12 +25,12 @@ namespace GameKit
         {
             get
             {
-                var w = GetWidget();
+                var w = ComponentUtil.Cached(this, ref widget);
                 return w == null ? Color.white : w.color;
             }
             set
             {
-                var w = GetWidget();
+                var w = ComponentUtil.Cached(this, ref widget);
                 if (w != null)
                     w.color = value;
             }
@@ -39,15 +39,6 @@ namespace GameKit
         protected override void UpdateValue(float ratio)
         {
             value = Color.LerpUnclamped(from, to, ratio);
-        }
-
-        private UIWidget GetWidget()
-        {
-            if (widget == null)
-            {
-                widget = GetComponent<UIWidget>();
-            }
-            return widget;
         }
     }
 }

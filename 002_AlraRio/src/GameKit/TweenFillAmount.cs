@@ -19,24 +19,15 @@ namespace GameKit
         {
             get
             {
-                var s = GetSprite();
+                var s = ComponentUtil.Cached(this, ref sprite);
                 return s == null ? 0f : s.fillAmount;
             }
             set
             {
-                var s = GetSprite();
+                var s = ComponentUtil.Cached(this, ref sprite);
                 if (s != null)
                     s.fillAmount = value;
             }
-        }
-
-        private UIBasicSprite GetSprite()
-        {
-            if (sprite == null)
-            {
-                sprite = GetComponent<UIBasicSprite>();
-            }
-            return sprite;
         }
     }
 }

@@ -20,24 +20,15 @@ namespace GameKit
         {
             get
             {
-                var b = GetBar();
+                var b = ComponentUtil.Cached(this, ref bar);
                 return b == null ? 0f : b.value;
             }
             set
             {
-                var b = GetBar();
+                var b = ComponentUtil.Cached(this, ref bar);
                 if (b != null)
                     b.value = value;
             }
-        }
-
-        private UIProgressBar GetBar()
-        {
-            if (bar == null)
-            {
-                bar = GetComponent<UIProgressBar>();
-            }
-            return bar;
         }
     }
 }

@@ -20,24 +20,15 @@ namespace GameKit
         {
             get
             {
-                var w = GetWidget();
+                var w = ComponentUtil.Cached(this, ref widget);
                 return w == null ? 0f : w.height;
             }
             set
             {
-                var w = GetWidget();
+                var w = ComponentUtil.Cached(this, ref widget);
                 if (w != null)
                     w.height = Mathf.RoundToInt(value);
             }
-        }
-
-        private UIWidget GetWidget()
-        {
-            if (widget == null)
-            {
-                widget = GetComponent<UIWidget>();
-            }
-            return widget;
         }
     }
 }

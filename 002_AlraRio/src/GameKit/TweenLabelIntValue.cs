@@ -43,11 +43,7 @@ namespace GameKit
 
         protected override void ApplyValue(int v)
         {
-            if (label == null)
-            {
-                label = GetComponent<UILabel>();
-            }
-            if (label != null)
+            if (ComponentUtil.Cached(this, ref label) != null)
             {
                 label.text = Format(format, v);
             }

@@ -25,24 +25,15 @@ namespace GameKit
         {
             get
             {
-                var w = GetWidget();
+                var w = ComponentUtil.Cached(this, ref widget);
                 return w == null ? Vector2.zero : new Vector2(w.width, w.height);
             }
             set
             {
-                var w = GetWidget();
+                var w = ComponentUtil.Cached(this, ref widget);
                 if (w != null)
                     w.SetDimensions(Mathf.RoundToInt(value.x), Mathf.RoundToInt(value.y));
             }
-        }
-
-        private UIWidget GetWidget()
-        {
-            if (widget == null)
-            {
-                widget = GetComponent<UIWidget>();
-            }
-            return widget;
         }
     }
 }
