@@ -270,20 +270,9 @@ public class ScrollViewItem : MonoBehaviour
     public void SetButtionEnabled(string key, bool enabled)
     {
         GameObject go = GetGameObject(key);
-        if (go == null)
+        if (go != null)
         {
-            return;
-        }
-        UIButton button = go.GetComponent<UIButton>();
-        if (button != null)
-        {
-            button.isEnabled = enabled;
-            return;
-        }
-        Collider col = go.GetComponent<Collider>();
-        if (col != null)
-        {
-            col.enabled = enabled;
+            UIButtonWrap.SetEnabled(go, enabled);
         }
     }
 

@@ -19,10 +19,14 @@ public class UIButtonWrap : UIWidgetContainerWrap
     public static void SetEnabled(int wndHandle, int ctrlHandle, bool enabled)
     {
         GameObject go = GameWindow.GetWindowControl(wndHandle, ctrlHandle);
-        if (go == null)
+        if (go != null)
         {
-            return;
+            SetEnabled(go, enabled);
         }
+    }
+
+    internal static void SetEnabled(GameObject go, bool enabled)
+    {
         UIButton button = go.GetComponent<UIButton>();
         if (button != null)
         {
@@ -66,17 +70,8 @@ public class UIButtonWrap : UIWidgetContainerWrap
     /// </summary>
     public new static void ClearOnClick(int wndHandle, int ctrlHandle)
     {
-        GameObject go = GameWindow.GetWindowControl(wndHandle, ctrlHandle);
-        if (go == null)
-        {
-            return;
-        }
-        TouchEventListener listener = go.GetComponent<TouchEventListener>();
-        if (listener != null)
-        {
-            listener.onClick = null;
-        }
-        UIButton button = go.GetComponent<UIButton>();
+        UIControlWrap.ClearOnClick(wndHandle, ctrlHandle);
+        UIButton button = GameWindow.GetWindowControl<UIButton>(wndHandle, ctrlHandle);
         if (button != null && button.onClick != null)
         {
             button.onClick.Clear();
