@@ -101,13 +101,13 @@ public class SimpleScrollView : MonoBehaviour
     public UIScrollBar HorizontalScrollBar
     {
         get { return _HorizontalScrollBar; }
-        set { _HorizontalScrollBar = HookScrollBar(_HorizontalScrollBar, value); UpdateScrollBars(); }
+        set { _HorizontalScrollBar = HookScrollBar(_HorizontalScrollBar, value); UpdateScrollBars(ViewRect()); }
     }
 
     public UIScrollBar VerticalScrollBar
     {
         get { return _VerticalScrollBar; }
-        set { _VerticalScrollBar = HookScrollBar(_VerticalScrollBar, value); UpdateScrollBars(); }
+        set { _VerticalScrollBar = HookScrollBar(_VerticalScrollBar, value); UpdateScrollBars(ViewRect()); }
     }
 
     /// <summary>
@@ -268,7 +268,7 @@ public class SimpleScrollView : MonoBehaviour
             BeginDrag();
         }
         Vector2 touch = TouchPosition();
-        Vector2 delta = (touch - _LastTouch) * ScreenToLocalScale();
+        Vector2 delta = (touch - _LastTouch) * TouchEventListener.ScreenToRootScale(gameObject);
         _LastTouch = touch;
         // Moving the finger right shows content further left; up shows content further down.
         Vector2 move = AllowedMove(new Vector2(-delta.x, delta.y));
@@ -391,9 +391,13 @@ public class SimpleScrollView : MonoBehaviour
 
     private Vector2 MaxPosition()
     {
+        return MaxPosition(ViewRect());
+    }
+
+    private Vector2 MaxPosition(Rect view)
+    {
         Vector2 content = ContentSizeWithMargin();
-        Vector2 view = ViewSize;
-        return new Vector2(Mathf.Max(0f, content.x - view.x), Mathf.Max(0f, content.y - view.y));
+        return new Vector2(Mathf.Max(0f, content.x - view.width), Mathf.Max(0f, content.y - view.height));
     }
 
     private Vector2 Clamp(Vector2 position)
@@ -445,9 +449,9 @@ public class SimpleScrollView : MonoBehaviour
             y -= _VerticalAlign == VerticalAlignType.Middle ? spare * 0.5f : (_VerticalAlign == VerticalAlignType.Bottom ? spare : 0f);
         }
         _Sheet.Place(transform, new Vector2(x, y));
-        UpdateScrollBars();
+        UpdateScrollBars(view);
 
-        Rect range = VisibleRange;
+        Rect range = new Rect(_Position.x, _Position.y, view.width, view.height);
         if (!_RangeSent || range != _LastRange)
         {
             _RangeSent = true;
@@ -459,7 +463,7 @@ public class SimpleScrollView : MonoBehaviour
         }
     }
 
-    private void UpdateScrollBars()
+    private void UpdateScrollBars(Rect view)
     {
         if (_Sheet == null)
         {
@@ -467,17 +471,16 @@ public class SimpleScrollView : MonoBehaviour
         }
         _UpdatingBars = true;
         Vector2 content = ContentSizeWithMargin();
-        Vector2 view = ViewSize;
-        Vector2 max = MaxPosition();
+        Vector2 max = MaxPosition(view);
         if (_HorizontalScrollBar != null)
         {
-            _HorizontalScrollBar.barSize = content.x > 0f ? Mathf.Clamp01(view.x / content.x) : 1f;
+            _HorizontalScrollBar.barSize = content.x > 0f ? Mathf.Clamp01(view.width / content.x) : 1f;
             _HorizontalScrollBar.value = max.x > 0f ? _Position.x / max.x : 0f;
         }
         if (_VerticalScrollBar != null)
         {
             // A vertical bar reads 0 at the top.
-            _VerticalScrollBar.barSize = content.y > 0f ? Mathf.Clamp01(view.y / content.y) : 1f;
+            _VerticalScrollBar.barSize = content.y > 0f ? Mathf.Clamp01(view.height / content.y) : 1f;
             _VerticalScrollBar.value = max.y > 0f ? _Position.y / max.y : 0f;
         }
         _UpdatingBars = false;
@@ -522,18 +525,5 @@ public class SimpleScrollView : MonoBehaviour
             return UICamera.currentTouch.pos;
         }
         return new Vector2(Input.mousePosition.x, Input.mousePosition.y);
-    }
-
-    /// <summary>
-    /// Panel units per screen pixel: the UI root's active height over the screen height.
-    /// </summary>
-    private float ScreenToLocalScale()
-    {
-        UIRoot root = NGUITools.FindInParents<UIRoot>(gameObject);
-        if (root == null || Screen.height <= 0)
-        {
-            return 1f;
-        }
-        return (float)root.activeHeight / Screen.height;
     }
 }

@@ -179,7 +179,7 @@ public class TouchEventListener : MonoBehaviour
         }
         if (onDragMove2 != null)
         {
-            onDragMove2(gameObject, pos, delta * ScreenToRootScale());
+            onDragMove2(gameObject, pos, delta * ScreenToRootScale(gameObject));
         }
     }
 
@@ -244,11 +244,12 @@ public class TouchEventListener : MonoBehaviour
     }
 
     /// <summary>
-    /// Virtual UI units per screen pixel: the root's active height over the screen height.
+    /// Virtual UI units per screen pixel under the object's UI root: the root's active height over
+    /// the screen height (1 without a root).
     /// </summary>
-    private float ScreenToRootScale()
+    internal static float ScreenToRootScale(GameObject go)
     {
-        UIRoot root = NGUITools.FindInParents<UIRoot>(gameObject);
+        UIRoot root = NGUITools.FindInParents<UIRoot>(go);
         if (root == null || Screen.height <= 0)
         {
             return 1f;
