@@ -124,14 +124,9 @@ public abstract class EX_ScrollView : MonoBehaviour
         {
             return null;
         }
-        UIPanel panel = ScrollView.panel != null ? ScrollView.panel : ScrollView.GetComponent<UIPanel>();
-        if (panel == null)
-        {
-            return null;
-        }
+        UIPanel panel = ScrollView.panel;
         Transform panelTrans = panel.transform;
-        Vector3[] corners = panel.worldCorners;
-        Vector3 center = panelTrans.InverseTransformPoint((corners[0] + corners[2]) * 0.5f);
+        Vector3 center = PanelCenter(panel);
 
         ScrollViewItem best = null;
         float bestDistance = float.MaxValue;
@@ -278,17 +273,20 @@ public abstract class EX_ScrollView : MonoBehaviour
         }
     }
 
+    /// <summary>
+    /// The middle of the panel's visible area, in the panel's own space.
+    /// </summary>
+    private static Vector3 PanelCenter(UIPanel panel)
+    {
+        Vector3[] corners = panel.worldCorners;
+        return panel.transform.InverseTransformPoint((corners[0] + corners[2]) * 0.5f);
+    }
+
     private void SpringTo(ScrollViewItem item)
     {
-        UIPanel panel = ScrollView.panel != null ? ScrollView.panel : ScrollView.GetComponent<UIPanel>();
-        if (panel == null)
-        {
-            return;
-        }
+        UIPanel panel = ScrollView.panel;
         Transform panelTrans = panel.transform;
-        Vector3[] corners = panel.worldCorners;
-        Vector3 center = panelTrans.InverseTransformPoint((corners[0] + corners[2]) * 0.5f);
-        Vector3 offset = panelTrans.InverseTransformPoint(item.transform.position) - center;
+        Vector3 offset = panelTrans.InverseTransformPoint(item.transform.position) - PanelCenter(panel);
         if (!ScrollView.canMoveHorizontally)
         {
             offset.x = 0f;
