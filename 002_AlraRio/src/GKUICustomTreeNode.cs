@@ -123,7 +123,6 @@ public class GKUICustomTreeNode : MonoBehaviour
                 }
             }
         }
-        root.PreLayout();
         if (tree != null)
         {
             root.SetNodePosition(animated, collapse ? tree.collapseDuration : tree.expandDuration,
@@ -158,15 +157,7 @@ public class GKUICustomTreeNode : MonoBehaviour
         {
             return;
         }
-        if (root.Tree != null)
-        {
-            root.Tree.RepositionWhenNodeRemoved(animate);
-        }
-        else
-        {
-            root.PreLayout();
-            root.RepositionWhenNodeRemoved(animate);
-        }
+        root.RepositionWhenNodeRemoved(animate);
     }
 
     /// <summary>
