@@ -146,14 +146,7 @@ public class UIWidgetWrap : UIControlWrap
     /// </summary>
     public static void Anim_BlinkLabel(int wndHandle, int ctrlHandle, float interval, float minAlpha)
     {
-        UILabel comp = GameWindow.GetWindowControl<UILabel>(wndHandle, ctrlHandle);
-        if (comp == null)
-        {
-            return;
-        }
-        BlinkLabelFunction blink = ComponentUtil.GetComponent<BlinkLabelFunction>(comp.gameObject);
-        blink.Interval = interval;
-        blink.MinAlpha = minAlpha;
+        Blink<UILabel, BlinkLabelFunction>(wndHandle, ctrlHandle, interval, minAlpha);
     }
 
     /// <summary>
@@ -161,12 +154,22 @@ public class UIWidgetWrap : UIControlWrap
     /// </summary>
     public static void Anim_BlinkSprite(int wndHandle, int ctrlHandle, float interval, float minAlpha)
     {
-        UISprite comp = GameWindow.GetWindowControl<UISprite>(wndHandle, ctrlHandle);
+        Blink<UISprite, BlinkSpriteFunction>(wndHandle, ctrlHandle, interval, minAlpha);
+    }
+
+    /// <summary>
+    /// Puts (or keeps) the blink component B on the control when it has a T, with the new settings.
+    /// </summary>
+    private static void Blink<T, B>(int wndHandle, int ctrlHandle, float interval, float minAlpha)
+        where T : UIWidget
+        where B : BlinkWidgetFunction<T>
+    {
+        T comp = GameWindow.GetWindowControl<T>(wndHandle, ctrlHandle);
         if (comp == null)
         {
             return;
         }
-        BlinkSpriteFunction blink = ComponentUtil.GetComponent<BlinkSpriteFunction>(comp.gameObject);
+        B blink = ComponentUtil.GetComponent<B>(comp.gameObject);
         blink.Interval = interval;
         blink.MinAlpha = minAlpha;
     }
