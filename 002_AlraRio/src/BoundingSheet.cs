@@ -18,10 +18,20 @@ public class BoundingSheet : GridSheet
     private ArrangeMode _Mode = ArrangeMode.Spaces;
     private OrientationType _Orientation = OrientationType.TopToBottom;
     private int _Value;
+    private float _Interval;
 
     public OrientationType Orientation
     {
         get { return _Orientation; }
+    }
+
+    /// <summary>
+    /// The pitch the last arrangement placed the items at (with equal intervals: the first item's
+    /// size when the interval asked for was 0 or less).
+    /// </summary>
+    public float Interval
+    {
+        get { return _Interval; }
     }
 
     /// <summary>
@@ -56,6 +66,7 @@ public class BoundingSheet : GridSheet
         {
             interval = horizontal ? mItems[0].width : mItems[0].height;
         }
+        _Interval = interval;
         float along = 0f;
         float across = 0f;
         float end = 0f;

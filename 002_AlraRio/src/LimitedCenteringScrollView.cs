@@ -58,11 +58,7 @@ public class LimitedCenteringScrollView : MonoBehaviour
         _Sheet = NGUITools.AddMissingComponent<BoundingSheet>(gameObject);
         _Sheet.Initialize(items);
         _Sheet.ArrangeItemsWithEqualIntervals(orientation, itemsInterval);
-        _Pitch = itemsInterval;
-        if (_Pitch <= 0f && _Sheet.ItemCount > 0)
-        {
-            _Pitch = Horizontal ? _Sheet.Items[0].width : _Sheet.Items[0].height;
-        }
+        _Pitch = _Sheet.Interval;
 
         _ScrollView = NGUITools.AddMissingComponent<SimpleScrollView>(gameObject);
         _ScrollView.Initialize(_Sheet, SimpleScrollView.Style.Smooth);
