@@ -11,12 +11,7 @@ public static class ComponentUtil
     /// </summary>
     public static T GetComponent<T>(GameObject go) where T : Component
     {
-        T component = go.GetComponent<T>();
-        if (component == null)
-        {
-            component = go.AddComponent<T>();
-        }
-        return component;
+        return NGUITools.AddMissingComponent<T>(go);
     }
 
     /// <summary>

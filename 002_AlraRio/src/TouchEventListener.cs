@@ -45,12 +45,7 @@ public class TouchEventListener : MonoBehaviour
 
     public static TouchEventListener Get(GameObject go)
     {
-        TouchEventListener listener = go.GetComponent<TouchEventListener>();
-        if (listener == null)
-        {
-            listener = go.AddComponent<TouchEventListener>();
-        }
-        return listener;
+        return NGUITools.AddMissingComponent<TouchEventListener>(go);
     }
 
     public bool IsPressed

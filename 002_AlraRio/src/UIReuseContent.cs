@@ -341,16 +341,8 @@ public class UIReuseContent : MonoBehaviour
     {
         Transform t = _Trans.FindChild(BoundsName);
         GameObject go = t != null ? t.gameObject : new GameObject(BoundsName);
-        go.layer = gameObject.layer;
-        go.transform.parent = _Trans;
-        go.transform.localPosition = Vector3.zero;
-        go.transform.localRotation = Quaternion.identity;
-        go.transform.localScale = Vector3.one;
-        _Bounds = go.GetComponent<UIWidget>();
-        if (_Bounds == null)
-        {
-            _Bounds = go.AddComponent<UIWidget>();
-        }
+        GameKit.GameObjectUtil.BelongToParentGameObject(go, gameObject);
+        _Bounds = NGUITools.AddMissingComponent<UIWidget>(go);
         _Bounds.pivot = UIWidget.Pivot.Center;
         _Bounds.ParentHasChanged();
     }
