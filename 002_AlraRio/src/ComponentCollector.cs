@@ -18,38 +18,17 @@ public class ComponentCollector : MonoBehaviour
 
     public SpriteRenderer[] spriteRenderers
     {
-        get
-        {
-            if (_SpriteRenderers == null)
-            {
-                _SpriteRenderers = GetComponentsInChildren<SpriteRenderer>(true);
-            }
-            return _SpriteRenderers;
-        }
+        get { return Collect(ref _SpriteRenderers); }
     }
 
     public ParticleSystem[] particleSystems
     {
-        get
-        {
-            if (_ParticleSystems == null)
-            {
-                _ParticleSystems = GetComponentsInChildren<ParticleSystem>(true);
-            }
-            return _ParticleSystems;
-        }
+        get { return Collect(ref _ParticleSystems); }
     }
 
     public Animator[] animators
     {
-        get
-        {
-            if (_Animators == null)
-            {
-                _Animators = GetComponentsInChildren<Animator>(true);
-            }
-            return _Animators;
-        }
+        get { return Collect(ref _Animators); }
     }
 
     /// <summary>
@@ -58,26 +37,12 @@ public class ComponentCollector : MonoBehaviour
     /// </summary>
     public TrailRenderer[] trailRenders
     {
-        get
-        {
-            if (_TrailRenders == null)
-            {
-                _TrailRenders = GetComponentsInChildren<TrailRenderer>(true);
-            }
-            return _TrailRenders;
-        }
+        get { return Collect(ref _TrailRenders); }
     }
 
     public AudioSource[] audioSources
     {
-        get
-        {
-            if (_AudioSources == null)
-            {
-                _AudioSources = GetComponentsInChildren<AudioSource>(true);
-            }
-            return _AudioSources;
-        }
+        get { return Collect(ref _AudioSources); }
     }
 
     /// <summary>
@@ -101,6 +66,18 @@ public class ComponentCollector : MonoBehaviour
         {
             _MaterialsToDestroy.Add(material);
         }
+    }
+
+    /// <summary>
+    /// The cached array, gathered first when there is none yet.
+    /// </summary>
+    private T[] Collect<T>(ref T[] cache) where T : Component
+    {
+        if (cache == null)
+        {
+            cache = GetComponentsInChildren<T>(true);
+        }
+        return cache;
     }
 
     void OnDestroy()
