@@ -20,11 +20,6 @@ public class BoundingSheet : GridSheet
     private int _Value;
     private float _Interval;
 
-    public OrientationType Orientation
-    {
-        get { return _Orientation; }
-    }
-
     /// <summary>
     /// The pitch the last arrangement placed the items at (with equal intervals: the first item's
     /// size when the interval asked for was 0 or less).

@@ -23,8 +23,6 @@ public class ControllerTable : MonoBehaviour
     // (remapped) list.
     [NonSerialized]
     private Dictionary<string, GameObject> _Map;
-    [NonSerialized]
-    private List<Entry> _MapSource;
 
     /// <summary>
     /// The control stored under the key, or null when the key is unknown or its object was
@@ -36,7 +34,7 @@ public class ControllerTable : MonoBehaviour
         {
             return null;
         }
-        if (_Map == null || !ReferenceEquals(_MapSource, Controls))
+        if (_Map == null)
         {
             BuildMap();
         }
@@ -48,35 +46,6 @@ public class ControllerTable : MonoBehaviour
         return null;
     }
 
-    /// <summary>
-    /// Adds or replaces an entry at run time.
-    /// </summary>
-    public void SetValue(string key, GameObject value)
-    {
-        if (key == null)
-        {
-            return;
-        }
-        if (_Map == null || !ReferenceEquals(_MapSource, Controls))
-        {
-            BuildMap();
-        }
-        Entry entry = Controls.Find(e => e.Key == key);
-        if (entry == null)
-        {
-            entry = new Entry();
-            entry.Key = key;
-            Controls.Add(entry);
-        }
-        entry.Value = value;
-        _Map[key] = value;
-    }
-
-    public int Count
-    {
-        get { return Controls.Count; }
-    }
-
     private void BuildMap()
     {
         if (Controls == null)
@@ -84,7 +53,6 @@ public class ControllerTable : MonoBehaviour
             Controls = new List<Entry>();
         }
         _Map = new Dictionary<string, GameObject>();
-        _MapSource = Controls;
         foreach (Entry entry in Controls)
         {
             if (entry != null && entry.Key != null && !_Map.ContainsKey(entry.Key))

@@ -33,11 +33,6 @@ public class GKUICustomTreeNodeRoot : GKUICustomTreeNode
         get { return 0f; }
     }
 
-    public bool IsAnimating
-    {
-        get { return _Moves.Count > 0; }
-    }
-
     private float Space
     {
         get { return _Tree != null ? _Tree.Space : 0f; }

@@ -50,11 +50,6 @@ public class GKUINavigationButton : MonoBehaviour
         get { return _Enabled; }
     }
 
-    public bool IsSelected
-    {
-        get { return _Selected; }
-    }
-
     /// <summary>
     /// False makes clicks call the handler without changing the group's selection.
     /// </summary>
@@ -62,16 +57,6 @@ public class GKUINavigationButton : MonoBehaviour
     {
         get { return mCanSelected; }
         set { mCanSelected = value; }
-    }
-
-    public NavigationButtonType ButtonType
-    {
-        get { return mButtonType; }
-    }
-
-    public NavigationButtonType DisabledType
-    {
-        get { return mDisabledType; }
     }
 
     /// <summary>

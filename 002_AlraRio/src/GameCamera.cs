@@ -48,16 +48,6 @@ public class GameCamera : MonoBehaviour
         _RayCastFuncs.Add(new RayCastFunc { Func = func, LayerMask = layerMask });
     }
 
-    public void RemoveRayCastFunc(LuaFunction func)
-    {
-        _RayCastFuncs.RemoveAll(item => item.Func == func);
-    }
-
-    public void ClearRayCastFuncs()
-    {
-        _RayCastFuncs.Clear();
-    }
-
     void Update()
     {
         if (UpdateFunc != null)

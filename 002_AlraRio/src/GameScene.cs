@@ -104,13 +104,4 @@ public static class GameScene
         _GameObjectMap.Remove(handle);
         return handle;
     }
-
-    /// <summary>
-    /// Forgets every handle; the objects are not destroyed.
-    /// </summary>
-    public static void Clear()
-    {
-        _GameObjectMap.Clear();
-        _GameObjectHandleMap.Clear();
-    }
 }

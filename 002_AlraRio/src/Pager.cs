@@ -15,20 +15,6 @@ public class Pager : MonoBehaviour
 
     private Coroutine _Running;
     private int _Shown;
-    private int _Total;
-
-    public bool IsReady
-    {
-        get { return _Running == null; }
-    }
-
-    /// <summary>
-    /// Items shown so far by the current Setup.
-    /// </summary>
-    public int ShownCount
-    {
-        get { return _Shown; }
-    }
 
     public void Setup(List<ScrollViewItem> items, Action onReady)
     {
@@ -38,7 +24,6 @@ public class Pager : MonoBehaviour
             _Running = null;
         }
         List<ScrollViewItem> list = items != null ? new List<ScrollViewItem>(items) : new List<ScrollViewItem>();
-        _Total = list.Count;
         _Shown = 0;
         if (!gameObject.activeInHierarchy || !enabled || ItemsPerPage <= 0 || list.Count <= ItemsPerPage)
         {

@@ -40,7 +40,6 @@ public class ScrollViewItem : MonoBehaviour
     private int _WndHandle = -1;
     private bool _Inited;
     private bool _Visible;
-    private UIPanel _Panel;
     private ControllerTable _Table;
     private LuaFunction _LazyInitFunc;
     private LuaFunction _InitStateChangedFunc;
@@ -286,8 +285,8 @@ public class ScrollViewItem : MonoBehaviour
     }
 
     /// <summary>
-    /// Checks visibility against the panel and runs the lazy init when due. The list calls it
-    /// after moving items; it also runs every frame.
+    /// Checks visibility against the panel and runs the lazy init when due. Its own LateUpdate
+    /// runs it every frame.
     /// </summary>
     public void CheckVisible()
     {
@@ -372,13 +371,13 @@ public class ScrollViewItem : MonoBehaviour
             return false;
         }
         // Found again each time: Initialize moves items from the scroll view to the grid.
-        _Panel = NGUITools.FindInParents<UIPanel>(gameObject);
-        if (_Panel == null)
+        UIPanel panel = NGUITools.FindInParents<UIPanel>(gameObject);
+        if (panel == null)
         {
             return true;
         }
-        Transform panelTrans = _Panel.transform;
-        Vector3[] panelCorners = _Panel.worldCorners;
+        Transform panelTrans = panel.transform;
+        Vector3[] panelCorners = panel.worldCorners;
         Vector3 pMin = panelTrans.InverseTransformPoint(panelCorners[0]);
         Vector3 pMax = panelTrans.InverseTransformPoint(panelCorners[2]);
 

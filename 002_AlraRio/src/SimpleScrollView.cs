@@ -76,16 +76,6 @@ public class SimpleScrollView : MonoBehaviour
     private Rect _LastRange;
     private bool _RangeSent;
 
-    public GridSheet Sheet
-    {
-        get { return _Sheet; }
-    }
-
-    public bool IsDragging
-    {
-        get { return _Dragging; }
-    }
-
     public HorizontalAlignType HorizontalAlign
     {
         get { return _HorizontalAlign; }

@@ -43,11 +43,6 @@ public class UIReuseContent : MonoBehaviour
         }
     }
 
-    public int DataCount
-    {
-        get { return _Ids.Count; }
-    }
-
     public int ViewCount
     {
         get
@@ -55,11 +50,6 @@ public class UIReuseContent : MonoBehaviour
             EnsureInit();
             return _Views.Count;
         }
-    }
-
-    public List<int> Ids
-    {
-        get { return new List<int>(_Ids); }
     }
 
     private int ItemSize
