@@ -11,11 +11,19 @@ public static class ComponentUtil
     /// </summary>
     public static T GetComponent<T>(GameObject go) where T : Component
     {
-        T component = go.GetComponent<T>();
-        if (component == null)
+        return NGUITools.AddMissingComponent<T>(go);
+    }
+
+    /// <summary>
+    /// The T on the owner's object, looked up once and kept in cache; while none is found (or the
+    /// one found was destroyed) each call looks again.
+    /// </summary>
+    internal static T Cached<T>(Component owner, ref T cache) where T : Component
+    {
+        if (cache == null)
         {
-            component = go.AddComponent<T>();
+            cache = owner.GetComponent<T>();
         }
-        return component;
+        return cache;
     }
 }
