@@ -68,6 +68,6 @@ public class Lua_GKUISwitchWrap : LuaObject
 		addMember(l,GetCurrentValue_s);
 		addMember(l,Initialize_s);
 		addMember(l,SetCurrentValue_s);
-		createTypeMetatable(l,null, typeof(GKUISwitchWrap));
+		createTypeMetatable(l,null, typeof(GKUISwitchWrap),typeof(UnityEngine.MonoBehaviour));
 	}
 }

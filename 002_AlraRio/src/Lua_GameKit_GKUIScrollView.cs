@@ -519,6 +519,6 @@ public class Lua_GameKit_GKUIScrollView : LuaObject
 		addMember(l,"Items",get_Items,null,true);
 		addMember(l,"ScrollView",get_ScrollView,null,true);
 		addMember(l,"ScrollViewItemPrefab",get_ScrollViewItemPrefab,null,true);
-		createTypeMetatable(l,null, typeof(GameKit.GKUIScrollView));
+		createTypeMetatable(l,null, typeof(GameKit.GKUIScrollView),typeof(UnityEngine.MonoBehaviour));
 	}
 }

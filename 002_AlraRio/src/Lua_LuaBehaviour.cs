@@ -235,6 +235,6 @@ public class Lua_LuaBehaviour : LuaObject
 		addMember(l,OnHover);
 		addMember(l,OnPress);
 		addMember(l,"luaClassName",get_luaClassName,set_luaClassName,true);
-		createTypeMetatable(l,null, typeof(LuaBehaviour));
+		createTypeMetatable(l,null, typeof(LuaBehaviour),typeof(UnityEngine.MonoBehaviour));
 	}
 }

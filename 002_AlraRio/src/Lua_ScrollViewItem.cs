@@ -511,6 +511,6 @@ public class Lua_ScrollViewItem : LuaObject
 		addMember(l,"EventRefresh",get_EventRefresh,null,false);
 		addMember(l,"EventSelect",get_EventSelect,null,false);
 		addMember(l,"EventShow",get_EventShow,null,false);
-		createTypeMetatable(l,null, typeof(ScrollViewItem));
+		createTypeMetatable(l,null, typeof(ScrollViewItem),typeof(UnityEngine.MonoBehaviour));
 	}
 }

@@ -39,6 +39,6 @@ public class Lua_UIWidgetContainer : LuaObject
 	{
 		getTypeTable(l,"UIWidgetContainer");
 		addMember(l,"valueF",get_valueF,set_valueF,true);
-		createTypeMetatable(l,null, typeof(UIWidgetContainer));
+		createTypeMetatable(l,null, typeof(UIWidgetContainer),typeof(UnityEngine.MonoBehaviour));
 	}
 }
