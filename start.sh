@@ -4,7 +4,7 @@
 #   ./start.sh [--data DIR] [--fail-appinfo] [--fail-protocol] [--encrypt-appinfo] [player args]
 #   --data DIR            the server's data folder (default stubs/GameServer/data)
 #   player args           --run DIR, --frames N, --seconds S (see 002_AlraRio/Player/Program.cs)
-# Standard input goes to the player: tap <path>, key <KeyCode>, quit.
+# Standard input goes to the player: tap <path>, drag <path> <dx> <dy>, pause on|off, key <KeyCode>, quit.
 set -e
 player=002_AlraRio/Player/bin/Debug/net48/Player.exe
 server=stubs/GameServer/bin/Debug/net48/GameServer.exe

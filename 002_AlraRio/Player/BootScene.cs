@@ -13,6 +13,7 @@ namespace AlraRio.Player
     public static class BootScene
     {
         public const int UILayer = 25;
+        public const int DragFrames = 10;
 
         [DllImport("slua", CallingConvention = CallingConvention.Cdecl)]
         private static extern void Native_SetStreamingAssetsPath([MarshalAs(UnmanagedType.LPStr)] string path);
@@ -39,13 +40,13 @@ namespace AlraRio.Player
         /// <summary>
         /// Sets the engine's paths under runDir (persistent data and PlayerPrefs in runDir, the game's
         /// data folder runDir/App/Data so that its persist folder is runDir/App/__tmp), copies the game's
-        /// StreamingAssets to runDir/StreamingAssets with portal_url on the given port, and tells the
-        /// native library that folder.
+        /// StreamingAssets with portal_url on the given port to runDir/AssetBundle/Android, where
+        /// AssetManager looks for them on this platform, and tells the native library that folder.
         /// </summary>
         public static void Configure(string gameRoot, string runDir, int port)
         {
             runDir = Path.GetFullPath(runDir);
-            string streaming = Path.Combine(runDir, "StreamingAssets");
+            string streaming = Path.Combine(runDir, "AssetBundle", "Android");
             string source = Path.Combine(gameRoot, "StreamingAssets");
             foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
             {
@@ -63,14 +64,17 @@ namespace AlraRio.Player
         }
 
         /// <summary>
-        /// The boot scene: cameras, the SDK manager, and "UI Root" (UIRoot, GameInit, CatchException)
-        /// with its UI camera and the inactive preloader window. GameInit's fields are set before it
-        /// wakes; its Start (the first frame) boots the game.
+        /// The boot scene: cameras (2D, of NGUI's orthographic size 1, so that the main camera and the
+        /// UI camera put a screen point at the same world point), the SDK manager, and "UI Root"
+        /// (UIRoot, GameInit, CatchException) with its UI camera and the inactive preloader window.
+        /// GameInit's fields are set before it wakes; its Start (the first frame) boots the game.
         /// </summary>
         public static GameInit Build()
         {
             Camera mainCamera = new GameObject("Main Camera").AddComponent<Camera>();
             mainCamera.gameObject.tag = "MainCamera";
+            mainCamera.orthographic = true;
+            mainCamera.orthographicSize = 1f;
             Camera subCamera = new GameObject("Sub Camera").AddComponent<Camera>();
             SdkPlatformManager sdkManager = new GameObject("SdkPlatformManager").AddComponent<SdkPlatformManager>();
 
@@ -84,6 +88,7 @@ namespace AlraRio.Player
             GameObject cameraObject = Child(root, "Camera");
             Camera uiCamera = cameraObject.AddComponent<Camera>();
             uiCamera.orthographic = true;
+            uiCamera.orthographicSize = 1f;
             uiCamera.cullingMask = (1 << UILayer) | (1 << 26);
             cameraObject.AddComponent<UICamera>();
 
@@ -112,12 +117,40 @@ namespace AlraRio.Player
         }
 
         /// <summary>
-        /// A tap through NGUI on the active object at path ("UI Root/BasicTipWindow(Clone)/BtnConfirm"):
-        /// press, release, click. False when there is no such object or touches are blocked.
+        /// A tap as a finger gives it: the mouse at the screen point of the object's centre (its
+        /// widget's centre where it has one), button 0 down for one frame and up on the next, so that
+        /// NGUI's UICamera delivers it to what its raycast finds there. False when the object is
+        /// missing or inactive or touches are blocked.
         /// </summary>
-        public static bool Tap(string path)
+        public static bool Tap(GameObject go)
         {
-            return UICamera.SimulateTap(GameObject.Find(path));
+            return Drag(go, 0f, 0f);
+        }
+
+        /// <summary>
+        /// As Tap, with the button held while the mouse moves by (dx, dy) screen pixels over
+        /// DragFrames frames before it goes up.
+        /// </summary>
+        public static bool Drag(GameObject go, float dx, float dy)
+        {
+            if (go == null || !go.activeInHierarchy || UICamera.isRaycastDepressed)
+            {
+                return false;
+            }
+            UIWidget widget = go.GetComponent<UIWidget>();
+            Vector2 at = NGUITools.FindCameraForLayer(go.layer).WorldToScreenPoint(widget != null ? widget.worldCenter : go.transform.position);
+            Vector2 move = new Vector2(dx, dy);
+            int frames = move == Vector2.zero ? 0 : DragFrames;
+            Input.SetMouse(at, true);
+            EngineHost.RunFrame();
+            for (int i = 1; i <= frames; i++)
+            {
+                Input.SetMouse(at + move * i / frames, true);
+                EngineHost.RunFrame();
+            }
+            Input.SetMouse(at + move, false);
+            EngineHost.RunFrame();
+            return true;
         }
 
         private static GameObject Child(GameObject parent, string name)

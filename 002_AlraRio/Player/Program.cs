@@ -12,10 +12,12 @@ namespace AlraRio.Player
     /// <summary>
     /// Player.exe [--port P] [--run DIR] [--frames N] [--seconds S]
     ///   --port     the server stand-in's port (portal_url http://127.0.0.1:P/), default 8011
-    ///   --run      the run folder (persistent data, PlayerPrefs, StreamingAssets copy), default 002_AlraRio/Player/run
+    ///   --run      the run folder (persistent data, PlayerPrefs, StreamingAssets copy in AssetBundle/Android), default 002_AlraRio/Player/run
     ///   --frames, --seconds   stop (Application.Quit) after that many frames or wall-clock seconds
     /// Input lines, applied between frames:
-    ///   tap &lt;path&gt;    NGUI press, release and click on the active object at that path ("UI Root/...")
+    ///   tap &lt;path&gt;    the mouse down and up on the active object at that path ("UI Root/..."), through NGUI
+    ///   drag &lt;path&gt; &lt;dx&gt; &lt;dy&gt;   down on it, moved by (dx, dy) screen pixels over several frames, then up
+    ///   pause on|off  OnApplicationPause(true / false): the app goes to the background and comes back
     ///   key &lt;KeyCode&gt; the key down for one frame (e.g. key Escape)
     ///   quit          Application.Quit (OnApplicationQuit), then exit
     /// </summary>
@@ -99,9 +101,33 @@ namespace AlraRio.Player
                 case "":
                     break;
                 case "tap":
-                    if (!BootScene.Tap(arg))
+                    if (!BootScene.Tap(GameObject.Find(arg)))
                     {
                         Console.Error.WriteLine("tap: no active object " + arg + ", or touches blocked");
+                    }
+                    break;
+                case "drag":
+                    // The path may hold spaces ("UI Root/..."): the two numbers are the last words.
+                    string[] words = arg.Split(' ');
+                    float dx, dy;
+                    if (words.Length < 3 || !float.TryParse(words[words.Length - 2], NumberStyles.Float, CultureInfo.InvariantCulture, out dx)
+                        || !float.TryParse(words[words.Length - 1], NumberStyles.Float, CultureInfo.InvariantCulture, out dy))
+                    {
+                        Console.Error.WriteLine("drag: <path> <dx> <dy>");
+                    }
+                    else if (!BootScene.Drag(GameObject.Find(string.Join(" ", words, 0, words.Length - 2)), dx, dy))
+                    {
+                        Console.Error.WriteLine("drag: no active object " + arg + ", or touches blocked");
+                    }
+                    break;
+                case "pause":
+                    if (arg == "on" || arg == "off")
+                    {
+                        EngineHost.SendApplicationPause(arg == "on");
+                    }
+                    else
+                    {
+                        Console.Error.WriteLine("pause: on or off");
                     }
                     break;
                 case "key":
@@ -119,7 +145,7 @@ namespace AlraRio.Player
                     Application.Quit();
                     break;
                 default:
-                    Console.Error.WriteLine("unknown input: " + line + " (tap <path>, key <KeyCode>, quit)");
+                    Console.Error.WriteLine("unknown input: " + line + " (tap <path>, drag <path> <dx> <dy>, pause on|off, key <KeyCode>, quit)");
                     break;
             }
         }

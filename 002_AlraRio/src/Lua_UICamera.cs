@@ -97,23 +97,6 @@ public class Lua_UICamera : LuaObject
 		}
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static public int SimulateTap_s(IntPtr l)
-	{
-		try
-		{
-			UnityEngine.GameObject a1;
-			checkType(l,1,out a1);
-			var ret=UICamera.SimulateTap(a1);
-			pushValue(l,ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			LuaDLL.luaL_error(l, e.ToString());
-			return 0;
-		}
-	}
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int get_cachedCamera(IntPtr l)
 	{
 		try
@@ -751,7 +734,6 @@ public class Lua_UICamera : LuaObject
 		addMember(l,IncRaycastForceEnableCount_s);
 		addMember(l,IsPressed_s);
 		addMember(l,Notify_s);
-		addMember(l,SimulateTap_s);
 		addMember(l,"cachedCamera",get_cachedCamera,null,true);
 		addMember(l,"isRaycastDepressed",get_isRaycastDepressed,null,false);
 		addMember(l,"raycastForceEnableCount",get_raycastForceEnableCount,null,false);

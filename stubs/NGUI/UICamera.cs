@@ -1,6 +1,6 @@
 // Stand-in for NGUI (UICamera): turns Input (mouse button 0 or touches) into NGUI messages sent to the top
 // BoxCollider under the touch (by render order: panel, then widget depth), with the game's raycast
-// depress/force-enable counters, screen-resize notice, Notify and a direct tap for the start.
+// depress/force-enable counters, screen-resize notice and Notify.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -227,42 +227,6 @@ public class UICamera : MonoBehaviour
         {
             Debug.LogError(e.ToString());
         }
-    }
-
-    /// <summary>
-    /// Taps an object directly, as the start does for a path it is given: with currentTouch at the
-    /// object's screen position it sends OnPress(true), OnSelect, OnPress(false) and OnClick. Nothing is
-    /// sent (false) when the object is missing or inactive or touches are blocked.
-    /// </summary>
-    public static bool SimulateTap(GameObject go)
-    {
-        if (go == null || !go.activeInHierarchy || isRaycastDepressed)
-        {
-            return false;
-        }
-        Camera cam = NGUITools.FindCameraForLayer(go.layer);
-        Vector3 world = go.transform.position;
-        UIWidget widget = go.GetComponent<UIWidget>();
-        if (widget != null)
-        {
-            world = widget.worldCenter;
-        }
-        Vector2 screen = cam != null ? (Vector2)cam.WorldToScreenPoint(world) : Vector2.zero;
-        MouseOrTouch t = new MouseOrTouch();
-        t.pos = t.lastPos = screen;
-        t.current = t.last = t.pressed = t.dragged = go;
-        t.pressTime = Time.realtimeSinceStartup;
-        t.pressedCam = cam;
-        currentTouch = t;
-        currentTouchID = -1;
-        currentCamera = cam;
-        lastWorldPosition = world;
-        lastTouchPosition = screen;
-        Notify(go, "OnPress", true);
-        selectedObject = go;
-        Notify(go, "OnPress", false);
-        Notify(go, "OnClick", null);
-        return true;
     }
 
     #region Raycast

@@ -58,7 +58,7 @@ namespace AlraRio.Tests
             Assert.Equal(1, _Game.ServerLines().Count(l => l.StartsWith("GET /appInfo?") && l.EndsWith("-> 500")));
 
             // Retry closes the window and asks the portal again, which fails again: a new window.
-            Assert.True(BootScene.Tap(path + "/BtnConfirm"));
+            Assert.True(BootScene.Tap(GameObject.Find(path + "/BtnConfirm")));
             Assert.True(RunFor(() => window == null && GameObject.Find(path) != null && _Game.Requests("GET /appInfo?") == 2), _Game.Log());
             Assert.Null(AppMain.LuaServer);
         }

@@ -139,7 +139,7 @@ namespace AlraRio.Tests
             Boot();
             Assert.True(RunFor(() =>
             {
-                BootScene.Tap("UI Root/BasicTipWindow(Clone)/BtnOK");
+                BootScene.Tap(GameObject.Find("UI Root/BasicTipWindow(Clone)/BtnOK"));
                 OnBootFrame();
                 return Equals(Lua("BootMain and BootMain.started"), true);
             }, 60), "the boot did not reach the Lua main: " + Log());

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using AlraRio.Player;
 using UnityEngine;
 using Xunit;
 using static AlraRio.Tests.GameFixture;
@@ -39,43 +40,40 @@ namespace AlraRio.Tests
         [Fact]
         public void Job15_TouchEventsReachLuaHandlers()
         {
-            Open("Touch", "Pad");
+            GameObject window = Open("Touch", "Pad");
+            GameObject pad = window.transform.Find("Pad").gameObject;
             Run(@"for _, kind in ipairs({ 'Press', 'Hover', 'Select', 'Drag', 'DragMove', 'DragMove2', 'DoubleClick', 'Enable', 'Disable' }) do
                     UIControlWrap['AddOn' .. kind](w, Pad, rec(kind))
                 end
                 pressing = 0
                 UIControlWrap.AddOnPressing(w, Pad, function(x, y) pressing = pressing + 1 end)");
 
-            // The pad is at the centre, pixel (240, 160). Hover, press, drag 10 + 10 pixels, release.
+            // The pad is at the centre, pixel (240, 160). Hover; then the start's drag: press, move
+            // 100 pixels right in ten frames, release.
             Mouse(240, 160, false);
-            Mouse(240, 160, true);
-            Mouse(240, 160, true);
-            Mouse(250, 160, true);
-            Mouse(260, 160, true);
-            Mouse(260, 160, false);
-            Assert.Equal("Hover 240.0 160.0 true;Press 240.0 160.0 true;Select 240.0 160.0 true;"
+            Assert.True(BootScene.Drag(pad, 100, 0));
+            string log = Logged();
+            Assert.StartsWith("Hover 240.0 160.0 true;Press 240.0 160.0 true;Select 240.0 160.0 true;"
                 + "Drag 250.0 160.0 10.0 0.0;DragMove 250.0 160.0 10.0 0.0;DragMove2 250.0 160.0 20.0 0.0;"
-                + "Drag 260.0 160.0 10.0 0.0;DragMove 260.0 160.0 20.0 0.0;DragMove2 260.0 160.0 20.0 0.0;"
-                + "Press 260.0 160.0 false", Logged());
-            Assert.Equal(4.0, Number("pressing"));
+                + "Drag 260.0 160.0 10.0 0.0;DragMove 260.0 160.0 20.0 0.0;DragMove2 260.0 160.0 20.0 0.0;", log);
+            Assert.EndsWith("DragMove2 340.0 160.0 20.0 0.0;Press 340.0 160.0 false", log);
+            Assert.Equal(11.0, Number("pressing"));
 
             // Off the pad: hover ends; a tap elsewhere takes the selection.
             Mouse(400, 160, false);
-            TapAt(400, 160);
-            Assert.Equal("Hover 400.0 160.0 false;Select 400.0 160.0 false", Logged());
+            Assert.True(BootScene.Tap(window.transform.Find("Other").gameObject));
+            Assert.StartsWith("Hover 400.0 160.0 false;Select 400.0", Logged());
 
-            // Two quick taps make a double click; hiding and showing the control is reported.
-            Mouse(240, 160, true);
-            Mouse(240, 160, false);
-            Mouse(240, 160, true);
-            Mouse(240, 160, false);
+            // Two taps in a row make a double click; hiding and showing the control is reported.
+            BootScene.Tap(pad);
+            BootScene.Tap(pad);
             Assert.Contains("DoubleClick 240.0 160.0", Logged());
             Run("UIControlWrap.SetActive(w, Pad, false) UIControlWrap.SetActive(w, Pad, true)");
             Assert.Equal("Disable;Enable", Logged());
 
             // Cleared handlers hear nothing more.
             Run("UIControlWrap.ClearAllEvent(w, Pad)");
-            TapAt(240, 160);
+            BootScene.Tap(pad);
             Assert.Equal("", Logged());
         }
 

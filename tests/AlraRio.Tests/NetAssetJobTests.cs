@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
+using AlraRio.Player;
 using UnityEngine;
 using Xunit;
 using static AlraRio.Tests.GameFixture;
@@ -437,7 +438,7 @@ namespace AlraRio.Tests
             GameObject button = new[] { window.BtnOne, window.BtnTwo, window.BtnThree }.Single(b => b.activeSelf);
             Assert.Equal("Go", button.transform.Find("Label").GetComponent<UILabel>().text);
 
-            Assert.True(UICamera.SimulateTap(button));
+            Assert.True(BootScene.Tap(button));
             Assert.Equal(1, one);
             Assert.Equal(0, three);
         }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using AlraRio.Player;
 using UnityEngine;
 using Xunit;
 using static AlraRio.Tests.GameFixture;
@@ -122,7 +123,7 @@ namespace AlraRio.Tests
         {
             int h = OpenLoading("Missing");
             GameObject dialog = WaitForDialog(BootStringTable.Get("ResourceError"));
-            Assert.True(UICamera.SimulateTap(dialog.transform.Find("BtnOK").gameObject));
+            Assert.True(BootScene.Tap(dialog.transform.Find("BtnOK").gameObject));
             EngineHost.RunFrame();
             Assert.True(UICamera.isRaycastDepressed);
             EngineHost.RunFrames(40);
@@ -131,7 +132,7 @@ namespace AlraRio.Tests
             // Still missing: asked again. Closed meanwhile, the retry shows nothing.
             dialog = WaitForDialog(BootStringTable.Get("ResourceError"));
             Run("GameWindowWrap.Close(" + h + ", false)");
-            Assert.True(UICamera.SimulateTap(dialog.transform.Find("BtnOK").gameObject));
+            Assert.True(BootScene.Tap(dialog.transform.Find("BtnOK").gameObject));
             EngineHost.RunFrames(200);
             Assert.False(BasicTipWindow.hasAnyOpenDialog);
             Assert.Equal("close", LogOf(h));
@@ -146,12 +147,12 @@ namespace AlraRio.Tests
             EngineHost.RunFrames(180);
             Assert.Equal(1, BasicTipWindow.OpenedWindowCount);
 
-            Assert.True(UICamera.SimulateTap(busy.transform.Find("BtnConfirm").gameObject));
+            Assert.True(BootScene.Tap(busy.transform.Find("BtnConfirm").gameObject));
             EngineHost.RunFrames(5);
             Assert.False(UICamera.isRaycastDepressed);
             GameObject dialog = WaitForDialog(BootStringTable.Get("ResourceError"));
             Run("GameWindowWrap.Close(" + h + ", false)");
-            Assert.True(UICamera.SimulateTap(dialog.transform.Find("BtnOK").gameObject));
+            Assert.True(BootScene.Tap(dialog.transform.Find("BtnOK").gameObject));
             EngineHost.RunFrames(60);
             Assert.False(BasicTipWindow.hasAnyOpenDialog);
         }
@@ -187,7 +188,7 @@ namespace AlraRio.Tests
 
             // A dialog takes touches even while a window load blocks them.
             UICamera.IncRaycastDepressCount();
-            Assert.True(UICamera.SimulateTap(dialog.transform.Find("BtnOK").gameObject));
+            Assert.True(BootScene.Tap(dialog.transform.Find("BtnOK").gameObject));
             EngineHost.RunFrame();
             Assert.Equal("ok", Run("return R"));
             Assert.True(dialog == null);
@@ -200,7 +201,7 @@ namespace AlraRio.Tests
             dialog = WaitForDialog("Done");
             Assert.Equal("Fine", Label(dialog, "BtnConfirm/Label"));
             Assert.False(dialog.transform.Find("BtnOK").gameObject.activeSelf);
-            Assert.True(UICamera.SimulateTap(dialog.transform.Find("BtnConfirm").gameObject));
+            Assert.True(BootScene.Tap(dialog.transform.Find("BtnConfirm").gameObject));
             Assert.Equal("fine", Run("return R"));
         }
 
@@ -216,7 +217,7 @@ namespace AlraRio.Tests
             Assert.Equal(BootStringTable.Get("BtnIgnore"), Label(dialog, "BtnCancel/Label"));
             Assert.False(BasicTipWindow.IsCancelClicked(handle));
 
-            Assert.True(UICamera.SimulateTap(dialog.transform.Find("BtnCancel").gameObject));
+            Assert.True(BootScene.Tap(dialog.transform.Find("BtnCancel").gameObject));
             EngineHost.RunFrame();
             Assert.True(dialog == null);
             Assert.True(BasicTipWindow.IsCancelClicked(handle));
@@ -240,7 +241,7 @@ namespace AlraRio.Tests
             // The quit is only asked for here: this game goes on for the other tests.
             FieldInfo quitSent = typeof(EngineHost).GetField("s_QuitSent", BindingFlags.NonPublic | BindingFlags.Static);
             quitSent.SetValue(null, true);
-            Assert.True(UICamera.SimulateTap(dialog.transform.Find("BtnCancel").gameObject));
+            Assert.True(BootScene.Tap(dialog.transform.Find("BtnCancel").gameObject));
             Assert.Equal("cancel", Run("return R"));
             Assert.True(EngineHost.QuitRequested);
             typeof(EngineHost).GetProperty("QuitRequested").SetValue(null, false);
@@ -343,6 +344,35 @@ namespace AlraRio.Tests
             return GameWindow.GetObject(h).transform;
         }
 
+        // ---- job 15: the start's touches ----
+
+        [Fact]
+        public void StartTaps_ReachWhatNguiFindsThere_AtTheirScreenPosition()
+        {
+            int h = Open("JobWnd", false);
+            GameObject ok = GameWindow.GetObject(h).transform.Find("Body/Ok").gameObject;
+            Run("local h = " + h + @" Ok = GameWindowWrap.GetControlByKey(h, 'Ok') Taps = {}
+                UIControlWrap.AddOnClick(h, Ok, function(x, y) Taps[#Taps + 1] = y end)
+                UIButtonWrap.SetEnabled(h, Ok, false)");
+            Assert.True(RunFor(() => !UICamera.isRaycastDepressed));
+            // A disabled control takes no tap; an enabled one 100 units below the centre is tapped
+            // where it shows, the root's height in units filling the screen's.
+            Assert.True(BootScene.Tap(ok));
+            Run("UIButtonWrap.SetEnabled(" + h + ", Ok, true)");
+            BootScene.Tap(ok);
+            Assert.Equal(1.0, Lua("#Taps"));
+            int units = GameObject.Find("UI Root").GetComponent<UIRoot>().activeHeight;
+            Assert.Equal(Screen.height * (0.5 - 100.0 / units), Convert.ToDouble(Lua("Taps[1]")), 2);
+
+            // Under a modal window, its background takes the tap.
+            int modal = Open("JobWnd", true);
+            Run("UIControlWrap.SetActive(" + modal + ", GameWindowWrap.GetControlByKey(" + modal + ", 'Ok'), false)");
+            Assert.True(RunFor(() => !UICamera.isRaycastDepressed));
+            BootScene.Tap(ok);
+            Run("GameWindowWrap.Close(" + modal + ", false) GameWindowWrap.Close(" + h + ", false)");
+            Assert.Equal(1.0, Lua("#Taps"));
+        }
+
         // ---- job 17: effects and tweens ----
 
         [Fact]
@@ -400,7 +430,7 @@ namespace AlraRio.Tests
             // A button with the click effect squashes on a tap and springs back.
             Run("UIControlWrap.BindBehavour(H, C('Input'), 'ButtonClickEffectFunction')");
             Transform button = w.Find("Input");
-            Assert.True(UICamera.SimulateTap(button.gameObject));
+            Assert.True(BootScene.Tap(button.gameObject));
             EngineHost.RunFrames(3);
             Assert.Equal(0.95f, button.localScale.x, 2);
             EngineHost.RunFrames(5);
@@ -413,14 +443,15 @@ namespace AlraRio.Tests
         public void TapEffect_PlaysWhereTheScreenIsTouched_AndReusesFinishedAnimations()
         {
             Transform effector = GameObject.Find("UI Root/TouchEffector").transform;
-            Camera main = effector.GetComponent<TouchEffect>().MainCamera;
+            // It lands where the UI camera puts the touch.
+            Camera ui = GameObject.Find("UI Root/Camera").GetComponent<Camera>();
             ParticleSystem particle = effector.GetComponentInChildren<ParticleSystem>();
             Vector3 at = new Vector3(300, 200, 0);
             Input.SetMouse(at, true);
             EngineHost.RunFrame();
             Transform first = effector.Find("SS_0");
             Assert.True(first.GetComponent<SSUIWidget>().IsPlaying());
-            Assert.Equal(main.ScreenToWorldPoint(at), first.position);
+            Assert.Equal(ui.ScreenToWorldPoint(at), first.position);
             Assert.True(particle.enableEmission);
             Input.SetMouse(at, false);
             EngineHost.RunFrame();
@@ -438,7 +469,7 @@ namespace AlraRio.Tests
             Input.SetMouse(at, false);
             EngineHost.RunFrame();
             Assert.Equal(2, effector.GetComponentsInChildren<SSUIWidget>(true).Length);
-            Assert.Contains(effector.GetComponentsInChildren<SSUIWidget>(true), ss => ss.transform.position == main.ScreenToWorldPoint(at + new Vector3(0, 80, 0)));
+            Assert.Contains(effector.GetComponentsInChildren<SSUIWidget>(true), ss => ss.transform.position == ui.ScreenToWorldPoint(at + new Vector3(0, 80, 0)));
         }
 
         // ---- job 18: screen layout ----
