@@ -699,20 +699,27 @@ return index, newindex";
             {
                 return o;
             }
-            if (LuaDLL.lua_istable(l, 1) && LuaDLL.lua_getmetatable(l, 1) != 0)
+            Type t = LuaDLL.lua_istable(l, 1) ? tableValueType(l, 1) : null;
+            if (t != null)
             {
-                LuaDLL.lua_rawgetfield(l, -1, "__name");
-                string name = LuaDLL.lua_tostring(l, -1);
-                LuaDLL.lua_pop(l, 2);
-                foreach (Type t in ValueTypes)
-                {
-                    if (t.FullName == name)
-                    {
-                        return toValue(l, 1, t);
-                    }
-                }
+                return toValue(l, 1, t);
             }
             throw argError(l, 1, "self");
+        }
+
+        /// <summary>
+        /// The value type whose metatable the table at p carries, or null for a plain table.
+        /// </summary>
+        static Type tableValueType(IntPtr l, int p)
+        {
+            if (LuaDLL.lua_getmetatable(l, p) == 0)
+            {
+                return null;
+            }
+            LuaDLL.lua_rawgetfield(l, -1, "__name");
+            string name = LuaDLL.lua_tostring(l, -1);
+            LuaDLL.lua_pop(l, 2);
+            return Array.Find(ValueTypes, t => t.FullName == name);
         }
 
         static bool matchType(IntPtr l, int p, Type t)
@@ -724,7 +731,7 @@ return index, newindex";
                 case LuaTypes.LUA_TBOOLEAN: return t == typeof(bool) || t == typeof(object);
                 case LuaTypes.LUA_TNUMBER: return (t.IsPrimitive && t != typeof(bool)) || t.IsEnum || t == typeof(object);
                 case LuaTypes.LUA_TSTRING: return t == typeof(string) || t == typeof(byte[]) || t == typeof(object);
-                case LuaTypes.LUA_TTABLE: return t == typeof(LuaTable) || isValueType(t) || t == typeof(object);
+                case LuaTypes.LUA_TTABLE: return t == typeof(LuaTable) || (isValueType(t) && (tableValueType(l, p) ?? t) == t) || t == typeof(object);
                 case LuaTypes.LUA_TFUNCTION: return t == typeof(LuaFunction) || t == typeof(object);
             }
             object o;

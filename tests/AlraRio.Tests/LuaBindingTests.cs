@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using AlraRio.LuaType;
 using SLua;
 using UnityEngine;
@@ -69,6 +70,18 @@ namespace AlraRio.Tests
             // The same C# object comes back to Lua as the same userdata.
             LuaFunction same = (LuaFunction)_State.doString("return function(a, b) return rawequal(a, b) end");
             Assert.Equal(true, same.call(list, list));
+        }
+
+        [Fact]
+        public void ValueTypeOverload_IsChosenByTheTypeOfTheTable()
+        {
+            // Quaternion * Vector3 is the second overload of the wrapper's op_Multiply, after Quaternion * Quaternion.
+            var results = (object[])_State.doString(@"
+                local v = UnityEngine.Quaternion.Euler(0, 0, 90) * UnityEngine.Vector3(1, 0, 0)
+                return getmetatable(v).__name, v.x, v.y, v.z");
+
+            Assert.Equal("UnityEngine.Vector3", results[0]);
+            Assert.Equal(new[] { 0.0, 1.0, 0.0 }, results.Skip(1).Select(c => Math.Round((double)c, 5)));
         }
 
         [Fact]
