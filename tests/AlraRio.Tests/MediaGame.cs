@@ -41,7 +41,7 @@ namespace AlraRio.Tests
             { "sound/bgm/title.wav", Wav(3.0) },
             { "sound/bgm/battle.wav", Wav(2.0) },
             { "superpowered/voice/voice.bytes", VoiceArchive },
-            { "wnd/media/media.prefab", @"{ ""name"": ""media"", ""components"": [ { ""type"": ""UIPanel"" } ], ""children"": [ { ""name"": ""Stage"" },
+            { "wnd/media/media.prefab", @"{ ""name"": ""media"", ""components"": [ { ""type"": ""UIPanel"" } ], ""children"": [ { ""name"": ""Stage"" }, { ""name"": ""Viewfinder"", ""components"": [ { ""type"": ""UITexture"" } ] },
                 { ""name"": ""Quick"", ""components"": [ { ""type"": ""SSQuickTexture"", ""fields"": { ""width"": 200, ""height"": 100, ""TargetSSWidgetList"": [""QuickStar""] } } ] },
                 { ""name"": ""QuickStar"", ""components"": [ { ""type"": ""SSUIWidget"" } ] },
                 { ""name"": ""Quad"", ""active"": false, ""components"": [ { ""type"": ""MeshFilter"" }, { ""type"": ""MeshRenderer"", ""fields"": { ""sharedMaterial"": ""quad"" } } ] } ] }" },

@@ -620,17 +620,32 @@ namespace AlraRio.Tests
         }
 
         [Fact]
-        public void CameraBackground_WithoutADeviceCameraLeavesTheTextureAndPlaysTheShutter()
+        public void CameraBackground_PlaysEachOfThePhonesCamerasOnAWindowTexture()
         {
             LoadSounds();
             Run(@"AudioManager.SetUIAssetBundle(_G['sound/se'])
+                viewfinder = GameWindowWrap.GetControlByKey(wnd, 'Viewfinder')
                 CameraBackgroundWrap.CheckPermission(function(granted) camGranted = granted end)
-                CameraBackgroundWrap.PlayCamera(wnd, stage)
+                CameraBackgroundWrap.PlayCamera(wnd, viewfinder)
                 CameraBackgroundWrap.PlaySE()");
-            Assert.Equal(false, Lua("camGranted"));
-            Assert.Equal(0.0, Number("CameraBackgroundWrap.DevicesCount()"));
-            Assert.Equal(false, Lua("CameraBackgroundWrap.IsInit(wnd, stage)"));
+            var texture = GameWindow.GetObject(Convert.ToInt32(Lua("viewfinder"))).GetComponent<UITexture>();
+            var first = (WebCamTexture)texture.mainTexture;
+            Assert.Equal(true, Lua("camGranted"));
+            Assert.Equal(2.0, Number("CameraBackgroundWrap.DevicesCount()"));
+            Assert.Equal(true, Lua("CameraBackgroundWrap.IsInit(wnd, viewfinder)"));
             Assert.Contains(Sources(), s => s.isPlaying && s.clip.name == CameraBackgroundWrap.ShutterSoundName);
+
+            // Switching stops the playing camera and plays the other one on the same texture.
+            Run("CameraBackgroundWrap.SwitchCamera(wnd, viewfinder)");
+            var other = (WebCamTexture)texture.mainTexture;
+            Assert.False(first.isPlaying);
+            Assert.NotEqual(first.deviceName, other.deviceName);
+            Assert.Equal(true, Lua("CameraBackgroundWrap.IsInit(wnd, viewfinder)"));
+
+            Run("CameraBackgroundWrap.StopCamera(wnd, viewfinder)");
+            Assert.False(other.isPlaying);
+            Assert.Equal(false, Lua("CameraBackgroundWrap.IsInit(wnd, viewfinder)"));
+            Assert.Null(texture.mainTexture);
         }
 
         [Fact]

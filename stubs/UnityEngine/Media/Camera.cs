@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Camera and WebCamTexture: projection maths, Render() sending OnRenderObject, no devices.
+// Stand-in for UnityEngine.Camera and WebCamTexture: projection maths, Render() sending OnRenderObject, a phone's two cameras.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -280,7 +280,7 @@ namespace UnityEngine
         public string name { get; internal set; }
     }
 
-    /// <summary>No camera devices exist here: devices is empty and Play never starts.</summary>
+    /// <summary>A phone's back and front cameras: Play, Pause and Stop set isPlaying; the picture is blank.</summary>
     public sealed class WebCamTexture : Texture
     {
         public WebCamTexture() : this("", 0, 0, 0)
@@ -297,32 +297,34 @@ namespace UnityEngine
             this.requestedWidth = requestedWidth;
             this.requestedHeight = requestedHeight;
             this.requestedFPS = requestedFPS;
-            _Width = 16;
-            _Height = 16;
+            _Width = requestedWidth > 0 ? requestedWidth : 16;
+            _Height = requestedHeight > 0 ? requestedHeight : 16;
         }
 
         public static WebCamDevice[] devices
         {
-            get { return new WebCamDevice[0]; }
+            get { return new[] { new WebCamDevice { name = "Back Camera" }, new WebCamDevice { name = "Front Camera" } }; }
         }
 
         public string deviceName { get; set; }
         public int requestedWidth { get; set; }
         public int requestedHeight { get; set; }
         public float requestedFPS { get; set; }
-        public bool isPlaying { get { return false; } }
+        public bool isPlaying { get; private set; }
 
         public void Play()
         {
-            Debug.LogError("Cannot start the web camera: no device");
+            isPlaying = true;
         }
 
         public void Pause()
         {
+            isPlaying = false;
         }
 
         public void Stop()
         {
+            isPlaying = false;
         }
     }
 }
