@@ -14,7 +14,7 @@ namespace AlraRio.Tests
     {
         // The Lua side counts every callback it gets and keeps the last failure's fields.
         private const string LuaBridge = @"
-local bridge = { failures = 0, aborts = 0, successes = 0, logins = 0 }
+local bridge = { failures = 0, aborts = 0, successes = 0, logins = 0, albums = 0, permissions = 0 }
 function bridge.OnPayFailure(errorCode, orderId, message)
     bridge.failures = bridge.failures + 1
     bridge.errorCode = errorCode
@@ -23,10 +23,16 @@ end
 function bridge.OnPayAbort(orderId) bridge.aborts = bridge.aborts + 1 end
 function bridge.OnPaySuccess(orderId) bridge.successes = bridge.successes + 1 end
 function bridge.HeLogin() bridge.logins = bridge.logins + 1 end
+function bridge.onSelectedAlbum(success) bridge.albums = bridge.albums + 1 bridge.picked = success end
+function bridge.onRequestPermissionsResult(permission, result)
+    bridge.permissions = bridge.permissions + 1
+    bridge.permission, bridge.result = permission, result
+end
 return bridge
 ";
 
         private readonly SdkPlatformManager _Manager;
+        private readonly LuaState _State;
         private readonly LuaTable _Lua;
 
         public SdkTests()
@@ -35,7 +41,9 @@ return bridge
             _Manager = new GameObject("SdkPlatformManager").AddComponent<SdkPlatformManager>();
             var bridge = new SdkPlatformBridge();
             _Manager.CallInit(bridge);
-            _Lua = (LuaTable)new LuaState().doString(LuaBridge);
+            // The state the game's Lua runs in, with every binder.
+            _State = new LuaSvr().luaState;
+            _Lua = (LuaTable)_State.doString(LuaBridge);
             bridge.SetLuaClass(_Lua);
         }
 
@@ -90,6 +98,28 @@ return bridge
             SdkPlatformManager.instance.CallLogin();
 
             Assert.Equal(1, Count("logins"));
+        }
+
+        [Fact]
+        public void NativeUtilsReachTheAndroidSideAndItsAnswersReachLuaOnce()
+        {
+            string identifier = Application.identifier;
+            Application.identifier = "org.example.alrario";
+            var results = (object[])_State.doString(@"NativeUtilsWrap.CopyToClipboard('invite 42')
+                NativeUtilsWrap.SelectAlbumImage(256, 256)
+                NativeUtilsWrap.RequestPermissions('android.permission.CAMERA')
+                return NativeUtilsWrap.BundleIdentifier(), NativeUtilsWrap.CheckPermission('android.permission.CAMERA')");
+            Application.identifier = identifier;
+            Assert.Equal("org.example.alrario", results[0]);
+
+            // The answers come a frame later, once each: the picker closed, the permission as checked.
+            Assert.Equal(0, Count("albums") + Count("permissions"));
+            EngineHost.RunFrames(5);
+            Assert.Equal(1, Count("albums"));
+            Assert.Equal(false, _Lua["picked"]);
+            Assert.Equal(1, Count("permissions"));
+            Assert.Equal("android.permission.CAMERA", _Lua["permission"]);
+            Assert.Equal(results[1], _Lua["result"]);
         }
 
         [Fact]
