@@ -340,12 +340,17 @@ public class NetClient
         // The slot is cleared before dispatch so that the Lua callback can start a new send or a
         // retry from inside the handler.
         var item = _CurrentMsgItem;
+        var www = item.www;
         _CurrentMsgItem = null;
         
         ProcessResponse(item, isOvertime);
 
-        NetClient.DisposeWWW(item.www);
-        item.www = null;
+        // A retry from the callback gives the item a new WWW: only the one dispatched here goes.
+        NetClient.DisposeWWW(www);
+        if (item.www == www)
+        {
+            item.www = null;
+        }
     }
 
     /// <summary>

@@ -46,7 +46,8 @@ namespace AlraRio.Tests
 
             Start(() => Run(@"
                 Net = { got = {} }
-                NetClient.SetReceiveJsonMessageCallback(function(seq, ok, msg) Net.got[#Net.got + 1] = { seq = seq, ok = ok, msg = msg } end)
+                function Net.record(seq, ok, msg) Net.got[#Net.got + 1] = { seq = seq, ok = ok, msg = msg } end
+                NetClient.SetReceiveJsonMessageCallback(Net.record)
                 function LoadB(path, keep, extra)
                     local box = {}
                     box.ref = AssetManager.AsyncLoadAssetBundle(path, function(ref)

@@ -111,6 +111,35 @@ namespace AlraRio.Tests
         }
 
         [Fact]
+        public void RetryFromInsideTheCallback_GetsItsAnswer_AndLaterSendsGoOn()
+        {
+            string logic = AppMain.Instance.GetAppConfigValue("server");
+            using (var server = new ScriptedServer((request, index) => index == 0 ? ScriptedServer.Response(500, Encoding.ASCII.GetBytes("down"))
+                : ScriptedServer.Response(200, GameServer.Zlib.Compress(Encoding.UTF8.GetBytes("{\"n\": " + index + "}")))))
+            {
+                NetClient.Instance.LogicURL = "http://127.0.0.1:" + server.Port;
+                Run("NetClient.SetReceiveJsonMessageCallback(function(seq, ok, msg) Net.record(seq, ok, msg) if msg.net_error then NetClient.RetrySendMsg() end end)");
+                try
+                {
+                    int count = Answers();
+                    Run("Net.id = NetClient.SendJsonMessage({ method = 'shop.buy' })");
+                    WaitAnswer(count + 1);
+                    Assert.Equal(Number("Net.id"), Number("Net.got[" + (count + 2) + "].seq"));
+                    Assert.Equal(1, Number("Net.got[" + (count + 2) + "].msg.n"));
+
+                    Assert.True(Number("NetClient.SendJsonMessage({ method = 'next' })") > 0);
+                    WaitAnswer(count + 2);
+                    Assert.Equal(2, Number("Net.got[" + (count + 3) + "].msg.n"));
+                }
+                finally
+                {
+                    Run("NetClient.SetReceiveJsonMessageCallback(Net.record)");
+                    NetClient.Instance.LogicURL = logic;
+                }
+            }
+        }
+
+        [Fact]
         public void HttpDnsFailover_SendsTheRetryToTheServerIp()
         {
             string logic = AppMain.Instance.GetAppConfigValue("server");
