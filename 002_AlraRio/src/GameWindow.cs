@@ -221,8 +221,13 @@ public class GameWindow
 
     public void Show()
     {
-        // The status is set to Shown without passing through Showing. Calling this before the
-        // panel exists throws, because Panel is null then.
+        // Before the load has built the panel, the window is left Showing, so it appears when the
+        // load finishes. Otherwise the status is set to Shown without passing through Showing.
+        if (panel == null)
+        {
+            showStatus = ShowStatus.Showing;
+            return;
+        }
         showStatus = ShowStatus.Shown;
         Panel.gameObject.SetActive(true);
         if (luaObject != null)

@@ -118,6 +118,17 @@ namespace AlraRio.Tests
         }
 
         [Fact]
+        public void Window_HiddenThenShownWhileLoading_AppearsWhenTheLoadFinishes()
+        {
+            // The bundle uiasset/soon is loaded only here: the window is still loading when shown.
+            int h = Convert.ToInt32(Run(OpenCode("uiasset/soon", "Soon", false) + "\nGameWindowWrap.Hide(h) GameWindowWrap.Show(h) return h"));
+            Assert.True(RunFor(() => GameWindow.GetObject(h) != null));
+            Assert.Equal("hide,show" + h, LogOf(h));
+            Assert.True(GameWindow.GetObject(h).activeInHierarchy);
+            Run("GameWindowWrap.Close(" + h + ", false)");
+        }
+
+        [Fact]
         public void Window_MissingPrefab_AsksToRetry_AndTheReloadBlocksTouchesAsTheFirstLoad()
         {
             int h = OpenLoading("Missing");
@@ -597,6 +608,7 @@ namespace AlraRio.Tests
                 { ""name"": ""Item"", ""components"": [ { ""type"": ""UIWidget"", ""fields"": { ""width"": 50, ""height"": 50 } } ],
                   ""children"": [ { ""name"": ""Icon"", ""components"": [ { ""type"": ""UISprite"" } ] } ] } ] } ] }" },
             { "uiasset/late/Late", @"{ ""name"": ""Late"", ""components"": [ { ""type"": ""UIPanel"" } ] }" },
+            { "uiasset/soon/Soon", @"{ ""name"": ""Soon"", ""components"": [ { ""type"": ""UIPanel"" } ] }" },
             { "uiasset/controls/Controls", @"{ ""name"": ""Controls"", ""components"": [ { ""type"": ""UIPanel"" } ],
               ""children"": [
                 { ""name"": ""Label"", ""components"": [ { ""type"": ""UILabel"", ""fields"": { ""width"": 200, ""height"": 40 } } ] },
