@@ -968,6 +968,8 @@ public class AssetReference
                 return ".bytes";
             case AssetResourceType.Audio:
                 return ".mp3";
+            case AssetResourceType.FontTTF:
+                return ".ttf";
             case AssetResourceType.AudioArchive:
             case AssetResourceType.LuaArchive:
             case AssetResourceType.MetaTable:

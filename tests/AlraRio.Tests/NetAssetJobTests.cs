@@ -184,7 +184,7 @@ namespace AlraRio.Tests
                     box.len = ref:GetAudioClipLength('beep')
                     box.go = ref:InstantiatePrefab('card')
                 end)
-                Font = LoadB('test/font', true, function(ref, box) box.font = ref:LoadFromAssetBundle('', AssetResourceType.FontTTF) end)");
+                Font = LoadB('test/font', true, function(ref, box) box.font = ref:LoadFromAssetBundle('font', AssetResourceType.FontTTF) end)");
             Assert.True(RunFor("Pack.done and Font.done"));
 
             var tex = Assert.IsType<Texture2D>(Lua("Pack.tex"));

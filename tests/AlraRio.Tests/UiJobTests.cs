@@ -287,7 +287,6 @@ namespace AlraRio.Tests
                 end)
                 UITextureWrap.SetTextureAsync(H, C('Tex'), 'uiasset/skin', 'skin', AssetResourceType.Texture)
                 AssetManager.AsyncLoadAssetBundle('uiasset/font', function(ref)
-                    ref:UnloadRawData()
                     FontWrap.ReplaceBundleFont(ref, 'Font', ref, 'font')
                     FontWrap.ReplaceAllLabelUIFont(H, 0, ref, 'Font')
                     Got.font = true
