@@ -543,7 +543,7 @@ public class AudioManager
                 var callback = source.gameObject.GetComponent<CallBackPerInterval>();
                 if (callback != null && callback.Key == fadeOutCallbackKey)
                 {
-                    return false;
+                    continue;
                 }
                 return true;
             }

@@ -133,6 +133,20 @@ namespace AlraRio.Tests
         }
 
         [Fact]
+        public void Audio_ALoopPlayedAgainWhileAnOlderCopyFades_KeepsTheLiveCopy()
+        {
+            LoadSounds();
+            Run(@"bgm = _G['sound/bgm']
+                AudioManager.PlayLoop('a', bgm, 'title', AudioLayerType.BGM, false, 1, 0)
+                AudioManager.StopByKey('a')
+                live = AudioManager.PlayLoop('b', bgm, 'title', AudioLayerType.BGM, false, 1, 0)
+                again = AudioManager.PlayLoop('c', bgm, 'title', AudioLayerType.BGM, false, 1, 0)");
+            Assert.Equal(-1.0, Number("again"));
+            EngineHost.RunFrames(60);
+            Assert.True(Source(Lua("live")).isPlaying);
+        }
+
+        [Fact]
         public void Audio_TenSourcesPerLayer_SEStopsAtOnceUnlessFadedOut()
         {
             LoadSounds();
