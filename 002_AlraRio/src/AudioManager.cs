@@ -691,6 +691,10 @@ public class AudioManager
                     StopAndUnGrabAudioAsset(source);
                 }
             }
+            else if (RemovePaused(audioLayer, source))
+            {
+                StopAndUnGrabAudioAsset(source);
+            }
         }
 
         return walkOver;
@@ -750,6 +754,10 @@ public class AudioManager
                     {
                         StopAndUnGrabAudioAsset(source);
                     }
+                }
+                else if (source.gameObject.GetIndex().Equals(key) && RemovePaused(layerType, source))
+                {
+                    StopAndUnGrabAudioAsset(source);
                 }
             }
         }
@@ -957,6 +965,15 @@ public class AudioManager
             source.Play();
         }
         pausedAudioList.Clear();
+    }
+
+    /// <summary>
+    /// Takes a paused source out of its layer's pause list, so that a resume does not play it again.
+    /// </summary>
+    private bool RemovePaused(AudioLayerType layerType, AudioSource source)
+    {
+        List<AudioSource> pausedAudioList = GetPauseAudioList(layerType, false);
+        return pausedAudioList != null && pausedAudioList.Remove(source);
     }
 
     private List<AudioSource> GetPauseAudioList(AudioLayerType layerType, bool createIfNotExists)

@@ -147,6 +147,21 @@ namespace AlraRio.Tests
         }
 
         [Fact]
+        public void Audio_SoundsStoppedWhileTheirLayerIsPaused_StayStoppedOnResume()
+        {
+            LoadSounds();
+            Run(@"AudioManager.PlayLoop('m', _G['sound/bgm'], 'title', AudioLayerType.BGM, false, 1, 0)
+                AudioManager.PlayOnce('s', _G['sound/se'], 'Bell', AudioLayerType.SE, false, 1, 0)
+                AudioManager.PausLayer(AudioLayerType.BGM)
+                AudioManager.PausLayer(AudioLayerType.SE)
+                AudioManager.StopByKey('m')
+                AudioManager.StopByLayer(AudioLayerType.SE)
+                AudioManager.ResumeLayer(AudioLayerType.BGM)
+                AudioManager.ResumeLayer(AudioLayerType.SE)");
+            Assert.DoesNotContain(Sources(), s => s.isPlaying || s.clip != null);
+        }
+
+        [Fact]
         public void Audio_TenSourcesPerLayer_SEStopsAtOnceUnlessFadedOut()
         {
             LoadSounds();
