@@ -14,6 +14,14 @@ public class ActivationBinder : MonoBehaviour {
 	public void Bind(GameObject targetGameObject)
 	{
 		target = targetGameObject;
+		// Keeps the state in step while this object itself is inactive and Update does not run.
+		Application.onBeforeRender -= Update;
+		Application.onBeforeRender += Update;
+	}
+
+	void OnDestroy()
+	{
+		Application.onBeforeRender -= Update;
 	}
 	
 	// Update is called once per frame

@@ -15,7 +15,7 @@
 // One frame: time advance, Input edges; pending Starts; fixed steps (FixedUpdate, OnFixedStep, WaitForFixedUpdate
 // coroutines) at Time.fixedDeltaTime; pending Starts; OnBeforeUpdate; Update; Invoke/InvokeRepeating;
 // coroutines (null, WaitForSeconds, isDone polling); pending Starts; LateUpdate; OnAfterLateUpdate;
-// WaitForEndOfFrame coroutines; deferred Destroy (OnDisable, then OnDestroy).
+// Application.onBeforeRender; WaitForEndOfFrame coroutines; deferred Destroy (OnDisable, then OnDestroy).
 //
 // Internal, for engine2 (same assembly):
 //   events OnBeforeUpdate, OnAfterLateUpdate, OnFixedStep (after FixedUpdate), OnReset
@@ -124,6 +124,7 @@ namespace UnityEngine
                 RunStarts();
                 CallLoop(2);
                 Raise(OnAfterLateUpdate);
+                Application.RaiseBeforeRender();
                 InEndOfFrame = true;
                 CoroutineRunner.Resume(Coroutine.Wait.EndOfFrame);
                 InEndOfFrame = false;
@@ -176,7 +177,7 @@ namespace UnityEngine
             }
         }
 
-        static void Raise(Action a)
+        internal static void Raise(Action a)
         {
             if (a == null) return;
             try { a(); }

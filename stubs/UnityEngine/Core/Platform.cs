@@ -37,6 +37,11 @@ namespace UnityEngine
             if (h != null) h(condition, stackTrace, type);
         }
 
+        // Raised by EngineHost every frame after LateUpdate, where Unity raises it before rendering.
+        public static event Action onBeforeRender;
+
+        internal static void RaiseBeforeRender() { EngineHost.Raise(onBeforeRender); }
+
         public static string dataPath { get { return s_DataPath ?? Path.GetFullPath("Data"); } }
         public static string streamingAssetsPath { get { return s_StreamingAssetsPath ?? Path.Combine(dataPath, "StreamingAssets"); } }
         public static string persistentDataPath { get { return s_PersistentDataPath ?? Path.GetFullPath("persistent"); } }
