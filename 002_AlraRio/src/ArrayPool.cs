@@ -365,8 +365,8 @@ public class ArrayPool {
 
 
     /// <summary>
-    /// A non-null array crossing the small/large limit only logs an error and is left unchanged, so
-    /// the caller can get an array shorter than len.
+    /// A non-null array crossing the small/large limit is returned to its pool and replaced by an
+    /// array from the other pool.
     /// </summary>
     public static void ReAllocColor32List(ref Color32[] item, int len) {
         if (item != null) {
@@ -376,8 +376,13 @@ public class ArrayPool {
             else if (item.Length > _Color32SmallList.maxVal && len > _Color32SmallList.maxVal) {
                 _Color32LargeList.ReAlloc(ref item, len);
             }
+            else if (len > _Color32SmallList.maxVal) {
+                _Color32SmallList.Free(item);
+                item = _Color32LargeList.Alloc(len);
+            }
             else {
-                Debug.LogError("ArrayPool.ReAllocMergedIndexList wrong int[]");
+                _Color32LargeList.Free(item);
+                item = _Color32SmallList.Alloc(len);
             }
         }
         else if (len > _Color32SmallList.maxVal) {
@@ -409,8 +414,13 @@ public class ArrayPool {
             else if (item.Length > _Vector3SmallList.maxVal && len > _Vector3SmallList.maxVal) {
                 _Vector3LargeList.ReAlloc(ref item, len);
             }
+            else if (len > _Vector3SmallList.maxVal) {
+                _Vector3SmallList.Free(item);
+                item = _Vector3LargeList.Alloc(len);
+            }
             else {
-                Debug.LogError("ArrayPool.ReAllocMergedIndexList wrong int[]");
+                _Vector3LargeList.Free(item);
+                item = _Vector3SmallList.Alloc(len);
             }
         }
         else if (len > _Vector3SmallList.maxVal) {
@@ -442,8 +452,13 @@ public class ArrayPool {
             else if (item.Length > _Vector2SmallList.maxVal && len > _Vector2SmallList.maxVal) {
                 _Vector2LargeList.ReAlloc(ref item, len);
             }
+            else if (len > _Vector2SmallList.maxVal) {
+                _Vector2SmallList.Free(item);
+                item = _Vector2LargeList.Alloc(len);
+            }
             else {
-                Debug.LogError("ArrayPool.ReAllocMergedIndexList wrong int[]");
+                _Vector2LargeList.Free(item);
+                item = _Vector2SmallList.Alloc(len);
             }
         }
         else if (len > _Vector2SmallList.maxVal) {
