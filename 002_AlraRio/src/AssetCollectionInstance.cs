@@ -48,7 +48,7 @@ public class AssetCollectionInstance
     private void AddAssetRef(string keyName, AssetReference assetRef) {
         if (_AssetRefMap != null) {
             assetRef.UnloadRawData();
-            _AssetRefMap.Add(keyName, assetRef);
+            _AssetRefMap[keyName] = assetRef;
         } // else 已经清理，忽略
     }
 
