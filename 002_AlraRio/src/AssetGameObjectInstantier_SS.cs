@@ -34,11 +34,15 @@ public class AssetGameObjectInstantier_SS : AssetGameObjectInstantiater
         if (_PartsRoot != null)
         {
             // The prefab's reference is cleared before cloning so the copy does not duplicate the
-            // data, then the cached reference is assigned to the copy.
+            // data, then the cached reference is put back on the prefab and assigned to the copy.
             _PartsRoot.SpriteStudioDataReferenced = null;
         }
 
         GameObject go = Object.Instantiate<GameObject>(GoRes);
+        if (_PartsRoot != null)
+        {
+            _PartsRoot.SpriteStudioDataReferenced = _AnimRef;
+        }
         var partsRoot = go.GetComponent<Script_SpriteStudio_PartsRoot>();
         if (partsRoot != null)
         {
