@@ -170,8 +170,8 @@ public class EX_ScrollViewEndless : EX_ScrollView
             // throw.
             float value = boxedValue != null ? float.Parse(boxedValue.ToString()) : 0;
 
-            // Only the X axis is used here, whatever the scroll movement is.
-            item.transform.localPosition = Vector3.right * value;
+            // The value is applied along the scroll axis: Y for vertical lists, X otherwise.
+            item.transform.localPosition = (ScrollView.movement == UIScrollView.Movement.Vertical ? Vector3.up : Vector3.right) * value;
             item.Refresh(); // 界面item几乎都会监听界面的显示变化分别做出相应的业务逻辑和相应数据事件. 
         }
 
@@ -192,7 +192,7 @@ public class EX_ScrollViewEndless : EX_ScrollView
             object boxedValue = table[item.ItemId];
             float value = boxedValue != null ? float.Parse(boxedValue.ToString()) : 0;
 
-            item.transform.localPosition = Vector3.right * value;
+            item.transform.localPosition = (ScrollView.movement == UIScrollView.Movement.Vertical ? Vector3.up : Vector3.right) * value;
             item.Refresh(); // 界面item几乎都会监听界面的显示变化分别做出相应的业务逻辑和相应数据事件. 
         }
         mWrapContent.SortBasedOnScrollMovement();
@@ -210,7 +210,7 @@ public class EX_ScrollViewEndless : EX_ScrollView
             object boxedValue = table[item.ItemId];
             float value = boxedValue != null ? float.Parse(boxedValue.ToString()) : 0;
 
-            item.transform.localPosition = Vector3.right * value;
+            item.transform.localPosition = (ScrollView.movement == UIScrollView.Movement.Vertical ? Vector3.up : Vector3.right) * value;
             item.Refresh(); // 界面item几乎都会监听界面的显示变化分别做出相应的业务逻辑和相应数据事件. 
         }
         mWrapContent.SortBasedOnScrollMovement();
@@ -324,9 +324,9 @@ public class EX_ScrollViewEndless : EX_ScrollView
                     value = pos.y;
                 }
 
-                // Maps a position back to a range index, e.g. x 330 with itemSize 110 gives 3 - 1
-                // = 2; items outside the range are skipped.
-                int index = Mathf.RoundToInt(value / mWrapContent.itemSize) - 1;
+                // Maps a position back to a range index, e.g. x 330 with itemSize 110 gives 3;
+                // items outside the range are skipped.
+                int index = Mathf.RoundToInt(value / mWrapContent.itemSize);
                 if (index < mWrapContent.minIndex || index > mWrapContent.maxIndex)
                 {
                     continue;
