@@ -50,7 +50,8 @@ public class HttpDNSTask : AsynTask, IDisposable
             {
                 m_header = new Dictionary<string, string>();
             }
-            m_header.Add("Host", host);
+            m_header = new Dictionary<string, string>(m_header, m_header.Comparer);
+            m_header["Host"] = host;
             Util.LogInfo("Unity", "ThreadFunc CreateWWW:" + m_newUrl);
         }
 
