@@ -38,8 +38,12 @@ public class HttpDNSUtils
             {
                 header = new Dictionary<string, string>();
             }
-            // This modifies the caller's dictionary, and Add throws if it already has a Host key.
-            header.Add("Host", host);
+            else
+            {
+                header = new Dictionary<string, string>(header);
+            }
+            // This works on a copy of the caller's dictionary, and any Host key already there is replaced.
+            header["Host"] = host;
             Util.LogInfo("Unity", "CreateWWW:" + newUrl);
         }
 
