@@ -144,7 +144,6 @@ public class KRLabelReplacer : MonoBehaviour
 
     void Awake()
     {
-        _targetLabel = GetComponent<UILabel>();
     }
 
     /// <summary>
@@ -153,6 +152,8 @@ public class KRLabelReplacer : MonoBehaviour
     /// </summary>
     public void StartReplace()
     {
+        _targetLabel = targetLabel;
+
         if (mFontSize != 0)
         {
             _targetLabel.fontSize = mFontSize;
