@@ -150,8 +150,8 @@ public class Live2DModel : MonoBehaviour
 
     void Start()
     {
-        _HairParts = new Live2DPartsCategory(this);
-        _BodyParts = new Live2DPartsCategory(this);
+        if (_HairParts == null) _HairParts = new Live2DPartsCategory(this);
+        if (_BodyParts == null) _BodyParts = new Live2DPartsCategory(this);
         if (_Live2DModel == null)
         {
             this.ForceLoadAll();
@@ -200,6 +200,7 @@ public class Live2DModel : MonoBehaviour
             {
                 _HairEquipName = value;
                 _PartsDirty = true;
+                if (_HairParts == null) _HairParts = new Live2DPartsCategory(this);
                 _HairParts.AsyncLoadHair();
             }
         }
@@ -219,6 +220,7 @@ public class Live2DModel : MonoBehaviour
             {
                 _BodyEquipName = value;
                 _PartsDirty = true;
+                if (_BodyParts == null) _BodyParts = new Live2DPartsCategory(this);
                 _BodyParts.AsyncLoadBody();
             }
         }
