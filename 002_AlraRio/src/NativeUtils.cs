@@ -138,7 +138,16 @@ public class NativeUtils
 		AndroidJavaObject telephonyManager = jo.Call<AndroidJavaObject>("getSystemService",
 			jo.GetStatic<string>("TELEPHONY_SERVICE"));
 
-		string IMEI = telephonyManager.Call<string>("getDeviceId");
+		string IMEI = null;
+		try
+		{
+			IMEI = telephonyManager.Call<string>("getDeviceId");
+		}
+		catch (Exception e)
+		{
+			Debug.LogError(e);
+			return false;
+		}
 		if (IMEI != null)
 			return true;
 
@@ -391,6 +400,7 @@ public class NativeUtils
         Texture2D atex;
         Color32[] apixels;
         int w = tex.width, h = tex.height;
+        UnityEngine.Object.Destroy(tex);
         switch (r)
         {
             case NativeUtilsWrap.Rotate.R_90:
@@ -460,6 +470,7 @@ public class NativeUtils
         }
         
         // An existing file at the target path is overwritten.
+        UnityEngine.Object.Destroy(atex);
         File.WriteAllBytes(targetName, result);
 
         return true;
