@@ -207,9 +207,12 @@ public class SSInstance
             return;
         }
         // Grabbed before Clear, because Clear releases the previous reference and that may be this
-        // same asset.
+        // same asset. A request queued while loading is kept through Clear.
         assetRef.ManualGrab();
+        var requestSetAnimation = _RequestSetAnimation;
+        _RequestSetAnimation = false;
         Clear();
+        _RequestSetAnimation = requestSetAnimation;
 
         _AssetRef = assetRef;
         _PrefabName = prefabName;
