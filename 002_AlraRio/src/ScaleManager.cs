@@ -45,22 +45,23 @@ public class ScaleManager : MonoBehaviour
 
     public void Resize()
     {
-        // A scope mismatch overwrites scaleType with None, so later Resize calls stay disabled
-        // even after the screen changes.
+        // A scope mismatch disables the component for this call while keeping the configured
+        // scaleType, so later Resize calls can apply it when the scope matches.
+        bool outOfScope = false;
         if (scopeType == ScopeType.OnlyNarrow && !LayoutManager.IsNarrowScreen)
         {
-            scaleType = ScaleType.None;
+            outOfScope = true;
         }
         else if (scopeType == ScopeType.OnlyWide && !LayoutManager.IsWideScreen)
         {
-            scaleType = ScaleType.None;
+            outOfScope = true;
         }
         else if (scopeType == ScopeType.OnlyiPhoneX && !LayoutManager.IsiPhoneX)
         {
-            scaleType = ScaleType.None;
+            outOfScope = true;
         }
 
-        if (scaleType == ScaleType.None)
+        if (outOfScope || scaleType == ScaleType.None)
         {
             enabled = false;
             return;
