@@ -164,6 +164,7 @@ namespace SpriteStudioNew
 				{
 					if (_RequestSetAnimation)
 					{
+						_RequestSetAnimation = false;
 						PlayAnimation(_PendingAnimationName, 
 						              _PendingAnimationLoopCount, 
 						              _PendingAnimationEndCallback,
@@ -174,9 +175,12 @@ namespace SpriteStudioNew
 				else
 				{
 					// Grabbed before Clear, because Clear releases the old reference and it may be
-					// this same asset.
+					// this same asset. A request queued while loading is kept through Clear.
 					assetRef.ManualGrab();
+					bool requested = _RequestSetAnimation;
+					_RequestSetAnimation = false;
 					Clear();
+					_RequestSetAnimation = requested;
 					_AssetRef = assetRef;
 					_PrefabName = prefabName;
 					GameObject obj = _AssetRef.GetPoolGameObject(_PrefabName);
@@ -192,6 +196,7 @@ namespace SpriteStudioNew
 					
 						if (_RequestSetAnimation)
 						{
+							_RequestSetAnimation = false;
 							PlayAnimation(_PendingAnimationName, 
 							              _PendingAnimationLoopCount, 
 							              _PendingAnimationEndCallback,
