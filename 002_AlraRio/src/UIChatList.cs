@@ -523,6 +523,7 @@ public class UIChatList : MonoBehaviour
         mRecordList.Clear();
         // Resetting the offset makes slot 0 map to record 0 again.
         mDataOverCount = 0;
+        ResetChildPositions();
         mScroll.ResetPosition();
     }
 
