@@ -228,8 +228,7 @@ public class UILabelWrap : UIWidgetWrap
 
     /// <summary>
     /// The tween runs from "from" to "to" after "delay" seconds and writes each value through
-    /// "format". The callback is called on completion with no arguments, so a null callback would
-    /// throw only at that point.
+    /// "format". The callback, if any, is called on completion with no arguments.
     /// </summary>
     public static void Anim_TweenLabelIntVal(int wndHandle, int ctrlHandle, string format, float duration, float delay, int from, int to,
         UTweenEaseType easeType, LuaFunction callback)
@@ -244,7 +243,7 @@ public class UILabelWrap : UIWidgetWrap
         tween.from = from;
         tween.WithFormat(format);
         tween.Easing = UTweenEraseHelper.GetErasings(easeType);
-        tween.OnComplete += () => { callback.call(); };
+        tween.OnComplete += () => { if (callback != null) callback.call(); };
     }
 
 

@@ -94,6 +94,6 @@ public class UIProgressBarWrap : UIWidgetContainerWrap {
         tween.DelayTime = delay;
         tween.from = from;
         tween.Easing = UTweenEraseHelper.GetErasings(easeType);
-        tween.OnComplete += () => { callback.call(); };
+        tween.OnComplete += () => { if (callback != null) callback.call(); };
     }
 } 
