@@ -108,7 +108,7 @@ public class UpdateWindow : MonoBehaviour
                 }
                 break;
         }
-		BtnTwo.SetActive(false);
+		BtnTwo.SetActive(windowType != UpdateWindowType.One);
         OnOne = oneAction;
         OnTwo = twoAction;
         OnThree = threelAction;
