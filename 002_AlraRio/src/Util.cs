@@ -72,11 +72,12 @@ public class Util {
 					{
 						val[ii] = val[jj];
 						val[jj] = null;
+						newlen = ii + 1;
 						break;
 					}
 				}
 			}
-			if (val[ii] != null)
+			else
 			{
 				newlen = ii + 1;
 			}
@@ -224,7 +225,7 @@ public class Util {
 		// 修改物体本身
 		if (go.GetComponent<Renderer>() != null)
 		{
-			int elementCount = go.GetComponent<Renderer>().materials.Length;
+			int elementCount = go.GetComponent<Renderer>().sharedMaterials.Length;
 			if (elementCount > 0)
 			{
 
@@ -656,6 +657,7 @@ public class Util {
 			string error = LuaDLL.lua_tostring(luaState, -1);
 			UnityEngine.Debug.LogError(string.Format("LuaFunctionCallR wrong lua bundle:{0}, file:{1}, error:{2}", codeBundleName, fnName, error));
 			LuaDLL.lua_remove(luaState, errfunc);
+			LuaDLL.lua_pop(luaState, 1);
 			LuaDLL.lua_pushnil(luaState);
 		}
 		else
