@@ -63,6 +63,10 @@ namespace AlraRio.Tests
                 ""ListInformationPlay"": [ { ""Name"": ""shine"", ""FramePerSecond"": 30, ""FrameStart"": 0, ""FrameEnd"": 14, ""UserData"": [ { ""Frame"": 3, ""Text"": ""flash"" } ] } ],
                 ""TableMaterial"": [""nova_01"", ""nova_01"", ""nova_01"", ""nova_01""] } } ] }" },
             { "uiss/nova/nova_01.mat", "{ \"shader\": \"Custom/SS\" }" },
+            { "uiss/late/late.prefab", @"{ ""name"": ""late"", ""components"": [ { ""type"": ""Script_SpriteStudio_PartsRoot"", ""fields"": {
+                ""ListInformationPlay"": [ { ""Name"": ""idle"", ""FramePerSecond"": 30, ""FrameStart"": 0, ""FrameEnd"": 14 } ] } } ] }" },
+            { "uiss/latenova/latenova.prefab", @"{ ""name"": ""latenova"", ""components"": [ { ""type"": ""Script_SpriteStudio_Root"", ""fields"": {
+                ""ListInformationPlay"": [ { ""Name"": ""shine"", ""FramePerSecond"": 30, ""FrameStart"": 0, ""FrameEnd"": 14 } ] } } ] }" },
             { "uiss/nova/glow.png", Png },
             { "live2d/hiyori/model.moc.bytes", @"{ ""canvas"": [1000, 1000],
                 ""params"": [ { ""id"": ""PARAM_EYE_L_OPEN"", ""default"": 1, ""min"": 0, ""max"": 1 }, { ""id"": ""PARAM_EYE_R_OPEN"", ""default"": 1, ""min"": 0, ""max"": 1 },

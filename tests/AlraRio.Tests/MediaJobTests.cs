@@ -558,6 +558,21 @@ namespace AlraRio.Tests
             Run(@"nova = SSNewUIWidgetWrap.CreateAsChild(wnd, stage, 'nova') ready = nil
                 SSNewUIWidgetWrap.AsyncLoadAndSetSS(wnd, nova, 'uiss/nova', 'none', function() ready = 3 end)");
             Assert.True(RunFor("ready ~= nil", 5));
+
+            // Bundles no other test loads, so the plays wait for the download; each ends once, uncut.
+            Run(@"ends = {} ready = 0
+                late = SSUIWidgetWrap.CreateAsChild(wnd, stage, 'late')
+                SSUIWidgetWrap.AsyncLoadAndSetSS(wnd, late, 'uiss/late', 'late', function() ready = ready + 1 end)
+                SSUIWidgetWrap.PlayOnce(wnd, late, 'idle', function(cut) ends[#ends + 1] = 'old:' .. tostring(cut) end)
+                latenova = SSNewUIWidgetWrap.CreateAsChild(wnd, stage, 'latenova')
+                SSNewUIWidgetWrap.AsyncLoadAndSetSS(wnd, latenova, 'uiss/latenova', 'latenova', function() ready = ready + 1 end)
+                SSNewUIWidgetWrap.PlayOnce(wnd, latenova, 'shine', function(cut) ends[#ends + 1] = 'new:' .. tostring(cut) end)");
+            Assert.Equal(false, Lua("SSUIWidgetWrap.IsPlaying(wnd, late)"));
+            Assert.True(RunFor("ready == 2"));
+            Assert.Equal(true, Lua("SSUIWidgetWrap.IsPlaying(wnd, late)"));
+            Assert.Equal(true, Lua("SSNewUIWidgetWrap.IsPlaying(wnd, latenova)"));
+            EngineHost.RunFrames(40);
+            Assert.Equal("new:false,old:false", Run("table.sort(ends) return table.concat(ends, ',')"));
         }
 
         [Fact]
