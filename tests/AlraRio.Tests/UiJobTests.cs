@@ -252,6 +252,11 @@ namespace AlraRio.Tests
             // The quit is only asked for here: this game goes on for the other tests.
             FieldInfo quitSent = typeof(EngineHost).GetField("s_QuitSent", BindingFlags.NonPublic | BindingFlags.Static);
             quitSent.SetValue(null, true);
+            // A plain dialog opened over it is cancelled without quitting.
+            Run("BasicTipWindowWrap.Show(BasicTipWindowType.Ok_Cancel, 'Later', nil, nil, nil, nil, function() R = 'later' end)");
+            Assert.True(BootScene.Tap(WaitForDialog("Later").transform.Find("BtnCancel").gameObject));
+            Assert.Equal("later", Run("return R"));
+            Assert.False(EngineHost.QuitRequested);
             Assert.True(BootScene.Tap(dialog.transform.Find("BtnCancel").gameObject));
             Assert.Equal("cancel", Run("return R"));
             Assert.True(EngineHost.QuitRequested);
