@@ -459,7 +459,7 @@ namespace AlraRio.Tests
         }
 
         [Fact]
-        public void UpdateWindow_OneButtonLayout_RunsTheFirstAction()
+        public void UpdateWindow_OneAndTwoButtonLayouts_RunTheTappedAction()
         {
             int one = 0, three = 0;
             UpdateWindow window = UpdateWindow.ShowDialog(UpdateWindowType.One, "content", "title", "Go", "Store", "Later",
@@ -470,6 +470,12 @@ namespace AlraRio.Tests
             Assert.True(BootScene.Tap(button));
             Assert.Equal(1, one);
             Assert.Equal(0, three);
+
+            // The two-button layout offers the second choice too.
+            int two = 0;
+            window = UpdateWindow.ShowDialog(UpdateWindowType.Two, "content", "title", "Go", "Store", "Later", null, () => two++, null);
+            Assert.True(BootScene.Tap(window.BtnTwo));
+            Assert.Equal(1, two);
         }
     }
 }
