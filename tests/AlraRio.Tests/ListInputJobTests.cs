@@ -204,7 +204,7 @@ namespace AlraRio.Tests
         }
 
         [Fact]
-        public void ChatList_RowsWrapToTheNewestRecordsAndTheOldestAreDropped()
+        public void ChatList_RowsWrapToTheNewestRecordsAndTheOldestAreDropped_AClearStartsOver()
         {
             GameObject window = Open("Chat", "Chat/Content");
             Run(@"UIChatListWrap.OnInitializeItem(w, Content, function(h, time, user)
@@ -224,6 +224,12 @@ namespace AlraRio.Tests
                 Assert.Equal(user * 100 - 100, row.localPosition.x, 3);
                 Assert.True(row.gameObject.activeSelf);
             }
+
+            // Cleared and filled again, the records start over from the first slots.
+            Run("UIChatListWrap.ClearAll(w, Content) for i = 1, 2 do UIChatListWrap.AddRecord(w, Content, 2000 + i, i, true) end");
+            Assert.Equal("Row 2001 1;Row 2002 2", Logged());
+            Transform content = window.transform.Find("Chat/Content");
+            Assert.Equal(new[] { 0f, 100f }, new[] { content.GetChild(0).localPosition.x, content.GetChild(1).localPosition.x });
         }
 
         [Fact]
