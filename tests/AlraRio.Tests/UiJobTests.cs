@@ -511,6 +511,13 @@ namespace AlraRio.Tests
                 Assert.Equal(new Vector2(1385, 780), new Vector2(fill.width, fill.height));
                 Assert.Equal(-100f, w.Find("Side").localPosition.x);
 
+                // Resized from Lua out of its scope and then back in it, the widget fills again.
+                fill.width = 100;
+                Run("local h = " + GameWindow.GetObjectHandle(w.gameObject) + @" local f = GameWindowWrap.GetControlByKey(h, 'Fill')
+                    ScaleManagerWrap.SetScopeType(h, f, ScaleManager.ScopeType.OnlyNarrow) ScaleManagerWrap.Resize(h, f)
+                    ScaleManagerWrap.SetScopeType(h, f, ScaleManager.ScopeType.OnlyWide) ScaleManagerWrap.Resize(h, f)");
+                Assert.Equal(1385, fill.width);
+
                 // Centred: the design width, the main camera narrowed to 1.775, shades at the sides.
                 Run("LayoutManager.ChangeLayout(LayoutType.Center)");
                 EngineHost.RunFrame();
