@@ -182,6 +182,15 @@ namespace AlraRio.Tests
             Assert.Equal(Number("views[3]"), Number("GKUIScrollViewWrap.GetCurrentItem(w, List)"));
             Assert.Equal(-220f, GameWindow.GetObject((int)Number("List")).transform.localPosition.x, 1);
 
+            // Two pages back, the first item is the centre one.
+            for (int page = 0; page < 2; page++)
+            {
+                Run("GKUIScrollViewWrap.PagingPrevious(w, List)");
+                EngineHost.RunFrames(60);
+            }
+            Assert.Equal("Center 2;Center 1", Logged());
+            Assert.Equal(Number("views[1]"), Number("GKUIScrollViewWrap.GetCurrentItem(w, List)"));
+
             // A list that is not there gives no item.
             Assert.Equal(-1.0, Number("GKUIScrollViewWrap.CreateScrollViewItem(w, views[1], 6)"));
         }
