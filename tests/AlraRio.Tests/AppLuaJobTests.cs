@@ -11,7 +11,7 @@ using static AlraRio.Tests.GameFixture;
 namespace AlraRio.Tests
 {
     /// <summary>
-    /// Jobs 3, 4, 6, 24, 26, 27, 28 and 29 from Lua's side, in the booted game: lifecycle callbacks and
+    /// Lua's side of the booted game: lifecycle callbacks and
     /// config queries, the bindings of all three binders, JSON, timers and chains, the SDK bridge,
     /// the Lua utilities, replay and logging.
     /// </summary>

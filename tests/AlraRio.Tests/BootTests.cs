@@ -8,7 +8,7 @@ using static AlraRio.Tests.GameFixture;
 namespace AlraRio.Tests
 {
     /// <summary>
-    /// Job 2, the boot, as the start runs it: the player's boot scene, GameInit → AppMain → portal →
+    /// The boot, as the start runs it: the player's boot scene, GameInit → AppMain → portal →
     /// appInfo from the server stand-in on loopback → asset indexes → archive/lua → the Lua main's
     /// Start and Update; and the appInfo failure path, which shows the retry tip window.
     /// </summary>

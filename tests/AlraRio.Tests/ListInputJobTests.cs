@@ -9,7 +9,7 @@ using static AlraRio.Tests.UiScene;
 namespace AlraRio.Tests
 {
     /// <summary>
-    /// Jobs 15 (touch input to Lua) and 16 (lists and scroll views), driven as the game's scripts
+    /// Touch input to Lua, and lists and scroll views, driven as the game's scripts
     /// drive them: Lua in the game's state (LuaScriptManager's LuaSvr) calls the registered wraps
     /// with window and control handles, input comes through the engine's Input and NGUI's UICamera,
     /// and the windows come from prefab JSON. UiListTests covers AddOnClick, UIReuseContent,
@@ -35,10 +35,10 @@ namespace AlraRio.Tests
             _Ui.Dispose();
         }
 
-        // ---- Job 15: touch input to Lua ----
+        // ---- touch input to Lua ----
 
         [Fact]
-        public void Job15_TouchEventsReachLuaHandlers()
+        public void TouchEvents_ReachLuaHandlers()
         {
             GameObject window = Open("Touch", "Pad");
             GameObject pad = window.transform.Find("Pad").gameObject;
@@ -132,10 +132,10 @@ namespace AlraRio.Tests
             Assert.Equal("Drop Gem gem", Logged());
         }
 
-        // ---- Job 16: lists and scroll views ----
+        // ---- lists and scroll views ----
 
         [Fact]
-        public void Job16_EndlessListFillsViewsFromLuaAndReportsTheSelection()
+        public void EndlessList_FillsViewsFromLuaAndReportsTheSelection()
         {
             Open("Endless", "List");
             Run(@"views = {}

@@ -8,7 +8,7 @@ using Xunit;
 namespace AlraRio.Tests
 {
     /// <summary>
-    /// Job 4, the Lua bindings: a LuaSvr made as LuaScriptManager.Init makes it (every LuaBinder runs),
+    /// The Lua bindings: a LuaSvr made as LuaScriptManager.Init makes it (every LuaBinder runs),
     /// then Lua calls the game's registered wrappers, static and instance, with good and wrong
     /// arguments; and LuaBehaviour forwards engine messages to its Lua table.
     /// </summary>

@@ -10,7 +10,7 @@ using static AlraRio.Tests.GameFixture;
 namespace AlraRio.Tests
 {
     /// <summary>
-    /// Jobs 20-23 and 25 (audio, Live2D, SpriteStudio, scene rendering, 2D physics) from Lua, on a
+    /// Audio, Live2D, SpriteStudio, scene rendering and 2D physics from Lua, on a
     /// booted game whose bundles come from the server stand-in (see MediaGame).
     /// </summary>
     [Collection("Engine")]

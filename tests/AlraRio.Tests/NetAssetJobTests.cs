@@ -10,8 +10,8 @@ using static AlraRio.Tests.GameFixture;
 namespace AlraRio.Tests
 {
     /// <summary>
-    /// Jobs 5 (game-server calls), 7 (asset bundles), 8 (background downloads), 9 (per-user cache
-    /// files), 10 (game data tables) and 11 (app update), driven from Lua through the registered
+    /// Game-server calls, asset bundles, background downloads, per-user cache files, game data
+    /// tables and the app update, driven from Lua through the registered
     /// wrappers of a game booted against the server stand-in (<see cref="NetAssetGame"/>).
     /// </summary>
     [Collection("Engine")]
@@ -34,7 +34,7 @@ namespace AlraRio.Tests
             Assert.True(RunFor(() => Answers() > count, seconds), "no answer reached the Lua callback");
         }
 
-        // ------------------------------------------------------------------ job 5
+        // ------------------------------------------------------------------ game-server calls
 
         [Fact]
         public void GameServerCall_ReachesTheLuaCallbackWithSeqOkAndMessage()
@@ -172,7 +172,7 @@ namespace AlraRio.Tests
             }
         }
 
-        // ------------------------------------------------------------------ job 7
+        // ------------------------------------------------------------------ asset bundles
 
         [Fact]
         public void AssetBundle_LoadsEachTypeFromTheServer_AndCachesTheFile()
@@ -304,7 +304,7 @@ namespace AlraRio.Tests
             Assert.True(Directory.Exists(Path.Combine(AssetManager.persistDir, "normal")));
         }
 
-        // ------------------------------------------------------------------ job 8
+        // ------------------------------------------------------------------ background downloads
 
         [Fact]
         public void BackgroundDownload_PausesContinues_AndStoresEveryFile()
@@ -390,7 +390,7 @@ namespace AlraRio.Tests
             Assert.False(HttpDownloadWrap.IsInit());
         }
 
-        // ------------------------------------------------------------------ job 9
+        // ------------------------------------------------------------------ per-user cache files
 
         [Fact]
         public void PerUserCacheFiles_WriteReadTableAndDelete()
@@ -410,7 +410,7 @@ namespace AlraRio.Tests
             Assert.Null(Lua("AssetCache.ReadCacheFileToTable('missing.json')"));
         }
 
-        // ------------------------------------------------------------------ job 10
+        // ------------------------------------------------------------------ game data tables
 
         [Fact]
         public void MetaTable_LoadedInABatch_IsReadFromLua()
@@ -433,7 +433,7 @@ namespace AlraRio.Tests
             Assert.Equal(1, Number("M.progress"));
         }
 
-        // ------------------------------------------------------------------ job 11
+        // ------------------------------------------------------------------ app update
 
         [Fact]
         public void ForceUpdate_ShowsTheProgressWindow_DrivenBySdkCallbacks()

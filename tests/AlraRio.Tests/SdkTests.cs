@@ -6,7 +6,7 @@ using Xunit;
 namespace AlraRio.Tests
 {
     /// <summary>
-    /// Job 26 (platform SDK bridge): the game's SdkPlatformManager and SdkPlatformBridge with a Lua
+    /// The platform SDK bridge: the game's SdkPlatformManager and SdkPlatformBridge with a Lua
     /// table on the other end, as AppMain.SetSdkLuaBridge wires it; and the TSS protected values.
     /// </summary>
     [Collection("Engine")]

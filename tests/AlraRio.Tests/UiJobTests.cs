@@ -30,7 +30,7 @@ namespace AlraRio.Tests
     }
 
     /// <summary>
-    /// Jobs 12 to 19 of the UI: windows, tip dialogs, controls, effects, layout and text, from Lua.
+    /// The UI: windows, tip dialogs, controls, effects, layout and text, from Lua.
     /// </summary>
     [Collection("Engine")]
     public class UiJobTests : IClassFixture<UiBoot>
@@ -40,7 +40,7 @@ namespace AlraRio.Tests
             Run("Wins = Wins or {}");
         }
 
-        // ---- job 12: windows ----
+        // ---- windows ----
 
         [Fact]
         public void Window_OpensFromBundle_ControlsByKey_ShowHideSortCloneClose()
@@ -181,7 +181,7 @@ namespace AlraRio.Tests
             Run("GameWindowWrap.Close(" + first + ", false) GameWindowWrap.Close(" + second + ", false)");
         }
 
-        // ---- job 13: tip dialogs ----
+        // ---- tip dialogs ----
 
         [Fact]
         public void Dialog_FromLua_ShowsItsTexts_AndTheTappedButtonCallsLua()
@@ -264,7 +264,7 @@ namespace AlraRio.Tests
             quitSent.SetValue(null, false);
         }
 
-        // ---- job 14: controls ----
+        // ---- controls ----
 
         [Fact]
         public void Controls_FromLua_LabelSpriteInputToggleBarSliderGridClipAtlasLocalization()
@@ -359,7 +359,7 @@ namespace AlraRio.Tests
             return GameWindow.GetObject(h).transform;
         }
 
-        // ---- job 15: the start's touches ----
+        // ---- the start's touches ----
 
         [Fact]
         public void StartTaps_ReachWhatNguiFindsThere_AtTheirScreenPosition()
@@ -388,7 +388,7 @@ namespace AlraRio.Tests
             Assert.Equal(1.0, Lua("#Taps"));
         }
 
-        // ---- job 17: effects and tweens ----
+        // ---- effects and tweens ----
 
         [Fact]
         public void Effects_FromLua_CaptionTweensShakeBlinkFade_AndTheButtonSquash()
@@ -487,7 +487,7 @@ namespace AlraRio.Tests
             Assert.Contains(effector.GetComponentsInChildren<SSUIWidget>(true), ss => ss.transform.position == ui.ScreenToWorldPoint(at + new Vector3(0, 80, 0)));
         }
 
-        // ---- job 18: screen layout ----
+        // ---- screen layout ----
 
         [Fact]
         public void Layout_FollowsTheScreen_CenterLayoutAndCutoutFromLua()
@@ -555,7 +555,7 @@ namespace AlraRio.Tests
             }
         }
 
-        // ---- job 19: text ----
+        // ---- text ----
 
         [Fact]
         public void Text_TraditionalLabelsLocalizationBootStringsAndTheKoreanLabelSettings()

@@ -9,7 +9,7 @@ using static AlraRio.Tests.UiScene;
 namespace AlraRio.Tests
 {
     /// <summary>
-    /// Jobs 15 and 16 from Lua's side: a touch on a control reaches the Lua function added with
+    /// Touch input and lists from Lua's side: a touch on a control reaches the Lua function added with
     /// UIControlWrap.AddOnClick, with the touch's screen position, through NGUI's input delivery;
     /// UIReuseContent and EX_ScrollViewNormal lay out their items, recycle or lazily fill them as
     /// the list scrolls and call Lua with the right ids; GKUISwitch and the navigation group select

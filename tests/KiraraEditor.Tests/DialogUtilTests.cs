@@ -8,7 +8,7 @@ using Xunit;
 
 namespace KiraraEditor.Tests
 {
-    // Job 1: the real open-file dialog under Xvfb, driven from a timer that runs inside its modal loop.
+    // The real open-file dialog under Xvfb, driven from a timer that runs inside its modal loop.
     public class DialogUtilTests
     {
         private static string Run(Action<Form> drive, List<string> calls)
