@@ -9,7 +9,7 @@ using static AlraRio.Tests.UiScene;
 namespace AlraRio.Tests
 {
     /// <summary>
-    /// Jobs 15 (touch input to Lua) and 16 (lists and scroll views), driven as the game's scripts
+    /// Touch input to Lua, and lists and scroll views, driven as the game's scripts
     /// drive them: Lua in the game's state (LuaScriptManager's LuaSvr) calls the registered wraps
     /// with window and control handles, input comes through the engine's Input and NGUI's UICamera,
     /// and the windows come from prefab JSON. UiListTests covers AddOnClick, UIReuseContent,
@@ -35,10 +35,10 @@ namespace AlraRio.Tests
             _Ui.Dispose();
         }
 
-        // ---- Job 15: touch input to Lua ----
+        // ---- touch input to Lua ----
 
         [Fact]
-        public void Job15_TouchEventsReachLuaHandlers()
+        public void TouchEvents_ReachLuaHandlers()
         {
             GameObject window = Open("Touch", "Pad");
             GameObject pad = window.transform.Find("Pad").gameObject;
@@ -132,10 +132,10 @@ namespace AlraRio.Tests
             Assert.Equal("Drop Gem gem", Logged());
         }
 
-        // ---- Job 16: lists and scroll views ----
+        // ---- lists and scroll views ----
 
         [Fact]
-        public void Job16_EndlessListFillsViewsFromLuaAndReportsTheSelection()
+        public void EndlessList_FillsViewsFromLuaAndReportsTheSelection()
         {
             Open("Endless", "List");
             Run(@"views = {}
@@ -182,6 +182,15 @@ namespace AlraRio.Tests
             Assert.Equal(Number("views[3]"), Number("GKUIScrollViewWrap.GetCurrentItem(w, List)"));
             Assert.Equal(-220f, GameWindow.GetObject((int)Number("List")).transform.localPosition.x, 1);
 
+            // Two pages back, the first item is the centre one.
+            for (int page = 0; page < 2; page++)
+            {
+                Run("GKUIScrollViewWrap.PagingPrevious(w, List)");
+                EngineHost.RunFrames(60);
+            }
+            Assert.Equal("Center 2;Center 1", Logged());
+            Assert.Equal(Number("views[1]"), Number("GKUIScrollViewWrap.GetCurrentItem(w, List)"));
+
             // A list that is not there gives no item.
             Assert.Equal(-1.0, Number("GKUIScrollViewWrap.CreateScrollViewItem(w, views[1], 6)"));
         }
@@ -204,7 +213,7 @@ namespace AlraRio.Tests
         }
 
         [Fact]
-        public void ChatList_RowsWrapToTheNewestRecordsAndTheOldestAreDropped()
+        public void ChatList_RowsWrapToTheNewestRecordsAndTheOldestAreDropped_AClearStartsOver()
         {
             GameObject window = Open("Chat", "Chat/Content");
             Run(@"UIChatListWrap.OnInitializeItem(w, Content, function(h, time, user)
@@ -224,6 +233,12 @@ namespace AlraRio.Tests
                 Assert.Equal(user * 100 - 100, row.localPosition.x, 3);
                 Assert.True(row.gameObject.activeSelf);
             }
+
+            // Cleared and filled again, the records start over from the first slots.
+            Run("UIChatListWrap.ClearAll(w, Content) for i = 1, 2 do UIChatListWrap.AddRecord(w, Content, 2000 + i, i, true) end");
+            Assert.Equal("Row 2001 1;Row 2002 2", Logged());
+            Transform content = window.transform.Find("Chat/Content");
+            Assert.Equal(new[] { 0f, 100f }, new[] { content.GetChild(0).localPosition.x, content.GetChild(1).localPosition.x });
         }
 
         [Fact]

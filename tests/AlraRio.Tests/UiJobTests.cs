@@ -30,7 +30,7 @@ namespace AlraRio.Tests
     }
 
     /// <summary>
-    /// Jobs 12 to 19 of the UI: windows, tip dialogs, controls, effects, layout and text, from Lua.
+    /// The UI: windows, tip dialogs, controls, effects, layout and text, from Lua.
     /// </summary>
     [Collection("Engine")]
     public class UiJobTests : IClassFixture<UiBoot>
@@ -40,7 +40,7 @@ namespace AlraRio.Tests
             Run("Wins = Wins or {}");
         }
 
-        // ---- job 12: windows ----
+        // ---- windows ----
 
         [Fact]
         public void Window_OpensFromBundle_ControlsByKey_ShowHideSortCloneClose()
@@ -181,7 +181,7 @@ namespace AlraRio.Tests
             Run("GameWindowWrap.Close(" + first + ", false) GameWindowWrap.Close(" + second + ", false)");
         }
 
-        // ---- job 13: tip dialogs ----
+        // ---- tip dialogs ----
 
         [Fact]
         public void Dialog_FromLua_ShowsItsTexts_AndTheTappedButtonCallsLua()
@@ -252,6 +252,11 @@ namespace AlraRio.Tests
             // The quit is only asked for here: this game goes on for the other tests.
             FieldInfo quitSent = typeof(EngineHost).GetField("s_QuitSent", BindingFlags.NonPublic | BindingFlags.Static);
             quitSent.SetValue(null, true);
+            // A plain dialog opened over it is cancelled without quitting.
+            Run("BasicTipWindowWrap.Show(BasicTipWindowType.Ok_Cancel, 'Later', nil, nil, nil, nil, function() R = 'later' end)");
+            Assert.True(BootScene.Tap(WaitForDialog("Later").transform.Find("BtnCancel").gameObject));
+            Assert.Equal("later", Run("return R"));
+            Assert.False(EngineHost.QuitRequested);
             Assert.True(BootScene.Tap(dialog.transform.Find("BtnCancel").gameObject));
             Assert.Equal("cancel", Run("return R"));
             Assert.True(EngineHost.QuitRequested);
@@ -259,7 +264,7 @@ namespace AlraRio.Tests
             quitSent.SetValue(null, false);
         }
 
-        // ---- job 14: controls ----
+        // ---- controls ----
 
         [Fact]
         public void Controls_FromLua_LabelSpriteInputToggleBarSliderGridClipAtlasLocalization()
@@ -354,7 +359,7 @@ namespace AlraRio.Tests
             return GameWindow.GetObject(h).transform;
         }
 
-        // ---- job 15: the start's touches ----
+        // ---- the start's touches ----
 
         [Fact]
         public void StartTaps_ReachWhatNguiFindsThere_AtTheirScreenPosition()
@@ -383,7 +388,7 @@ namespace AlraRio.Tests
             Assert.Equal(1.0, Lua("#Taps"));
         }
 
-        // ---- job 17: effects and tweens ----
+        // ---- effects and tweens ----
 
         [Fact]
         public void Effects_FromLua_CaptionTweensShakeBlinkFade_AndTheButtonSquash()
@@ -482,7 +487,7 @@ namespace AlraRio.Tests
             Assert.Contains(effector.GetComponentsInChildren<SSUIWidget>(true), ss => ss.transform.position == ui.ScreenToWorldPoint(at + new Vector3(0, 80, 0)));
         }
 
-        // ---- job 18: screen layout ----
+        // ---- screen layout ----
 
         [Fact]
         public void Layout_FollowsTheScreen_CenterLayoutAndCutoutFromLua()
@@ -505,6 +510,13 @@ namespace AlraRio.Tests
                 UIWidget fill = w.Find("Fill").GetComponent<UIWidget>();
                 Assert.Equal(new Vector2(1385, 780), new Vector2(fill.width, fill.height));
                 Assert.Equal(-100f, w.Find("Side").localPosition.x);
+
+                // Resized from Lua out of its scope and then back in it, the widget fills again.
+                fill.width = 100;
+                Run("local h = " + GameWindow.GetObjectHandle(w.gameObject) + @" local f = GameWindowWrap.GetControlByKey(h, 'Fill')
+                    ScaleManagerWrap.SetScopeType(h, f, ScaleManager.ScopeType.OnlyNarrow) ScaleManagerWrap.Resize(h, f)
+                    ScaleManagerWrap.SetScopeType(h, f, ScaleManager.ScopeType.OnlyWide) ScaleManagerWrap.Resize(h, f)");
+                Assert.Equal(1385, fill.width);
 
                 // Centred: the design width, the main camera narrowed to 1.775, shades at the sides.
                 Run("LayoutManager.ChangeLayout(LayoutType.Center)");
@@ -543,7 +555,7 @@ namespace AlraRio.Tests
             }
         }
 
-        // ---- job 19: text ----
+        // ---- text ----
 
         [Fact]
         public void Text_TraditionalLabelsLocalizationBootStringsAndTheKoreanLabelSettings()
