@@ -369,21 +369,11 @@ public class ArrayPool {
     /// array from the other pool.
     /// </summary>
     public static void ReAllocColor32List(ref Color32[] item, int len) {
-        if (item != null) {
-            if (item.Length <= _Color32SmallList.maxVal && len <= _Color32SmallList.maxVal) {
-                _Color32SmallList.ReAlloc(ref item, len);
-            }
-            else if (item.Length > _Color32SmallList.maxVal && len > _Color32SmallList.maxVal) {
-                _Color32LargeList.ReAlloc(ref item, len);
-            }
-            else if (len > _Color32SmallList.maxVal) {
-                _Color32SmallList.Free(item);
-                item = _Color32LargeList.Alloc(len);
-            }
-            else {
-                _Color32LargeList.Free(item);
-                item = _Color32SmallList.Alloc(len);
-            }
+        if (item != null && item.Length <= _Color32SmallList.maxVal && len <= _Color32SmallList.maxVal) {
+            _Color32SmallList.ReAlloc(ref item, len);
+        }
+        else if (item != null && item.Length > _Color32SmallList.maxVal && len > _Color32SmallList.maxVal) {
+            _Color32LargeList.ReAlloc(ref item, len);
         }
         else if (len > _Color32SmallList.maxVal) {
             if (item != null)
@@ -407,21 +397,11 @@ public class ArrayPool {
     }
 
     public static void ReAllocVector3List(ref Vector3[] item, int len) {
-        if (item != null) {
-            if (item.Length <= _Vector3SmallList.maxVal && len <= _Vector3SmallList.maxVal) {
-                _Vector3SmallList.ReAlloc(ref item, len);
-            }
-            else if (item.Length > _Vector3SmallList.maxVal && len > _Vector3SmallList.maxVal) {
-                _Vector3LargeList.ReAlloc(ref item, len);
-            }
-            else if (len > _Vector3SmallList.maxVal) {
-                _Vector3SmallList.Free(item);
-                item = _Vector3LargeList.Alloc(len);
-            }
-            else {
-                _Vector3LargeList.Free(item);
-                item = _Vector3SmallList.Alloc(len);
-            }
+        if (item != null && item.Length <= _Vector3SmallList.maxVal && len <= _Vector3SmallList.maxVal) {
+            _Vector3SmallList.ReAlloc(ref item, len);
+        }
+        else if (item != null && item.Length > _Vector3SmallList.maxVal && len > _Vector3SmallList.maxVal) {
+            _Vector3LargeList.ReAlloc(ref item, len);
         }
         else if (len > _Vector3SmallList.maxVal) {
             if (item != null)
@@ -445,21 +425,11 @@ public class ArrayPool {
     }
 
     public static void ReAllocVector2List(ref Vector2[] item, int len) {
-        if (item != null) {
-            if (item.Length <= _Vector2SmallList.maxVal && len <= _Vector2SmallList.maxVal) {
-                _Vector2SmallList.ReAlloc(ref item, len);
-            }
-            else if (item.Length > _Vector2SmallList.maxVal && len > _Vector2SmallList.maxVal) {
-                _Vector2LargeList.ReAlloc(ref item, len);
-            }
-            else if (len > _Vector2SmallList.maxVal) {
-                _Vector2SmallList.Free(item);
-                item = _Vector2LargeList.Alloc(len);
-            }
-            else {
-                _Vector2LargeList.Free(item);
-                item = _Vector2SmallList.Alloc(len);
-            }
+        if (item != null && item.Length <= _Vector2SmallList.maxVal && len <= _Vector2SmallList.maxVal) {
+            _Vector2SmallList.ReAlloc(ref item, len);
+        }
+        else if (item != null && item.Length > _Vector2SmallList.maxVal && len > _Vector2SmallList.maxVal) {
+            _Vector2LargeList.ReAlloc(ref item, len);
         }
         else if (len > _Vector2SmallList.maxVal) {
             if (item != null)
