@@ -239,11 +239,9 @@ public class UILabelWrap : UIWidgetWrap
             return;
         }
         var tween = GameKit.TweenLabelIntValue.Add(obj, duration, to);
-        tween.DelayTime = delay;
         tween.from = from;
         tween.WithFormat(format);
-        tween.Easing = UTweenEraseHelper.GetErasings(easeType);
-        tween.OnComplete += () => { if (callback != null) callback.call(); };
+        UITweenWrap.Setup(tween, delay, easeType, callback);
     }
 
 

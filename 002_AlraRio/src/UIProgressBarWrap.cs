@@ -83,17 +83,8 @@ public class UIProgressBarWrap : UIWidgetContainerWrap {
     public static void Anim_TweenSlider(int wndHandle, int ctrlHandle, float duration , float delay , float from , float to,
       UTweenEaseType easeType, SLua.LuaFunction callback)
     {
-        GameObject obj = GameWindow.GetWindowControl(wndHandle, ctrlHandle);
-        if (obj == null)
-        {
-            return;
-        }
-        // The tween animates the fill from "from" to "to" after "delay". The callback runs on
-        // completion.
-        var tween = GameKit.TweenFillSlider.Add(obj, duration, to);
-        tween.DelayTime = delay;
-        tween.from = from;
-        tween.Easing = UTweenEraseHelper.GetErasings(easeType);
-        tween.OnComplete += () => { if (callback != null) callback.call(); };
+        // The tween animates the fill from "from" to "to" after "delay". The callback, when given,
+        // runs on completion.
+        UITweenWrap.AnimVec1<GameKit.TweenFillSlider>(wndHandle, ctrlHandle, duration, delay, from, to, easeType, callback);
     }
 } 

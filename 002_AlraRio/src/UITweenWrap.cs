@@ -92,7 +92,10 @@ public class UITweenWrap
         Setup(tween, delay, easeType, callback);
     }
 
-    private static void Setup(Tween tween, float delay, UTweenEaseType easeType, LuaFunction callback)
+    /// <summary>
+    /// The delay and easing, and the callback, when given, on completion.
+    /// </summary>
+    internal static void Setup(Tween tween, float delay, UTweenEaseType easeType, LuaFunction callback)
     {
         tween.DelayTime = delay;
         tween.Easing = UTweenEraseHelper.GetErasings(easeType);
