@@ -20,7 +20,6 @@ public class BasicTipWindow : MonoBehaviour
     public Action OnCancel = null;
 
     private bool _OpenForCoroutine = false;
-    private BasicTipWindowType _WindowType = BasicTipWindowType.Ok;
     /// <summary>
     /// Static backing fields: setting these on one window changes the close behaviour for every
     /// window.
@@ -58,7 +57,7 @@ public class BasicTipWindow : MonoBehaviour
     static bool _CancelButtonHasClicked = false;
     static BasicTipWindow _NetTipWindow = null;
     static int _LastTipWindowHandle;
-    static BasicTipWindowType _LastWindowType = BasicTipWindowType.Ok;
+    BasicTipWindowType _LastWindowType = BasicTipWindowType.Ok;
 
     public static int TryShowCoroutineDialog(BasicTipWindowType windowType, string wwwError, string title = null, string okLabel = null, string cancelLabel = null)
     {
@@ -157,7 +156,6 @@ public class BasicTipWindow : MonoBehaviour
         _OKButtonHasClicked = false;
         _CancelButtonHasClicked = false;
         _LastWindowType = windowType;
-        _WindowType = windowType;
 
         LabelContent.text = content;
 	    // With dev metadata the window type is appended to the content.
@@ -277,7 +275,7 @@ public class BasicTipWindow : MonoBehaviour
         }
 
         // Quit-type dialogs exit the app after cancel, whether or not the window closed.
-        if (_WindowType == BasicTipWindowType.Retry_QuitApp || _WindowType == BasicTipWindowType.Relogin_QuitApp) {
+        if (_LastWindowType == BasicTipWindowType.Retry_QuitApp || _LastWindowType == BasicTipWindowType.Relogin_QuitApp) {
             NativeUtils.Exit();
         }
     }
