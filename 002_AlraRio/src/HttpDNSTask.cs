@@ -50,7 +50,10 @@ public class HttpDNSTask : AsynTask, IDisposable
             {
                 m_header = new Dictionary<string, string>();
             }
-            m_header = new Dictionary<string, string>(m_header, m_header.Comparer);
+            else
+            {
+                m_header = new Dictionary<string, string>(m_header, m_header.Comparer);
+            }
             m_header["Host"] = host;
             Util.LogInfo("Unity", "ThreadFunc CreateWWW:" + m_newUrl);
         }

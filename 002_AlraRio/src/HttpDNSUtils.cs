@@ -40,7 +40,7 @@ public class HttpDNSUtils
             }
             else
             {
-                header = new Dictionary<string, string>(header);
+                header = new Dictionary<string, string>(header, header.Comparer);
             }
             // This works on a copy of the caller's dictionary, and any Host key already there is replaced.
             header["Host"] = host;
