@@ -375,6 +375,7 @@ public class SSUIWidget : UIWidget
 		// dropped.
 		Clear();
 		CheckRegisterToGameWindow();
+		CheckLoadSS();
 
 		if (_SSInstance == null)
 		{
@@ -541,8 +542,8 @@ public class SSUIWidget : UIWidget
 				{
 					_PartsRoot.FunctionPlayEnd = delegate(GameObject go)
 					{
-						// Drops the reference after the one-shot play ends.
-						_PartsRoot = null;
+						// Unhooks itself first so the callback runs only once.
+						_PartsRoot.FunctionPlayEnd = null;
 						callback(go == null);
 						return true;
 					};

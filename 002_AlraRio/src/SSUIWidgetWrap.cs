@@ -665,8 +665,11 @@ public class SSUIWidgetWrap : UIWidgetWrap
                 for(int i=0; i<matLength; i++)
                 {
                     Material newMat = null;
-                    // No null check here, unlike texture replacement: a null material in the table
-                    // fails on this line.
+                    // A null slot stays empty, as in texture replacement.
+                    if (oldMats[i] == null)
+                    {
+                        continue;
+                    }
                     if (oldMats[i].name.EndsWith(SelfCreatedMaterialPostName))
                     {
                         newMat = oldMats[i];

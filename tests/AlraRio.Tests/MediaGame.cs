@@ -28,6 +28,12 @@ namespace AlraRio.Tests
 
         private static readonly byte[] Png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg==");
 
+        private const string LatePrefab = @"{ ""name"": ""late"", ""components"": [ { ""type"": ""Script_SpriteStudio_PartsRoot"", ""fields"": {
+                ""ListInformationPlay"": [ { ""Name"": ""idle"", ""FramePerSecond"": 30, ""FrameStart"": 0, ""FrameEnd"": 14 } ] } } ] }";
+
+        private const string LateNovaPrefab = @"{ ""name"": ""latenova"", ""components"": [ { ""type"": ""Script_SpriteStudio_Root"", ""fields"": {
+                ""ListInformationPlay"": [ { ""Name"": ""shine"", ""FramePerSecond"": 30, ""FrameStart"": 0, ""FrameEnd"": 14 } ] } } ] }";
+
         public static readonly byte[] VoiceArchive = Archive(new[] { "Hello.wav", "empty.wav", "bye.wav" }, new[] { Wav(1.5), new byte[0], Wav(0.8) });
 
         /// <summary>
@@ -44,8 +50,12 @@ namespace AlraRio.Tests
             { "wnd/media/media.prefab", @"{ ""name"": ""media"", ""components"": [ { ""type"": ""UIPanel"" } ], ""children"": [ { ""name"": ""Stage"" }, { ""name"": ""Viewfinder"", ""components"": [ { ""type"": ""UITexture"" } ] },
                 { ""name"": ""Quick"", ""components"": [ { ""type"": ""SSQuickTexture"", ""fields"": { ""width"": 200, ""height"": 100, ""TargetSSWidgetList"": [""QuickStar""] } } ] },
                 { ""name"": ""QuickStar"", ""components"": [ { ""type"": ""SSUIWidget"" } ] },
+                { ""name"": ""Preview"", ""components"": [ { ""type"": ""SSUIWidget"", ""fields"": { ""ResSS"": ""asset:late"" } } ] },
+                { ""name"": ""PreviewNova"", ""components"": [ { ""type"": ""SSNewUIWidget"", ""fields"": { ""ResSS"": ""asset:latenova"" } } ] },
                 { ""name"": ""Quad"", ""active"": false, ""components"": [ { ""type"": ""MeshFilter"" }, { ""type"": ""MeshRenderer"", ""fields"": { ""sharedMaterial"": ""quad"" } } ] } ] }" },
             { "wnd/media/quad.mat", "{ \"shader\": \"Custom/Scene\" }" },
+            { "wnd/media/late.prefab", LatePrefab },
+            { "wnd/media/latenova.prefab", LateNovaPrefab },
             { "wnd/physics/physics.prefab", @"{ ""name"": ""physics"", ""components"": [ { ""type"": ""UIPanel"" } ], ""children"": [
                 { ""name"": ""Floor"", ""position"": [0, -100, 0], ""components"": [ { ""type"": ""BoxCollider2D"", ""fields"": { ""size"": [400, 20] } } ] },
                 { ""name"": ""Zone"", ""position"": [0, -50, 0], ""components"": [ { ""type"": ""BoxCollider2D"", ""fields"": { ""size"": [400, 10], ""isTrigger"": true } } ] },
@@ -63,10 +73,8 @@ namespace AlraRio.Tests
                 ""ListInformationPlay"": [ { ""Name"": ""shine"", ""FramePerSecond"": 30, ""FrameStart"": 0, ""FrameEnd"": 14, ""UserData"": [ { ""Frame"": 3, ""Text"": ""flash"" } ] } ],
                 ""TableMaterial"": [""nova_01"", ""nova_01"", ""nova_01"", ""nova_01""] } } ] }" },
             { "uiss/nova/nova_01.mat", "{ \"shader\": \"Custom/SS\" }" },
-            { "uiss/late/late.prefab", @"{ ""name"": ""late"", ""components"": [ { ""type"": ""Script_SpriteStudio_PartsRoot"", ""fields"": {
-                ""ListInformationPlay"": [ { ""Name"": ""idle"", ""FramePerSecond"": 30, ""FrameStart"": 0, ""FrameEnd"": 14 } ] } } ] }" },
-            { "uiss/latenova/latenova.prefab", @"{ ""name"": ""latenova"", ""components"": [ { ""type"": ""Script_SpriteStudio_Root"", ""fields"": {
-                ""ListInformationPlay"": [ { ""Name"": ""shine"", ""FramePerSecond"": 30, ""FrameStart"": 0, ""FrameEnd"": 14 } ] } } ] }" },
+            { "uiss/late/late.prefab", LatePrefab },
+            { "uiss/latenova/latenova.prefab", LateNovaPrefab },
             { "uiss/nova/glow.png", Png },
             { "live2d/hiyori/model.moc.bytes", @"{ ""canvas"": [1000, 1000],
                 ""params"": [ { ""id"": ""PARAM_EYE_L_OPEN"", ""default"": 1, ""min"": 0, ""max"": 1 }, { ""id"": ""PARAM_EYE_R_OPEN"", ""default"": 1, ""min"": 0, ""max"": 1 },

@@ -483,6 +483,12 @@ namespace AlraRio.Tests
             EngineHost.RunFrames(120);
             Assert.Equal(1, root.AnimationNo);
             Assert.DoesNotContain("again", (string)Lua("table.concat(log, ',')"));
+
+            // A widget showing its own preview prefab plays a list through too.
+            Run(@"preview = GameWindowWrap.GetControlByKey(wnd, 'Preview')
+                SSUIWidgetWrap.PlayListOnce(wnd, preview, { 'idle', 'idle' }, function() previewDone = true end)");
+            EngineHost.RunFrames(70);
+            Assert.Equal(true, Lua("previewDone"));
         }
 
         [Fact]
@@ -507,11 +513,14 @@ namespace AlraRio.Tests
             Assert.Equal("Custom/Gray", root.TableMaterial[1].shader.name);
             Assert.Equal("Custom/SS", before[1].shader.name);
 
-            // A lost (null) material is passed over; the others are still swapped.
+            // A lost (null) material is passed over by both replacements; the others are still swapped.
             root.TableMaterial = new[] { null, before[1] };
             Run("SSUIWidgetWrap.ReplaceTextures(wnd, fx, { { name = 'fx_glow', assetRef = starRef, texName = 'fire_b' } })");
             Assert.Null(root.TableMaterial[0]);
             Assert.Equal("fire_b", root.TableMaterial[1].mainTexture.name);
+            Run("SSUIWidgetWrap.ReplaceAllShaders(wnd, fx, 'Custom/Gray')");
+            Assert.Null(root.TableMaterial[0]);
+            Assert.Equal("Custom/Gray", root.TableMaterial[1].shader.name);
         }
 
         [Fact]
@@ -569,6 +578,10 @@ namespace AlraRio.Tests
                 SSNewUIWidgetWrap.PlayOnce(wnd, latenova, 'shine', function(cut) ends[#ends + 1] = 'new:' .. tostring(cut) end)");
             Assert.Equal(false, Lua("SSUIWidgetWrap.IsPlaying(wnd, late)"));
             Assert.True(RunFor("ready == 2"));
+            var late = GameWindow.GetObject(Convert.ToInt32(Lua("late"))).GetComponent<SSUIWidget>();
+            Assert.Same(late.DrawManagerView, late.PartsRoot.DrawManagerView);
+            var latenova = GameWindow.GetObject(Convert.ToInt32(Lua("latenova"))).GetComponent<SpriteStudioNew.SSNewUIWidget>();
+            Assert.Same(latenova.DrawManagerView, latenova.Root.InstanceManagerDraw);
             Assert.Equal(true, Lua("SSUIWidgetWrap.IsPlaying(wnd, late)"));
             Assert.Equal(true, Lua("SSNewUIWidgetWrap.IsPlaying(wnd, latenova)"));
             EngineHost.RunFrames(40);
@@ -595,6 +608,16 @@ namespace AlraRio.Tests
             Run("SSNewUIWidgetWrap.ReplaceRootShaders(wnd, shine, 'Custom/Gray')");
             Assert.Equal("Custom/Gray", root.TableMaterial[3].shader.name);
             Assert.Equal("Custom/SS", shared.shader.name);
+
+            // A widget showing its own preview prefab: a new play cuts the old one, and the next
+            // plays still run.
+            Run(@"log = {} pnova = GameWindowWrap.GetControlByKey(wnd, 'PreviewNova')
+                SSNewUIWidgetWrap.PlayOnce(wnd, pnova, 'shine', function(cut) log[#log + 1] = 'first:' .. tostring(cut) end)
+                SSNewUIWidgetWrap.PlayOnce(wnd, pnova, 'shine', function(cut) log[#log + 1] = 'second:' .. tostring(cut) end)");
+            EngineHost.RunFrames(32);
+            Run("SSNewUIWidgetWrap.PlayOnce(wnd, pnova, 'shine', function(cut) log[#log + 1] = 'third:' .. tostring(cut) end)");
+            EngineHost.RunFrames(32);
+            Assert.Equal("first:true,second:false,third:false", Lua("table.concat(log, ',')"));
         }
 
         [Fact]

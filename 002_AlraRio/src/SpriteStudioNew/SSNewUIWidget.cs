@@ -276,6 +276,7 @@ namespace SpriteStudioNew
 		{
 			Clear();
 			CheckRegisterToGameWindow();
+			CheckLoadSS();
 			// Taken after Clear, so only the latest call's callback passes the check below.
 			int cmdId = _AsyncCmdID;
 			if (_SSInstance == null)
@@ -418,8 +419,6 @@ namespace SpriteStudioNew
 				{
 					_Root.FunctionPlayEnd = (root, x) =>
 					{
-						// _Root is set to null first, so the check on the next line never passes.
-						_Root = null; //不加null在运行时会报错
 					 	if (_Root) _Root.FunctionPlayEnd = null;//AnimationPlay后，在AnimationStopImmediate或AnimationEnd会主动置空FunctionPlayEnd
 					 	callback(x == null ? true : false);
 					 	return true;
