@@ -371,9 +371,8 @@ public class NetClient
         LuaInterface.LuaDLL.lua_pushinteger(l, msgItem.seqID);
 
         int stackCount;
-        // Indexing element 0 throws on an empty reply body, so an empty response never reaches the
-        // decoder.
-        fixed (byte* bp = &retData[0])
+        // An empty reply body reaches the decoder as a null pointer, which it answers as an error.
+        fixed (byte* bp = retData)
         {
             // Selects the decode type: 101 for account replies, 102 for logic replies.
             stackCount = HeProtocol_ProcessResponse(l, msgItem.isAccount ? 101

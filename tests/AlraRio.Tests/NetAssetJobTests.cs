@@ -73,7 +73,8 @@ namespace AlraRio.Tests
             string logic = AppMain.Instance.GetAppConfigValue("server");
             using (var server = new ScriptedServer((request, index) => index == 0
                 ? ScriptedServer.Response(500, Encoding.ASCII.GetBytes("down"))
-                : index == 1 ? ScriptedServer.Response(200, new byte[] { 1 }, "DAPANJI: \"busy\"\r\n") : null))
+                : index == 1 ? ScriptedServer.Response(200, new byte[] { 1 }, "DAPANJI: \"busy\"\r\n")
+                : index == 2 ? ScriptedServer.Response(200, new byte[0]) : null))
             {
                 NetClient.Instance.LogicURL = "http://127.0.0.1:" + server.Port;
                 try
@@ -96,10 +97,18 @@ namespace AlraRio.Tests
                     Assert.Equal(server.Requests[0].Body, server.Requests[1].Body);
                     Assert.Equal(false, Lua("NetClient.RetrySendMsg()"));
 
+                    // An empty body reaches Lua as a decode error.
+                    Run("Net.id = NetClient.SendJsonMessage({ method = 'empty' })");
+                    WaitAnswer(count + 2);
+                    last = "Net.got[" + (count + 3) + "]";
+                    Assert.Equal(Number("Net.id"), Number(last + ".seq"));
+                    Assert.Equal(false, Lua(last + ".ok"));
+                    Assert.Equal("response body is not a zlib stream", Lua(last + ".msg.error"));
+
                     // No answer within 20 seconds is a timeout.
                     Run("Net.id = NetClient.SendJsonMessage({ method = 'slow' })");
-                    WaitAnswer(count + 2, 60);
-                    last = "Net.got[" + (count + 3) + "]";
+                    WaitAnswer(count + 3, 60);
+                    last = "Net.got[" + (count + 4) + "]";
                     Assert.Equal(Number("Net.id"), Number(last + ".seq"));
                     Assert.Equal(true, Lua(last + ".msg.over_time"));
                     Assert.Equal(true, Lua(last + ".msg.net_error"));
