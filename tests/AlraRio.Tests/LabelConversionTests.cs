@@ -41,6 +41,11 @@ namespace AlraRio.Tests
             UIUtil.TrySetText(_Label, "Lv.10 开始战斗!");
             Assert.Equal("Lv.10 開始戰斗!", _Label.text);
 
+            // A character the table holds twice takes its usual form; 懔 and 懍 are a pair.
+            UIUtil.TrySetText(_Label, "别监须获懔");
+            Assert.Equal("別監須獲懍", _Label.text);
+            Assert.Equal("懔", ZHCharTrans.ToCN("懍"));
+
             UIUtil.TrySetText(_Label, 2024);
             Assert.Equal("2024", _Label.text);
         }
