@@ -459,6 +459,12 @@ public class AppMain
     [DoNotToLua]
     public void StartPreLoad()
     {
+        // Before an app config has loaded (an update notice shown when appInfo failed), entering
+        // leaves the game to the retry dialog.
+        if (!_cachedAppConfig.ContainsKey("server"))
+        {
+            return;
+        }
         UserTracker.UserPerformance(40);
 
         _EnableDebug = NetClient.Instance.LogicURL.StartsWith("http://10.");
@@ -676,7 +682,11 @@ public class AppMain
     [DoNotToLua]
     private void UpdateApp(bool forceupdate, string noticeTitle, string noticeContent,string iosUrl,string defaultUrl,string channelUrl) {
         Debug.Log("=========UpdateApp======");
-        if (UpdateConfig.CheckChannel())
+        if (Application.platform == RuntimePlatform.IPhonePlayer)
+        {
+            UpdateIOS(forceupdate, noticeTitle, noticeContent, iosUrl);
+        }
+        else if (UpdateConfig.CheckChannel())
         {
             UpdateChannelApk(forceupdate,noticeTitle,noticeContent,channelUrl);
         }

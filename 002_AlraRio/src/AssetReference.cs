@@ -1412,9 +1412,9 @@ public class AssetReference
                     }
                 }
             }
-            // A crc of 0 ends the loop on success; with a non-zero crc the request is always
-            // disposed and created again, since this loop never checks the data.
-            if (isOvertime || www == null || !string.IsNullOrEmpty(www.error) || crc == 0)
+            // A crc of 0 ends the loop on success; with a non-zero crc the data must match it, or
+            // the request is disposed and created again.
+            if (isOvertime || www == null || !string.IsNullOrEmpty(www.error) || crc == 0 || Crc32.CalCrc32(www.bytes, 0u, (uint)www.bytes.Length) == crc)
             {
                 break;
             }

@@ -773,9 +773,6 @@ public class Live2DModel : MonoBehaviour
 
     public Vector3 TransformToCanvasPosition(float worldX, float worldY)
     {
-        //UIにある時のチック
-        worldX = UICamera.lastWorldPosition.x;
-        worldY = UICamera.lastWorldPosition.y;
         Vector3 local = this.gameObject.transform.InverseTransformPoint(new Vector3(worldX, worldY, 0));
         Matrix4x4 l2dMatrix = (_Animator == null) ? _Live2dToVPMatrix : (xForm * _Live2dToVPMatrix);
 

@@ -170,7 +170,7 @@ public class ReplayBase : MonoBehaviour
             _luaFunction = null;
         }
         // If the state is close but the error code is 0, polling continues.
-        if (ReplayUtilsWrap.ReplayState() == (int)RPLSTATE.RPLSTATE_CLOSE)
+        else if (ReplayUtilsWrap.ReplayState() == (int)RPLSTATE.RPLSTATE_CLOSE)
         {
             int erc = ReplayUtilsWrap.ReplayPrepareErrorLog();
             if (erc != 0)
